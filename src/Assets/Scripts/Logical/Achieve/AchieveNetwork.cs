@@ -1,0 +1,58 @@
+using Assets.Scripts.Common.Util;
+using Assets.Scripts.Framework.Config;
+using Assets.Scripts.Framework.Evt;
+using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.Condition;
+using Assets.Scripts.Logical.Mall;
+using Assets.Scripts.Logical.Player;
+using Protocol;
+
+namespace Assets.Scripts.Logical.Achieve
+{
+	public class AchieveNetwork
+	{
+		public void Initialize()
+		{
+		}
+
+		public void Uninitialize()
+		{
+		}
+
+		public void RequestAchieveFinish(byte achieveID, byte level)
+		{
+			CSPKG pkg = new CSPKG();
+			// Sends a finish request and registers a response listener. The listener is removed
+			// only on a response that is not a retry.
+			pkg.stPkgData.stAchievementFinish.ucAchievementID = achieveID;
+			pkg.stPkgData.stAchievementFinish.ucLevel = level;
+			// The listener is added on every request, so repeated requests before a response add
+			// more copies.
+			NetworkModule.AddListener((ushort)pkg.stPkgData.stAchievementFinish.iCmd, new DelRecvPkgCallback<CSSvrPkg, CSCltPkg>(this.OnResponseAchieveFinish));
+			Variant data = new Variant();
+			// Cleared both before sending and after a successful response.
+			GameDataMgr.Svr3CltPetInfoDic.Clear();
+			NetworkModule.SendMsg((ushort)pkg.stPkgData.stAchievementFinish.iCmd, pkg, data, false, true, null, null, null);
+		}
+
+		private void OnResponseAchieveFinish(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+		{
+			// Responses for a different achievement than the one requested are ignored.
+			if (sendMsg.stPkgData.stAchievementFinish.ucAchievementID == msg.stPkgData.stAchievementFinishRsp.ucAchievementID)
+			{
+				// A result of -1 triggers WantFinishAchieve again. The listener stays registered,
+				// and there is no limit on retries.
+				if (msg.stPkgData.stAchievementFinishRsp.iResult == -1)
+				{
+					AchieveModule.Instance.WantFinishAchieve(sendMsg.stPkgData.stAchievementFinish.ucAchievementID);
+				}
+				else
+				{
+					NetworkModule.RemoveListener((ushort)msg.stPkgData.stAchievementFinishRsp.iCmd, new DelRecvPkgCallback<CSSvrPkg, CSCltPkg>(this.OnResponseAchieveFinish));
+					AchieveModule.Instance.AchieveFinish(msg.stPkgData.stAchievementFinishRsp.ucAchievementID, msg.stPkgData.stAchievementFinishRsp.ucNewLevel, msg.stPkgData.stAchievementFinishRsp.stItem);
+					GameDataMgr.Svr3CltPetInfoDic.Clear();
+				}
+			}
+		}
+	}
+}

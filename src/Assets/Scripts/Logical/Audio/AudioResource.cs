@@ -1,0 +1,15 @@
+using Assets.Scripts.Framework.ResourceModule;
+using System.Collections.Generic;
+using UnityEngine;
+using ResCsv;
+
+namespace Assets.Scripts.Logical.Audio
+{
+    public class AudioResource
+    {
+        /// <summary>
+        /// Clips are cached by resource name.
+        /// </summary>
+        public readonly Dictionary<string, AudioClip> _nameAudioClips;
+    }
+}

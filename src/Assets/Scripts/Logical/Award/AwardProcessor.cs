@@ -1,0 +1,98 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.Common.FunctionQueue;
+using Assets.Scripts.Common.Language;
+using Assets.Scripts.Framework.Config;
+using Assets.Scripts.Framework.Evt;
+using Assets.Scripts.Logical.ActiveValue;
+using Assets.Scripts.Logical.GameModule;
+using Assets.Scripts.Logical.Mall;
+using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Player;
+using Assets.Scripts.Logical.Property;
+using Assets.Scripts.UI;
+using LitJson;
+using Protocol;
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Assets.UIRawResources.Script.Common;
+using Assets.UIRawResources.Script.Hall;
+using Assets.UIRawResources.Script.Hall.Pet;
+using ResCsv;
+using ResData;
+
+namespace Assets.Scripts.Logical.Award
+{
+    public partial class AwardProcessor : Singleton<AwardProcessor>
+    {
+        public struct AwardData
+        {
+            public MGROUP_CS_AWARD_TYPE AwardType;
+
+            public string Name;
+
+            public string Icon;
+
+            public int Num;
+
+            public object Obj;
+
+            public bool IsSendByMail;
+
+            public string AlertMsg;
+        }
+
+        /// <summary>
+        /// Builds award data for each item. It posts one alert when there is at least one item, and
+        /// shows unlock tips when the action name maps to a valid tips ID. It always saves
+        /// persistence at the end.
+        /// </summary>
+        public void ProcessAward(CSDT_AWARD_LIST awardList)
+        {
+            List<AwardData> list = new List<AwardData>();
+            AlertMessage alertMessage = new AlertMessage();
+            PresentItemData presentItemData = new PresentItemData();
+            GlobalDelegate.AwardItemIdentifier identifier = new GlobalDelegate.AwardItemIdentifier();
+            ParamPair<AwardData, GlobalDelegate.AwardItemIdentifier> paramPair = default(ParamPair<AwardData, GlobalDelegate.AwardItemIdentifier>);
+            for (int i = 0; i < (int)awardList.byItemNum; i++)
+            {
+                CSDT_AWARD_INFO awardInfo = awardList.stItemData[i];
+                paramPair.First.Name = Util.GetStringByBytes(awardInfo.szName);
+                paramPair.First.Num = awardInfo.iValue;
+                // An item value of 0 is shown as sent by mail.
+                paramPair.First.IsSendByMail = (awardInfo.iValue == 0);
+                identifier.ItemId = (uint)awardInfo.dwGoodsID;
+                KillMonsterQuest.ChangeItemID(ref identifier);
+                paramPair.First.Icon = GlobalDelegate.MakeAwardItemIconPath(identifier.Type, identifier.SubType, identifier.ItemId);
+                paramPair.First.AwardType = (MGROUP_CS_AWARD_TYPE)awardInfo.bType;
+                paramPair.Second = identifier;
+                AwardData item = GlobalDelegate.HandleAward(paramPair);
+                alertMessage.MessageList.Add(item);
+                list.Add(item);
+            }
+            if (alertMessage.MessageList.Count > 0)
+            {
+                MessageManager.Instance.AddMessage(alertMessage);
+            }
+            if (awardList.szActionTypeName != string.Empty)
+            {
+                ushort tipsId = PlayerKernel.Instance.FetchTips(awardList.szActionTypeName);
+                if (tipsId != GlobalInfoSelector.InvalidTipsId)
+                {
+                    uint itemCount = DataManager<GlobalInfoSelector>.GetInstance().GetItemCount(tipsId);
+                    presentItemData.ContainItem(tipsId, awardList.szActionTypeName, itemCount, list);
+                    DataManager<TipsProxy>.Instance.SetPresentItemTipConfigAsDirty();
+                    string npcName = string.Empty;
+                    string npcDesc = string.Empty;
+                    string tipTitle = string.Empty;
+                    // The NPC name and description and the tip title are passed in as empty
+                    // strings.
+                    ParamPair<string, string> param = new ParamPair<string, string>(npcDesc, npcName);
+                    GlobalDelegate.MessageReceiver<ParamPair<string, string>> onNoticeConfirm = new GlobalDelegate.MessageReceiver<ParamPair<string, string>>(this.AddUnlockGainTips);
+                    PublicSystem.ShowLockPresentSystem(tipTitle, param, onNoticeConfirm, 1, tipsId, 2u, 2u);
+                }
+            }
+            PersistenceManager.GetInstance().Save();
+        }
+    }
+}

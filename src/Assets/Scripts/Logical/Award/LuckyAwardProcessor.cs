@@ -1,0 +1,65 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.Common.Language;
+using Assets.Scripts.Framework.Evt;
+using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.ActiveValue;
+using Assets.Scripts.Logical.GameModule;
+using Assets.Scripts.Logical.Mall;
+using Assets.Scripts.Logical.Player;
+using Protocol;
+using ResCsv;
+using ResData;
+using UnityEngine;
+
+namespace Assets.Scripts.Logical.Award
+{
+    public class LuckyAwardProcessor : Singleton<LuckyAwardProcessor>
+    {
+        public LuckyAwardConfig AwardConfig = new LuckyAwardConfig();
+
+        /// <summary>
+        /// GET type requests the award from the server. On failure the callback resends the request
+        /// with the same ID taken from svrMsg. Every other type opens the active value lottery box.
+        /// </summary>
+        public void RequestGetLuckyAward(RESINFO.LuckyAwardType type, uint luckyAwardID)
+        {
+            if (type == RESINFO.LuckyAwardType.TYPE_AWARD_GET)
+            {
+                CSPKG msg = new CSPKG();
+                msg.stPkgData.stLuckyAwardReq.dwLuckyAwardID = luckyAwardID;
+                Variant svrMsg = new Variant
+                {
+                    ["luckyAwardType"] = type,
+                    ["luckyAwardID"] = luckyAwardID
+                };
+                NetworkModule.AddListener((ushort)msg.stPkgData.stLuckyAwardReq.iCmd, new DelRecvPkgCallback<CSSvrPkg, CSCltPkg>(this.OnGetLuckyAwardResult));
+                NetworkModule.SendMsg((ushort)msg.stPkgData.stLuckyAwardReq.iCmd, msg, svrMsg, true, false, LanguageHandle.GetLanguage(759), delegate (Variant oriMsg)
+                {
+                    uint awardId = (uint)oriMsg["luckyAwardID"];
+                    LuckyAwardProcessor.Instance.RequestGetLuckyAward(RESINFO.LuckyAwardType.TYPE_AWARD_GET, awardId);
+                });
+            }
+            else
+            {
+                // luckyAwardID is used directly as an array index. It must be below the row count,
+                // and the row must be loaded.
+                ActiveValueModule.Instance.WantLottoryBox(AwardConfig._luckAwardConfiger[luckyAwardID].AwardSecondaryTableIndex);
+            }
+        }
+
+        public void OnGetLuckyAwardResult(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+        {
+            // Removed before the result is checked, so a failed response also ends the listening.
+            // The retry callback adds the listener again.
+            NetworkModule.RemoveListener((ushort)msg.stPkgData.stLuckyAwardRsp.iCmd, new DelRecvPkgCallback<CSSvrPkg, CSCltPkg>(this.OnGetLuckyAwardResult));
+            if (result == CSMsgResult.Success)
+            {
+                // Awards are applied only when the send succeeded and the error number is 0.
+                if (msg.dwErrno == 0u)
+                {
+                    AwardProcessor.Instance.ProcessAward(msg.stPkgData.stLuckyAwardRsp.stItem);
+                }
+            }
+        }
+    }
+}

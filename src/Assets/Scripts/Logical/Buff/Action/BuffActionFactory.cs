@@ -1,0 +1,6 @@
+namespace Assets.Scripts.Logical.Buff.Action
+{
+    public class BuffActionFactory
+    {
+    }
+}

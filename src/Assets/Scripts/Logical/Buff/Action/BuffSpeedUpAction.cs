@@ -1,0 +1,19 @@
+using Assets.Scripts.Logical.Player.RoleEvent;
+using Assets.Scripts.Common.Security.BaseDataTypes;
+using Assets.Scripts.Logical.Player;
+using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
+
+namespace Assets.Scripts.Logical.Buff.Action
+{
+    /// <summary>
+    /// Buff action for the speed-boost power-up.
+    /// </summary>
+    public class BuffSpeedUpAction : BuffBaseAction
+    {
+
+        public BuffSpeedUpAction()
+        {
+
+        }
+    }
+}

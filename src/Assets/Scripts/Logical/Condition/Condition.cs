@@ -1,0 +1,66 @@
+namespace Assets.Scripts.Logical.Condition
+{
+    /// <summary>
+    /// Base for progress-tracking conditions. Subclasses load their state in Initialize and detach
+    /// in Uninitialize.
+    /// </summary>
+    public abstract class Condition
+    {
+        public delegate void OnConditionUpdate();
+
+        public delegate void OnConditionFinish();
+
+        public OnConditionUpdate ConditionUpdateDelg;
+        public OnConditionFinish ConditionFinishDelg;
+        private bool _hasRegisterChange;
+        private uint _totalProgress;
+        private uint _currentProgress;
+        private ConditionUpdateType type;
+
+        /// <summary>
+        /// Write-only property. The update type can be set but not read from outside.
+        /// </summary>
+        public ConditionUpdateType CondUpdateType
+        {
+            set { type = value; }
+        }
+
+        /// <summary>
+        /// Write-only property. Overrides can replace the setter.
+        /// </summary>
+        public virtual uint TotalProgress
+        {
+            set { _totalProgress = value; }
+        }
+
+        public virtual uint CurrentProgress
+        {
+            get { return _currentProgress; }
+            set { _currentProgress = value; }
+        }
+
+        protected Condition()
+        {
+        }
+
+        /// <summary>
+        /// By default, progress updates after the score (AfterScore).
+        /// </summary>
+        public virtual void Initialize(RESINFO.ResCond info, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
+        {
+        }
+
+        public virtual void Uninitialize()
+        {
+        }
+
+        private void OnProgressChange()
+        {
+        }
+
+
+        private void OnProgressChangeImpl()
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace Assets.Scripts.Logical.Condition.Conditions
+{
+    public class FinishConditionActivityCount : Condition
+    {
+        public FinishConditionActivityCount()
+        {
+        }
+
+        public override void Initialize(RESINFO.ResCond resCond, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
+        {
+        }
+
+        public override void Uninitialize()
+        {
+        }
+        /// <summary>
+        /// Takes an unsigned count.
+        /// </summary>
+        private void HandleEvent(uint num)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,33 @@
+using Assets.Scripts.Logical.GameModule.LevelEntity;
+using Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction.TriggerCallback.ConditionAction;
+using RESINFO;
+namespace Assets.Scripts.Logical.Condition.Conditions
+{
+	public class GetItemCondition : Condition
+	{
+		private uint _itemResID;
+
+		public GetItemCondition()
+		{
+		}
+
+		public override void Initialize(ResCond info, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
+		{
+		}
+
+		public override void Uninitialize()
+		{
+		}
+
+		public void ApplyStatisticsData()
+		{
+		}
+
+		/// <summary>
+		/// Takes the entity that fired and the trigger condition it fired under.
+		/// </summary>
+		protected void OnLevelTriggerEntity(LevelEntityConfig.EntityInfo entityInfo, EntityFunction.EntityCondition conditiontype)
+		{
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using Assets.Scripts.Logical.GameModule.LevelEntity;
+using Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction.TriggerCallback.ConditionAction;
+using RESINFO;
+namespace Assets.Scripts.Logical.Condition.Conditions
+{
+	public class KillMonsterCondition : Condition
+	{
+		private uint _monsterID;
+
+		public KillMonsterCondition()
+		{
+		}
+
+		public override void Initialize(ResCond info, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
+		{
+		}
+
+		public override void Uninitialize()
+		{
+		}
+
+		public void ApplyStatisticsData()
+		{
+		}
+
+		protected void OnLevelTriggerEntity(LevelEntityConfig.EntityInfo entityInfo, EntityFunction.EntityCondition conditiontype)
+		{
+		}
+	}
+}

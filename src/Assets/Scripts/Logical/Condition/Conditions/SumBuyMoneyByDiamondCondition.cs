@@ -1,0 +1,28 @@
+using Protocol;
+
+using Assets.Scripts.Logical.Condition;
+using Assets.Scripts.Common.Utils;
+
+namespace Assets.Scripts.Logical.Condition.Conditions
+{
+    public class SumBuyMoneyByDiamondCondition : Condition
+    {
+        public SumBuyMoneyByDiamondCondition()
+        {
+        }
+
+        public override void Initialize(RESINFO.ResCond resCond, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
+        {
+        }
+        public override void Uninitialize()
+        {
+        }
+        /// <summary>
+        /// The handler receives the coin type and amount spent, then the coin type and amount
+        /// bought.
+        /// </summary>
+        private void HandleEvent(MGROUP_CS_COINTYPE costtype, int costnum, MGROUP_CS_COINTYPE buytype, int buynum)
+        {
+        }
+    }
+}

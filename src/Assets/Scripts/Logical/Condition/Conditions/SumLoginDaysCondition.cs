@@ -1,0 +1,18 @@
+using Assets.Scripts.Common.Utils;
+using Assets.Scripts.Common.Security.BaseDataTypes;
+using Assets.Scripts.Framework;
+using Assets.Scripts.Framework.NetWorkModule;
+
+namespace Assets.Scripts.Logical.Condition.Conditions
+{
+    public class SumLoginDaysCondition : Condition
+    {
+        public SumLoginDaysCondition()
+        {
+        }
+
+        public override void Initialize(RESINFO.ResCond resCond, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
+        {
+        }
+    }
+}

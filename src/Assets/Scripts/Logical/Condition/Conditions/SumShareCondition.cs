@@ -1,0 +1,25 @@
+using Assets.Scripts.Logical.Statistics;
+using Protocol;
+namespace Assets.Scripts.Logical.Condition.Conditions
+{
+    public class SumShareCondition : Condition
+    {
+        public SumShareCondition()
+        {
+        }
+
+        public override void Initialize(RESINFO.ResCond resCond, CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
+        {
+        }
+        public override void Uninitialize()
+        {
+        }
+
+        /// <summary>
+        /// Takes the protocol action type with an int value.
+        /// </summary>
+        private void HandleShareFinish(MGROUP_CS_ACTION_TYPE actiontype, int val)
+        {
+        }
+    }
+}

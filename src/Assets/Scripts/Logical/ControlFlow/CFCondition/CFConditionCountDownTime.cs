@@ -1,0 +1,33 @@
+namespace Assets.Scripts.Logical.ControlFlow.CFCondition
+{
+    public class CFConditionCountDownTime : CFCondition
+    {
+        /// <summary>
+        /// Stored as a float.
+        /// </summary>
+        private float _cdTime;
+
+        public CFConditionCountDownTime()
+        {
+        }
+
+        public override void Initialize()
+        {
+        }
+
+        public override void Uninitialize()
+        {
+        }
+
+        /// <summary>
+        /// The data argument is untyped.
+        /// </summary>
+        public override void SetData(object data)
+        {
+        }
+
+        private void OnTimer()
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+namespace Assets.Scripts.Logical.ControlFlow.CFCondition
+{
+    public static class CFConditionFactory
+    {
+        /// <summary>
+        /// Maps each condition type to a creator, so each call creates a new instance.
+        /// </summary>
+        private static readonly Dictionary<CFConditionType, Func<CFCondition>> MapConditionCreators;
+        private static Func<CFCondition> _creatorCache1;
+        private static Func<CFCondition> _creatorCache2;
+        private static Func<CFCondition> _creatorCache3;
+        private static Func<CFCondition> _creatorCache4;
+        private static Func<CFCondition> _creatorCache5;
+    }
+}

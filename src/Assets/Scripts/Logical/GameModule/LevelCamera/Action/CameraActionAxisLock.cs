@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
+{
+    public class CameraActionAxisLockData : ICameraActionData
+    {
+        /// <summary>
+        /// Each flag locks camera follow on one axis; all three are off by default.
+        /// </summary>
+        public bool IsXLock = false;
+        public bool IsYLock = false;
+        public bool IsZLock = false;
+
+        public void Serializ(BinaryWriter writeBuf)
+        {
+        }
+
+        public void Deserialize(BinaryReader readBuf)
+        {
+        }
+
+        public void OnInspectorGUI()
+        {
+        }
+
+        public void OnDrawGizmos(GameObject selfObj, Vector3 labelPos)
+        {
+        }
+    }
+
+    public class CameraAction_AxisLock : ICameraAction
+    {
+        private bool _isRunning = false;
+        private CameraActionAxisLockData _data;
+        private LevelCameraScene _cameraScene;
+
+        public void Initialize(LevelCameraScene cameraControl)
+        {
+        }
+
+        public void Uninitialize()
+        {
+        }
+
+        public void SetData(ICameraActionData data)
+        {
+        }
+
+        public void Start()
+        {
+        }
+
+        public void Stop()
+        {
+        }
+
+        public void Update(float deltaTime)
+        {
+        }
+    }
+}

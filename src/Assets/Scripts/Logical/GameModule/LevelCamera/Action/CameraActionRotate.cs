@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
+{
+    public class CameraActionRotateData : ICameraActionData
+    {
+        public enum RotateType
+        {
+            TargetRole, //角色朝向
+            TargetRoad //路径方向
+        }
+
+        /// <summary>
+        /// Defaults to following the role's facing, not the road direction.
+        /// </summary>
+        public RotateType Type = RotateType.TargetRole;
+
+        public void Serializ(BinaryWriter writeBuf)
+        {
+        }
+
+        public void Deserialize(BinaryReader readBuf)
+        {
+        }
+
+        public void OnInspectorGUI()
+        {
+        }
+
+        public void OnDrawGizmos(GameObject selfObj, Vector3 labelPos)
+        {
+        }
+    }
+
+    public class CameraAction_Rotate : ICameraAction
+    {
+        private bool _isRunning = false;
+        private CameraActionRotateData _data;
+        private LevelCameraScene _control;
+
+        public void Initialize(LevelCameraScene cameraControl)
+        {
+        }
+
+        public void Uninitialize()
+        {
+        }
+
+        public void SetData(ICameraActionData data)
+        {
+        }
+
+        public void Start()
+        {
+        }
+
+        public void Stop()
+        {
+        }
+
+        public void Update(float deltaTime)
+        {
+        }
+    }
+}

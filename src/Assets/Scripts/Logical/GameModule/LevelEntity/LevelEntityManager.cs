@@ -1,0 +1,26 @@
+using Assets.Scripts.Common;
+using RESINFO;
+using UnityEngine;
+
+namespace Assets.Scripts.Logical.GameModule.LevelEntity
+{
+    /// <summary>
+    /// Singleton that owns the entity root object, the resource pools and the entity object loader.
+    /// </summary>
+    public class LevelEntityManager : Singleton<LevelEntityManager>
+    {
+        private GameObject _root;
+
+        private LevelEntityResource _entityResource;
+
+        private LevelEntityGameObject _entityGameObject;
+
+        public void Initialize()
+        {
+        }
+
+        public void Uninitialize()
+        {
+        }
+    }
+}

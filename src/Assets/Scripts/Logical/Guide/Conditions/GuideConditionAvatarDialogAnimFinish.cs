@@ -1,0 +1,35 @@
+using Assets.Scripts.Logical.ControlFlow.CFCondition;
+using Assets.Scripts.Logical.Scene;
+
+namespace Assets.Scripts.Logical.Guide.Conditions
+{
+	/// <summary>
+	/// Fires when the avatar dialog animation finishes.
+	/// </summary>
+	public class GuideConditionAvatarDialogAnimFinish : CFCondition
+	{
+		public GuideConditionAvatarDialogAnimFinish()
+		{
+		}
+
+		public override void Initialize()
+		{
+		}
+
+		public override void Uninitialize()
+		{
+		}
+
+		private void HandleEvent()
+		{
+		}
+
+		private void SetFinish(bool isFinish)
+		{
+		}
+
+		public override void SetData(object data)
+		{
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using Assets.Scripts.GameSystem.Window;
+using Assets.Scripts.Logical.ControlFlow.CFCondition;
+using Assets.Scripts.Logical.Input;
+using Assets.Scripts.UI;
+
+namespace Assets.Scripts.Logical.Guide.Conditions
+{
+	/// <summary>
+	/// _isOpen records which visibility of the material detail window this condition waits for.
+	/// </summary>
+	public class GuideConditionMaterialDetailUIVisible : CFCondition
+	{
+		private bool _isOpen;
+
+		public GuideConditionMaterialDetailUIVisible()
+		{
+		}
+
+		public override void Initialize()
+		{
+		}
+
+		private void HandleEvent(bool isvisible)
+		{
+		}
+
+		public override void Uninitialize()
+		{
+		}
+
+		private void SetFinish(bool isFinish)
+		{
+		}
+
+		public override void SetData(object data)
+		{
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using Assets.Scripts.Logical.ControlFlow.CFCondition;
+using Assets.Scripts.UI;
+
+namespace Assets.Scripts.Logical.Guide.Conditions
+{
+	public class GuideConditionPetLottoryBtn : CFCondition
+	{
+		public GuideConditionPetLottoryBtn()
+		{
+		}
+
+		public override void Initialize()
+		{
+		}
+
+		public override void Uninitialize()
+		{
+		}
+
+		/// <summary>
+		/// The handler receives the index of the lottery button that was pressed.
+		/// </summary>
+		private void HandleEvent(int index)
+		{
+		}
+	}
+}

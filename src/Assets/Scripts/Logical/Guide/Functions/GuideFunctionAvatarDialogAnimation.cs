@@ -1,0 +1,24 @@
+using Assets.Scripts.Logical.ControlFlow.CFFunction;
+
+namespace Assets.Scripts.Logical.Guide.Functions
+{
+	/// <summary>
+	/// Control flow step that plays the avatar dialog animation.
+	/// </summary>
+	public class GuideFunctionAvatarDialogAnimation : CFFunction
+	{
+		private GuideFunctionParam _data;
+
+		public override void Initialize(CFFunctionData data)
+		{
+		}
+
+		public override void Uninitialize()
+		{
+		}
+
+		public override void Do()
+		{
+		}
+	}
+}

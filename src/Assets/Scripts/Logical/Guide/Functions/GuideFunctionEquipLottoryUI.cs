@@ -1,0 +1,25 @@
+using Assets.Scripts.Logical.ControlFlow.CFFunction;
+
+namespace Assets.Scripts.Logical.Guide.Functions
+{
+	/// <summary>
+	/// Control flow step that opens the equipment lottery; it only runs the base step.
+	/// </summary>
+	public class GuideFunctionEquipLottoryUI : CFFunction
+	{
+		private GuideFunctionParam _data;
+
+		public override void Initialize(CFFunctionData data)
+		{
+		}
+
+		public override void Uninitialize()
+		{
+		}
+
+		public override void Do()
+		{
+			base.Do();
+		}
+	}
+}

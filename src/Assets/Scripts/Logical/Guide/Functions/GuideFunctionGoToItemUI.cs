@@ -1,0 +1,25 @@
+using Assets.Scripts.Logical.ControlFlow.CFFunction;
+
+namespace Assets.Scripts.Logical.Guide.Functions
+{
+	/// <summary>
+	/// Control flow step that opens the item screen; it only runs the base step.
+	/// </summary>
+	public class GuideFunctionGoToItemUI : CFFunction
+	{
+		private GuideFunctionParam _data;
+
+		public override void Initialize(CFFunctionData data)
+		{
+		}
+
+		public override void Uninitialize()
+		{
+		}
+
+		public override void Do()
+		{
+			base.Do();
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using Assets.Scripts.UI;
+using Assets.Scripts.Logical.ControlFlow.CFFunction;
+
+namespace Assets.Scripts.Logical.Guide.Functions
+{
+	/// <summary>
+	/// Control flow step that opens the gold shop; it only runs the base step.
+	/// </summary>
+	public class GuideFunctionGotoGoldShopUI : CFFunction
+	{
+		private GuideFunctionParam _data;
+
+		public override void Initialize(CFFunctionData data)
+		{
+		}
+
+		public override void Uninitialize()
+		{
+		}
+
+		public override void Do()
+		{
+			base.Do();
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using Assets.Scripts.Logical.Functions.Pet;
+using Assets.Scripts.Logical.ControlFlow.CFFunction;
+
+namespace Assets.Scripts.Logical.Guide.Functions
+{
+	/// <summary>
+	/// Control flow step that opens the pet screen; it only runs the base step.
+	/// </summary>
+	public class GuideFunctionGotoPetUI : CFFunction
+	{
+		private GuideFunctionParam _data;
+
+		public override void Initialize(CFFunctionData data)
+		{
+		}
+
+		public override void Uninitialize()
+		{
+		}
+
+		public override void Do()
+		{
+			base.Do();
+		}
+	}
+}

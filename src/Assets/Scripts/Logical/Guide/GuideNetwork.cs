@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using Assets.Scripts.Framework.NetWorkModule;
+using Protocol;
+using UnityEngine;
+
+namespace Assets.Scripts.Logical.Guide
+{
+    public class GuideNetwork
+    {
+        private class ReportCache
+        {
+            #region Member
+            public MGROUP_CS_NEWER_GUIDE_TYPE ReportType;
+
+            public Int32 ReportFlag;
+
+            public DelegateNetworkFinishGuideCallback ReportCallback;
+
+            public Boolean HasAward;
+            #endregion
+        }
+        private List<ReportCache> _cacheList = null;
+        private Boolean _isInNetwork = false;
+
+        public void Initialize()
+        {
+            NetService.Instance.AddMsgHandler(MGROUP.NEWGUIDE, HandleNewerGuideResponse);
+            _cacheList = new List<ReportCache>();
+        }
+
+        public void Uninitialize()
+        {
+            NetService.Instance.RemoveMsgHandler(MGROUP.NEWGUIDE, HandleNewerGuideResponse);
+            if (_cacheList != null)
+            {
+                _cacheList.Clear();
+                _cacheList = null;
+            }
+        }
+
+        #region interface
+        public delegate void DelegateNetworkFinishGuideCallback(SCPKG_NEWER_GUIDE_RSP netdata);
+        public void WantFinishNewbieGuide(MGROUP_CS_NEWER_GUIDE_TYPE type, Int32 flag, DelegateNetworkFinishGuideCallback callback, Boolean hasAward)
+        {
+#if !LOGIC_SERVER
+            ReportCache cache = new ReportCache();
+            cache.ReportType = type;
+            cache.ReportFlag = flag;
+            cache.ReportCallback = callback;
+            cache.HasAward = hasAward;
+            _cacheList.Add(cache);
+
+            if (!_isInNetwork)
+            {
+                ReportFirstCache();
+            }
+#endif
+        }
+
+        private void SendFinishNewbieGuideMsg(ReportCache report)
+        {
+            var msg = new CSPKG_NEWER_GUIDE_REQ();
+            msg.stPkgData.stNewerGuideReq.bComID = Convert.ToByte(report.ReportType);
+            msg.stPkgData.dwCheckSum = CalculateHelper.GetSumInt(report.ReportFlag.ToString());
+            NetService.Instance.Send(msg);
+        }
+
+        private void HandleNewerGuideResponse(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+        {
+
+            if ((Int32)result != 0)
+            {
+                GuideLogger.LogError("GuideSystemFinish Error:(" + (Int32)result + ")" + msg.stPkgData.stNewerGuideRsp.dwResult);
+                return;
+            }
+            SCPKG_NEWER_GUIDE_RSP netdata = msg.stPkgData.stNewerGuideRsp;
+
+            CallLastReportCallback(netdata);
+        }
+        #endregion
+
+        private void CallLastReportCallback(SCPKG_NEWER_GUIDE_RSP netdata)
+        {
+            if (_cacheList != null && _cacheList.Count > 0)
+            {
+                Action callback = () =>
+                {
+
+                    var cache = _cacheList[0];
+                    if (cache.ReportCallback != null)
+                    {
+                        cache.ReportCallback(netdata);
+                    }
+                    _cacheList.RemoveAt(0);
+                    _isInNetwork = false;
+
+                    // 报完了，上传下一个缓存。
+                    if (_cacheList.Count > 0)
+                    {
+                        ReportFirstCache();
+                    }
+                };
+
+                if (netdata.dwResult == 0)
+                {
+
+                    callback();
+                }
+                else
+                {
+                    callback();
+                }
+
+            }
+        }
+
+        private void ReportFirstCache()
+        {
+            _isInNetwork = true;
+            SendFinishNewbieGuideMsg(_cacheList[0]);
+        }
+    }
+
+}

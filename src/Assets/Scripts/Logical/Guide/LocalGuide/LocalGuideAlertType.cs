@@ -1,0 +1,19 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.Common.Utils;
+using Assets.Scripts.Data.Manager.RoleData;
+using Assets.Scripts.State.BaseData;
+using Assets.Scripts.State.StateGameLevel;
+using Assets.Scripts.UI.Control;
+using UnityEngine;
+
+namespace Assets.Scripts.Logical.Guide.LocalGuide
+{
+    /// <summary>
+    /// How a local guide hint is shown: as a role speech bubble or as a banner.
+    /// </summary>
+    public enum LocalGuideAlertType
+    {
+        RoleWordNotice = 1,
+        BannerNotice = 2,
+    }
+}

@@ -1,0 +1,20 @@
+using ProtoTable;
+using UnityEngine;
+
+namespace Assets.Scripts.Logical.Guide
+{
+    /// <summary>
+    /// Its action does nothing.
+    /// </summary>
+    public class NPCNoticeDailyQuest : INPCNoticeBase
+    {
+        public NPCNoticeDailyQuest()
+        {
+        }
+
+        public void DoAction()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,385 @@
+using System;
+using System.Collections.Generic;
+using Assets.Scripts.Common;
+using Assets.Scripts.Common.Security.BaseDataTypes;
+using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.GameLogic;
+using Protocol;
+
+namespace Assets.Scripts.Logical.Pet
+{
+    /// <summary>
+    /// Keeps the list of owned pets and the one currently selected, and sends the selection to the
+    /// server.
+    /// </summary>
+    public class PetManager : Singleton<PetManager>
+    {
+        public delegate void DelegatePetUpgraded(uint petId);
+
+        public delegate void DelegateAcquirePet(uint petId);
+
+        public delegate void DelegateSelectPet(uint petId);
+
+        public delegate void DelegateAddPet(RolePet pet);
+
+        public delegate void GetNewPet(uint petId);
+        public DelegateAddPet OnAddPet;
+        private CSDT_GAMESWITCH_INFO _petSwitch;
+
+        private RolePet _currentPet;
+
+        private readonly List<RolePet> _petList = new List<RolePet>();
+
+
+        public event DelegatePetUpgraded PetUpgradedEvent;
+        public event DelegateAcquirePet AcquirePetEvent;
+        public event DelegateSelectPet SelectPetEvent;
+        public event GetNewPet GetNewPetEvent; 
+        
+
+        public DateTime PetDataRefreshTime { private set; get; }
+        
+
+        /// <summary>
+        /// Rebuilds the pet list from server data. Level entries the server did not send are kept,
+        /// and the free pet is selected again afterwards.
+        /// </summary>
+        public void Initialize(CSDT_PETINFO petInfo, CSDT_GAMESWITCH_INFO stSwitchInfo)
+        {
+            if (petInfo == null)
+                return;
+
+            if (_petList != null)
+                _petList.Clear();
+
+            // A copy of the local levels, made so they can be merged back after the server list
+            // replaces them.
+            var petLevelDict = new Dictionary<uint, uint>();
+            foreach (var id in CurrentPlayerData.PetLevelData.Keys)
+            {
+                petLevelDict.Add(id, CurrentPlayerData.PetLevelData[id]);    
+            }
+            CurrentPlayerData.PetLevelData.Clear();
+
+            for (int i = 0; i < petInfo.PetInfoDataLen; ++i)
+            {
+                CSDT_PETINFO_INFO petData = petInfo.stPetInfoData[i];
+                CurrentPlayerData.PetLevelData.Add(petData.dwPetID, petData.dwSkillLevel);
+                if (petData.dwPetID != XUtility.FreePetID)
+                {
+                    // The free pet is not added here, so _currentPet is set only if the free pet
+                    // is already in _petList. Otherwise SetAvaliable below is called on null.
+                    AddOnePet(petData.dwPetID, 0);
+                    if (petLevelDict.ContainsKey(petData.dwPetID))
+                    {
+                        petLevelDict.Remove(petData.dwPetID);
+                    }    
+                }
+            }
+
+            foreach (var pair in petLevelDict)
+            {
+                CurrentPlayerData.PetLevelData.Add(pair.Key, pair.Value);
+            }
+
+            foreach (var pet in _petList)
+            {
+                if (pet.ID == XUtility.FreePetID)
+                {
+                    _currentPet = pet;
+                    break;
+                }
+            }
+
+            PetDataRefreshTime = DateTime.Now;
+            LoadPetsResources();
+            _currentPet.SetAvaliable(true);
+        }
+
+
+        public void RefreshDataBySyncFromSvr(CSDT_PETINFO stPetInfo)
+        {
+            Initialize(stPetInfo, CurrentPlayData.GameLogicDataCenter.SwitchDataManager.ServerData);
+        }
+
+        /// <summary>
+        /// Destroys every pet except the free pet, walking backwards so removals do not shift the
+        /// indexes still to be visited.
+        /// </summary>
+        public void Clear()
+        {
+            if (_petList == null)
+            {
+                return;
+            }
+
+            for (int i = _petList.Count - 1; i >= 0; --i)
+            {
+                if (_petList[i].ID == XUtility.FreePetID)
+                {
+                    continue;
+                }
+                _petList[i].Destroy();
+                _petList.RemoveAt(i);
+            }
+        }
+
+
+        /// <summary>
+        /// Adds any owned pet that is missing from the list, then tries to remove pets that are not
+        /// in the mask.
+        /// </summary>
+        public void LoadPetsResources()
+        {
+            var mask = new FixBitArray(XUtility.PetMaxCount + 1, false);
+            int count = 0;
+            foreach (uint id in CurrentPlayerData.PetLevelData.Keys)
+            {
+                if (id != XUtility.FreePetID)
+                {
+                    bool exist = false;
+                    foreach (RolePet pet in _petList)
+                    {
+                        if (pet.ID == id)
+                        {
+                            exist = true;
+                            break;
+                        }
+                    }
+                    if (!exist)
+                    {
+                        AddOnePet(id, 0);
+                    }
+                }
+
+                mask.Set((int)id, true);
+                count += 1;
+            }
+
+            // i here is a position from 0 up to the key count minus one, not a pet ID, so only
+            // small IDs are ever checked.
+            for (int i = CurrentPlayerData.PetLevelData.Keys.Count - 1; i >= 0; --i)
+            {
+                if (i == XUtility.FreePetID)
+                {
+                    continue;
+                }
+
+                if (mask.IsSet(i))
+                {
+                    continue;
+                }
+
+                for (int j = _petList.Count - 1; j >= 0; --j)
+                {
+                    if (_petList[j].ID == i)
+                    {
+                        _petList[j].Destroy();
+                        _petList.RemoveAt(j);
+                        break;
+                    }
+                }
+            }
+        }
+
+
+        public void UnloadPetsResources()
+        {
+            for (int i = _petList.Count - 1; i >= 0; --i)
+            {
+                if (_petList[i].ID == XUtility.FreePetID)
+                {
+                    continue;
+                }
+
+                _petList[i].Unload();
+            }
+        }
+
+        private void ActivatePet(int petid)
+        {
+            if (_petSwitch == null)
+            {
+                return;
+            }
+
+            for (int i = 0; i < _petList.Count; ++i)
+            {
+                _petList[i].SetAvaliable(false);
+            }
+        }
+
+        public void AddOnePet(uint petId, int level)
+        {
+            RolePet pet = new RolePet();
+            pet.Create(petId, true, level);
+            _petList.Add(pet);
+        }
+
+        public void OnPetUpgraded(uint petID)
+        {
+            CurrentPlayerData.AddPetLevel(petID, 1);
+            PetDataRefreshTime = DateTime.Now;
+
+            UIManager.swpManager.SendPanel(SwitchPanelPresentor.ShowingPanelType.PetShop);
+            PetShop.Instance.UpgradePetReq(petID);
+        }
+
+        public void OnAcquirePet(uint petID)
+        {
+            if (!CurrentPlayerData.ExistPet(petID))
+            {
+                CurrentPlayerData.AddPetLevel(petID, 0);
+                PetDataRefreshTime = DateTime.Now;
+
+                AddOnePet(petID, 0);
+                if (_petSwitch != null)
+                {
+                    ActivatePet((int)_petSwitch.stPetAbilityData.dwPetID);
+                }
+
+                if (AcquirePetEvent != null)
+                {
+                    AcquirePetEvent(petID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Does nothing when the pet is already selected. An unowned pet opens a prompt that leads
+        /// to the shop instead of sending a request.
+        /// </summary>
+        public void SelectPetReq(uint petID)
+        {
+            if (CurrentPlayData.GameLogicDataCenter != null)
+            {
+                if (_petSwitch == null)
+                {
+                    _petSwitch = CurrentPlayData.GameLogicDataCenter.SwitchDataManager.ServerData;
+                }
+            
+                if (_petSwitch.stPetAbilityData.dwPetID == petID)
+                {
+                    return;
+                }
+
+                bool IsInPetlist = CurrentPlayerData.ExistPet(petID);
+                if (!IsInPetlist)
+                {
+                    SelectionMessageBox mb = UIManager.NewMessageBox(MessageBox.BoxType.Selection) as SelectionMessageBox;
+                    if (mb == null)
+                    {
+                        return;
+                    }
+
+                    mb.SetTitle(XUtility.GetUIString("Pet_Unlock"));
+                    mb.SetContent(XUtility.GetUIString("Pet_Not_Owned"));
+
+                    mb.OnYesDelegate = () =>
+                    {
+                        UIManager.HidePreMsgBox();
+                        UIManager.swpManager.SendPanel(SwitchPanelPresentor.ShowingPanelType.PetShop);
+                    };
+
+                    UIManager.ShowPreMsgBox();
+                    return;
+                }
+           
+                CSPkg msg = NetManager.GetNetPackage((int)emMGDefine.MGDEFINE_PKGCMDID_CS_INFO);
+                if (msg == null)
+                {
+                    return;
+                }
+
+                SCPKG_GameSwitch_REQ switchReqest = msg.stPkgData.stSCPkgGameSwitchReq;
+
+                PkgSCDT_SWITCH_INFO kPkInfo = switchReqest.stSwitchInfo.OnePkgInfo[0];
+                kPkInfo.stPkgData.stCsSwitchInfo = _petSwitch;
+                // This writes through the shared switch object, so the cached _petSwitch changes
+                // before the server replies.
+                kPkInfo.stPkgData.stCsSwitchInfo.stPetAbilityData.dwPetID = petID;
+
+                switchReqest.stSwitchInfo.PkgInfoLen = 1;
+                switchReqest.stSwitchInfo.udwItemCount = 1;
+                switchReqest.dwReason = 0;
+
+                int userData = (int)petID;
+
+                // The pet ID is passed as user data so the success handler knows which pet was
+                // chosen.
+                NetManager.RegisterNetMsg((int)emMGDefine.MGDEFINE_PKGCMDID_CS_INFO,
+                    msg,
+                    -1,
+                    SelectPetRsp,
+                    userData,
+                    SelectPet);
+                NetManager.MsgSend(msg);
+            }
+        }
+
+        private void SelectPetRsp(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+        {
+            UIManager.HidePreMsgBox();
+            if (result.Result != emMsgResult.MGRESULT_SUCCES)
+            {
+                return;
+            }
+
+            SelectPet((uint)result.UserData);
+        }
+
+
+
+        /// <summary>
+        /// Unloads and then redisplays the old pet in the lobby, after which the new pet, if it is
+        /// found in the list, is loaded.
+        /// </summary>
+        private void SelectPet(uint petID)
+        {
+            _currentPet.UnloadHallResources();
+            _currentPet.DisplayAtHall();
+
+            for (int i = 0; i < _petList.Count; ++i)
+            {
+                if (_petList[i].ID == petID)
+                {
+
+                    _currentPet = _petList[i];
+                    _currentPet.SetAvaliable(true);
+                    _currentPet.LoadHallResources();
+                    break;
+                }
+            }
+
+            if (SelectPetEvent != null)
+            {
+                SelectPetEvent(petID);
+            }
+        }
+
+        /// <summary>
+        /// Must run after the pets exist. Each skill is created here, then ActivatePet disables
+        /// every pet.
+        /// </summary>
+        public void CreatePets(CSDT_GAMESWITCH_INFO stSwitchInfo)
+        {
+            _petSwitch = stSwitchInfo;
+
+            if (_petList == null)
+                return;
+
+            foreach (RolePet rolePet in _petList)
+            {
+                rolePet.InitializeSkills();
+            }
+
+            ActivatePet((int)stSwitchInfo.stPetAbilityData.dwPetID);
+        }
+
+        public void RaiseGetNewPetEvent(uint petId)
+        {
+            if (GetNewPetEvent != null)
+                GetNewPetEvent(petId);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Assets.Scripts.Logical.Pet
+{
+    using RESINFO;
+
+    public struct PetPurchase
+    {
+        /// <summary>
+        /// The data argument is never read, and the record fetched with id 0 goes unused.
+        /// </summary>
+        public PetPurchase(ResPetPurchase data)
+        {
+            ResPetPurchase data2 = ResPetPurchase.GetData(0);
+        }
+    }
+}

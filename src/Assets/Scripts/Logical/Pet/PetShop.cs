@@ -1,0 +1,221 @@
+using System;
+using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.GameLogic;
+using Assets.Scripts.Common.Security.BaseDataTypes;
+using Protocol;
+using Logic;
+using Assets.Scripts.Common;
+using Assets.UIRawResources.Script.Genral.DialogItem;
+
+namespace Assets.Scripts.Logical.Pet
+{
+    /// <summary>
+    /// Sends egg purchase, extraction and upgrade requests. _upgrading blocks a new request until
+    /// the previous one is answered.
+    /// </summary>
+    public class PetShop : Singleton<PetShop>
+    {
+        public enum PetBuyType
+        {
+            PrimaryPetEgg = 1,
+            MeduimPetEgg = 2,
+            AdvancePetEgg = 3,
+            Bargain1 = 4,
+            Bargain2 = 5,
+        }
+
+        public delegate void OnPetPurchaseCompleted(bool succ, SCPKG_PET_BUY_RSP data);
+
+        public delegate void OnPetExtractCompleted(CSDT_AWARD_INFO data, CSDT_COIN_INFO costInfo);
+
+        public delegate void OnBuyPetSuccess(RolePet p);
+
+        private static OnButtonClick OpenPetEgg,OpenSoulCraet,OpenSoulCraet2;
+
+        private bool _upgrading = false;
+
+        public event OnPetPurchaseCompleted BuyPetCompletedEvent;
+        public event OnBuyPetSuccess BuyPetSuccessAddPetEvent;
+        public event OnPetExtractCompleted PetExtractCompletedEvent;
+
+        public void BuyPetReq(PetBuyType petBuyType)
+        {
+            if (_upgrading)
+                return;
+
+            // _upgrading is set only when the request is actually sent, after the currency check
+            // passes.
+            Action reqAction = delegate()
+            {
+                CSPkg msg = new CSPkg();
+                msg.stPkgData.stPetBugReq.byPetGetType = (byte)petBuyType;
+                NetManager.MsgSend(msg);
+
+                _upgrading = true;
+            };
+
+            // The bargain types have no case here and return without doing anything.
+            switch (petBuyType)
+            {
+                case PetBuyType.PrimaryPetEgg:
+                    XUtility.CheckObtainPet(XUtility.OpenEggCostCoinType, XUtility.PrimaryPetPurchaseCost, reqAction, OpenPetEgg, XUtility.SoulCoinEnough, null, true);
+                    break;
+                case PetBuyType.MeduimPetEgg:
+                    XUtility.CheckObtainPet(XUtility.OpenEggCostCoinType, XUtility.MeduimPetPurchaseCost, reqAction, OpenSoulCraet, XUtility.SoulCoinEnough, null, true);
+                    break;
+                case PetBuyType.AdvancePetEgg:
+                    XUtility.CheckObtainPet(XUtility.OpenEggCostCoinType, XUtility.AdvancePetPurchaseCost, reqAction, OpenSoulCraet2, XUtility.SoulCoinEnough, null, true);
+                    break;
+                default:
+                    return;
+            }
+        }
+
+        private void BuyPetRsp(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+        {
+            if (msg == null)
+            {
+                _upgrading = false;
+                return;
+            }
+
+            // Result 2 returns without clearing _upgrading, so further purchases stay blocked.
+            if (msg.stPkgData.stPetBugRes.dwResult == 2)
+            {
+                return;
+            }
+            if (msg.stPkgData.stPetBugRes.dwResult != 0)
+            {
+                MessageBox value = UIManager.NewMessageBox(MessageBox.BoxType.MessageBox);
+
+                value.SetTitle(XUtility.GetUIString("Tip"));
+
+                switch (msg.stPkgData.stPetBugRes.dwResult)
+                {
+                    case 1:
+                        value.SetContent(XUtility.GetUIString("Network_Error"));
+                        break;
+                    case 3:
+                        value.SetContent(XUtility.GetUIString("Not_Enough_Currency"));
+                        break;
+                    default:
+                        value.SetContent(XUtility.GetUIString("Unknown_Result"));
+                        break;
+                }
+
+                _upgrading = false;
+                return;
+            }
+
+            _upgrading = false;
+
+            CurrentPlayData.NotifyCoinDataChange();
+            CurrentPlayerData.AddPetLevel(msg.stPkgData.stPetBugRes.dwPetID, 0);
+
+            string title = XUtility.GetUIString("Pet_Shop_Buy_Success");
+            UIManager.SysMessageGet(title);
+
+            if (BuyPetSuccessAddPetEvent != null)
+                BuyPetSuccessAddPetEvent(PetManager.Instance.GetPet(msg.stPkgData.stPetBugRes.dwPetID));
+        }
+
+        /// <summary>
+        /// Tops up the coin amount needed for the given cost.
+        /// </summary>
+        private static void OpenEggSoulCraftForOpenEgg(string title)
+        {
+            XUtility.TopUpCoin(XUtility.GetStringCostCoin(XUtility.OpenEggCostCoinType) + XUtility.PrimaryPetPurchaseCost);
+        }
+        private static void OpenEggSoulCraftForBogin1(string title)
+        {
+            XUtility.TopUpCoin(XUtility.GetStringCostCoin(XUtility.OpenEggCostCoinType) + XUtility.MeduimPetPurchaseCost);
+        }
+        private static void OpenEggSoulCraftForBogin2(string title)
+        {
+            XUtility.TopUpCoin(XUtility.GetStringCostCoin(XUtility.OpenEggCostCoinType) + XUtility.AdvancePetPurchaseCost);
+        }
+
+        public void ExtractPetReq()
+        {
+            // If the extract pet is already owned, a message is shown and no request is sent.
+            if ((int)XUtility.ExtractPetID != 0 && CurrentPlayerData.ExistPet(XUtility.ExtractPetID))
+            {
+                MessageBox mb = UIManager.NewMessageBox(MessageBox.BoxType.MessageBox);
+                mb.SetTitle(XUtility.GetUIString("Pet_Unlock"));
+                mb.SetContent(XUtility.GetUIString("Pet_Purchase_Cancel"));
+
+                return;
+            }
+            if (_upgrading)
+                return;
+
+            Action action = () =>
+            {
+                CSPkg msg = new CSPkg();
+                NetManager.MsgSend(msg);
+
+                _upgrading = true;
+            };
+            
+            XUtility.CheckObtainPet(XUtility.ExtractPetCostCoinType, XUtility.ExtractPetCost, action, OpenPetEgg, XUtility.SoulCoinEnough, null,true);
+        }
+
+        private void OnExtractPetRsp(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+        {
+            _upgrading = false;
+
+            if (result.Result != emMsgResult.MGRESULT_SUCCES)
+            {
+                return;
+            }
+
+            CSPKG_PET_EXTRACT_RSP data = msg.stPkgData.stPetExtRes;
+
+            CSDT_COIN_INFO coinInfo = sendMsg.stPkgData.stPetExtReq.stCoinInfo;
+
+            if (PetExtractCompletedEvent != null)
+            {
+                PetExtractCompletedEvent(data.stExtInfo, coinInfo);
+            }
+        }
+
+        /// <summary>
+        /// The upgrade asks for the current skill level plus one. The _upgrading flag is checked
+        /// here but never set by this method.
+        /// </summary>
+        public void UpgradePetReq(uint petID)
+        {
+            if (_upgrading)
+            {
+                return;
+            }
+
+            CSPkg msg = NetManager.GetNetPackage((int)emMGDefine.MGDEFINE_PKGCMDID_CS_INFO);
+            CSDT_PETINFO stPetInfo = msg.stPkgData.stPetLevelUpReq.stPetInfo;
+            stPetInfo.PetInfoDataLen = 1;
+            stPetInfo.stPetInfoData[0].dwPetID = petID;
+            stPetInfo.stPetInfoData[0].dwSkillLevel = CurrentPlayerData.GetPetSkillLevel(petID) + 1;
+            int userData = (int)petID;
+
+            NetManager.RegisterNetMsg((int)emMGDefine.MGDEFINE_PKGCMDID_CS_INFO, msg, -1, UpgradePetRsp, userData);
+
+            NetManager.MsgSend(msg);
+            UIManager.ShowPreMsgBox();
+        }
+
+        private void UpgradePetRsp(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+        {
+            UIManager.HidePreMsgBox();
+        }
+
+        /// <summary>
+        /// Binds the top-up handlers once per type.
+        /// </summary>
+        static PetShop()
+        {
+            PetShop.OpenPetEgg = PetShop.OpenEggSoulCraftForOpenEgg;
+            PetShop.OpenSoulCraet = PetShop.OpenEggSoulCraftForBogin1;
+            PetShop.OpenSoulCraet2 = PetShop.OpenEggSoulCraftForBogin2;
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using Protocol;
+using Assets.Scripts.Framework.BehaviourTrees;
+using Assets.Scripts.Framework.DataBind;
+using Assets.Scripts.Logical.Condition;
+using Assets.Scripts.Logical.ConditionData;
+using Assets.Scripts.Logical.Precious.Config;
+using Assets.Scripts.Logical.Precious.Network;
+using UnityEngine;
+
+namespace Assets.Scripts.Logical.Precious
+{
+	// 单个槽位解锁锁
+	public class PreciousEquipslotLockInfo
+	{
+		/// <summary>
+		/// Slot index, the same as the key in PreciousEquipPanel._lockInfos.
+		/// </summary>
+		public int Index;
+		/// <summary>
+		/// Condition that unlocks this slot once it is met.
+		/// </summary>
+		private Assets.Scripts.Logical.Condition.Condition _unlockCond;
+		public bool Locked { get; private set; }
+        
+		public PreciousEquipslotLockInfo()
+		{
+		}
+
+		public void Uninitialize()
+		{
+		}
+
+		public void SetLock(bool bLock)
+		{
+		}
+		/// <summary>
+		/// Runs when the unlock condition is met.
+		/// </summary>
+		private void HandleConditionFinish()
+		{
+		}
+	}
+
+	// 单个宝物槽位
+	public class PreciousEquipSlot
+	{
+		/// <summary>
+		/// Position of this slot within the role's slot array.
+		/// </summary>
+		public int Index;
+		/// <summary>
+		/// HasEquip should agree with HoldInfo and SvrID.
+		/// </summary>
+		public bool HasEquip;
+		public PreciousHoldInfo HoldInfo;
+		public uint SvrID;
+
+		public PreciousEquipSlot()
+		{
+		}
+	}
+
+	// 每个角色一个数据模型
+	public class PreciousEquipmentData
+	{
+		public byte RoleID;
+		/// <summary>
+		/// Slot array for this role.
+		/// </summary>
+		private PreciousEquipSlot[] _slots;
+
+		public PreciousEquipmentData()
+		{
+		}
+        
+		public void Initialize()
+		{
+		}
+		public void Uninitialize()
+		{
+		}
+	}
+
+    /// <summary>
+    /// Holds slot lock state and each character's equipped relics.
+    /// </summary>
+    public class PreciousEquipPanel 
+	{
+		/// <summary>
+		/// Lock info by slot index; the locks are shared by all characters.
+		/// </summary>
+		private Dictionary<int, PreciousEquipslotLockInfo> _lockInfos;
+		/// <summary>
+		/// Slot data by role ID.
+		/// </summary>
+		private Dictionary<byte, PreciousEquipmentData> _roleSlots;
+        
+		public PreciousEquipPanel()
+		{
+		}
+
+		public void Initialize()
+		{
+		}
+
+		public void Uninitialize()
+		{
+		}
+
+		public void ClearData()
+		{
+		}
+
+		/// <summary>
+		/// 初始化服务器同步的锁定槽位信息
+		/// </summary>
+		public void InitSlotInfo(CSDT_PRECIOUS_SLOT_INFO slotInfo)
+		{
+		}
+
+		/// <summary>
+		/// 主角色相关的槽位数据（每个角色都有，游戏中不会换）
+		/// </summary>
+		/// <param name="roleData">角色数据</param>
+		public void InitRoleNetData(ROLEDATA roleData)
+		{
+		}
+        
+		/// <summary>
+		/// Removes a relic from every slot that holds the given server ID.
+		/// </summary>
+		public void UnEquipPrecious(uint serverID)
+		{
+		}
+	}
+}

@@ -1,0 +1,17 @@
+namespace Assets.Scripts.Logical.Prop.Function
+{
+	public class FunctionRushOnLevelStart : IPropFunction
+	{
+		public void Do(int[] param, PropInfo propInfo)
+		{
+		}
+
+		public void PauseAction(int[] param)
+		{
+		}
+
+		public void ResumeAction(int[] param)
+		{
+		}
+	}
+}

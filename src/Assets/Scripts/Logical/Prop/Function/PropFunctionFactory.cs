@@ -1,0 +1,6 @@
+namespace Assets.Scripts.Logical.Prop.Function
+{
+	public class PropFunctionFactory
+	{
+	}
+}

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using Protocol;
+using RESINFO;
+
+namespace Assets.Scripts.Logical.Quest
+{
+    /// <summary>
+    /// This is the shared base for the daily and main quest managers. Quests are keyed by ID, so an
+    /// ID appears at most once.
+    /// </summary>
+    public class QuestMgrBase
+    {
+        protected readonly Dictionary<uint, Quest> Quests;
+        protected QuestData QuestData;
+        protected QuestNetwork Network;
+
+        public QuestMgrBase()
+        {
+        }
+
+        public virtual void Initialize(QuestData questData, QuestNetwork network)
+        {
+            
+        }
+
+        public virtual void Uninitialize()
+        {
+            
+        }
+
+        public void RemoveQuest(uint questID)
+        {
+        }
+
+        protected void ClearQuest()
+        {
+        }
+    }
+}

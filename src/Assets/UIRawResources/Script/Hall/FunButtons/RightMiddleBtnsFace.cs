@@ -1,0 +1,106 @@
+using UnityEngine;
+using Assets.Scripts.Common.Utility;
+using Assets.Scripts.Framework.Computing;
+using UI.UnifiedAvatar;
+using Assets.Scripts.Logical.Utility.Settings;
+using Protocol;
+using Assets.Scripts.Logical.Utility.PushNotification;
+using Assets.Scripts.Logical.Utility.Avatar;
+using Assets.UIRawResources.Script.Hall.Pet;
+using Assets.UIRawResources.Script.Hall.Pet_New;
+using Assets.UIRawResources.Script.Account;
+
+namespace Assets.UIRawResources.Script.Hall.FunButtons
+{
+    /// <summary>
+    /// Right middle hall buttons for precious items, role and pet, with tip bubbles and a skill
+    /// description.
+    /// </summary>
+    public class RightMiddleBtnsFace
+    {
+        #region out interface
+
+        public delegate void OnEnterSelectRole();
+
+        public OnEnterSelectRole EnterSelectRole;
+
+        #endregion
+
+        #region inner define
+
+        public Transform FuncBtnsAnim;
+
+        private Transform _preciousButton;
+        private GeneralTipsBubble _preciousTipsBubble;
+
+        private Transform _roleButton;
+        private GeneralTipsBubble _roleTipsBubble;
+        private Transform _petButton;
+        private GeneralTipsBubble _petTipsBubble;
+        private UILabel _cbSkillDesc;
+        private Transform _cbSkillRoot;
+        private TweenAlpha _rightBtnTween;
+
+        /// <summary>
+        /// Separate tip flags for pet chips and equipment chips.
+        /// </summary>
+        private bool _showPetChipTips = false;
+        private bool _showEquipChipTips = false;
+
+        #endregion
+
+        #region outer interface
+
+        public void Initialize(Transform root)
+        {
+        }
+
+        public void SetVisible(bool isVisible)
+        {
+        }
+
+        private void HandleForceRightBtnShow()
+        {
+        }
+
+        /// <summary>
+        /// The skill description is shown after a delay, not at once.
+        /// </summary>
+        private void DelayShowCbSkillDesc()
+        {
+        }
+
+        private void RefreshCbSkillDesc()
+        {
+        }
+
+        private void HandlePreciousButtonClicked(GameObject go)
+        {
+        }
+
+        /// <summary>
+        /// Called both on entering role select and on leaving it.
+        /// </summary>
+        public void EnterSelectOrOut(bool isEnter)
+        {
+        }
+
+        public void HandleRoleButtonClicked(GameObject go)
+        {
+        }
+
+        public void HandlePetButtonClicked(GameObject go)
+        {
+        }
+
+        public void UnInitialize()
+        {
+        }
+
+        public void UpdateCbSkillDesc(string desc)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,164 @@
+using UnityEngine;
+using System.Collections.Generic;
+using Assets.Scripts.Common;
+using Assets.Scripts.Common.Utility;
+using Assets.Scripts.Framework.ClientSystem.Model;
+using Assets.Scripts.Framework.ClientSystem.View;
+using Assets.Scripts.Logical;
+using Assets.UIRawResources.Script.Hall.Experience;
+using Assets.UIRawResources.Script.Hall.Heart;
+using Assets.UIRawResources.Script.Shop_New;
+using Protocol;
+
+
+namespace Assets.UIRawResources.Script.Hall.FunButtons
+{
+    /// <summary>
+    /// Singleton top bar with diamond, money and heart bars, the experience bar, the guide and a
+    /// back button.
+    /// </summary>
+    public class TopBarFace : Singleton<TopBarFace>
+    {
+        #region inner define
+
+        public delegate void OnDiamondSelectd();
+
+        public delegate void OnMoneySelectd();
+
+        public delegate void OnHeartSelectd();
+
+        public delegate void OnTopBackBtnClick();
+
+        public OnDiamondSelectd DiamondDeleg;
+
+        public OnMoneySelectd MoneyDeleg;
+
+        public OnHeartSelectd HeartDeleg;
+
+        public OnTopBackBtnClick TopBackBtnClickDeleg;
+
+        public HallHeartImpl HeartBar;
+
+        public ExperienceUIImpl ExperienceBar;
+
+        public UILabel MoneyLabel;
+
+        public UILabel DiamondLabel;
+
+        private GameObject _hallGrilGuide;
+        private GameObject _hallGrilBubble;
+        private GameObject _hallGrilWords;
+        private UILabel _hallGrilWordsLabel;
+        private UISprite _hallGrilWordsBg;
+        private GameObject _diamondbar;
+        private GameObject _moneybar;
+        private GameObject _backButton;
+
+        /// <summary>
+        /// Saved visibility of each top bar button.
+        /// </summary>
+        private List<bool> _btnVisiblelist;
+
+        /// <summary>
+        /// Set when the guide has a new tip to flag.
+        /// </summary>
+        private bool _hallGrilHasNewTips = false;
+        private bool _isShowGrilWords;
+
+        private Transform _topBarRoot;
+        private Transform _topBarOffset;
+
+        private Camera _uiCamera = null;
+        #endregion
+
+        #region inner interface
+
+        public void Initialize()
+        {
+        }
+
+        public void Uninitialize()
+        {
+        }
+
+        private void HandleHallGrilGuideClick(GameObject go)
+        {
+           
+        }
+
+        private void HandleDiamondbarClick(GameObject go)
+        {
+          
+        }
+
+        private void HandleMoneybarClick(GameObject go)
+        {
+            
+        }
+
+        private void HandleHeartbarClick()
+        {
+          
+        }
+
+        private void HandleBackButtonClick(GameObject go)
+        {           
+           
+        }
+
+        #endregion
+
+        #region outer interface
+
+        public void SetVisible(bool isVisible)
+        {
+        }
+
+        /// <summary>
+        /// 更新星币
+        /// </summary>
+        public void UpdateMoney(int money)
+        {
+            
+        }
+
+        /// <summary>
+        /// 更新钻石
+        /// </summary>
+        public void UpdateDiamond(int diamond)
+        {
+        }
+
+        /// <summary>
+        /// 管理管理员更新状态
+        /// </summary>
+        public void UpdateGrilGuideState(bool hasNewTip)
+        {
+        }
+
+        public void SetGirlGuideVisible(bool isVisible)
+        {
+         
+        }
+
+        /// <summary>
+        /// Words stay shown for time seconds, 3 by default.
+        /// </summary>
+        public void ShowGrilGuideWord(string words, float time = 3)
+        {
+        }
+
+        private void HandleShowGrilWordsFinish()
+        {
+        }
+
+        /// <summary>
+        /// 设置topbar按键显示
+        /// </summary>
+        public void SetTopbarShowType(bool isBackBtnVisible = true, int topbarPosZ = 0, bool isDiamondbarVisible = true, bool isMoneybarVisible = true, bool isHeartbarVisible = true)
+        {
+            
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using System.Security.Policy;
+using Assets.Scripts.Common;
+using Assets.Scripts.Logical.Time;
+using UnityEngine;
+
+namespace Assets.UIRawResources.Script.Hall.Main
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class HallGuidePanel
+    {
+        
+    }
+}

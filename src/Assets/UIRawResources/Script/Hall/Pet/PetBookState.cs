@@ -1,0 +1,53 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.Common.UI;
+using Assets.Scripts.Common.UI.Noob;
+using Assets.UIRawResources.Script.Hall.State;
+
+namespace Assets.UIRawResources.Script.Hall.Pet
+{
+    /// <summary>
+    /// Pet book screen as a state of the pet state machine.
+    /// </summary>
+    public class PetBookState : IState
+    {
+        /// <summary>
+        /// Name this state is registered under.
+        /// </summary>
+        public const string StateName = "PetBookState";
+
+        public HallPetState PetParentState;
+        public StateMachine PetStateMachine;
+        private PetBookFace _bookFace;
+        public bool IsLastList = false;
+
+        public void InitializeState()
+        {
+        }
+
+        public void UninitializeState()
+        {
+        }
+
+        public void OnStateEnter(object usrData = null)
+        {
+        }
+
+        public void OnStateLeave()
+        {
+
+        }
+
+        public void OnStateOverride()
+        {
+        }
+
+        public void OnStateResume()
+        {
+        }
+
+
+        private void HandleBackBtnClick()
+        {
+        }
+    }
+}

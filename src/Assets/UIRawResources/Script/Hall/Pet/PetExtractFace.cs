@@ -1,0 +1,96 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.Common.UI;
+using GUIX;
+using UnityEngine;
+using Assets.Scripts.Logical.GameMaterial;
+
+namespace Assets.UIRawResources.Script.Hall.Pet
+{
+    /// <summary>
+    /// Hatch screen with the egg slots, the pet chip count and the book button.
+    /// </summary>
+    public class PetExtractFace
+    {
+        #region Book
+        public delegate void OnBookClick();
+        public OnBookClick BookDeleg;
+        #endregion
+
+        #region PetSelected
+        public delegate void OnPetSelectedClick(int index);
+        public OnPetSelectedClick PetSelectedDeleg;
+        #endregion
+
+        private UnityEngine.Transform _extractPanel;
+        private UnityEngine.GameObject _bookButton;
+        private UnityEngine.GameObject _boxGrid;
+
+        private PetEggSlot[] _eggSlots;
+
+        private UILabel _petChipCountLabel;
+        private UnityEngine.GameObject _extractPanelSource;
+
+        /// <summary>
+        /// Index of the egg being hatched; the movie slot is the egg now playing its idle
+        /// animation.
+        /// </summary>
+        private int _curHatchIndex;
+        private PetEggSlot _curMovieEggSlot;
+        private bool _startVisible = false;
+
+        public void Initialize()
+        {
+        }
+
+        private void OnPetChipCountClick(UnityEngine.GameObject go)
+        {
+        }
+
+        private void OnClickInfoBtnDlg(string confirmTxt)
+        {
+        }
+
+        public void RefreshEggDiamond()
+        {
+        }
+
+        private void HandleBookButtonClick(UnityEngine.GameObject go)
+        {
+            if (BookDeleg != null)
+            {
+                BookDeleg();
+            }
+        }
+
+        public void SetVisible(bool isVisible)
+        {
+        }
+
+        /// <summary>
+        /// Forwards the egg index given by the slot's hatch click.
+        /// </summary>
+        private void HandleHatchButtonClick(int index)
+        {
+            if (PetSelectedDeleg != null)
+            {
+                PetSelectedDeleg(index);
+            }
+        }
+
+        private void RandomPlayEggIdle()
+        {
+        }
+
+        private void RandomPlayIdle()
+        {
+        }
+
+        public void Uninitialize()
+        {
+        }
+
+        private void UnInitGrid()
+        {
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.Common.UI;
+using Assets.Scripts.Common.Utils;
+using Assets.Scripts.Logical.Attribute;
+using Assets.Scripts.Logical.Pet;
+using Common;
+using GUIX;
+using UnityEngine;
+using Assets.Scripts.Common.DownloadResource;
+using Assets.Scripts.Common.ResourceManager;
+
+namespace Assets.UIRawResources.Script.Hall.Pet
+{
+    /// <summary>
+    /// Pet details panel with the current and next level ability and a buy-level-up button.
+    /// </summary>
+    public class PetInfoFace
+    {
+        #region BuyLevelUp
+        public delegate void OnBuyLevelUpClick();
+        public OnBuyLevelUpClick BuyLevelUpDeleg;
+        #endregion
+
+        public UIButton BuyLevelUpButton;
+        public UILabel ButtonLabel;
+        public UISprite ButtonBackground;
+        public UISprite ButtonMoneyIcon;
+
+        public UILabel NameLabel;
+        public UILabel GradeLabel;
+        public UILabel DescLabel;
+
+        public UILabel CurAbilityLabel;
+        public UILabel CurEffectLabel;
+        public UILabel NextAbilityLabel;
+        public UILabel NextEffectLabel;
+        public UISlider PowerSlider;
+        public UnityEngine.GameObject PetParent;
+        public UISprite IconSprite;
+        public UISprite PreciousCheckSprite;
+        public UISprite PreciousIconSprite;
+        public UISprite PreciousNameLabel;
+
+        private UnityEngine.Transform _infoPanel;
+        private UnityEngine.GameObject _petInfoSouce;
+
+        public void Initialize(UnityEngine.Transform root)
+        {
+        }
+
+        #region Public Function
+
+        public void SetVisible(bool isVisible)
+        {
+        }
+
+        /// <summary>
+        /// Nothing happens if no handler has been assigned.
+        /// </summary>
+        private void HandleBuyLevelUpButtonClick(UnityEngine.GameObject go)
+        {
+            if (BuyLevelUpDeleg != null)
+            {
+                BuyLevelUpDeleg();
+            }
+        }
+
+        public void UnInitialize()
+        {
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,215 @@
+using System.Collections.Generic;
+using Assets.Scripts.Logical.Player;
+using Assets.UIRawResources.Script.Genral;
+using Assets.UIRawResources.Script.GuideSys;
+using ClientServiceLib.Utility;
+
+
+namespace Assets.UIRawResources.Script.Hall.RoleInfo
+{
+	/// <summary>
+	/// Connects RoleInfoPanel to role data and config. MainPanel must be assigned before
+	/// Initialize.
+	/// </summary>
+	public class RoleInfoPanelImpl	
+	{
+		public delegate void OnInfoSwopLevel();
+		public delegate void OnInfoSwopRelay();
+		public delegate void DelegateWantSelectRole(byte roleID);
+		public OnInfoSwopLevel InfoSwopLevel;
+		public OnInfoSwopRelay InfoSwopRelay;
+        public DelegateWantSelectRole OnWantSelectRole; 
+  
+        public RoleInfoPanel MainPanel;
+
+		private RoleInfoPanel.RoleInfoData _curInfoData;
+		private RESINFO.ResRole _roleCfg;
+        private Role _role;
+		
+		public RoleInfoPanelImpl()
+		{
+		}
+
+        public void Initialize()
+        {
+            // Every += here is paired with a -= in Uninitialize. Calling Initialize twice without
+            // Uninitialize makes each handler run twice.
+            MainPanel.OnInfoBtnEvent += HandleInfoBtnEvent;
+            MainPanel.InfoSwopRelay += HandleInfoSwopRelay;
+            MainPanel.OnRoleSelectBtnEvent += HandleRoleSelectBtnEvent;
+            MainPanel.OnPreciousSlotClickEvent += HandlePreciousSlotClick;
+        }
+
+        public void Uninitialize()
+        {
+            MainPanel.OnInfoBtnEvent -= HandleInfoBtnEvent;
+            MainPanel.InfoSwopRelay -= HandleInfoSwopRelay;
+            MainPanel.OnRoleSelectBtnEvent -= HandleRoleSelectBtnEvent;
+            MainPanel.OnPreciousSlotClickEvent -= HandlePreciousSlotClick;
+        }
+
+		private void HandleInfoSwopRelay()
+		{
+			// The outer handler may be unset, so it is checked before forwarding.
+			if (InfoSwopRelay != null)
+			{
+				InfoSwopRelay();
+			}
+		}
+
+        private void HandleInfoBtnEvent(RoleInfoPanel.RoleInfoData data)
+        {
+            //对升级的情况进行特殊处理
+            if (data.BtnType != RoleInfoPanel.RoleInfoBtnType.LevelUpType)
+            {
+                // Any button other than level-up sends a modify request for
+                // MainData.CurrentShowRoleID, not for data.RoleId.
+                Globals.Instance.RoleDataHelper.RequestModifyRole(MainData.CurrentShowRoleID);
+            }
+            else
+            {
+                // InfoSwopLevel is called without a null check. It must be assigned before the
+                // level-up button can fire.
+                InfoSwopLevel();//切换到升级状态
+                GuideSys.Instance.FinishCurStep();
+            }
+        }
+
+		private void HandleRoleSelectBtnEvent()
+		{
+
+            
+		}
+
+        private void OnSelectRoleResult()
+        {
+            
+        }
+
+        public void SetEnableControl(bool enableControl)
+        {
+        }
+
+        public void EnableScrollEffct(bool isEnable, byte currentShowRoleId)
+        {
+            MainPanel.EnableScrollEffct(isEnable );
+
+        }
+
+        private void WantBuyBtnClick()
+        {
+        }
+
+        public void RefreshRoleSelect(byte curRoleID)
+        {
+        }
+
+        public void SetRoleData(RESINFO.ResRole roleData, Role role)
+        {
+            _roleCfg = roleData;
+            _role = role;
+            UpdateCurRoleInfoData(roleData, role);
+            // Order matters: UpdateCurRoleInfoData fills _curInfoData before SetData reads it.
+            MainPanel.SetData(_curInfoData, _role.BaseId);
+            // BaseId is cast to byte, so ids above 255 wrap.
+            RefreshRoleSelect((byte)_role.BaseId);
+        }
+
+		public void Refresh()
+		{
+		}
+
+        private void UnRegisterRoleEvent()
+        {
+            
+        }
+
+        private void RegisterRoleEvent()
+        {
+            
+        }
+
+        private void OnRolePresentTypeChange(Role.PresentType oldType, Role.PresentType curType)
+        {
+            
+        }
+
+        private void OnRoleLevelChange(int oldlevel, int curlevel)
+		{
+
+		}
+        private void OnRoleLevelChange()
+        {
+        }
+
+        private void OnRoleRarityChange(int oldlevel, int curlevel, bool replayModelAnim)
+        {
+            
+        }
+        
+
+        private void OnSelectRole(ScrollEffectItem itemcpt)
+        {
+            if (itemcpt != null)
+            {
+                RESINFO.ResRole roleData = Globals.Instance.RoleDataHelper.GetResRole(MainData.CurrentShowRoleID);
+                Role role = Globals.Instance.Player.SystemData.GetRole(MainData.CurrentShowRoleID);
+                MainPanel.SetVisible(true);
+            }
+        }
+
+
+		public void UpdateCurRoleInfoData(RESINFO.ResRole roleCfg, Role role)
+		{
+			//更新缓存数据
+			_curInfoData.PreciousBagSlotDatas =  new List<PreciousBagSlot.PreciousBagSlotData>(6);
+            // Two precious slots are built, all unlocked and untouched. Capacity 6 is only
+            // preallocation.
+            for (int i = 0; i < 2; ++i)
+			{
+                PreciousBagSlot.PreciousBagSlotData data = new PreciousBagSlot.PreciousBagSlotData
+                {
+                    Id = i,
+                    IsUnlock = true,
+                    IsShowUnlock = false,
+                    IsOperationed = false
+                };
+                _curInfoData.PreciousBagSlotDatas.Add(data);
+			}
+
+			_curInfoData.RoleName = role.Name;
+			// RoleId comes from role.Id, while the panel is given role.BaseId.
+			_curInfoData.RoleId = (int)role.Id;
+            _curInfoData.RoleEnergy = role.MaxEnerge;
+
+			//技能1
+			RESINFO.ResSkill skillData = Globals.Instance.TabCfgMgr.GetSkillCfg(role.Skill1.CfgId);
+
+			// The skill icon path is a fixed folder prefix plus the config's Pic name.
+			_curInfoData.Skill1Icon = "Assets/Data/Russian/Character/Skill/" + skillData.Pic;
+			_curInfoData.Skill1Name = skillData.Name;
+			_curInfoData.Skill1Id = skillData.Id;
+			// The star list is created empty with capacity 5; nothing is added to it here.
+			_curInfoData.Skill1StarDatas = new List<bool>(5);
+
+			//技能2
+			skillData = Globals.Instance.TabCfgMgr.GetSkillCfg(role.Skill2.CfgId);
+
+			_curInfoData.Skill2Icon = "Assets/Data/Russian/Character/Skill/" + skillData.Pic;
+			_curInfoData.Skill2Name = skillData.Name;
+			_curInfoData.Skill2Id = skillData.Id;
+			_curInfoData.Skill2StarDatas = new List<bool>(5);
+
+            // The unlock text comes straight from the role config.
+            _curInfoData.CurRoleUnLockDesc = roleCfg.CurrencyTxt;
+		}
+
+        private void HandleEquipSlotUnlockEvent(int index)
+        {
+        }
+
+        private void HandlePreciousSlotClick(int index)
+        {
+        }
+	}
+}

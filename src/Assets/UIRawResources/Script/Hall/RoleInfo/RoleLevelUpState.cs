@@ -1,0 +1,116 @@
+using Assets.Scripts.Common                     ;
+using Assets.UIRawResources.Script.Genral       ;
+using Assets.UIRawResources.Script.Hall.State   ;
+using Assets.UIRawResources.Script.Script2000Row;
+using ClientServiceLib.Utility                  ;
+using Entity.Entities.MessageProto              ;
+
+namespace Assets.UIRawResources.Script.Hall.RoleInfo
+{
+	public partial class RoleLevelUpState:IState
+	{
+		public RoleLevelUpPanelImpl LevelUpImpl;
+
+        public HallRoleState RoleState;
+		/// <summary>
+		/// Key used to enter this state through RoleMachine.ChangeState.
+		/// </summary>
+		public const string StateName = "RoleLevelUpState";
+
+	    private byte _currentRoleId;
+        public bool IsQuestBookCall;
+        /// <summary>
+        /// Passed as usrData on entry: ID selects the role, IsQuestBookCall marks the caller.
+        /// </summary>
+        public struct LevelUpStateData
+        {
+            public int ID;
+            public bool IsQuestBookCall;
+        }
+	    private bool _isLoadModel = false;
+
+	    public byte CurrentShowRoleId
+	    {
+	        set
+	        {
+	            
+	        }
+	    }
+
+		public void InitializeState()
+		{
+		}
+
+	    public void UninitializeState()
+	    {
+	    }
+
+        public void OnStateEnter(object usrData)
+		{
+
+
+		}
+
+        public void OnStateLeave()
+        {
+        }
+
+		public void OnStateOverride()
+		{
+			// Unsubscribes from the panel press event while another state covers this one.
+			LevelUpImpl.LevelUpPanel.OnRoleSelectRectPress -= OnRoleSelectRectPress;
+		}
+
+        public void OnStateResume()
+        {
+        }
+
+        private void HandleRoleLevelUpToInfo()
+        {
+        }
+
+        private void HandleLevelUpRoleSelectRectPress(RoleLevelUpPanelImpl.RoleSelectRectPress funObj)
+        {
+ 
+        }
+
+        private void HandleUnLevelUpRoleSelectRectPress(RoleLevelUpPanelImpl.RoleSelectRectPress funObj)
+        {
+ 
+        }
+
+        private void OnRoleRarityChange(int oldlevel, int curlevel, bool replayModelAnim)
+        {
+ 
+        }
+
+        private void HandleShowRoleInfo(uint roleId, bool isShow)
+        {
+            //只有当界面是显示状态的时候才处理
+            if(isShow == false)return;
+
+            //清空当前的状态
+            SetCurRoleID((byte)_currentRoleId);
+            // The role id is wrapped in LevelUpStateData so OnStateEnter gets it as usrData.
+            LevelUpStateData data = new LevelUpStateData();
+            data.ID = (int)roleId;
+            // The roleId cast to int is the one passed on; _currentRoleId is only used for the
+            // reset above.
+            RoleState.RoleMachine.ChangeState(RoleLevelUpState.StateName, data);
+        }
+
+        private void HandleRoleLevelUp( uint id)
+        {
+        }
+
+	    public void SetCurRoleID(byte roleID)
+	    {
+	        _currentRoleId = roleID;
+            // Clears upgrade data, hides the button label and the level-up root before the next
+            // role is shown.
+            LevelUpImpl.LevelUpPanel.RefreshUpgrade(RoleUpgradeRoot.RoleUpgradeData.ClearData());
+            LevelUpImpl.LevelUpPanel.UpgradeRoot.SetBtnLableActive(false);
+            LevelUpImpl.LevelUpPanel.LevelUpRoot.SetVisible(false);
+	    }
+	}
+}

@@ -1,0 +1,111 @@
+using Assets.Scripts.Common                         ;
+using Assets.Scripts.Common.ControlFlow             ;
+using Assets.Scripts.Common.DataHelper.RoleData     ;
+using Assets.Scripts.Common.GameCoroutine           ;
+using Assets.Scripts.Common.ResourceManager         ;
+using Assets.Scripts.Logical.ControlFlow            ;
+using Assets.Scripts.Logical.Item                   ;
+using Assets.Scripts.Logical.Player                 ;
+using Assets.UIRawResources.Script.Core.UIToolkit   ;
+using Assets.UIRawResources.Script.Core.UIToolkit.UT;
+using Assets.UIRawResources.Script.Genral           ;
+using Assets.UIRawResources.Script.Hall.State       ;
+using Assets.UIRawResources.Script.Script2000Row    ;
+using Assets.UIRawResources.UI.HallUI               ;
+using ClientServiceLib.Utility                      ;
+using Entity.Entities.MessageProto                  ;
+using UnityEngine                                   ;
+
+
+namespace Assets.UIRawResources.Script.Hall.RoleInfo
+{
+	public class RoleMainState:IState
+	{
+		public RoleInfoPanelImpl InfoPanelImpl;
+
+		public HallRoleState RoleState;
+
+		public byte CurrentShowRoleId;
+		/// <summary>
+		/// Key used to enter this state through the role state machine.
+		/// </summary>
+		public const string StateName = "RoleMainState";
+
+		public void InitializeState()
+		{
+		}
+
+		public void UninitializeState()
+		{
+		}
+
+		public void OnStateEnter(object usrData)
+		{
+
+        }
+
+
+        public void OnStateLeave()
+        {
+        }
+
+		public void OnStateOverride()
+		{
+            // Unsubscribes while overridden, so the main panel does not react under another state.
+            InfoPanelImpl.MainPanel.InfoSwopRelay -= HandleInfoSwopLevel;
+			InfoPanelImpl.InfoSwopRelay -= HandleInfoSwopRelay;
+			InfoPanelImpl.OnWantSelectRole -= HandleWantSelectRole;
+
+		    // The hall-return UI event is also unregistered while overridden.
+		    UIMgr.Instance.UnregisterEvent(PlayerUISys.EventID.RoleInfoToHallClick, HandleRoleInfoToHall);
+		}
+
+        public void OnStateResume()
+        {
+        }
+
+        private void HandleRoleInfoToHall()
+        {
+        }
+
+        private void HandleInfoSwopLevel()
+        {
+        }
+
+        private void HandleWantSelectRole(byte roleId)
+        {
+    
+        }
+
+		private void HandleInfoSwopRelay()
+		{
+ 
+		}
+
+        private void HandleShowRoleInfo(uint roleId, bool isShow)
+        {
+            // The role id is cast to byte before being stored; Refresh then redraws for it.
+            SetCurRoleID((byte)roleId);
+            Refresh();
+        }
+
+		private void Refresh()
+		{
+
+		}
+
+        private void HandleStartFingerDragEvent()
+        {
+        }
+
+        private void HandleRoleLevelUp( uint id)
+        {
+            
+        }
+
+	    public void SetCurRoleID(byte roleID)
+	    {
+	    }
+	}
+
+}

@@ -1,0 +1,65 @@
+using ScriptsUIRawResourcesScriptWidgets.Common.ActivityPanels;
+
+using Assets.Scripts.Common;
+using Assets.Scripts.Framework.UI;
+using UnityEngine;
+
+namespace Assets.UIRawResources.Script.Hall.State
+{
+    /// <summary>
+    /// 活动详情视图
+    /// </summary>
+    public class ActivityDetailState : IState
+    {
+        /// <summary>
+        /// Name of the detail state in the nested activity machine.
+        /// </summary>
+        public const string StateName = "ActivityDetailState";
+
+        /// <summary>
+        /// 活动状态机
+        /// </summary>
+        public StateMachine ActivityStateMachine;
+
+        /// <summary>
+        /// Index of the activity to show, set before the state is entered.
+        /// </summary>
+        public int ActivityIndex;
+
+        public void InitializeState()
+        {
+        }
+
+        public void UninitializeState()
+        {
+
+        }
+
+        public void OnStateEnter(object usrData = null)
+        {
+
+        }
+
+        public void OnStateLeave()
+        {
+
+        }
+
+        public void OnStateOverride()
+        {
+
+        }
+
+        public void OnStateResume()
+        {
+
+        }
+
+        /// <summary>
+        /// 返回按钮
+        /// </summary>
+        private void HandleBackBtnClick()
+        {
+        }
+    }
+}

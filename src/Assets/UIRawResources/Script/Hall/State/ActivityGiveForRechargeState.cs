@@ -1,0 +1,62 @@
+using ScriptsUIRawResourcesScriptWidgets.Common.ActivityPanels;
+
+using Assets.Scripts.Common;
+using Assets.Scripts.Framework.UI;
+using ProtocolBuff.CampaignAndActivity;
+using UnityEngine;
+
+namespace Assets.UIRawResources.Script.Hall.State
+{
+    /// <summary>
+    /// 充值优惠活动
+    /// </summary>
+    public class ActivityGiveForRechargeState : IState
+    {
+        /// <summary>
+        /// Name of the recharge-bonus state in the nested activity machine.
+        /// </summary>
+        public const string StateName = "ActivityGiveForRechargeState";
+
+        /// <summary>
+        /// 活动状态机
+        /// </summary>
+        public StateMachine ActivityStateMachine;
+
+        /// <summary>
+        /// Index of the recharge-bonus activity, set before the state is entered.
+        /// </summary>
+        public int ActivityIndex;
+
+        public void InitializeState()
+        {
+        }
+
+        public void UninitializeState()
+        {
+        }
+
+        public void OnStateEnter(object usrData = null)
+        {
+        }
+
+        public void OnStateLeave()
+        {
+        }
+
+        public void OnStateOverride()
+        {
+        }
+
+        public void OnStateResume()
+        {
+        }
+
+        /// <summary>
+        /// 返回按钮
+        /// </summary>
+        private void HandleBackBtnClick()
+        {
+
+        }
+    }
+}

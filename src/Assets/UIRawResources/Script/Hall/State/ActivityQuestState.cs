@@ -1,0 +1,63 @@
+using ScriptsUIRawResourcesScriptWidgets.Common.ActivityPanels;
+
+using Assets.Scripts.Common;
+using Assets.Scripts.Framework.UI;
+using ProtocolBuff.CampaignAndActivity;
+using UnityEngine;
+
+namespace Assets.UIRawResources.Script.Hall.State
+{
+    /// <summary>
+    /// 活动任务
+    /// </summary>
+    public class ActivityQuestState : IState
+    {
+        /// <summary>
+        /// Name of the quest state in the nested activity machine.
+        /// </summary>
+        public const string StateName = "ActivityQuestState";
+
+        /// <summary>
+        /// 活动状态机
+        /// </summary>
+        public StateMachine ActivityStateMachine;
+
+        /// <summary>
+        /// Index of the activity whose quests are shown, set before the state is entered.
+        /// </summary>
+        public int ActivityIndex;
+
+        public void InitializeState()
+        {
+        }
+
+        public void UninitializeState()
+        {
+
+        }
+
+        public void OnStateEnter(object usrData = null)
+        {
+        }
+
+        public void OnStateLeave()
+        {
+        }
+
+        public void OnStateOverride()
+        {
+        }
+
+        public void OnStateResume()
+        {
+        }
+
+        /// <summary>
+        /// 返回按钮
+        /// </summary>
+        private void HandleBackBtnClick()
+        {
+
+        }
+    }
+}

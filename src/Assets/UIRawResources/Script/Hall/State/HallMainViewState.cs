@@ -1,0 +1,78 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.Framework;
+using Assets.Scripts.Framework.Sport;
+using Assets.Scripts.Logical.Award;
+using Assets.Scripts.Logical.Channel;
+using Assets.UIRawResources.Script.Framework;
+using ProtocolBuff.CampaignAndActivity;
+using UnityEngine;
+using GetTodayActivityParam = Protocol.GetTodayActivityParam;
+using QUEST_NORMAL_INFO = ProtocolBuff.Quest.QUEST_NORMAL_INFO;
+using QuestInfo = Protocol.QuestInfo;
+using TodayActivityParam = Protocol.TodayActivityParam;
+
+namespace Assets.UIRawResources.Script.Hall.State
+{
+    public class HallMainViewState : IState
+    {
+        /// <summary>
+        /// Name this state is identified by.
+        /// </summary>
+        public const string StateName = "HallMainViewState";
+        public void InitializeState()
+        {
+        }
+
+        public void UninitializeState()
+        {
+        }
+
+        public void OnStateEnter(object usrData)
+        {
+            // The handler is registered on enter and removed on leave, so it receives hall view
+            // pet selections only while this state is active.
+            LogicBridger.GetInstance().Regeister((int)Instance.GET_HALL_VIEW, HallMainViewStateSelectPetHandler);
+        }
+
+        private void HallMainViewStateSelectPetHandler(uint petId)
+        {
+        }
+
+        public void OnStateLeave()
+        {
+            // Unregisters by id alone. Any other handler on GET_HALL_VIEW is removed too.
+            LogicBridger.GetInstance().UnRegesiter((int)Instance.GET_HALL_VIEW);
+        }
+
+        public void OnStateOverride()
+        {
+        }
+
+        public void OnStateResume()
+        {
+        }
+
+        private void OnReviveUIEvent()
+        {
+
+        }
+
+        private void DelayToMainView()
+        {
+        }
+        private void HandleSettingBtnClick()
+        {
+        }
+
+        private void HandleActivityEventClick()
+        {
+        }
+
+        /// <summary>
+        /// Starts the chosen level mode from the main view.
+        /// </summary>
+        public void OnSelectMode(Protocol.MGROUP_CS_LEVEL_MODEL mode)
+        {
+        }
+    }
+}

@@ -1,0 +1,112 @@
+namespace Assets.UIRawResources.Script.Hall.State
+{
+    #region 引用
+
+    using Framework.Utility;
+    using Scripts.Common;
+    using Scripts.Common.FunctionQueue;
+    using Scripts.Logical.Item;
+    using Scripts.Logical.Player;
+    using Scripts.Logical.Precious;
+    using Precious;
+    using UnityEngine;
+
+    #endregion
+
+    /// <summary>
+    /// Treasure hub state. It nests column, extract and get-movie sub-states in its own state
+    /// machine.
+    /// </summary>
+    public class HallPreciousState : IState
+    {
+        public const string StateName = "HallPreciousState";
+
+        #region static
+
+        /// <summary>
+        /// Static, so a back target set before entering survives across instances; null means none
+        /// is set.
+        /// </summary>
+        public static string BackStateName = null;
+
+        #endregion
+
+        //宝物状态机
+        private StateMachine _stateMachine;
+        public string CurrentStateName;
+
+        //宝物状态
+        private PreciousColumnState _preciousColumnState;
+        private PreciousExtractState _preciousExtractState;
+        private PreciousGetMovieState _preciousGetMovieState;
+
+        private PreciousBookPanel _bookPanel;
+
+        /// <summary>
+        /// Held so that the chest result movie's queue step can be continued once the movie ends.
+        /// </summary>
+        private DelegateVoidVoid _chestResultMovieQueueCallback;
+
+        #region 状态机
+
+        public HallPreciousState()
+        {
+        }
+
+        public void InitializeState()
+        {
+        }
+
+        public void UninitializeState()
+        {
+        }
+
+        public void OnStateEnter(object usrData)
+        {
+        }
+
+        public void OnStateLeave()
+        {
+        }
+
+        #endregion
+
+        public void OnStateOverride()
+        {
+        }
+
+        public void OnStateResume()
+        {
+        }
+        #region 回调
+
+        private void HandleAlertMessageDeleg(string title, string desc)
+        {
+        }
+
+        /// <summary>
+        /// Receives both the coin cost and the award of one chest opening.
+        /// </summary>
+        private void HandlePreciousChestResult(Protocol.CSDT_COIN_INFO costinfo, Protocol.CSDT_AWARD_INFO awarddata)
+        {
+        }
+
+        private void HandleMoviePlayFinish()
+        {
+        }
+
+        private void HandlePreciousGetConfirm()
+        {
+        }
+
+        private void HandleAddPrecious(PreciousHoldInfo info, PreciousManager.AddPreciousType addtype, Protocol.CSDT_COIN_INFO csdtCoinInfo)
+        {
+        }
+
+        #endregion
+        
+        public void SetSelectRole(Role role)
+        {
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace Assets.UIRawResources.Script.Hall.State
+{
+    using Scripts.Common;
+
+    /// <summary>
+    /// Character hub state. It runs main, relay and level-up sub-states on RoleStateMachine.
+    /// </summary>
+    public class HallRoleState : IState
+    {
+        public const string StateName = "HallRoleState";
+
+        public StateMachine RoleStateMachine;
+
+        private IState _mainState;
+        private IState _relayState;
+        private IState _roleLevelUpState;
+        #region mono
+
+        public HallRoleState()
+        {
+        }
+
+        public void InitializeState()
+        {
+        }
+
+        public void UninitializeState()
+        {
+        }
+
+        public void OnStateEnter(object usrData)
+        {
+        }
+
+        public void OnStateLeave()
+        {
+        }
+
+        #endregion
+
+        public void OnStateOverride()
+        {
+
+        }
+
+        public void OnStateResume()
+        {
+
+        }
+
+        /// <summary>
+        /// The flag chooses between playing and stopping the particle systems.
+        /// </summary>
+        public void PlayParticleSystems(bool play)
+        {
+        }
+
+
+    }
+}

@@ -1,0 +1,100 @@
+namespace Assets.UIRawResources.Script.Hall.State
+{
+    using Framework.Utility;
+    using Scripts.Common;
+    using Scripts.Logical.Item;
+    using Scripts.Logical.Precious;
+    using Precious;
+    using UnityEngine;
+
+    /// <summary>
+    /// Treasure column sub-state. HallPrecious and PreciousStateMachine are public and are expected
+    /// to be assigned by the owning state.
+    /// </summary>
+    public class PreciousColumnState : IState
+    {
+        #region static
+
+        public const string StateName = "PreciousColumnState";
+
+        #endregion
+        //宝物状态机
+        public HallPreciousState HallPrecious;
+        public StateMachine PreciousStateMachine;
+
+        //宝物状态
+        public PreciousColumnPanel ColumnPanel;
+        private PreciousBookPanel _bookPanel;
+
+        public PreciousEnhancePanel EnhancePanel;
+        private PreciousBookPanel _myBagPanel;
+        /// <summary>
+        /// Pending selection callback from the enhance panel, kept until a bag slot is chosen.
+        /// </summary>
+        private PreciousEnhancePanel.OnSelectPreciousCallback _preciousBoxSelectedCallback;
+
+
+        #region 状态机
+
+        public PreciousColumnState()
+        {
+        }
+
+        public void InitializeState()
+        {
+        }
+
+        public void UninitializeState()
+        {
+        }
+
+        /// <summary>
+        /// usrData defaults to null, so this state can be entered without data.
+        /// </summary>
+        public void OnStateEnter(object usrData = null)
+        {
+        }
+
+        public void OnStateLeave()
+        {
+        }
+
+        #endregion
+        
+        public void OnStateOverride()
+        {
+        }
+        
+        private void HandleBackBtnClick()
+        {
+        }
+
+        public void HandlePreciousEnhanced()
+        {
+        }
+
+        private void HandlePreciousBoxSelected(PreciousEnhancePanel.OnSelectPreciousCallback callback)
+        {
+        }
+
+        private void HandleSelectCallback(PreciousBagSlot slot)
+        {
+        }
+
+        private void HandlePreciousExtract()
+        {
+        }
+
+        private void HandleOpenPreciousBook()
+        {
+        }
+
+        private void HandlePreciousClick(PreciousBagSlot slot)
+        {
+        }
+        
+        public void OnStateResume()
+        {
+        }
+    }
+}

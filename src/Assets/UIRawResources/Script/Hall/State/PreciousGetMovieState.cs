@@ -1,0 +1,105 @@
+namespace Assets.UIRawResources.Script.Hall.State
+{
+    #region 引用
+
+    using Framework.Utility;
+    using Scripts.Common;
+    using Scripts.Common.FunctionQueue;
+    using Scripts.Common.Utility;
+    using Scripts.Logical.MapRes;
+    using Scripts.Logical.Player;
+    using Scripts.Logical.Precious;
+    using Scripts.Net;
+    using Precious;
+    using UnityEngine;
+
+    #endregion
+
+    /// <summary>
+    /// Plays the chest opening movie. The result data must be filled in through the public fields
+    /// before the state is entered.
+    /// </summary>
+    public class PreciousGetMovieState : IState
+    {
+        #region statics
+
+        public const string StateName = "PreciousGetMovieState";
+
+        #endregion
+
+        public PreciousExtractState ExtractState;
+
+        //所属状态机
+        public StateMachine PreciousStateMachine;
+
+        /// <summary>
+        /// Time at which the chest result arrived, recorded alongside the cost and award.
+        /// </summary>
+        public float ChestResultReceiveTime;
+        public Protocol.CSDT_COIN_INFO ChestCostInfo;
+        public Protocol.CSDT_AWARD_INFO ChestResultAwardData;
+
+        /// <summary>
+        /// Called when the movie ends; it may be null.
+        /// </summary>
+        public DelegateVoidVoid MovieFinishCallback;
+
+        private Transform _boxOpenMovie;
+        private UITexture _equipOpenMovieIcon;
+        private TweenWidget _equipOpenMovieTween;
+
+        private Transform _boxRoot;
+        private PreciousBoxAni _preciousBoxAni;
+
+        /// <summary>
+        /// Chest type, read from resource data and kept for this movie.
+        /// </summary>
+        private RESINFO.PreciousChestType _preciousChestType;
+
+        #region 状态机
+
+        public PreciousGetMovieState()
+        {
+        }
+
+        public void InitializeState()
+        {
+        }
+
+        public void UninitializeState()
+        {
+        }
+
+        public void OnStateEnter(object usrData = null)
+        {
+        }
+
+        private void ShowBoxEffect()
+        {
+        }
+
+        private void ShowIcon()
+        {
+        }
+
+        public void OnStateLeave()
+        {
+
+        }
+
+        #endregion
+
+        public void OnStateOverride()
+        {
+        }
+
+        public void OnStateResume()
+        {
+        }
+
+        private void ShowDialog()
+        {
+        }
+
+    }
+}

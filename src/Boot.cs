@@ -1,0 +1,137 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Framework.Settings;
+using Protocol;
+using UnityEngine;
+
+/// <summary>
+/// Singleton component that boots the game. Only this class can replace RootStateMachine.
+/// </summary>
+public class Boot : MonoSingleton<Boot>
+{
+    private byte _gcSignal;
+    private int _currTssSdkDataAddr;
+    private bool _checkGearbox;
+    /// <summary>
+    /// A ushort counter, so it wraps to zero after 65535.
+    /// </summary>
+    private ushort _checkGearboxFrameCount;
+    private float _checkGearboxStartTime;
+    private bool _isInitializeModuleCompleted;
+    public static bool ApplicationRestartProcessCompleted;
+    private static RenderQualitySetting.DetailLevel lastDetailLevel;
+    private static RenderQualitySetting.RenderEffect lastRenderEffect;
+    private float lastShowTime;
+    private StateMachine _rootStateMachine;
+    
+    public Boot()
+    {
+    }
+
+    /// <summary>
+    /// Write-only switch. Setting true while the check is already on keeps the original start time
+    /// but still resets the frame count to zero. Setting false clears only the flag and leaves the
+    /// time and count as they were.
+    /// </summary>
+    public bool CheckGearbox
+    {
+        set
+        {
+            if (value)
+            {
+                if (!_checkGearbox)
+                {
+                    _checkGearbox = true;
+                    // realtimeSinceStartup is not scaled by Time.timeScale, so elapsed time stays
+                    // real even when the game speed changes.
+                    _checkGearboxStartTime = Time.realtimeSinceStartup;
+                }
+                _checkGearboxFrameCount = 0;
+            }
+            else
+            {
+                _checkGearbox = false;
+            }
+        }
+    }
+
+    public void MarkGc(bool immediate = false)
+    {
+    }
+
+    public void InitializeModules()
+    {
+    }
+
+    protected void Start()
+    {
+    }
+
+    protected void OnApplicationQuit()
+    {
+    }
+
+    private void SetupSystemConfig()
+    {
+    }
+
+    public void ShowVersionNumber()
+    {
+    }
+
+    public static void SetTimeScale(float timeScale)
+    {
+    }
+
+    public void ApplicationRestart()
+    {
+    }
+
+    private void Update()
+    {
+    }
+
+    public void OnGamePause()
+    {
+    }
+
+    public void OnGameExit(string btnname)
+    {
+    }
+
+    private void StartApplicationQuitProcessing()
+    {
+    }
+
+    public void TssSdkSetUserInfo(bool qqLogin)
+    {
+    }
+
+    private void OnApplicationPause(bool pause)
+    {
+    }
+
+    private void OnProcessTssData()
+    {
+    }
+
+    private void OnSendTSSDataRsp(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+    {
+    }
+
+    private void OnProcessRcvTssData(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+    {
+    }
+
+    public StateMachine RootStateMachine
+    {
+        get
+        {
+            return _rootStateMachine;
+        }
+        private set
+        {
+            _rootStateMachine = value;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Declared in the global namespace, unlike the other control flow functions.
+/// </summary>
+public class CFFunctionSceneArrow : MonoBehaviour
+{
+}

@@ -1,0 +1,162 @@
+using System.Collections;
+using System.Collections.Generic;
+using Assets.Scripts.Common;
+using Assets.Scripts.Layout;
+using Assets.Scripts.Framework.Animation;
+using Assets.Scripts.Logical.Pet;
+using Resource;
+using UnityEngine;
+using Assets.Scripts.Common.Security.BaseDataTypes;
+
+/// <summary>
+/// Kills monsters, placements and traps around the player inside the trigger range, then drops a
+/// bomb piece.
+/// </summary>
+public class DestroyMonsterSkill : PetSkill
+{
+    private FloatCrypto _interval;
+    private IntCrypto _baseInterval;
+    private FloatCrypto _killRange;
+    private FloatCrypto _triggerRange;
+    private uint _skillEffectHandle;
+
+    private FlyPetController _petController;
+
+    public override void Initialize(RolePet pet, PetSkillDesc desc)
+    {
+        base.Initialize(pet, desc);
+
+        _petController = _petObject.AddComponent<FlyPetController>();
+        _petController.ChangeMaster(CurrentPlayData.GameLogicDataCenter.RoleInfoDataManager.MyInfo);
+    }
+
+    public override void Uninitialize()
+    {
+        base.Uninitialize();
+        // Leaves the trigger zone so the callback no longer fires after uninitialize.
+        LevelManager.TriggerZone2.Leave(this);
+    }
+
+    public override void SkillUpgraded(uint level)
+    {
+        base.SkillUpgraded(level);
+
+        _baseInterval = (int)Parameter2;
+        // For example, a value of 2 gives 2000 milliseconds.
+        _interval = _baseInterval * 1000.0f;
+
+        // Level 1 maps to table index 0.
+        int index = (int)(level - 1);
+        _killRange = XUtility.GetSkillParamInt((int)Parameter1, index);
+        _triggerRange = XUtility.GetSkillParamFloat((int)Parameter3, index);
+
+        _skillEffectHandle = XUtility.GetSkillParamUint((int)Parameter4, index);
+    }
+
+    /// <summary>
+    /// Enabling registers with the trigger zone and disabling leaves it, so Enable must not be set
+    /// to true twice without a false in between.
+    /// </summary>
+    public override bool Enable
+    {
+        set
+        {
+            if (value == true)
+            {
+                _petController.AutoRun();
+                LevelManager.TriggerZone2.Reg(this, _triggerRange, KillingAllMonster);
+            }
+            else
+            {
+                LevelManager.TriggerZone2.Leave(this);
+                _petController.NoControl();
+            }
+        }
+    }
+
+    private void KillingAllMonster()
+    {
+        KillOneTypeMonster(CurrentPlayData.Player.MyLocation, RESINFO.EntityType.Monster);
+        KillOneTypeMonster(CurrentPlayData.Player.MyLocation, RESINFO.EntityType.Placement);
+        KillOneTypeMonster(CurrentPlayData.Player.MyLocation, RESINFO.EntityType.Trap);
+        EffectManager.PlayEffect(_skillEffectHandle, _killRange, CurrentPlayData.Player.MyLocation);
+        CoroutineManager.StartCoroutine(PlayDeadAnimationOnKillAll());
+    }
+
+    IEnumerator PlayDeadAnimationOnKillAll()
+    {
+        // time for player to see
+        float delay = 0.33f;
+        // Waits about 0.33 seconds before dropping the bomb piece.
+        while (delay > 0)
+        {
+            yield return null;
+            delay -= Time.deltaTime;
+        }
+
+
+        GameObject obj = PieceManager.DropPiece(_petObject.transform.position,
+            CurrentPlayData.GameLogicDataCenter.RoleInfoDataManager.MyInfo.roleId,
+            PieceManager.PieceType.PTBomb, 1);
+        DAnimationController animator = obj.GetComponent<DAnimationController>();
+        animator.Play(DCharacterState.AniBomb);
+    }
+
+    private void KillOneTypeMonster(Vector3 rolePosition, RESINFO.EntityType eType)
+    {
+        foreach (
+            var node in LevelEntityAuxData.IterateNodesInRange(rolePosition,
+                _killRange,
+                eType,
+                false))
+        {
+            var entity = node.entity;
+
+            if (entity == null)
+            {
+                continue;
+            }
+
+            switch (entity.GetEntityType())
+            {
+                case RESINFO.EntityType.Monster:
+                    FrameIdContainer boss = LevelManager.BossContainer;
+                    // Bosses are skipped.
+                    bool isBoss = (boss != null && boss.IsTarget(node.entityInstanceID));
+                    if (!isBoss)
+                    {
+                        MonsterController controller =
+                            node.entity.GetComponentInChildren<MonsterController>();
+                        if (controller != null)
+                        {
+                            // Adds hatred equal to the monster's current HP.
+                            controller.AddHatred(CurrentPlayData.Player, controller._hp);
+                        }
+                    }
+                    break;
+                case RESINFO.EntityType.Placement:
+                    BoomController boomController = entity.GetComponent<BoomController>();
+                    if (boomController != null)
+                    {
+                        // Only placements and traps that have a BoomController and are still alive
+                        // are killed.
+                        if (entity.IsAlive())
+                        {
+                            entity.ForceKill(CurrentPlayData.Player.MyRole);
+                        }
+                    }
+                    break;
+                case RESINFO.EntityType.Trap:
+                    BoomController trapController = entity.GetComponent<BoomController>();
+                    if (trapController != null)
+                    {
+                        if (entity.IsAlive())
+                        {
+                            entity.ForceKill(CurrentPlayData.Player.MyRole);
+                        }
+                    }
+                    break;
+            }
+        }
+    }
+}

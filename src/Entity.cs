@@ -1,0 +1,142 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.Core.AudioManager;
+using Assets.Scripts.Logical.Character.AliceInputManager;
+using Assets.Scripts.Logical.GameModule.LevelCamera;
+using Assets.Scripts.Logical.GameModule.LevelEntity.Component;
+using Assets.Scripts.Logical.GameModule.LevelEntity.EntityMove;
+using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using Assets.Scripts.Logical.GameModule.LevelPlayMode;
+using Assets.Scripts.Logical.PlayCechanics.Enemy;
+using UnityEngine;
+using Assets.Scripts.Logical.GameModule.Timer;
+using Assets.Scripts.Logical.Player;
+
+/// <summary>
+/// Pooled level object. Visibility and recycle changes are reported to listeners through
+/// EventDelegate.
+/// </summary>
+public class Entity : MonoBehaviour
+{
+    public enum EntityEventType
+    {
+        ToVisible,      // 标记数据中进入到被显示的区域
+        ToInVisilbe,    // 标记数据中出去到不被显示的区域
+        Recycle,        // 被回收利用
+    }
+
+    /// <summary>
+    /// Listeners set handled to tell the sender the event was dealt with; EscapeMonster uses this
+    /// to hold off a recycle.
+    /// </summary>
+    public delegate void EntityEventDelegate(EntityEventType e, Entity o, ref bool handled);
+
+    public bool IsCanMagnet;
+
+    /// <summary>
+    /// Stored as int; the ResId setter casts from uint, so values above int.MaxValue become
+    /// negative.
+    /// </summary>
+    [SerializeField]
+    private int _resID = 0;
+
+    /// <summary>
+    /// A value of 0 is the default for both distances; Use supplies the real ones.
+    /// </summary>
+    [SerializeField]
+    public int AutoShowDistance = 0;
+
+    [SerializeField]
+    public int AutoHideDistance = 0;
+
+    private LevelEntityAuxData.LevelEntityAuxNodeData _auxNode = null;
+
+    /// <summary>
+    /// 在Entity中指是的当前对象模型GameObject
+    /// </summary>
+    private ModelData _modelData = null;
+
+    private bool _restoreViewGoScale;
+
+    private bool _addCheckDistanceUpdator;
+
+    /// <summary>
+    /// 实体类型
+    /// </summary>
+    public RESINFO.EntityType EtyType;
+
+    private event EntityEventDelegate EventDelegate;
+
+    public uint ResId { set { _resID =(int)value; } }
+
+    public LevelEntityAuxData.LevelEntityAuxNodeData AuxNode { set { _auxNode = value; } }
+
+    public ModelData ModelData { set { _modelData = value; } }
+
+    public Vector3 Position { set { transform.position = value; } }
+
+    /// <summary>
+    /// 使用/显示物体的时候需要的动作
+    /// 而且提出显示区域的跨越距离
+    /// </summary>
+    public void Use(int autoShowDistance, int autoHideDistance)
+    {
+    }
+
+    #region 回收物体的时候需要的动作
+    /// <summary>
+    /// Call on return to the pool; it pairs with Use.
+    /// </summary>
+    public void Recycle()
+    {
+    }
+    #endregion
+
+    public void AddEvent(EntityEventDelegate d)
+    {
+    }
+
+    public void RemoveEvent(EntityEventDelegate d)
+    {
+    }
+
+    public void SetModelScaling(float scale)
+    {
+
+    }
+    /// <summary>
+    /// 开启Mesh组件显示物体本身
+    /// 激活模型上绑定Collider组件
+    /// 恢复Entity(不进入检查区域中)
+    /// </summary>
+    public void SetEntityVisible(bool enableCustomCollider = true)
+    {
+    }
+    /// <summary>
+    /// 使用物体离开可显示区域之后要做动作
+    /// </summary>
+    protected void OnBecameInvisible()
+    {
+    }
+
+    /// <summary>
+    /// 设置物体之行的动作
+    /// </summary>
+    public void SetEntityInVisible()
+    {
+    }
+
+    /// <summary>
+    /// 实体渲染动态检查
+    /// </summary>
+    protected void CheckDistance()
+    {
+    }
+
+    /// <summary>
+    /// 使用(显示物体)之后要做的动作
+    /// </summary>
+    protected void OnBecameVisible()
+    {
+    }
+
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public partial class FreshmanController : QteInputController {
+
+    /// <summary>
+    /// The key this tap controller listens for.
+    /// </summary>
+    private int _tapKey;
+
+    public override void OnUIJumpDown(bool state){
+    }
+
+    public override void OnUIPunchDown(bool state){
+    }
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+using Assets.Scripts.Common;
+using Assets.UIRawResources.Script.Hall;
+using Assets.UIRawResources.Script.Hall.FunButtons;
+using Assets.Scripts.Logical;
+using Assets.Scripts.Framework.ClientSystem.Model;
+using Assets.Scripts.Framework.ClientSystem.View;
+
+/// <summary>
+/// Hall state for the friend help panel.
+/// </summary>
+public class HallFriendHelpState : Assets.Scripts.Common.IState
+{
+    public const string StateName = "HallFriendHelpState";
+
+    public FriendHelpPanel FriendHelp;
+
+    public HallFriendHelpState()
+    {
+    }
+
+    public void InitializeState()
+    {
+    }
+
+    public void UninitializeState()
+    {
+    }
+
+    public void OnStateEnter(object usrData = null)
+    {
+    }
+
+    public void OnStateLeave()
+    {
+    }
+
+    /// <summary>
+    /// When another state is overridden on top, the panel is only hidden; resuming shows it again.
+    /// </summary>
+    public void OnStateOverride()
+    {
+        FriendHelp.SetVisible(false);
+    }
+
+    public void OnStateResume()
+    {
+        FriendHelp.SetVisible(true);
+    }
+
+    private void HandleBackBtnClick()
+    {
+    }
+}

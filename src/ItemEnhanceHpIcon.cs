@@ -1,0 +1,15 @@
+using UnityEngine;
+using Com.Game.Module.Audio;
+
+public class ItemEnhanceHpIcon : MonoBehaviour
+{
+    public MeshRenderer BloodVial;
+    public UITexture HpIcon;
+
+    /// <summary>
+    /// Level shown against maxLevel.
+    /// </summary>
+    public void SetData(int curLevel,int maxLevel,string iconPath)
+    {
+    }
+}

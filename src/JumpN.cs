@@ -1,0 +1,61 @@
+using Assets.Scripts.Common.Security.BaseDataTypes;
+using Assets.Scripts.Logical.GameModule;
+using Assets.Scripts.Logical.GameModule.FunctionModule;
+using Assets.Scripts.Logical.FSM;
+using Assets.Scripts.Logical.GameModule.LevelEntityAction;
+using Assets.Scripts.Logical.GameModule.LevelEntityMove;
+using Assets.Scripts.Logical.Player;
+using Assets.Scripts.Logical.Player.Ability;
+using Assets.Scripts.Logical.Player.RoleBase;
+using Assets.Scripts.Logical.Player.RoleEvent;
+using Assets.Scripts.Logical.Player.RoleProperty;
+using Assets.Scripts.Utility;
+using Assets.Scripts.Logical.GameModule.ItemModule;
+using UnityEngine;
+using Assets.Scripts.UI;
+
+/// <summary>
+/// jump over n pillars, n equals dColdTimeSeq
+/// </summary>
+public class JumpN : RoleAbilityAction
+{
+    public override void PreLoadResource()
+    {
+    }
+
+    public override void ClearResource()
+    {
+    }
+
+    public override void Dispose()
+    {
+    }
+
+    public override void Start()
+    {
+    }
+
+    public override void Pause()
+    {
+    }
+
+    public override void Resume()
+    {
+    }
+
+    protected override void Init2ColdDown(object userData)
+    {
+    }
+
+    protected override void Init2Active(object userData)
+    {
+    }
+
+    protected override void Active2ColdDown(object usrData)
+    {
+    }
+
+    protected override void ColdDown2Active(object usrData)
+    {
+    }
+}

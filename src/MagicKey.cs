@@ -1,0 +1,7 @@
+using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Player.RoleEvent;
+using UnityEngine;
+
+public class MagicKey : PetSkill
+{
+}

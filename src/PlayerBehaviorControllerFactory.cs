@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerBehaviorControllerFactory
+{
+	public AlicePlayerController _alicePlayerController;
+}

@@ -1,0 +1,4 @@
+using RESINFO;
+
+namespace RESINFO {
+}

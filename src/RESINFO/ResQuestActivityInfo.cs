@@ -1,0 +1,25 @@
+using ResCSharpData;
+
+namespace RESINFO
+{
+    /// <summary>
+    /// 活动任务对应资源数据(行数据)
+    /// </summary>
+    public class ResQuestActivityInfo : tsf4g_csharp_interface
+    {
+        static public readonly uint BASEVERSION = 0;
+        static public readonly uint CURRVERSION = (BASEVERSION + 0);
+
+        public int iQuestID;
+        public int iActivityID;           //关联活动类型
+        /// <summary>
+        /// Unused column kept for layout.
+        /// </summary>
+        public byte bDailyQuestType; //废弃
+        public byte[] szQuestName = new byte[64];
+        public byte[] szQuestDesc = new byte[256];  
+        public ResCond stFinishCond;            //完成条件
+        public ResAward stAward;               //完成奖励        
+        public byte[] szRemark = new byte[64];
+    }
+}

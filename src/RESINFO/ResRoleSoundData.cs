@@ -1,0 +1,15 @@
+using ResCSharpData;
+
+namespace RESINFO
+{
+    /// <summary>
+    /// 精灵声音数据
+    /// </summary>
+    public class ResRoleSoundData : tsf4g_csharp_interface
+    {
+        static public readonly uint BASEVERSION = 0;
+        static public readonly uint CURRVERSION = (BASEVERSION + 0);
+
+        public byte[] szSoundPath = new byte[SharedGamedef.ROLE_SOUND_PATH_LEN];
+    }
+}

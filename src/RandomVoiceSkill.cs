@@ -1,0 +1,18 @@
+using Assets.Scripts.Common.Security.BaseDataTypes;
+using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Player;
+using Assets.Scripts.Logical.Player.RoleEvent;
+using UnityEngine;
+
+public class RandomVoiceSkill : PetSkill
+{
+    private GameObject _petSkillEffect;
+    
+    public override void Initialize(RolePet pet, PetSkillDesc desc)
+    {
+    }
+
+    public override void Uninitialize()
+    {
+    }
+}

@@ -1,0 +1,32 @@
+using Assets.Scripts.Common.DataReport;
+using Assets.Scripts.Common.Security.SpeedProtector;
+using Assets.Scripts.Common.TimeStamp;
+using Assets.Scripts.Logical.Player;
+using Assets.Scripts.UI;
+
+public class SkillPunchStatistics
+{
+    private static bool _isInSuperPunch;
+
+    private static float _punchStartTime;
+
+    private static bool _hasKillMonster;
+
+    private static bool _isSuperPunchActive;
+
+    public static void SetSuperPunchActive(bool isActive)
+    {
+    }
+
+    public static void OnPunchStart()
+    {
+    }
+
+    public static void OnPunchEnd()
+    {
+    }
+
+    public static void OnMonsterByKilled(Role curRole, bool isSkillKill)
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class SuperPunchBox : MonoBehaviour
+{
+    private bool _canBlockGodKillItem = true;
+
+    public void SetCanBlockGodKillItem(bool canBlockGodKillItem)
+    {
+    }
+}

@@ -1,0 +1,58 @@
+using System.Runtime.CompilerServices;
+using Assets.Scripts.Framework.FingerInput;
+
+public class TapGestureRecognizer : AveragedGestureRecognizer
+{
+    public float MaxDelayBetweenTaps;
+    public float MaxDuration;
+    public float MoveTolerance;
+    public bool RaiseEventOnEachTap;
+    public int RequiredTaps;
+    private bool _down;
+    private float _lastDownTime;
+    private float _lastTapTime;
+    private float _startTime;
+    private int _taps;
+    private bool _wasDown;
+    private FgComponent.EventDelegate<TapGestureRecognizer> _onTap;
+
+    public event FgComponent.EventDelegate<TapGestureRecognizer> OnTap
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+        }
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+        }
+    }
+
+    protected override void OnBegin(IFingerList touches)
+    {
+    }
+
+    protected void RaiseOnTap()
+    {
+        // Skip the call when no listener is attached, since invoking a null delegate would throw.
+        if (_onTap != null)
+            _onTap.Invoke(this);
+    }
+
+    /// <summary>
+    /// Clears tap count, timing and down state so the next touch starts a fresh tap sequence; base
+    /// state is reset last.
+    /// </summary>
+    protected override void Reset()
+    {
+        _startTime = 0.0f;
+        _lastTapTime = 0.0f;
+        _lastDownTime = 0.0f;
+        _down = false;
+        _wasDown = false;
+        TotalStartedFingers = 0;
+        _taps = 0;
+        TotalUpCount = 0;
+        base.Reset();
+    }
+}
