@@ -61,10 +61,13 @@ public class Boot : MonoSingleton<Boot>
 
     public void InitializeModules()
     {
+        RootStateMachine = new StateMachine();
+        _isInitializeModuleCompleted = true;
     }
 
     protected void Start()
     {
+        InitializeModules();
     }
 
     protected void OnApplicationQuit()

@@ -15,6 +15,18 @@ namespace Assets.Scripts.Common
     {
         private static T _instance;
 
+        public static T Instance
+        {
+            get { return GetInstance(); }
+        }
+
+        public static T GetInstance()
+        {
+            if (null == _instance)
+                new GameObject(typeof(T).Name).AddComponent<T>();
+            return _instance;
+        }
+
         public static void DestroyInstance()
         {
             if (null == _instance)  return;

@@ -1,14 +1,7 @@
-using Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.Common.Security.Hashing;
-using Assets.Scripts.Common.Xml;
-using Assets.Scripts.Framework.LogicalLogRpt;
 using Assets.Scripts.Framework.Version;
-using Assets.Scripts.Framework.Loader;
 using Assets.Scripts.Logical;
-using Assets.Scripts.Protocol;
 using RESINFO;
 using UnityEngine;
-using Assets.Scripts.UI;
 
 using Assets.Scripts.Common;
 using System.Collections.Generic;

@@ -1,0 +1,8 @@
+namespace Assets.Scripts.Framework.NetWorkModule
+{
+    public enum CSMsgResult
+    {
+        Success,
+        RecvPkgTimeout
+    }
+}

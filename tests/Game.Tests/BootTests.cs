@@ -1,0 +1,14 @@
+using Xunit;
+
+namespace Game.Tests
+{
+    public class BootTests
+    {
+        [Fact]
+        public void BootStartsTheModules()
+        {
+            GameHost.Boot();
+            Assert.True(Boot.GetInstance().RootStateMachine != null);
+        }
+    }
+}
