@@ -1,7 +1,7 @@
 namespace Protocol
 {
     using System;
-    using Protocol.TdrHandle;
+    using tsf4g_tdr_csharp;
 
     public class CSDT_MAILLIST_INFO
     {

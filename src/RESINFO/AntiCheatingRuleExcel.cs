@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -16,6 +17,20 @@ namespace RESINFO
         public uint dwAttrID;
         public byte bOperatorType;
         public int iModulus;
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iPileID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwAttrID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bOperatorType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iModulus);
+            return ret;
+        }
     }
 
     /// <summary>
@@ -35,5 +50,26 @@ namespace RESINFO
         public ResCalcFactorInfo stYFactor;
         public byte bComparisonType;
         public ResCalcFactorInfo stZFactor;
+
+        public TdrError.ErrorType construct()
+        {
+            this.stXFactor = new ResCalcFactorInfo();
+            this.stYFactor = new ResCalcFactorInfo();
+            this.stZFactor = new ResCalcFactorInfo();
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bIsOn);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwRuleID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stXFactor.load(ref srcBuf, cutVer);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bOperatorType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stYFactor.load(ref srcBuf, cutVer);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bComparisonType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stZFactor.load(ref srcBuf, cutVer);
+            return ret;
+        }
     }
 }

@@ -1,6 +1,7 @@
 using ResCSharpData;
 using Common;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -15,6 +16,19 @@ namespace RESINFO
         public uint dwLevelPhaseID;
         public uint dwLevelEntityResID;
         public uint dwLevelEntityNum;
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwLevelPhaseID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwLevelEntityResID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwLevelEntityNum);
+            return ret;
+        }
     }
 
     /// <summary>
@@ -27,5 +41,17 @@ namespace RESINFO
 
         public uint dwLevelPhaseID;
         public byte[] szSceneName = new byte[LevelCfgExcel.LEVELCFG_SCENENAME_LEN];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwLevelPhaseID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szSceneName);
+            return ret;
+        }
     }
 }

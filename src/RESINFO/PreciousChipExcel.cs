@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -15,6 +16,20 @@ namespace RESINFO
         public uint dwWeight; //权重
         public uint dwEntityID;
         public uint dwTotalNum; //总产量限制
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwScore);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwWeight);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwEntityID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwTotalNum);
+            return ret;
+        }
     }
 
     public class ResPreciousChipChestLimitRule : tsf4g_csharp_interface
@@ -30,5 +45,20 @@ namespace RESINFO
         public uint dwTotalNumLimit; //总量限制
         public uint dwDayNumLimit; //每日量限制
         public uint dwFallNumPerGame; //局内掉落最大量限制
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwEntityID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwRandomRate);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwTotalNumLimit);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwDayNumLimit);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwFallNumPerGame);
+            return ret;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -20,6 +21,21 @@ namespace RESINFO
         /// </summary>
         public byte[] szParam3 = new byte[TableItemPreciousSkill.PRECIOUS_SKILL_PARAM_LEN];
         public byte[] szParam4 = new byte[TableItemPreciousSkill.PRECIOUS_SKILL_PARAM_LEN];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam1);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam2);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szParam3);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szParam4);
+            return ret;
+        }
     }
 
     /// <summary>
@@ -41,6 +57,30 @@ namespace RESINFO
         public byte[] szDescription = new byte[TableItemPreciousSkill.PRECIOUS_SKILL_DESC_LEN];
         public byte[] szEffect = new byte[TableItemPreciousSkill.PRECIOUS_SKILL_EFFECT_LEN];
         public byte[] szIcon = new byte[TableItemPreciousSkill.PRECIOUS_SKILL_ICON_PATH_LEN];
+
+        public TdrError.ErrorType construct()
+        {
+            for (int i = 0; i < this.astFunction.Length; i++)
+            {
+                this.astFunction[i] = new ResPreciousSkillFunction();
+            }
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwLevel);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szName);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astFunction.Length; i++)
+            {
+                ret = this.astFunction[i].load(ref srcBuf, cutVer);
+            }
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szDescription);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szEffect);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szIcon);
+            return ret;
+        }
     }
 
     /// <summary>
@@ -74,5 +114,31 @@ namespace RESINFO
         public byte[] szModel = new byte[TableItemPrecious.PRECIOUS_MODEL_PATH_LEN];
         public byte[] szDescription = new byte[TableItemPrecious.PRECIOUS_DESC_LEN];        
         public byte[] szWorldviewDesc = new byte[TableItemPrecious.PRECIOUS_WORLDVIEWDESC_LEN];        
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szName);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iGrade);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iRarity);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwSortWeight);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.SkillIDs.Length; i++)
+            {
+                ret = srcBuf.readUInt32(ref this.SkillIDs[i]);
+            }
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iOnsetPathway);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iRecoverType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwRecoverGrade);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szIcon);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szModel);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szDescription);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szWorldviewDesc);
+            return ret;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -13,6 +14,18 @@ namespace RESINFO
 
         public int iMoneyType;  //0,无，1,金币，2，钻石
         public int iMoneyCount;
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iMoneyType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iMoneyCount);
+            return ret;
+        }
     }
 
     /// <summary>
@@ -33,5 +46,29 @@ namespace RESINFO
         public ResSellMoneyData[] astSoldMoneyData = new ResSellMoneyData[TableShop.MAX_SHOP_SELL_MONEY_NUM];
         public int iVigorType;  //0,1,2...
         public int iVigorCount;
+
+        public TdrError.ErrorType construct()
+        {
+            for (int i = 0; i < this.astSoldMoneyData.Length; i++)
+            {
+                this.astSoldMoneyData[i] = new ResSellMoneyData();
+            }
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iShopID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iSort);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwItemID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iItemCount);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astSoldMoneyData.Length; i++)
+            {
+                ret = this.astSoldMoneyData[i].load(ref srcBuf, cutVer);
+            }
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iVigorType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iVigorCount);
+            return ret;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -16,6 +17,21 @@ namespace RESINFO
         /// Indexed by sell type; the array has exactly SMALL_WORLD_UPGRADE_SELL_COIN_TYPE entries.
         /// </summary>
         public int[] Cast = new int[TableSmallWorldUpgradeType.SMALL_WORLD_UPGRADE_SELL_COIN_TYPE];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iPreciousLevel);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.Cast.Length; i++)
+            {
+                ret = srcBuf.readInt32(ref this.Cast[i]);
+            }
+            return ret;
+        }
     }
 
     /// <summary>
@@ -28,6 +44,21 @@ namespace RESINFO
 
         public int iPreciousLevel;
         public int[] Cast = new int[TableSmallWorldUpgradeType.SMALL_WORLD_UPGRADE_COIN_TYPE];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iPreciousLevel);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.Cast.Length; i++)
+            {
+                ret = srcBuf.readInt32(ref this.Cast[i]);
+            }
+            return ret;
+        }
     }
 
     /// <summary>
@@ -40,6 +71,21 @@ namespace RESINFO
 
         public int iPreciousLevel;
         public int[] Cast = new int[TableSmallWorldUpgradeType.SMALL_WORLD_UPGRADE_CRYSTAL_TYPE];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iPreciousLevel);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.Cast.Length; i++)
+            {
+                ret = srcBuf.readInt32(ref this.Cast[i]);
+            }
+            return ret;
+        }
     }
 
     public class ResPreciousUpgradeOdds : tsf4g_csharp_interface
@@ -49,5 +95,20 @@ namespace RESINFO
 
         public int iPreciousLevel;
         public int[] Odds = new int[TableSmallWorldOdds.SMALL_WORLD_ODDS_TYPE];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iPreciousLevel);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.Odds.Length; i++)
+            {
+                ret = srcBuf.readInt32(ref this.Odds[i]);
+            }
+            return ret;
+        }
     }
 }

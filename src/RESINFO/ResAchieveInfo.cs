@@ -1,4 +1,5 @@
 using ResCSharpData;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -16,6 +17,22 @@ namespace RESINFO
         public uint dwAwardParam2;
         public int iMedalLevel;
         public byte[] szIcon = new byte[128];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwFinishParam);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bAwardType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwAwardParam1);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwAwardParam2);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iMedalLevel);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szIcon);
+            return ret;
+        }
     }
 
     /// <summary>
@@ -39,5 +56,32 @@ namespace RESINFO
         public byte[] szProgressDesc = new byte[128];   //进度：2/10
         public byte[] szConditionDesc = new byte[128];   //达成条件描述
         public byte[] szDesc = new byte[128];   //备注
+
+        public TdrError.ErrorType construct()
+        {
+            for (int i = 0; i < this.astLevelDatas.Length; i++)
+            {
+                this.astLevelDatas[i] = new ResAchieveLevelData();
+            }
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bAchieveID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szAchieveName);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bGuestClose);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bAchieveType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bConditionType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwConditionCtrlParam);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astLevelDatas.Length; i++)
+            {
+                ret = this.astLevelDatas[i].load(ref srcBuf, cutVer);
+            }
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szProgressDesc);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szConditionDesc);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szDesc);
+            return ret;
+        }
     }
 }

@@ -1,3 +1,5 @@
+using tsf4g_tdr_csharp;
+
 namespace RESINFO
 {
     public class ResLevelActivityEntityRate : tsf4g_csharp_interface
@@ -7,6 +9,18 @@ namespace RESINFO
         
         public uint dwLevelSectionID;   //关卡区间ID
         public uint dwEntityRate;    //实体生成权重
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwLevelSectionID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwEntityRate);
+            return ret;
+        }
     }
 
 
@@ -36,5 +50,34 @@ namespace RESINFO
         /// Eight section slots, null until filled.
         /// </summary>
         public ResLevelActivityEntityRate[] astLevelSectionRate = new ResLevelActivityEntityRate[8]; //关卡区间权重集
+
+        public TdrError.ErrorType construct()
+        {
+            for (int i = 0; i < this.astLevelSectionRate.Length; i++)
+            {
+                this.astLevelSectionRate[i] = new ResLevelActivityEntityRate();
+            }
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iIndex);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwToChangeEntityID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwActivityEntityID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szStartTime);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szEndTime);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwLevelEntityNumLimit);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwEntityBaseTotalNum);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwEntityChangeTotalNum);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwEntityBaseStartRate);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwLevelSectionDefaltRate);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astLevelSectionRate.Length; i++)
+            {
+                ret = this.astLevelSectionRate[i].load(ref srcBuf, cutVer);
+            }
+            return ret;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -18,5 +19,24 @@ namespace RESINFO
         public int iPetID;           //如果活动进行过程中会牵扯到携带精灵的变化，在此填写对应精灵ID        
         public ResCond stFinishCond;
         public ResAward stAward;  //达成奖励
+
+        public TdrError.ErrorType construct()
+        {
+            this.stFinishCond = new ResCond();
+            this.stAward = new ResAward();
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iActivityID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szQuestDesc);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iRoleID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iPetID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stFinishCond.load(ref srcBuf, cutVer);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stAward.load(ref srcBuf, cutVer);
+            return ret;
+        }
     }
 }

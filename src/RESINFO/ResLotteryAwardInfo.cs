@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 namespace RESINFO
 {
     /// <summary>
@@ -14,5 +15,19 @@ namespace RESINFO
         public ushort wID;
         public byte bAwardGrade;
         public ResAward stAward;
+
+        public TdrError.ErrorType construct()
+        {
+            this.stAward = new ResAward();
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt16(ref this.wID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bAwardGrade);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stAward.load(ref srcBuf, cutVer);
+            return ret;
+        }
     }
 }

@@ -1,3 +1,5 @@
+using tsf4g_tdr_csharp;
+
 namespace RESINFO
 {
     /// <summary>
@@ -24,5 +26,36 @@ namespace RESINFO
         /// Two award slots, null until filled.
         /// </summary>
         public ResAward[] astAward = new ResAward[2];            //完成奖励        
+
+        public TdrError.ErrorType construct()
+        {
+            this.stFinishCond = new ResCond();
+            for (int i = 0; i < this.astAward.Length; i++)
+            {
+                this.astAward[i] = new ResAward();
+            }
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt16(ref this.wSeqID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szQuestName);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bGuestClose);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szQuestDesc);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRuleDesc);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bStartGuideID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bEndGuideID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bOpenDialogOnGet);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwGetDialogGotoBtnAction);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwMainGotoBtnAction);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bIsAutoDeliver);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stFinishCond.load(ref srcBuf, cutVer);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astAward.Length; i++)
+            {
+                ret = this.astAward[i].load(ref srcBuf, cutVer);
+            }
+            return ret;
+        }
     }
 }

@@ -19,6 +19,19 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwQTEID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szQTEController);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szSequenceAnimation);
+			return ret;
+		}
+
 	}
 
 	/// <summary>
@@ -42,6 +55,33 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwQTESeqID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwQTESeqType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwQTESeqParam);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readFloat(ref this.fQTESeqAddtiveInterval);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szQTESeqAddtiveParam);
+			for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.Time.Length; i++)
+			{
+				ret = srcBuf.readFloat(ref this.Time[i]);
+			}
+			for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.Judge.Length; i++)
+			{
+				ret = srcBuf.readUInt32(ref this.Judge[i]);
+			}
+			for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.Money.Length; i++)
+			{
+				ret = srcBuf.readUInt32(ref this.Money[i]);
+			}
+			return ret;
+		}
+
 	}
 
 	/// <summary>
@@ -54,6 +94,18 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readInt32(ref this.iDataType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iDataValue);
+			return ret;
+		}
 
 	}
 
@@ -72,6 +124,21 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readInt32(ref this.iMin);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iMax);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwJudge);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwMoney);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szCollectPrefab);
+			return ret;
+		}
+
 	}
 
 	public class ResUISoundInfo : tsf4g_csharp_interface
@@ -83,6 +150,20 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwUISoundID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szUISoundType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szUISoundPath);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwIsBgUISound);
+			return ret;
+		}
 
 	}
 
@@ -101,6 +182,20 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readCString(this.szUniqueFilename);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szFilename);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szMD5Value);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szVersionNumber);
+			return ret;
+		}
+
 	}
 
 	/// <summary>
@@ -117,6 +212,22 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwFriendNum);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bAwardType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bAwardID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwAwardNum);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szAwardDesc);
+			return ret;
+		}
 
 	}
 
@@ -147,6 +258,33 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwId);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwEnvirment);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bLoop);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bEffect);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szBasicAudioCount);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szStandardAudioCount);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szGoodAudioCount);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szBestAudioCount);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szFixAudio1);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szFixAudio2);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szFixAudio3);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bRandomAudioProbability);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRandomAudio1);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRandomAudio2);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRandomAudio3);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRandomAudio4);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRandomAudio5);
+			return ret;
+		}
+
 	}
 
 	/// <summary>
@@ -164,6 +302,21 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam1);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam2);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam3);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam4);
+			return ret;
+		}
+
 	}
 
 	/// <summary>
@@ -178,6 +331,20 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam1);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam2);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam3);
+			return ret;
+		}
 
 	}
 
@@ -201,6 +368,37 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			for (int i = 0; i < this.astFinishConditions.Length; i++)
+			{
+				this.astFinishConditions[i] = new ResControlFlowConditionData();
+			}
+			for (int i = 0; i < this.astFinishAward.Length; i++)
+			{
+				this.astFinishAward[i] = new ResAward();
+			}
+			this.stInitFunction = new ResControlFlowFunctionData();
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szName);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bNeedFinishGuide);
+			for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astFinishConditions.Length; i++)
+			{
+				ret = this.astFinishConditions[i].load(ref srcBuf, cutVer);
+			}
+			for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astFinishAward.Length; i++)
+			{
+				ret = this.astFinishAward[i].load(ref srcBuf, cutVer);
+			}
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stInitFunction.load(ref srcBuf, cutVer);
+			return ret;
+		}
+
 	}
 
 	/// <summary>
@@ -216,6 +414,35 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			for (int i = 0; i < this.astFunctions.Length; i++)
+			{
+				this.astFunctions[i] = new ResControlFlowFunctionData();
+			}
+			for (int i = 0; i < this.astConditions.Length; i++)
+			{
+				this.astConditions[i] = new ResControlFlowConditionData();
+			}
+			this.stFailCondition = new ResControlFlowConditionData();
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bGuideID);
+			for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astFunctions.Length; i++)
+			{
+				ret = this.astFunctions[i].load(ref srcBuf, cutVer);
+			}
+			for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astConditions.Length; i++)
+			{
+				ret = this.astConditions[i].load(ref srcBuf, cutVer);
+			}
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stFailCondition.load(ref srcBuf, cutVer);
+			return ret;
+		}
+
 	}
 
 	public class ResNewbieGuideString : tsf4g_csharp_interface
@@ -225,6 +452,18 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szContext);
+			return ret;
+		}
 
 	}
 
@@ -238,6 +477,21 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szTitle);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szTips);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szDesc);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bStepID);
+			return ret;
+		}
 
 	}
 
@@ -259,6 +513,25 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			this.stCondition = new ResControlFlowConditionData();
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwGuideID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stCondition.load(ref srcBuf, cutVer);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwCDTime);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwPriority);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwAlertType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szAlertContext);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szShowRandom);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readFloat(ref this.fShowTime);
+			return ret;
+		}
+
 	}
 
 	/// <summary>
@@ -279,6 +552,24 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwGroupID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwDistance);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwMonsterCountFrom);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwMonsterCountTo);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwMonsterGapFrom);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwMonsterGapTo);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwWaveGapFrom);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwWaveGapTo);
+			return ret;
+		}
+
 	}
 
 	public class ResCropperGenerateStrategy : tsf4g_csharp_interface
@@ -297,6 +588,23 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwStrategyID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwSky);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwGround);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwGroundFar);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwGroundNear);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwFollowCondition);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwGoldPigProp);
+			return ret;
+		}
+
 	}
 
 	public class ResCropperGenerateCondition : tsf4g_csharp_interface
@@ -312,6 +620,20 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwConditionID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRoleHP);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iEnter);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szLevel);
+			return ret;
+		}
+
 	}
 
 	/// <summary>
@@ -324,6 +646,18 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwEnterTimes);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwKillCount);
+			return ret;
+		}
 
 	}
 
@@ -342,6 +676,21 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwRuleID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bLimitType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam1);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam2);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam3);
+			return ret;
+		}
+
 	}
 
 	public class ResLimitRefreshConfig : tsf4g_csharp_interface
@@ -354,6 +703,20 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bRandomStartHour);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bRandomStartMin);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bRandomEndHour);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bRandomEndMin);
+			return ret;
+		}
+
 	}
 
 	public class ResFriendRelayConfig : tsf4g_csharp_interface
@@ -365,6 +728,19 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwRelayTimes);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iCostType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iCostNum);
+			return ret;
+		}
+
 	}
 
 	public class ResFriendRelayInviteAward : tsf4g_csharp_interface
@@ -375,6 +751,19 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwOfflineTime);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iAwardType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iAwardNum);
+			return ret;
+		}
 
 	}
 
@@ -393,6 +782,22 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwEvalAdditionValue);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iEvalAdditionParam);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iRelayAwardParam);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bRelayUseablePlayerLevel);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bFriendRoleSkillReviveHPRate);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bFriendRelayRoleVitRate);
+			return ret;
+		}
+
 	}
 
 	public class ResGameDataSwitchConfig : tsf4g_csharp_interface
@@ -402,6 +807,18 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bSystemType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwOpenID);
+			return ret;
+		}
 
 	}
 
@@ -420,6 +837,21 @@ namespace RESINFO
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
 
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bFuncType);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bIsOpen);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwParam1);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwParam2);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwParam3);
+			return ret;
+		}
+
 	}
 
 	public class ResRandomLevel : tsf4g_csharp_interface
@@ -428,6 +860,17 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwLevelID);
+			return ret;
+		}
 
 	}
 
@@ -439,6 +882,20 @@ namespace RESINFO
 
 		public new static readonly uint BASEVERSION = 1;
 		public new static readonly uint CURRVERSION = 1;
+
+		public TdrError.ErrorType construct()
+		{
+			this.stAward = new ResAward();
+			return TdrError.ErrorType.TDR_NO_ERROR;
+		}
+
+		public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+		{
+			TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwMailTypeID);
+			if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stAward.load(ref srcBuf, cutVer);
+			return ret;
+		}
 
 	}
 

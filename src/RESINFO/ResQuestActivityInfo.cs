@@ -1,4 +1,5 @@
 using ResCSharpData;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -21,5 +22,25 @@ namespace RESINFO
         public ResCond stFinishCond;            //完成条件
         public ResAward stAward;               //完成奖励        
         public byte[] szRemark = new byte[64];
+
+        public TdrError.ErrorType construct()
+        {
+            this.stFinishCond = new ResCond();
+            this.stAward = new ResAward();
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readInt32(ref this.iQuestID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iActivityID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bDailyQuestType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szQuestName);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szQuestDesc);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stFinishCond.load(ref srcBuf, cutVer);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stAward.load(ref srcBuf, cutVer);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRemark);
+            return ret;
+        }
     }
 }

@@ -1,3 +1,5 @@
+using tsf4g_tdr_csharp;
+
 namespace RESINFO
 {
       /// <summary>
@@ -18,5 +20,25 @@ namespace RESINFO
           public byte bSnsDailyRefreshCnt;              //社交任务的每日刷新次数
           public byte bActivityDailyRefreshCnt;      //宣传活动达成任务每日刷新次数
           public byte bExtraEquipDailyRefreshCnt;      //额外成就每日刷新次数
+
+          public TdrError.ErrorType construct()
+          {
+              return TdrError.ErrorType.TDR_NO_ERROR;
+          }
+
+          public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+          {
+              TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwQuesrRefreshMoneyCost);
+              if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwQuesrRefreshHour);
+              if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwQuesrRefreshMin);
+              if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwQuesrRefreshSec);
+              if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bClassicalLevelDailyRefreshCnt);
+              if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bThroughLevelDailyRefreshCnt);
+              if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bGrowDailyRefreshCnt);
+              if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bSnsDailyRefreshCnt);
+              if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bActivityDailyRefreshCnt);
+              if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bExtraEquipDailyRefreshCnt);
+              return ret;
+          }
       }
 }

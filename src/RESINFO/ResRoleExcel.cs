@@ -1,4 +1,5 @@
 using ResCSharpData;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -18,6 +19,21 @@ namespace RESINFO
         /// Unit of the rate is not shown; it is read as stored.
         /// </summary>
         public uint dwScoreAddRate;        //不同等级获得分数倍率
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bLevel);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwExpToNextLevel);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwAwardMoney);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwAwardDiamond);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwScoreAddRate);
+            return ret;
+        }
     }
 
     public class RoleUnLockConditionData : tsf4g_csharp_interface
@@ -28,6 +44,19 @@ namespace RESINFO
         public byte bType;
         public int iParam1;
         public int iParam2;
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam1);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iParam2);
+            return ret;
+        }
     }
 
     public class ResRole : tsf4g_csharp_interface
@@ -58,5 +87,39 @@ namespace RESINFO
         public ushort wLevelUpScoreUpgrade;        //角色升级分数
         public ushort wAttackScoreExtraAdd;        //攻击得分
         public ushort wLevelUpAttackScoreUpgrade;    //角色每升级攻击分数的提升
+
+        public TdrError.ErrorType construct()
+        {
+            for (int i = 0; i < this.astUnLockCondition.Length; i++)
+            {
+                this.astUnLockCondition[i] = new RoleUnLockConditionData();
+            }
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szName);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szIcon);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bSex);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bInitRarity);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bSort);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwPreciousID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bInitLevel);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwDiamondGetCost);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwMoneyGetCost);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astUnLockCondition.Length; i++)
+            {
+                ret = this.astUnLockCondition[i].load(ref srcBuf, cutVer);
+            }
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt16(ref this.wInitHp);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt16(ref this.wLevelUpHpUpgrade);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt16(ref this.wBaseScoreUpgrade);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt16(ref this.wLevelUpScoreUpgrade);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt16(ref this.wAttackScoreExtraAdd);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt16(ref this.wLevelUpAttackScoreUpgrade);
+            return ret;
+        }
     }
 }

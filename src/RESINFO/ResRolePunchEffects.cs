@@ -1,3 +1,5 @@
+using tsf4g_tdr_csharp;
+
 namespace RESINFO
 {
     /// <summary>
@@ -24,5 +26,41 @@ namespace RESINFO
         public byte[] szRoleEffect3 = new byte[128];
         public byte[] szRoleEffectPoint3 = new byte[64];
         public byte[] szTargetAnimation = new byte[64];
+
+        public TdrError.ErrorType construct()
+        {
+            for (int i = 0; i < this.aszRoleAttachModel.Length; i++)
+            {
+                this.aszRoleAttachModel[i] = new byte[128];
+            }
+            for (int i = 0; i < this.aszRoleAttachModelNode.Length; i++)
+            {
+                this.aszRoleAttachModelNode[i] = new byte[64];
+            }
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwRoleId);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRoleAnimation);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.aszRoleAttachModel.Length; i++)
+            {
+                ret = srcBuf.readCString(this.aszRoleAttachModel[i]);
+            }
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.aszRoleAttachModelNode.Length; i++)
+            {
+                ret = srcBuf.readCString(this.aszRoleAttachModelNode[i]);
+            }
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readFloat(ref this.fHitEffectZRot);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRoleEffect1);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRoleEffectPoint1);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRoleEffect2);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRoleEffectPoint2);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRoleEffect3);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szRoleEffectPoint3);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szTargetAnimation);
+            return ret;
+        }
     }
 }

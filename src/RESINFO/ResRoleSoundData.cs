@@ -1,4 +1,5 @@
 using ResCSharpData;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -11,5 +12,16 @@ namespace RESINFO
         static public readonly uint CURRVERSION = (BASEVERSION + 0);
 
         public byte[] szSoundPath = new byte[SharedGamedef.ROLE_SOUND_PATH_LEN];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readCString(this.szSoundPath);
+            return ret;
+        }
     }
 }

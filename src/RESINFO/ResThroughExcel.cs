@@ -1,3 +1,5 @@
+using tsf4g_tdr_csharp;
+
 namespace RESINFO
 {
     /// <summary>
@@ -19,6 +21,41 @@ namespace RESINFO
         public ResAward[] astOneStarAward = new ResAward[2];
         public ResAward[] astTwoStarAward = new ResAward[2];
         public ResAward[] astThreeStarAward = new ResAward[2];
+
+        public TdrError.ErrorType construct()
+        {
+            for (int i = 0; i < this.astOneStarAward.Length; i++)
+            {
+                this.astOneStarAward[i] = new ResAward();
+            }
+            for (int i = 0; i < this.astTwoStarAward.Length; i++)
+            {
+                this.astTwoStarAward[i] = new ResAward();
+            }
+            for (int i = 0; i < this.astThreeStarAward.Length; i++)
+            {
+                this.astThreeStarAward[i] = new ResAward();
+            }
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwSequence);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astOneStarAward.Length; i++)
+            {
+                ret = this.astOneStarAward[i].load(ref srcBuf, cutVer);
+            }
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astTwoStarAward.Length; i++)
+            {
+                ret = this.astTwoStarAward[i].load(ref srcBuf, cutVer);
+            }
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astThreeStarAward.Length; i++)
+            {
+                ret = this.astThreeStarAward[i].load(ref srcBuf, cutVer);
+            }
+            return ret;
+        }
     }
 
     /// <summary>
@@ -33,5 +70,18 @@ namespace RESINFO
         public uint dwSequence;
         public uint dwSrcEntityResID;
         public uint dwDestEntityResID;
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwSequence);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwSrcEntityResID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwDestEntityResID);
+            return ret;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -13,5 +14,18 @@ namespace RESINFO
 
         public byte bRankIndex;
         public ResAward stWeekRankAward;
+
+        public TdrError.ErrorType construct()
+        {
+            this.stWeekRankAward = new ResAward();
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bRankIndex);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = this.stWeekRankAward.load(ref srcBuf, cutVer);
+            return ret;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -13,6 +14,18 @@ namespace RESINFO
 
         public byte[] szName = new byte[ItemRoleAbilityExcel.ROLE_ATTRIBUTE_NAME_LEN];
         public byte[] szParam = new byte[ItemRoleAbilityExcel.ROLE_ATTRIBUTE_PARAM_LEN];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readCString(this.szName);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szParam);
+            return ret;
+        }
     }
 
     public class ResRoleAbilityData : tsf4g_csharp_interface
@@ -33,5 +46,35 @@ namespace RESINFO
         /// Attribute slots are null until filled.
         /// </summary>
         public RoleAbilityArrtibute[] astArrtibute = new RoleAbilityArrtibute[ItemRoleAbilityExcel.ROLE_ABILITY_MAX_ARRIBUTE_NUM];
+
+        public TdrError.ErrorType construct()
+        {
+            for (int i = 0; i < this.astArrtibute.Length; i++)
+            {
+                this.astArrtibute[i] = new RoleAbilityArrtibute();
+            }
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szName);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bLevel);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bFuncType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iSkillKillScore);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.Param.Length; i++)
+            {
+                ret = srcBuf.readInt32(ref this.Param[i]);
+            }
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szDesc);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szDisplay);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szIcon);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astArrtibute.Length; i++)
+            {
+                ret = this.astArrtibute[i].load(ref srcBuf, cutVer);
+            }
+            return ret;
+        }
     }
 }

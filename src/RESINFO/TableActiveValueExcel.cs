@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -17,6 +18,21 @@ namespace RESINFO
         public float fAddonModulus;
         public ushort wDailyLimit;
         public byte[] szUIShowCondition = new byte[TableActiveValueExcel.ACTIVEVALUE_UISHOW_CONDITION_LEN];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bActionType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szActionDesc);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readFloat(ref this.fAddonModulus);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt16(ref this.wDailyLimit);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szUIShowCondition);
+            return ret;
+        }
     }
 
     /// <summary>
@@ -30,5 +46,18 @@ namespace RESINFO
         public ushort wDailyLimit;
         public ushort wDiamondToCoin;
         public ushort wLotteryCost;        
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt16(ref this.wDailyLimit);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt16(ref this.wDiamondToCoin);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt16(ref this.wLotteryCost);
+            return ret;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -14,6 +15,19 @@ namespace RESINFO
         public uint dwID;
         public byte bNum;
         public byte bRate;
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bNum);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bRate);
+            return ret;
+        }
     }
 
     /// <summary>
@@ -26,6 +40,21 @@ namespace RESINFO
 
         public byte bType;
         public uint[] Num = new uint[TableLuckyAward.LUCKYAWARD_RESOURCE_RAREPROPERTYWEIGHT_MAX_NUM];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt8(ref this.bType);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.Num.Length; i++)
+            {
+                ret = srcBuf.readUInt32(ref this.Num[i]);
+            }
+            return ret;
+        }
     }
 
     /// <summary>
@@ -47,5 +76,36 @@ namespace RESINFO
         /// </summary>
         public ResLuckyAwardItem[] astLuckyAward = new ResLuckyAwardItem[TableLuckyAward.LUCKYAWARD_RESOURCE_AWARD_MAX_NUM];
         public ResLuckyAwardLimitItem[] astLuckyAwardLimit = new ResLuckyAwardLimitItem[TableLuckyAward.LUCKYAWARD_RESOURCE_LIMIT_MAX_NUM];
+
+        public TdrError.ErrorType construct()
+        {
+            for (int i = 0; i < this.astLuckyAward.Length; i++)
+            {
+                this.astLuckyAward[i] = new ResLuckyAwardItem();
+            }
+            for (int i = 0; i < this.astLuckyAwardLimit.Length; i++)
+            {
+                this.astLuckyAwardLimit[i] = new ResLuckyAwardLimitItem();
+            }
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readUInt32(ref this.dwID);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bMoneyType);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwMoneyNum);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szDesc);
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astLuckyAward.Length; i++)
+            {
+                ret = this.astLuckyAward[i].load(ref srcBuf, cutVer);
+            }
+            for (int i = 0; ret == TdrError.ErrorType.TDR_NO_ERROR && i < this.astLuckyAwardLimit.Length; i++)
+            {
+                ret = this.astLuckyAwardLimit[i].load(ref srcBuf, cutVer);
+            }
+            return ret;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using ResCSharpData;
 using Common.ExcelConfig;
+using tsf4g_tdr_csharp;
 
 namespace RESINFO
 {
@@ -13,6 +14,18 @@ namespace RESINFO
 
         public byte[] szTitle = new byte[QAGuideExcel.QA_TITLE_MAXLEN];
         public byte[] szContent = new byte[QAGuideExcel.QA_CONTENT_MAXLEN];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readCString(this.szTitle);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readCString(this.szContent);
+            return ret;
+        }
     }
 
     /// <summary>
@@ -24,5 +37,16 @@ namespace RESINFO
         static public readonly uint CURRVERSION = (BASEVERSION + 0);
 
         public byte[] szUrl = new byte[QAGuideExcel.QA_URL_MAXLEN];
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret = srcBuf.readCString(this.szUrl);
+            return ret;
+        }
     }
 }

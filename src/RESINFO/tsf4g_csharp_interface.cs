@@ -1,4 +1,3 @@
-using GameFramework;
 using RESINFO;
 using tsf4g_tdr_csharp;
 using UnityEngine;
