@@ -2,7 +2,6 @@ using Assets.Scripts.Logical.AssembleEntity.Pool;
 using UnityEngine;
 using Assets.Scripts.UI;
 using Assets.Scripts.Logical.GameModule;
-using UnityEngine.Serialization;
 
 public class FireBomb : MonoBehaviour
 {

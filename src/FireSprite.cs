@@ -2,7 +2,6 @@ using System;
 using Assets.Scripts.UI;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using UnityEngine.Serialization;
 
 public class FireSprite : MonoBehaviour
 {

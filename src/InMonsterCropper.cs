@@ -4,6 +4,7 @@ using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.Weapon;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
 using UnityEngine;
+using uSequencer;
 
 /// <summary>
 /// Active state of the monster-slaying mode: punching, rage mode, camera, scoring and kill count.

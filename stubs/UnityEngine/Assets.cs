@@ -1,28 +1,116 @@
 // Stand-in for UnityEngine's asset types (textures, materials, meshes, clips, fonts): they keep what is
 // set on them and draw or play nothing.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public class Texture : Object
     {
+        public int width;
+        public int height;
     }
 
     public class Texture2D : Texture
     {
+        Color[] _pixels;
+
+        // For Resources.Load, which makes a blank texture when the asset is not there.
+        internal Texture2D()
+        {
+        }
+
+        public Texture2D(int width, int height, TextureFormat format, bool mipmap)
+        {
+            this.width = width;
+            this.height = height;
+        }
+
+        public void SetPixels(Color[] colors)
+        {
+            _pixels = (Color[])colors.Clone();
+        }
+
+        // Nothing is rendered, so there is nothing to read back or to upload.
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps = true)
+        {
+        }
+
+        public void Apply(bool updateMipmaps = true, bool makeNoLongerReadable = false)
+        {
+        }
+
+        // Reads the size from a PNG header and decodes nothing; any other data is not an image.
+        public bool LoadImage(byte[] data)
+        {
+            if (data.Length < 24 || data[1] != 'P' || data[2] != 'N' || data[3] != 'G')
+                return false;
+            width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
+            height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
+            return true;
+        }
     }
 
     public class RenderTexture : Texture
     {
+        public static RenderTexture active;
+
+        public int antiAliasing = 1;
+
+        // For Resources.Load, as for Texture2D.
+        internal RenderTexture()
+        {
+        }
+
+        public RenderTexture(int width, int height, int depth)
+        {
+            this.width = width;
+            this.height = height;
+        }
+
+        public static void ReleaseTemporary(RenderTexture temp)
+        {
+        }
     }
 
     public enum TextureFormat
     {
         ARGB32,
         RGB24,
-        RGBA32
+        RGBA32,
+        Alpha8,
+        RG16
     }
 
     public class Material : Object
     {
+        Dictionary<string, object> _properties = new Dictionary<string, object>();
+
+        public Texture mainTexture
+        {
+            get
+            {
+                object texture;
+                return _properties.TryGetValue("_MainTex", out texture) ? (Texture)texture : null;
+            }
+            set { _properties["_MainTex"] = value; }
+        }
+
+        public void SetFloat(string name, float value)
+        {
+            _properties[name] = value;
+        }
+
+        public void SetTexture(string name, Texture value)
+        {
+            _properties[name] = value;
+        }
+
+        internal override Object CloneObject()
+        {
+            Material copy = (Material)ShallowCopy();
+            copy._properties = new Dictionary<string, object>(_properties);
+            return copy;
+        }
     }
 
     public class Shader : Object
@@ -31,6 +119,15 @@ namespace UnityEngine
 
     public class Mesh : Object
     {
+        Vector2[] _uv3 = new Vector2[0];
+
+        public int vertexCount;
+
+        public Vector2[] uv3
+        {
+            get { return (Vector2[])_uv3.Clone(); }
+            set { _uv3 = (Vector2[])value.Clone(); }
+        }
     }
 
     public class AudioClip : Object
@@ -39,6 +136,7 @@ namespace UnityEngine
 
     public class AnimationClip : Object
     {
+        public float length;
     }
 
     public class Font : Object

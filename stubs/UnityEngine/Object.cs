@@ -143,7 +143,10 @@ namespace UnityEngine
                     if (type.IsInstanceOfType(c))
                         found.Add(c);
             }
-            return found.ToArray();
+            // The array's element type is the one asked for, so callers can cast it to T[].
+            Object[] result = (Object[])Array.CreateInstance(type, found.Count);
+            found.CopyTo(result);
+            return result;
         }
 
         public static T[] FindObjectsOfType<T>() where T : Object
@@ -648,6 +651,11 @@ namespace UnityEngine
         public void LookAt(Vector3 worldPosition)
         {
             rotation = Quaternion.LookRotation(worldPosition - position);
+        }
+
+        public void LookAt(Vector3 worldPosition, Vector3 worldUp)
+        {
+            rotation = Quaternion.LookRotation(worldPosition - position, worldUp);
         }
 
         public void LookAt(Transform target)

@@ -2,7 +2,7 @@ using Assets;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode;
 using UnityEngine;
-using USSequencer;
+using static uSequencer.USSequencer;
 
 namespace Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper {
     /// <summary>
