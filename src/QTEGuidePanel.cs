@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Manager.UiParents;
 using uSequencer;
 using UnityEngine;
 

@@ -1,5 +1,6 @@
-using Assets.Scripts.GameLogic;
+using Assets.Scripts.Logical.ControlFlow;
 using RESINFO;
+using System;
 using System.Collections.Generic;
 
 namespace Assets.Scripts.Logical.Guide
@@ -28,6 +29,37 @@ namespace Assets.Scripts.Logical.Guide
 			/// Function run when the guide starts.
 			/// </summary>
 			public ResControlFlowFunctionData InitFunction;
+
+			/// <summary>
+			/// Start conditions; the guide starts once one of them holds.
+			/// </summary>
+			public List<GuideConfig.ConditionConfig> Conditions;
+		}
+
+		/// <summary>
+		/// A start condition: Param1 is the guide ID, Param2 a check function returning bool and
+		/// Param3 its argument.
+		/// </summary>
+		public class ConditionConfig
+		{
+			public int Param1;
+
+			public object Param2;
+
+			public object Param3;
+		}
+
+		/// <summary>
+		/// The control flow played when a system guide finishes.
+		/// </summary>
+		public class FightGuideConfig
+		{
+			public OperationNodeConfig OperationConfig;
+		}
+
+		public class OperationNodeConfig
+		{
+			public List<CFVirtualNode> ControlFlowNodes;
 		}
 
 		public class StringConfig
@@ -70,6 +102,41 @@ namespace Assets.Scripts.Logical.Guide
 		private Dictionary<int, GuideConfig.StringConfig> _stringConfigs;
 
 		private ResLocalGameGuideInfo[] _localGuideConfigs;
+
+		public Dictionary<byte, GuideConfig.InfoConfig> GuideInfos
+		{
+			get { return _infoConfigs; }
+		}
+
+		public ResLocalGameGuideInfo[] LocalGuideConfigs
+		{
+			get { return _localGuideConfigs; }
+		}
+
+		/// <summary>
+		/// The steps of the guide, or null when it has none.
+		/// </summary>
+		public List<ResNewbieGuideStepInfo> RequestStepConfig(byte guideID)
+		{
+			List<ResNewbieGuideStepInfo> steps;
+			_stepConfigs.TryGetValue(guideID, out steps);
+			return steps;
+		}
+
+		public GuideConfig.NpcNoticeConfig RequestNpcNoticeChat(uint id)
+		{
+			GuideConfig.NpcNoticeConfig config;
+			_npcNoticeConfig.TryGetValue(id, out config);
+			return config;
+		}
+
+		/// <summary>
+		/// No table configures a fight guide, so there is none to return.
+		/// </summary>
+		public GuideConfig.FightGuideConfig RequestSystemGuideFightIG(byte guideID)
+		{
+			return null;
+		}
 
 		/// <summary>
 		/// Loads every config table; Uninitialize releases them.

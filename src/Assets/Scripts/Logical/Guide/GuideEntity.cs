@@ -1,4 +1,5 @@
 using Assets.Scripts.Logical.ControlFlow;
+using Assets.Scripts.Logical.ControlFlow.ControlFlowConfigItem;
 using RESINFO;
 using System.Collections.Generic;
 
@@ -26,12 +27,29 @@ namespace Assets.Scripts.Logical.Guide
 
 		private List<ResNewbieGuideStepInfo> _stepInfos;
 
+		private List<ControlFlowStep> _steps;
+
+		/// <summary>
+		/// Carried by the finish and fail events.
+		/// </summary>
+		public byte ID;
+
+		public bool IsFinish { get; private set; }
+
 		protected virtual void OnOnGuideFinishEvent(byte guideid)
 		{
+			if (OnGuideFinishEvent != null)
+			{
+				OnGuideFinishEvent(guideid);
+			}
 		}
 
 		protected virtual void OnOnGuideFailEvent(byte guideid)
 		{
+			if (OnGuideFailEvent != null)
+			{
+				OnGuideFailEvent(guideid);
+			}
 		}
 
 		/// <summary>
@@ -39,18 +57,43 @@ namespace Assets.Scripts.Logical.Guide
 		/// </summary>
 		public void Initialize(GuideConfig.InfoConfig info, List<ResNewbieGuideStepInfo> stepList)
 		{
+			_infoConfig = info;
+			_stepInfos = stepList;
+			ResetControlFlow();
+		}
+
+		/// <summary>
+		/// Takes the steps of the control flow that the item names.
+		/// </summary>
+		public void Initialize(ControlFlowGuideConfigItem configItem)
+		{
+			Initialize(null, configItem.Steps);
 		}
 
 		public void SetupEntity()
 		{
+			_controlFlow.Start();
 		}
 
+		/// <summary>
+		/// Stops the running step; the guide stays unfinished.
+		/// </summary>
 		public void ShutdownEntity()
 		{
+			for (int i = 0; i < _steps.Count; ++i)
+			{
+				_steps[i].Uninitialize();
+			}
+			_controlFlow.Uninitialize();
 		}
 
 		public void Uninitialize()
 		{
+			ShutdownEntity();
+			_infoConfig = null;
+			_stepInfos = null;
+			OnGuideFinishEvent = null;
+			OnGuideFailEvent = null;
 		}
 
 		/// <summary>
@@ -66,10 +109,13 @@ namespace Assets.Scripts.Logical.Guide
 
 		private void HandleControlFlowFinish()
 		{
+			IsFinish = true;
+			OnOnGuideFinishEvent(ID);
 		}
 
 		private void HandleControlFlowFail()
 		{
+			OnOnGuideFailEvent(ID);
 		}
 
 		/// <summary>
@@ -77,6 +123,23 @@ namespace Assets.Scripts.Logical.Guide
 		/// </summary>
 		private void ResetControlFlow()
 		{
+			_controlFlow = new ControlFlowEntity();
+			_controlFlow.Initialize();
+			_controlFlow.OnControlFlowFinish = HandleControlFlowFinish;
+			_controlFlow.OnControlFlowFail = HandleControlFlowFail;
+			_steps = new List<ControlFlowStep>();
+			if (_stepInfos == null)
+				return;
+
+			// GuideFunctionFactory and GuideConditionFactory map no types yet, so a step built from
+			// the table runs no function and finishes as soon as it starts.
+			for (int i = 0; i < _stepInfos.Count; ++i)
+			{
+				ControlFlowStep step = new ControlFlowStep();
+				step.Initialize();
+				_controlFlow.AddControlStep(step);
+				_steps.Add(step);
+			}
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Assets.Scripts.Framework.Event;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;
 
@@ -85,7 +86,7 @@ namespace Assets.Scripts.Logical.Guide
         #region 任务
         public DelegateTaskUIVisibleChange OnTaskUIVisibleChange = null;
         public bool IsTaskUIVisible = false;
-        public RESINFO.QuestType TaskUIType = RESINFO.QuestType.QUEST_TYPE_NEW_MANUAL_COLUMN_BEGIN;
+        public RESINFO.QuestType TaskUIType = RESINFO.QuestType.GrowQuest;
         #endregion
 
         #region 过关采集

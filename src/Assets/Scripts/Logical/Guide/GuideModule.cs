@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.EntityDispatch;
-using Assets.Scripts.Framework.Net;
+using Assets.Scripts.Logical.ControlFlow.ControlFlowConfigItem;
 using Assets.Scripts.Logical.Guide.Functions;
 using Assets.Scripts.Logical.Guide.LocalGuide;
-using Assets.Scripts.UI;
-using ProtoTable;
 using Protocol;
 using UnityEngine;
 
@@ -38,7 +35,7 @@ namespace Assets.Scripts.Logical.Guide
         /// </summary>
         private Dictionary<Byte, GuideEntity> _guideEntities = null;
          
-        private UInt32 _newbieGuideFlag = (UInt32)Helper.GetBits32((Int32)MGROUP_CS_COMMON_GUIDE_FLAG.GUIDE_FLAG_MAX);
+        private UInt32 _newbieGuideFlag = (UInt32)Helper.GetBits32((Int32)MGROUP_CS_COMMON_GUIDE_FLAG.CS_MAX_GUIDE_FLAG);
         private List<Byte> _systemGuideFlag = null;
 
         private GuideNetwork _network = null;
@@ -148,8 +145,8 @@ namespace Assets.Scripts.Logical.Guide
             while (itr.MoveNext())
             {
                 var entity = itr.Current;
-                entity.Cancel();
-                entity.Clear();
+                entity.ShutdownEntity();
+                entity.Uninitialize();
             }
 
             _guideEntities.Clear();
@@ -161,7 +158,7 @@ namespace Assets.Scripts.Logical.Guide
         /// </summary>
         public void InitNetData(CSDT_NORMAL_RSP_INFO netData)
         {
-            _newbieGuideFlag = netData.dwNewerGuideFlag;
+            _newbieGuideFlag = netData.wNewPlayerGuideFlag;
         }
 
         public void InitSystemGuide()
@@ -180,7 +177,7 @@ namespace Assets.Scripts.Logical.Guide
             var itr = Config.GuideInfos.GetEnumerator();
             while (itr.MoveNext())
             {
-                KeyValuePair<int, GuideConfig.InfoConfig> info = itr.Current;
+                KeyValuePair<byte, GuideConfig.InfoConfig> info = itr.Current;
                 CreateSystemGuide(info.Value);
             }
         }
@@ -192,7 +189,7 @@ namespace Assets.Scripts.Logical.Guide
         /// </summary>
         private void CreateSystemGuide(GuideConfig.InfoConfig guideInfo)
         {
-            var guideid = guideInfo.ID;
+            var guideid = guideInfo.GuidID;
             //确认是否已经完成，不需要后下一步操作
             var isGuideFinish = _systemGuideFlag.Contains((Byte) guideid);
             if (isGuideFinish)
@@ -204,14 +201,13 @@ namespace Assets.Scripts.Logical.Guide
             //先设置，已经存储此数据
             Int32 flag = (Int32)Helper.SetBits32(0);
 
-            var controlFlowID = guideInfo.ControlFlowID;
-            var guideImage = guideInfo.ImageNode;
+            var controlFlowID = guideInfo.GuidID;
 
             var Entity = new ControlFlowGuideEntity();
-            Entity.Initialize(new ControlFlowGuideConfigItem(controlFlowID), guideImage);
+            Entity.Initialize(new ControlFlowGuideConfigItem(controlFlowID));
             Entity.ID = guideid;
             // Finishing a guide only asks the server; local flags change when the reply succeeds.
-            Entity.OnFinishEvent += (checkId) =>
+            Entity.OnGuideFinishEvent += (checkId) =>
             {
                 WantFinishSystemGuide((Byte)checkId);
             };
@@ -249,8 +245,8 @@ namespace Assets.Scripts.Logical.Guide
                             // earlier condition of the same guide.
                             var handler = _guideEntities[(Byte)checkId];
                             _guideEntities.Remove((Byte)checkId);
-                            handler.Cancel();
-                            handler.Clear();
+                            handler.ShutdownEntity();
+                            handler.Uninitialize();
                         }
                     }
                 });
@@ -264,11 +260,11 @@ namespace Assets.Scripts.Logical.Guide
         /// </summary>
         public void WantFinishSystemGuide(Byte guideid)
         {
-            _network.WantFinishNewbieGuide(MGROUP_CS_NEWER_GUIDE_TYPE.SET_GUIDE_FLAG,
+            _network.WantFinishNewbieGuide(MGROUP_CS_NEWER_GUIDE_TYPE.CS_SYSTEM_GUIDE,
                 guideid,
                 (netdata) =>
                 {
-                    if (netdata.dwResult == 0)
+                    if (netdata.wRetCode == 0)
                     {
                         //返回成功后才进行下面的动作
                         NetHandleSystemGuideFinish(netdata);
@@ -317,7 +313,7 @@ namespace Assets.Scripts.Logical.Guide
 
         private void NetHandleSystemGuideFinish(SCPKG_NEWER_GUIDE_RSP netdata)
         {
-            OnNetSystemGuideFinish(netdata.stNewerGuideRsp.bNewerGuide);
+            OnNetSystemGuideFinish((Byte)netdata.stGuideData.stSystemGuide.wFlag);
         }
         #endregion
 
@@ -358,7 +354,7 @@ namespace Assets.Scripts.Logical.Guide
 
             if (!_guideEntities[guideID].IsFinish)
             {
-                _guideEntities[guideID].Start();
+                _guideEntities[guideID].SetupEntity();
             }
 
         }
@@ -371,7 +367,7 @@ namespace Assets.Scripts.Logical.Guide
             if (_guideEntities.ContainsKey(guideid))
             {
                 var entity = _guideEntities[guideid];
-                entity.Cancel();
+                entity.ShutdownEntity();
                 _guideEntities.Remove(guideid);
             }
         }
@@ -399,25 +395,29 @@ namespace Assets.Scripts.Logical.Guide
             }
         }
 
+        public Boolean IsSystemGuideFinish(Byte id)
+        {
+            return _systemGuideFlag.Contains(id);
+        }
+
         public void SetNewbieGuideFlag(MGROUP_CS_COMMON_GUIDE_FLAG type, Boolean isFinish)
         {
             WantFinishNewbieGuideFlag(type, isFinish);
         }
 
         /// <summary>
-        /// Whatever the requested value, the stored word becomes the server's bNewerGuide byte, so
-        /// only its low 8 bits can be set.
+        /// Whatever the requested value, the stored word becomes the server's wNewPlayerGuideFlag.
         /// </summary>
         public void WantFinishNewbieGuideFlag(MGROUP_CS_COMMON_GUIDE_FLAG type, Boolean isFinish)
         {
-            _network.WantFinishNewbieGuide(MGROUP_CS_NEWER_GUIDE_TYPE.SET_NEWER_FLAG,
+            _network.WantFinishNewbieGuide(MGROUP_CS_NEWER_GUIDE_TYPE.CS_COMMON_GUIDE,
                 (Int32)type,
                 (netdata) =>
                 {
-                    if (netdata.dwResult == 0)
+                    if (netdata.wRetCode == 0)
                     {
                         //返回成功后才进行下面的动作
-                        SetNewbieGuideFlag((uint)netdata.stNewerGuideRsp.bNewerGuide);
+                        SetNewbieGuideFlag((uint)netdata.wNewPlayerGuideFlag);
                     }
                 }, false);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Logical.Guide.Functions;
 using Assets.Scripts.Logical.Guide.LocalGuide;
 using UnityEngine;

@@ -35,7 +35,7 @@ namespace Assets.Scripts.Logical.Guide
         {
             if (_guideEntity != null)
             {
-                _guideEntity.Cancel();
+                _guideEntity.ShutdownEntity();
                 _guideEntity = null;
             }
         }
@@ -45,15 +45,28 @@ namespace Assets.Scripts.Logical.Guide
             // Cancels any earlier entity first, so a re-init never leaves two flows alive.
             UninitControlFlow();
             _guideEntity = new ControlFlowGuideEntity();
-            _guideEntity.Initialize(new ControlFlowGuideConfigItem(_npcConfig.BeginConfig.ControlFlow));
+            _guideEntity.Initialize(new ControlFlowGuideConfigItem(_npcConfig.StepID));
         }
 
         public void DoAction()
         {
             if (_guideEntity != null)
             {
-                _guideEntity.Start();
+                _guideEntity.SetupEntity();
             }
+        }
+
+        /// <summary>
+        /// True while the notice's flow has not finished.
+        /// </summary>
+        public bool IsInAction()
+        {
+            return _guideEntity != null && !_guideEntity.IsFinish;
+        }
+
+        public string GetTips()
+        {
+            return _npcConfig != null ? _npcConfig.Tips : string.Empty;
         }
     }
 }

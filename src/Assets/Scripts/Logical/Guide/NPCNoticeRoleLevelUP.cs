@@ -1,4 +1,3 @@
-using ProtoTable;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.Guide
@@ -15,6 +14,16 @@ namespace Assets.Scripts.Logical.Guide
         public void DoAction()
         {
 
+        }
+
+        public bool IsInAction()
+        {
+            return false;
+        }
+
+        public string GetTips()
+        {
+            return string.Empty;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.FunctionQueue;
 
 namespace Assets.UIRawResources.Script.Guide
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Assets.Scripts.Common.Timer;
 
 namespace Assets.UIRawResources.Script.Guide
 {

@@ -1,16 +1,9 @@
 using UnityEngine;
 using System;
-using Assets.Scripts.Services.Http;
-using Assets.Scripts.Model;
-using Assets.UIRawResources.Script.Urban;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UnitTimer;
-using Assets.Scripts.Common.Timer;
 using Assets.Scripts.Logical.ControlFlow;
-using Assets.Scripts.Common.ResNew;
 using Assets.Scripts.Logical;
 using Protocol;
-using StageUI;
 
 namespace Assets.UIRawResources.Script.Guide
 {

@@ -1,4 +1,3 @@
-using Assets.Scripts.Logical.GameCamera;
 using UnityEngine;
 namespace Assets.Scripts.Logical.ControlFlow.CFCondition
 {

@@ -1,5 +1,10 @@
 namespace Assets.Scripts.Logical.ControlFlow.CFCondition
 {
+    public class CFConditionCDTimeData
+    {
+        public float Second;
+    }
+
     public class CFConditionCountDownTime : CFCondition
     {
         /// <summary>

@@ -13,5 +13,26 @@ namespace Assets.Scripts.Logical.ControlFlow.CFCondition
         private static Func<CFCondition> _creatorCache3;
         private static Func<CFCondition> _creatorCache4;
         private static Func<CFCondition> _creatorCache5;
+
+        static CFConditionFactory()
+        {
+            MapConditionCreators = new Dictionary<CFConditionType, Func<CFCondition>>();
+            MapConditionCreators.Add(CFConditionType.ClickJump, () => new CFConditionClickJump());
+            MapConditionCreators.Add(CFConditionType.ClickPunch, () => new CFConditionClickPunch());
+            MapConditionCreators.Add(CFConditionType.ClickScreen, () => new CFConditionClickScreen());
+            MapConditionCreators.Add(CFConditionType.CDTime, () => new CFConditionCountDownTime());
+            MapConditionCreators.Add(CFConditionType.HPAdded, () => new CFConditionHPAdded());
+        }
+
+        /// <summary>
+        /// Data, when given, goes to the new condition's SetData.
+        /// </summary>
+        public static CFCondition CreateCondition(CFConditionType type, object data = null)
+        {
+            CFCondition condition = MapConditionCreators[type]();
+            if (data != null)
+                condition.SetData(data);
+            return condition;
+        }
     }
 }

@@ -21,5 +21,12 @@ namespace Assets.Scripts.Logical.ControlFlow.CFFunction
             MapFunctionCreators.Add(CFFunctionType.AlertGuide, () => new CFFunctionAlertGuide());
             MapFunctionCreators.Add(CFFunctionType.VoidDelegate, () => new CFFunctionVoidDelegate());
         }
+
+        public static CFFunction CreateFunction(CFFunctionType type, CFFunctionData data)
+        {
+            CFFunction function = MapFunctionCreators[type]();
+            function.Initialize(data);
+            return function;
+        }
     }
 }

@@ -1,5 +1,4 @@
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
-using Assets.Scripts.UI;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.Guide.Conditions

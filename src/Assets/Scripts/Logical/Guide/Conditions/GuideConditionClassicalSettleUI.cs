@@ -1,6 +1,4 @@
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
-using Assets.Scripts.Logical.Classical.Data;
-using UI;
 
 namespace Assets.Scripts.Logical.Guide.Conditions
 {

@@ -1,7 +1,5 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
-using Assets.Scripts.UILogic;
 
 namespace Assets.Scripts.Logical.Guide.Conditions
 {

@@ -1,7 +1,4 @@
-using Assets.Scripts.GameSystem.Window;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
-using Assets.Scripts.Logical.Input;
-using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Logical.Guide.Conditions
 {

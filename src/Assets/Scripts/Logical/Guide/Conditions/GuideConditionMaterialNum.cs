@@ -1,9 +1,5 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.GameSystem;
-using Assets.Scripts.Info;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
-using Assets.Scripts.Logical.MaterialBag;
-using Assets.Scripts.UI;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Guide.Conditions

@@ -1,7 +1,5 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.GameSystem.Window;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
-using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Logical.Guide.Conditions
 {

@@ -1,4 +1,3 @@
-using Assets.Scripts.UILogic;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
 
 namespace Assets.Scripts.Logical.Guide.Conditions

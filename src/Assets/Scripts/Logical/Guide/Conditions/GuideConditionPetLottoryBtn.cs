@@ -1,5 +1,4 @@
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
-using Assets.Scripts.UI;
 
 namespace Assets.Scripts.Logical.Guide.Conditions
 {

@@ -1,7 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.UILogic;
 
 namespace Assets.Scripts.Logical.Guide.Conditions
 {

@@ -1,6 +1,4 @@
-using Assets.Scripts.GameSystem.Window;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
-using Assets.Scripts.UI;
 using RESINFO;
 
 namespace Assets.Scripts.Logical.Guide.Conditions

@@ -1,4 +1,3 @@
-using Assets.Scripts.UI;
 using Assets.Scripts.Logical.ControlFlow.CFFunction;
 
 namespace Assets.Scripts.Logical.Guide.Functions

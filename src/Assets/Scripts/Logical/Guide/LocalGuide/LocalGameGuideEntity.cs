@@ -1,6 +1,6 @@
 using System;
+using Assets.Scripts.Common;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
-using ProtoTable;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.Guide.LocalGuide
@@ -19,7 +19,7 @@ namespace Assets.Scripts.Logical.Guide.LocalGuide
         /// </summary>
         private float _cdTime=int.MaxValue;
         private uint _priority;
-        private LocalGuideAlertType _alertType = LocalGuideAlertType.DialogBox;
+        private LocalGuideAlertType _alertType = LocalGuideAlertType.RoleWordNotice;
         private string _alertContext = string.Empty;
         private NumLevelRandom _numLevelRandom=new NumLevelRandom();
         private float _autoHideTime = 0.0f;
@@ -30,19 +30,19 @@ namespace Assets.Scripts.Logical.Guide.LocalGuide
         public void Initialize(LocalGuideManager mgr,RESINFO.ResLocalGameGuideInfo configInfo)
         {
             Mgr = mgr;
-            _guideID = configInfo.dwID;
+            _guideID = configInfo.dwGuideID;
             // 初始化条件
             _condition = new CFCondition();
-            _condition.AddCondition(new GuideRequirementCondition(configInfo.CDTimeReq));
-            _condition.AddCondition(new GuideRequirementCondition(configInfo.PlayerLevelReq));
-            _condition.SetConditionFinishEvent(HandleConditionFinish);
+            _condition.AddCondition(new GuideRequirementCondition(configInfo.dwCDTime));
+            _condition.AddCondition(new GuideRequirementCondition(configInfo.stCondition));
+            _condition.StartListen(HandleConditionFinish);
 
-            _cdTime = configInfo.CDTimeReq.X;
-            _priority = configInfo.dwGuidePriority;
-            _alertType = (LocalGuideAlertType)configInfo.AlertType;
-            _alertContext = configInfo.AlertContext;
-            _autoHideTime = configInfo.AutoHideTime;
-            _numLevelRandom.SetRandomParamByStr(configInfo.szRandomLevel);
+            _cdTime = configInfo.dwCDTime;
+            _priority = configInfo.dwPriority;
+            _alertType = (LocalGuideAlertType)configInfo.dwAlertType;
+            _alertContext = Util.GetStringByBytes(configInfo.szAlertContext);
+            _autoHideTime = configInfo.fShowTime;
+            _numLevelRandom.SetRandomParamByStr(Util.GetStringByBytes(configInfo.szShowRandom));
         }
 
         public void Uninitialize()

@@ -1,9 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Utils;
-using Assets.Scripts.Data.Manager.RoleData;
-using Assets.Scripts.State.BaseData;
-using Assets.Scripts.State.StateGameLevel;
-using Assets.Scripts.UI.Control;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.Guide.LocalGuide
