@@ -1,3 +1,4 @@
+using Assets.Scripts.Common;
 using Assets.Scripts.Logical.ControlFlow;
 using RESINFO;
 using System;
@@ -143,18 +144,70 @@ namespace Assets.Scripts.Logical.Guide
 		/// </summary>
 		public void Initialize()
 		{
+			LoadInfoConfig();
+			LoadStepConfig();
+			LoadNPCStepConfig();
+			LoadStringConfig();
+			LoadNPCNoticeConfig();
+			LoadLocalGuideConfig();
 		}
 
 		public void Uninitialize()
 		{
+			_infoConfigs = null;
+			_stepConfigs = null;
+			_npcNoticeConfig = null;
+			_npcStepConfigs = null;
+			_stringConfigs = null;
+			_localGuideConfigs = null;
 		}
 
+		/// <summary>
+		/// A guide's one start condition: the guide it names as PerFinishGuideID has finished, or
+		/// it names none (0).
+		/// </summary>
 		private void LoadInfoConfig()
 		{
+			_infoConfigs = new Dictionary<byte, GuideConfig.InfoConfig>();
+			IEnumerator<ResNewbieGuideInfo> itr = ResourceManager.GetResEnumerator<ResNewbieGuideInfo>();
+			while (itr.MoveNext())
+			{
+				ResNewbieGuideInfo res = itr.Current;
+				GuideConfig.InfoConfig info = new GuideConfig.InfoConfig();
+				info.GuidID = res.bID;
+				info.Name = Util.GetStringByBytes(res.szName);
+				info.PerFinishGuideID = res.bNeedFinishGuide;
+				info.FinishConditionData = res.astFinishConditions;
+				info.FinishAward = res.astFinishAward;
+				info.InitFunction = res.stInitFunction;
+				GuideConfig.ConditionConfig condition = new GuideConfig.ConditionConfig();
+				condition.Param1 = res.bID;
+				condition.Param2 = new Func<byte, bool>(IsPerGuideFinished);
+				condition.Param3 = res.bNeedFinishGuide;
+				info.Conditions = new List<GuideConfig.ConditionConfig> { condition };
+				_infoConfigs.Add(info.GuidID, info);
+			}
+		}
+
+		private static bool IsPerGuideFinished(byte perFinishGuideID)
+		{
+			return perFinishGuideID == 0 || GuideModule.Instance.IsSystemGuideFinish(perFinishGuideID);
 		}
 
 		private void LoadStepConfig()
 		{
+			_stepConfigs = new Dictionary<byte, List<ResNewbieGuideStepInfo>>();
+			IEnumerator<ResNewbieGuideStepInfo> itr = ResourceManager.GetResEnumerator<ResNewbieGuideStepInfo>();
+			while (itr.MoveNext())
+			{
+				List<ResNewbieGuideStepInfo> steps;
+				if (!_stepConfigs.TryGetValue(itr.Current.bGuideID, out steps))
+				{
+					steps = new List<ResNewbieGuideStepInfo>();
+					_stepConfigs.Add(itr.Current.bGuideID, steps);
+				}
+				steps.Add(itr.Current);
+			}
 		}
 
 		private void LoadNPCStepConfig()
@@ -167,10 +220,30 @@ namespace Assets.Scripts.Logical.Guide
 
 		private void LoadNPCNoticeConfig()
 		{
+			_npcNoticeConfig = new Dictionary<uint, GuideConfig.NpcNoticeConfig>();
+			IEnumerator<ResGuideNPCData> itr = ResourceManager.GetResEnumerator<ResGuideNPCData>();
+			while (itr.MoveNext())
+			{
+				ResGuideNPCData res = itr.Current;
+				GuideConfig.NpcNoticeConfig config = new GuideConfig.NpcNoticeConfig();
+				config.ID = res.dwID;
+				config.Title = Util.GetStringByBytes(res.szTitle);
+				config.Tips = Util.GetStringByBytes(res.szTips);
+				config.Context = Util.GetStringByBytes(res.szDesc);
+				config.StepID = res.bStepID;
+				_npcNoticeConfig.Add(config.ID, config);
+			}
 		}
 
 		private void LoadLocalGuideConfig()
 		{
+			List<ResLocalGameGuideInfo> configs = new List<ResLocalGameGuideInfo>();
+			IEnumerator<ResLocalGameGuideInfo> itr = ResourceManager.GetResEnumerator<ResLocalGameGuideInfo>();
+			while (itr.MoveNext())
+			{
+				configs.Add(itr.Current);
+			}
+			_localGuideConfigs = configs.ToArray();
 		}
 	}
 }

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Assets.Scripts.Framework.Event;
 using Assets.Scripts.Logical.Player;
+using Assets.Scripts.Framework.Event;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.Guide

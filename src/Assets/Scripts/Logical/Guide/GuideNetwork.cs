@@ -25,13 +25,13 @@ namespace Assets.Scripts.Logical.Guide
 
         public void Initialize()
         {
-            NetService.Instance.AddMsgHandler(MGROUP.NEWGUIDE, HandleNewerGuideResponse);
+            NetworkModule.Instance.AddListener((uint)MGROUP_CS_MSGID.SCMSG_NEWER_GUIDE_RSP, HandleNewerGuideResponse);
             _cacheList = new List<ReportCache>();
         }
 
         public void Uninitialize()
         {
-            NetService.Instance.RemoveMsgHandler(MGROUP.NEWGUIDE, HandleNewerGuideResponse);
+            NetworkModule.Instance.RemoveListener((uint)MGROUP_CS_MSGID.SCMSG_NEWER_GUIDE_RSP, HandleNewerGuideResponse);
             if (_cacheList != null)
             {
                 _cacheList.Clear();
@@ -60,10 +60,12 @@ namespace Assets.Scripts.Logical.Guide
 
         private void SendFinishNewbieGuideMsg(ReportCache report)
         {
-            var msg = new CSPKG_NEWER_GUIDE_REQ();
-            msg.stPkgData.stNewerGuideReq.bComID = Convert.ToByte(report.ReportType);
-            msg.stPkgData.dwCheckSum = CalculateHelper.GetSumInt(report.ReportFlag.ToString());
-            NetService.Instance.Send(msg);
+            var msg = new CSCltPkg();
+            msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ;
+            msg.stPkgData.stNewerGuideReq.bGuideType = Convert.ToByte(report.ReportType);
+            msg.stPkgData.stNewerGuideReq.stGuideData.stSystemGuide.wFlag = (ushort)report.ReportFlag;
+            msg.stPkgData.stNewerGuideReq.stGuideData.stCommonGuide.bGuideFlag = (byte)report.ReportFlag;
+            NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_NEWER_GUIDE_RSP, null);
         }
 
         private void HandleNewerGuideResponse(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
@@ -71,7 +73,7 @@ namespace Assets.Scripts.Logical.Guide
 
             if ((Int32)result != 0)
             {
-                GuideLogger.LogError("GuideSystemFinish Error:(" + (Int32)result + ")" + msg.stPkgData.stNewerGuideRsp.dwResult);
+                GuideLogger.LogError("GuideSystemFinish Error:(" + (Int32)result + ")" + msg.stPkgData.stNewerGuideRsp.wRetCode);
                 return;
             }
             SCPKG_NEWER_GUIDE_RSP netdata = msg.stPkgData.stNewerGuideRsp;
@@ -102,7 +104,7 @@ namespace Assets.Scripts.Logical.Guide
                     }
                 };
 
-                if (netdata.dwResult == 0)
+                if (netdata.wRetCode == 0)
                 {
 
                     callback();

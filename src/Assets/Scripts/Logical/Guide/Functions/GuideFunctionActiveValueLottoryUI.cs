@@ -22,9 +22,9 @@ namespace Assets.Scripts.Logical.Guide.Functions
 		{
 			// Only the top controller is closed, and only when it is the pay topic or the shop
 			// main controller.
-			if (ControllerManager.GetInstance().TopTopicPath == PayCtrlTopic.TopicID || ControllerManager.GetInstance().TopTopicPath == ControllerConstant.TaEshopMainID)
+			if (UIManager.Instance.CurrentPanelKey == PayCtrlTopic.TopicID || UIManager.Instance.CurrentPanelKey == ControllerConstant.TaEshopMainID)
 			{
-				ControllerManager.CloseTopController();
+				UIManager.Instance.RemoveDialog(UIManager.Instance.CurrentPanelKey);
 			}
 			base.Do();
 		}

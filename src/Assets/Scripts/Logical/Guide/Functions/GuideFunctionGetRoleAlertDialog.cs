@@ -1,4 +1,5 @@
 using Assets.Scripts.UI;
+using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.ControlFlow.CFFunction;
@@ -36,7 +37,7 @@ namespace Assets.Scripts.Logical.Guide.Functions
                     // callback is never called.
                     if (item != null)
                     {
-                        ControllerManager.PublishEvent(EventTopicID.RequestTakeRoleAward_Info, uiroleCulture.transform, roleID);
+                        EventDispatcher.GetInstance().Broadcast(EventTopicID.RequestTakeRoleAward_Info, uiroleCulture.transform, roleID);
                         // The message and callback wait 0.25 seconds after the award request.
                         DelegateVoidVoid_Ext1<byte, DelegateVoidVoid>.AddTimerDelegate(delegate (byte param)
                         {

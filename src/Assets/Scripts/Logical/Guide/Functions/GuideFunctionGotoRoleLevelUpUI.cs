@@ -1,4 +1,4 @@
-using Assets.Scripts.UI;
+using Assets.Scripts.Framework.Event;
 using Common;
 using Assets.Scripts.Logical.ControlFlow.CFFunction;
 
@@ -27,8 +27,8 @@ namespace Assets.Scripts.Logical.Guide.Functions
             {
                 // Selection is published before the head status so the model shown belongs to the
                 // selected role.
-                ControllerManager.PublishEvent(EventTopicID.SelectRole, roleID);
-                ControllerManager.PublishEvent(EventTopicID.ShowModelHeadStatus, roleID);
+                EventDispatcher.GetInstance().Broadcast(EventTopicID.SelectRole, roleID);
+                EventDispatcher.GetInstance().Broadcast(EventTopicID.ShowModelHeadStatus, roleID);
                 this.HandleRoleInfoShowed(roleID);
             }
 		}
@@ -38,7 +38,7 @@ namespace Assets.Scripts.Logical.Guide.Functions
 		/// </summary>
 		private void HandleTimerSelectRole(byte roleID)
 		{
-			ControllerManager.PublishEvent(EventTopicID.ShowModelHeadStatus, roleID);
+			EventDispatcher.GetInstance().Broadcast(EventTopicID.ShowModelHeadStatus, roleID);
 			HandleRoleInfoShowed(roleID);
 		}
 

@@ -1,20 +1,23 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
+using Assets.Scripts.Logical.Player;
 using RESINFO;
 
 namespace Assets.Scripts.Logical.Guide.LocalGuide
 {
     /// <summary>
-    /// A local guide's requirement: a cooldown of some seconds from the start, or a player level
-    /// of at least the condition's iParam1.
+    /// A local guide's requirement: either a cooldown of some seconds from the start, or a player
+    /// level of at least the condition's iParam1.
     /// </summary>
     public class GuideRequirementCondition : CFCondition
     {
-        private readonly float _cdTime = -1;
-        private readonly int _playerLevel = -1;
+        private readonly bool _isCDTime;
+        private readonly float _cdTime;
+        private readonly int _playerLevel;
 
         public GuideRequirementCondition(uint cdTime)
         {
+            _isCDTime = true;
             _cdTime = cdTime;
         }
 
@@ -25,19 +28,29 @@ namespace Assets.Scripts.Logical.Guide.LocalGuide
 
         public override void Initialize()
         {
-            if (_cdTime >= 0)
+            if (_isCDTime)
             {
                 TimerManager.SetTimeOut(_cdTime, Finish);
+                return;
             }
-            else
+            GamePlayer.Instance.OnLevelChange += CheckPlayerLevel;
+            CheckPlayerLevel();
+        }
+
+        public override void Uninitialize()
+        {
+            if (!_isCDTime)
             {
-                CheckPlayerLevel();
+                GamePlayer.Instance.OnLevelChange -= CheckPlayerLevel;
             }
         }
 
         private void CheckPlayerLevel()
         {
-            // TODO player level from the player data
+            if (!IsFinished() && GamePlayer.Instance.Level >= _playerLevel)
+            {
+                Finish();
+            }
         }
     }
 }
