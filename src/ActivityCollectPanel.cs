@@ -204,7 +204,7 @@ public class ActivityCollectPanel : MonoBehaviour
 
             default:
                 // Unknown types leave the current icon untouched.
-                Logger.Error("set award icon failed");
+                Assets.Scripts.Common.DebugHelper.LogError("set award icon failed");
                 return;
         }
 

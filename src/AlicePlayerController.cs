@@ -391,7 +391,7 @@ public class AlicePlayerController : MonoBehaviour
 		this._animation.readyForLoopEvent += this.PlayerUpdate;
 		// Practice quests never register hot keys, and OnDestroy applies the same test so register
 		// and unregister stay paired.
-		if (!PeSingleton<QuestApp>.Instance.IsInQuestType(DQuestType.PRACTICE))
+		if (!Singleton<QuestApp>.Instance.IsInQuestType(DQuestType.PRACTICE))
 		{
 			HotKeyManager.RegisterHandler(this);
 		}
@@ -405,7 +405,7 @@ public class AlicePlayerController : MonoBehaviour
 
 	private void OnDestroy()
 	{
-		if (!PeSingleton<QuestApp>.Instance.IsInQuestType(DQuestType.PRACTICE))
+		if (!Singleton<QuestApp>.Instance.IsInQuestType(DQuestType.PRACTICE))
 		{
 			HotKeyManager.Unregister(this);
 		}
@@ -576,7 +576,7 @@ public class AlicePlayerController : MonoBehaviour
 		{
 			if (Singleton<GlobalSettings>.Instance.ShowLog)
 			{
-				ForceTrace.Log("cmdTest " + value);
+				DebugHelper.Log("cmdTest " + value);
 			}
 			value = value.ToLower();
 			if (value.Length > 0)

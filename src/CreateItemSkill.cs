@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Layout;
 using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Player;
 using Resource;
 using UnityEngine;
 using Assets.Scripts.Common.Security.BaseDataTypes;
@@ -42,7 +43,7 @@ public class CreateItemSkill : PetSkill
 
         // Adds a new FlyPetController to the pet object each time this runs.
         _petController = _petObject.AddComponent<FlyPetController>();
-        _petController.ChangeMaster(CurrentPlayData.GameLogicDataCenter.RoleInfoDataManager.MyInfo);
+        _petController.ChangeMaster(GamePlayer.Instance.CurrentRole);
 
         _petController.CastSkillFlyToTargetEvent += OnPetArriveTarget;
         _petController.CastSkillBackToMasterEvent += OnPetFlybackToMaster;

@@ -4,6 +4,7 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Layout;
 using Assets.Scripts.Framework.Animation;
 using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Player;
 using Resource;
 using UnityEngine;
 using Assets.Scripts.Common.Security.BaseDataTypes;
@@ -27,7 +28,7 @@ public class DestroyMonsterSkill : PetSkill
         base.Initialize(pet, desc);
 
         _petController = _petObject.AddComponent<FlyPetController>();
-        _petController.ChangeMaster(CurrentPlayData.GameLogicDataCenter.RoleInfoDataManager.MyInfo);
+        _petController.ChangeMaster(GamePlayer.Instance.CurrentRole);
     }
 
     public override void Uninitialize()
@@ -76,10 +77,10 @@ public class DestroyMonsterSkill : PetSkill
 
     private void KillingAllMonster()
     {
-        KillOneTypeMonster(CurrentPlayData.Player.MyLocation, RESINFO.EntityType.Monster);
-        KillOneTypeMonster(CurrentPlayData.Player.MyLocation, RESINFO.EntityType.Placement);
-        KillOneTypeMonster(CurrentPlayData.Player.MyLocation, RESINFO.EntityType.Trap);
-        EffectManager.PlayEffect(_skillEffectHandle, _killRange, CurrentPlayData.Player.MyLocation);
+        KillOneTypeMonster(GamePlayer.Instance.CurrentRole.RoleTransform.position, RESINFO.EntityType.Monster);
+        KillOneTypeMonster(GamePlayer.Instance.CurrentRole.RoleTransform.position, RESINFO.EntityType.Placement);
+        KillOneTypeMonster(GamePlayer.Instance.CurrentRole.RoleTransform.position, RESINFO.EntityType.Trap);
+        EffectManager.PlayEffect(_skillEffectHandle, _killRange, GamePlayer.Instance.CurrentRole.RoleTransform.position);
         CoroutineManager.StartCoroutine(PlayDeadAnimationOnKillAll());
     }
 
@@ -96,7 +97,7 @@ public class DestroyMonsterSkill : PetSkill
 
 
         GameObject obj = PieceManager.DropPiece(_petObject.transform.position,
-            CurrentPlayData.GameLogicDataCenter.RoleInfoDataManager.MyInfo.roleId,
+            GamePlayer.Instance.CurrentRole.ID,
             PieceManager.PieceType.PTBomb, 1);
         DAnimationController animator = obj.GetComponent<DAnimationController>();
         animator.Play(DCharacterState.AniBomb);
@@ -130,7 +131,7 @@ public class DestroyMonsterSkill : PetSkill
                         if (controller != null)
                         {
                             // Adds hatred equal to the monster's current HP.
-                            controller.AddHatred(CurrentPlayData.Player, controller._hp);
+                            controller.AddHatred(GamePlayer.Instance.CurrentRole, controller._hp);
                         }
                     }
                     break;
@@ -142,7 +143,7 @@ public class DestroyMonsterSkill : PetSkill
                         // are killed.
                         if (entity.IsAlive())
                         {
-                            entity.ForceKill(CurrentPlayData.Player.MyRole);
+                            entity.ForceKill(GamePlayer.Instance.CurrentRole);
                         }
                     }
                     break;
@@ -152,7 +153,7 @@ public class DestroyMonsterSkill : PetSkill
                     {
                         if (entity.IsAlive())
                         {
-                            entity.ForceKill(CurrentPlayData.Player.MyRole);
+                            entity.ForceKill(GamePlayer.Instance.CurrentRole);
                         }
                     }
                     break;

@@ -96,7 +96,7 @@ public class EntityToFroMoveScript : MonoBehaviour
         // transition callback.
         _fsm.SetOnEnterCallback(MoveState.Destory, ToDestory);
 
-        _fsm.Start(MoveState.Initialize);
+        _fsm.ChangeGlobalStateTo(MoveState.Initialize);
     }
 
     public void SendMessage(MoveMessage msg, object userData = null)

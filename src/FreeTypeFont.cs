@@ -170,7 +170,7 @@ public partial class FreeTypeFont
             var ta = Resources.Load(finalPath, typeof(TextAsset)) as TextAsset;
             if (ta == null)
             {
-                ModelLogger.Error("<color=#ff0000ff>Load Font Failed...</color> </b>-><color=#ffff00ff>" + _fontName + "</color>");
+                DebugHelper.LogError("<color=#ff0000ff>Load Font Failed...</color> </b>-><color=#ffff00ff>" + _fontName + "</color>");
                 return;
             }
             var len = ta.bytes.Length;
@@ -190,7 +190,7 @@ public partial class FreeTypeFont
         }
         catch (Exception e)
         {
-            ModelLogger.Error("<color=#ff0000ff>Load Font Failed...</color> </b>-><color=#ffff00ff>" + _fontName + "</color>\n"
+            DebugHelper.LogError("<color=#ff0000ff>Load Font Failed...</color> </b>-><color=#ffff00ff>" + _fontName + "</color>\n"
                                                                   + "Exception Message:" + e.Message + "\n"
                                                                   + "Exception StackTrace:" + e.StackTrace);
         }

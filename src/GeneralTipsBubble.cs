@@ -37,7 +37,7 @@ public class GeneralTipsBubble : MonoBehaviour
             }
             else
             {
-                Logger.Error("NewNumLabel reference is null!");
+                Assets.Scripts.Common.DebugHelper.LogError("NewNumLabel reference is null!");
             }
             _hasNewTips = true;
         }
@@ -69,6 +69,6 @@ public class GeneralTipsBubble : MonoBehaviour
         if (Background != null)
             Background.alpha = isVisible ? 1 : 0;
         else
-            Logger.Error("Bubble background reference is null!");
+            Assets.Scripts.Common.DebugHelper.LogError("Bubble background reference is null!");
     }
 }

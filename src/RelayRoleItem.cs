@@ -83,7 +83,7 @@ public class RelayRoleItem : MonoBehaviour {
             RelayFlagIcon.enabled = true;
             // Selecting a card also writes MainData.RelayRoleID, so only the last selected card's
             // id stays there.
-            MainData.RelayRoleID = (uint)_roleId;
+            GamePlayer.Instance.RelayRoleID = (uint)_roleId;
 
             RoleNameLabel.color = Color.white;
             NameTitleSprite.spriteName = "game_Blue";

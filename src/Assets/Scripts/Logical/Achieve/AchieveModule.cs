@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.Common.Language;
 using Assets.Scripts.Common.Util;
 using Assets.Scripts.Framework.Config;
 using Assets.Scripts.Framework.Evt;
@@ -179,7 +178,7 @@ namespace Assets.Scripts.Logical.Achieve
                     // shown list.
                     if (award.astItem_1[i].bType == 2)
                     {
-                        LogHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
+                        DebugHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
                         item = GlobalDelegate.HandleAward(paramPair);
                         list.Add(item);
                     }
@@ -187,7 +186,7 @@ namespace Assets.Scripts.Logical.Achieve
                     {
                         if (award.astItem_1[i].bType == 1)
                         {
-                            LogHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
+                            DebugHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
                             item = GlobalDelegate.HandleAward(paramPair);
                             list.Add(item);
                         }
@@ -195,7 +194,7 @@ namespace Assets.Scripts.Logical.Achieve
                         {
                             if (award.astItem_1[i].bType == 3)
                             {
-                                LogHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
+                                DebugHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
                                 item = GlobalDelegate.HandleAward(paramPair);
                                 list.Add(item);
                             }

@@ -82,10 +82,10 @@ namespace Assets.Scripts.Logical.ActiveValue
 				// load adds another scheduled callback.
 				if ((bool)DataManager<SettingManager>.GetInstance().GetCommonSettingByIndex((int)CommonSetting.AllowActiveValue))
 				{
-					SchedulerManager.GetInstance().CreateSchedule((IntVector2)1, true, SchedulerManager.UpdateType.ActiveValue, delegate
+					TimerManager.SetTimeOut(1, delegate
 					{
 						this.SchedulerUpdate();
-					});
+					}, true);
 				}
 			};
 

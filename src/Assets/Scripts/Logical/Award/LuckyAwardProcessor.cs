@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Language;
 using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.ActiveValue;
@@ -33,7 +32,7 @@ namespace Assets.Scripts.Logical.Award
                     ["luckyAwardID"] = luckyAwardID
                 };
                 NetworkModule.AddListener((ushort)msg.stPkgData.stLuckyAwardReq.iCmd, new DelRecvPkgCallback<CSSvrPkg, CSCltPkg>(this.OnGetLuckyAwardResult));
-                NetworkModule.SendMsg((ushort)msg.stPkgData.stLuckyAwardReq.iCmd, msg, svrMsg, true, false, LanguageHandle.GetLanguage(759), delegate (Variant oriMsg)
+                NetworkModule.SendMsg((ushort)msg.stPkgData.stLuckyAwardReq.iCmd, msg, svrMsg, true, false, TR.Value(759), delegate (Variant oriMsg)
                 {
                     uint awardId = (uint)oriMsg["luckyAwardID"];
                     LuckyAwardProcessor.Instance.RequestGetLuckyAward(RESINFO.LuckyAwardType.TYPE_AWARD_GET, awardId);

@@ -6,10 +6,10 @@ using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.NewVersionReward;
+using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Store;
 using Assets.Scripts.UI;
 using Assets.Scripts.idip;
-using Assets.UIRawResources.Script.Genral.Manager;
 using Common;
 using EClient;
 using LitJson;
@@ -141,12 +141,12 @@ namespace Assets.Scripts.Logical.Friend
         /// </summary>
         public void OnShareResponse(WgPlatform.ShareFlag shareFlag)
         {
-            EventCenter.Broadcast<bool, bool>(EventID.FRIEND_SHARE_FINISH, _isInviteFriend, shareFlag == ShareFlag.Success);
+            Framework.Event.EventDispatcher.GetInstance().Broadcast<bool, bool>(EventID.FRIEND_SHARE_FINISH, _isInviteFriend, shareFlag == ShareFlag.Success);
         }
 
         private void OnWantShareAction()
         {
-            EventCenter.Broadcast(EventID.FRIEND_SHARE_WANT_ACTION);
+            Framework.Event.EventDispatcher.GetInstance().Broadcast(EventID.FRIEND_SHARE_WANT_ACTION);
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace Assets.Scripts.Logical.Friend
         /// </summary>
         public void InviteFriend()
         {
-            if (LocalPlayerModule.Instance.CreateTime >= NewVersionRewardDataMgr.Instance.StartDate
+            if (GamePlayer.Instance.CreateTime >= NewVersionRewardDataMgr.Instance.StartDate
                 && NewVersionRewardDataMgr.Instance.CurData == null)
             {
                 LoadStateNewVersionData();
@@ -276,9 +276,9 @@ namespace Assets.Scripts.Logical.Friend
                     {
                         // Any button removes the list dialog, calls StartFriendsOwnAwards and lets
                         // the queue continue.
-                        DialogManager.Instance.CreateNewDialog(awardList[0], (key, btnName) =>
+                        UIManager.Instance.CreateNewDialog(awardList[0], (key, btnName) =>
                         {
-                            DialogManager.Instance.RemoveDialog(awardList[0]);
+                            UIManager.Instance.RemoveDialog(awardList[0]);
                             PlatformHelper.StartFriendsOwnAwards();
 
                             completeCallback();
@@ -330,7 +330,7 @@ namespace Assets.Scripts.Logical.Friend
                     if (findWard && wardID > 0 && wardID <= _resFriendAwardConfig.Length)
                     {
 
-                        DialogManager.Instance.CreateNewDialog(
+                        UIManager.Instance.CreateNewDialog(
                             _resFriendAwardConfig[wardID - 1].szTitle, // Title
                             _resFriendAwardConfig[wardID - 1].szContent, // Content
                             new[] {TR.Value("friend_milestone_confirm")}, // Button Text
@@ -340,7 +340,7 @@ namespace Assets.Scripts.Logical.Friend
                                 // other button leaves it waiting.
                                 if (btnName == "0")
                                 {
-                                    DialogManager.Instance.RemoveDialog(key);
+                                    UIManager.Instance.RemoveDialog(key);
                                     
                                     completeCallback();
                                 }

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.NetWorkModule.DataDefine;
 using Assets.Scripts.GameSystem;
-using Assets.UIRawResources.Script.Genral.DialogItem;
-using Assets.UIRawResources.Script.Genral.Manager;
+using Assets.UIRawResources.Script.Genral;
+using Assets.Scripts.Common;
 using Protocol;
 using ProtoTable;
 using StoreShopRepo.SubPage;
@@ -50,7 +50,7 @@ namespace Assets.Scripts.Logical.GameMaterial
 
                 if (DataReader<MysteriousShop>.Contains(storeItemType)==true)
                 {
-                    EventCenter.Broadcast<int, SCPKG_BUYMYSTERIOUSSHOPINFO_SINGLE, uint>(EventID.SHOP_ITEM_PURCHASED, (int)matID, StoreShopRepo.SubPage.MysteriousStore.GetPurchaseMSAInfoByID(storeItemType), num);
+                    Framework.Event.EventDispatcher.GetInstance().Broadcast<int, SCPKG_BUYMYSTERIOUSSHOPINFO_SINGLE, uint>(EventID.SHOP_ITEM_PURCHASED, (int)matID, StoreShopRepo.SubPage.MysteriousStore.GetPurchaseMSAInfoByID(storeItemType), num);
                 }
 
                 if (storeItemType == StoreTable.MaterialType)
@@ -220,7 +220,7 @@ namespace Assets.Scripts.Logical.GameMaterial
 
             // Progress is hidden before the result code is checked, so every server reply clears
             // it.
-            DialogManager.Instance.ShowProgress(false);
+            UIManager.HidePreMsgBox();
 
             if (info.iResult == (int)ProtoErrCode.CLIErrCode_pbsysCLI_OP_SUCC)
             {
@@ -241,7 +241,7 @@ namespace Assets.Scripts.Logical.GameMaterial
                 }
                 else
                 {
-                    DialogManager dialogMgr = DialogManager.Instance;
+                    UIManager dialogMgr = UIManager.Instance;
                     const string key = "materialCompseDialog";
 
                     dialogMgr.CreateNewDialog(key, TR.Value("materialCompseDialog", info.iSrcStuffNum, GameMain.Instance.Material.GetMaterial(info.bSrcStuffID).Name, info.iDstStuffNum, GameMain.Instance.Material.GetMaterial(info.bDstStuffID).Name), 1, (name, btnName) =>
@@ -255,11 +255,11 @@ namespace Assets.Scripts.Logical.GameMaterial
             }
             else if (info.iResult == (int)ProtoErrCode.CLIErrCode_pbsysCLI_MATERIAL_COMPOSE_NO_NEED)
             {
-                DialogManager.Instance.ShowSingleTip(TR.Value("pbsysCLI_MATERIAL_COMPOSE_NO_NEED"));
+                GeneralPrompt.Instance.ShowPrompt(TR.Value("pbsysCLI_MATERIAL_COMPOSE_NO_NEED"));
             }
             else if (info.iResult == (int)ProtoErrCode.CLIErrCode_pbsysCLI_MATERIAL_COMPOSE_RESOURCE_LACK)
             {
-                DialogManager.Instance.ShowSingleTip(TR.Value("pbsysCLI_MATERIAL_COMPOSE_RESOURCE_LACK"));
+                GeneralPrompt.Instance.ShowPrompt(TR.Value("pbsysCLI_MATERIAL_COMPOSE_RESOURCE_LACK"));
             }
         }
 

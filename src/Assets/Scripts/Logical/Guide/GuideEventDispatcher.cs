@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Assets.Scripts.Logical.Player;
+using Assets.Scripts.Framework.Event;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.Guide

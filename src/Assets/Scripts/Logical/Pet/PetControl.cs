@@ -46,13 +46,13 @@ namespace Assets.Scripts.Logical.Pet
         {
             _pet = pet;
             _fsm = new FiniteStateMachine<Environment, ControlMessage>((int)Environment.EnvironmentStateCount);
-            _fsm.AddState(Environment.Initialize, ControlMessage.EnterHall, Initialize2Hall);
-            _fsm.AddState(Environment.Hall, ControlMessage.LeaveHall, Hall2Initialize);
-            _fsm.AddState(Environment.Initialize, ControlMessage.EnterGamePlay, Initialize2GamePlay);
-            _fsm.AddState(Environment.GamePlay, ControlMessage.PauseGamePlay, GamePlay2PauseGamePlay);
-            _fsm.AddState(Environment.PauseGamePlay, ControlMessage.ResumeGamePlay, PauseGamePlay2GamePlay);
-            _fsm.AddState(Environment.GamePlay, ControlMessage.LeaveGamePlay, GamePlay2Initialize);
-            _fsm.SetState(Environment.Initialize);
+            _fsm.SetTransition(Environment.Initialize, ControlMessage.EnterHall, Environment.Hall, Initialize2Hall);
+            _fsm.SetTransition(Environment.Hall, ControlMessage.LeaveHall, Environment.Initialize, Hall2Initialize);
+            _fsm.SetTransition(Environment.Initialize, ControlMessage.EnterGamePlay, Environment.GamePlay, Initialize2GamePlay);
+            _fsm.SetTransition(Environment.GamePlay, ControlMessage.PauseGamePlay, Environment.PauseGamePlay, GamePlay2PauseGamePlay);
+            _fsm.SetTransition(Environment.PauseGamePlay, ControlMessage.ResumeGamePlay, Environment.GamePlay, PauseGamePlay2GamePlay);
+            _fsm.SetTransition(Environment.GamePlay, ControlMessage.LeaveGamePlay, Environment.Initialize, GamePlay2Initialize);
+            _fsm.ChangeGlobalStateTo(Environment.Initialize);
         }
 
 
@@ -219,7 +219,7 @@ namespace Assets.Scripts.Logical.Pet
         /// </summary>
         public void SendControlMessage(ControlMessage msg, object userData = null)
         {
-            _fsm.SendEvent(msg, userData);
+            _fsm.PerformTransition(msg, userData);
         }
 
         #endregion

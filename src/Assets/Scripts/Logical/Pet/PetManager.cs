@@ -4,6 +4,7 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.GameLogic;
+using Assets.Scripts.Logical.Player;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Pet
@@ -55,16 +56,16 @@ namespace Assets.Scripts.Logical.Pet
             // A copy of the local levels, made so they can be merged back after the server list
             // replaces them.
             var petLevelDict = new Dictionary<uint, uint>();
-            foreach (var id in CurrentPlayerData.PetLevelData.Keys)
+            foreach (var id in GamePlayer.Instance.PetLevelData.Keys)
             {
-                petLevelDict.Add(id, CurrentPlayerData.PetLevelData[id]);    
+                petLevelDict.Add(id, GamePlayer.Instance.PetLevelData[id]);    
             }
-            CurrentPlayerData.PetLevelData.Clear();
+            GamePlayer.Instance.PetLevelData.Clear();
 
             for (int i = 0; i < petInfo.PetInfoDataLen; ++i)
             {
                 CSDT_PETINFO_INFO petData = petInfo.stPetInfoData[i];
-                CurrentPlayerData.PetLevelData.Add(petData.dwPetID, petData.dwSkillLevel);
+                GamePlayer.Instance.PetLevelData.Add(petData.dwPetID, petData.dwSkillLevel);
                 if (petData.dwPetID != XUtility.FreePetID)
                 {
                     // The free pet is not added here, so _currentPet is set only if the free pet
@@ -79,7 +80,7 @@ namespace Assets.Scripts.Logical.Pet
 
             foreach (var pair in petLevelDict)
             {
-                CurrentPlayerData.PetLevelData.Add(pair.Key, pair.Value);
+                GamePlayer.Instance.PetLevelData.Add(pair.Key, pair.Value);
             }
 
             foreach (var pet in _petList)
@@ -99,7 +100,7 @@ namespace Assets.Scripts.Logical.Pet
 
         public void RefreshDataBySyncFromSvr(CSDT_PETINFO stPetInfo)
         {
-            Initialize(stPetInfo, CurrentPlayData.GameLogicDataCenter.SwitchDataManager.ServerData);
+            Initialize(stPetInfo, GamePlayer.Instance.SwitchInfo);
         }
 
         /// <summary>
@@ -133,7 +134,7 @@ namespace Assets.Scripts.Logical.Pet
         {
             var mask = new FixBitArray(XUtility.PetMaxCount + 1, false);
             int count = 0;
-            foreach (uint id in CurrentPlayerData.PetLevelData.Keys)
+            foreach (uint id in GamePlayer.Instance.PetLevelData.Keys)
             {
                 if (id != XUtility.FreePetID)
                 {
@@ -158,7 +159,7 @@ namespace Assets.Scripts.Logical.Pet
 
             // i here is a position from 0 up to the key count minus one, not a pet ID, so only
             // small IDs are ever checked.
-            for (int i = CurrentPlayerData.PetLevelData.Keys.Count - 1; i >= 0; --i)
+            for (int i = GamePlayer.Instance.PetLevelData.Keys.Count - 1; i >= 0; --i)
             {
                 if (i == XUtility.FreePetID)
                 {
@@ -218,7 +219,7 @@ namespace Assets.Scripts.Logical.Pet
 
         public void OnPetUpgraded(uint petID)
         {
-            CurrentPlayerData.AddPetLevel(petID, 1);
+            GamePlayer.Instance.AddPetLevel(petID, 1);
             PetDataRefreshTime = DateTime.Now;
 
             UIManager.swpManager.SendPanel(SwitchPanelPresentor.ShowingPanelType.PetShop);
@@ -227,9 +228,9 @@ namespace Assets.Scripts.Logical.Pet
 
         public void OnAcquirePet(uint petID)
         {
-            if (!CurrentPlayerData.ExistPet(petID))
+            if (!GamePlayer.Instance.ExistPet(petID))
             {
-                CurrentPlayerData.AddPetLevel(petID, 0);
+                GamePlayer.Instance.AddPetLevel(petID, 0);
                 PetDataRefreshTime = DateTime.Now;
 
                 AddOnePet(petID, 0);
@@ -251,11 +252,11 @@ namespace Assets.Scripts.Logical.Pet
         /// </summary>
         public void SelectPetReq(uint petID)
         {
-            if (CurrentPlayData.GameLogicDataCenter != null)
+            if (GamePlayer.Instance.SwitchInfo != null)
             {
                 if (_petSwitch == null)
                 {
-                    _petSwitch = CurrentPlayData.GameLogicDataCenter.SwitchDataManager.ServerData;
+                    _petSwitch = GamePlayer.Instance.SwitchInfo;
                 }
             
                 if (_petSwitch.stPetAbilityData.dwPetID == petID)
@@ -263,7 +264,7 @@ namespace Assets.Scripts.Logical.Pet
                     return;
                 }
 
-                bool IsInPetlist = CurrentPlayerData.ExistPet(petID);
+                bool IsInPetlist = GamePlayer.Instance.ExistPet(petID);
                 if (!IsInPetlist)
                 {
                     SelectionMessageBox mb = UIManager.NewMessageBox(MessageBox.BoxType.Selection) as SelectionMessageBox;
@@ -272,8 +273,8 @@ namespace Assets.Scripts.Logical.Pet
                         return;
                     }
 
-                    mb.SetTitle(XUtility.GetUIString("Pet_Unlock"));
-                    mb.SetContent(XUtility.GetUIString("Pet_Not_Owned"));
+                    mb.SetTitle(TR.Value("Pet_Unlock"));
+                    mb.SetContent(TR.Value("Pet_Not_Owned"));
 
                     mb.OnYesDelegate = () =>
                     {

@@ -5,7 +5,9 @@ using Assets.Scripts.Common.Security.BaseDataTypes;
 using Protocol;
 using Logic;
 using Assets.Scripts.Common;
-using Assets.UIRawResources.Script.Genral.DialogItem;
+using Assets.Scripts.Logical.Player;
+using static Assets.UIRawResources.Script.Genral.DialogItem;
+using Assets.UIRawResources.Script.Genral;
 
 namespace Assets.Scripts.Logical.Pet
 {
@@ -88,18 +90,18 @@ namespace Assets.Scripts.Logical.Pet
             {
                 MessageBox value = UIManager.NewMessageBox(MessageBox.BoxType.MessageBox);
 
-                value.SetTitle(XUtility.GetUIString("Tip"));
+                value.SetTitle(TR.Value("Tip"));
 
                 switch (msg.stPkgData.stPetBugRes.dwResult)
                 {
                     case 1:
-                        value.SetContent(XUtility.GetUIString("Network_Error"));
+                        value.SetContent(TR.Value("Network_Error"));
                         break;
                     case 3:
-                        value.SetContent(XUtility.GetUIString("Not_Enough_Currency"));
+                        value.SetContent(TR.Value("Not_Enough_Currency"));
                         break;
                     default:
-                        value.SetContent(XUtility.GetUIString("Unknown_Result"));
+                        value.SetContent(TR.Value("Unknown_Result"));
                         break;
                 }
 
@@ -109,11 +111,11 @@ namespace Assets.Scripts.Logical.Pet
 
             _upgrading = false;
 
-            CurrentPlayData.NotifyCoinDataChange();
-            CurrentPlayerData.AddPetLevel(msg.stPkgData.stPetBugRes.dwPetID, 0);
+            GamePlayer.Instance.NotifyCoinDataChange();
+            GamePlayer.Instance.AddPetLevel(msg.stPkgData.stPetBugRes.dwPetID, 0);
 
-            string title = XUtility.GetUIString("Pet_Shop_Buy_Success");
-            UIManager.SysMessageGet(title);
+            string title = TR.Value("Pet_Shop_Buy_Success");
+            GeneralPrompt.Instance.ShowPrompt(title);
 
             if (BuyPetSuccessAddPetEvent != null)
                 BuyPetSuccessAddPetEvent(PetManager.Instance.GetPet(msg.stPkgData.stPetBugRes.dwPetID));
@@ -138,11 +140,11 @@ namespace Assets.Scripts.Logical.Pet
         public void ExtractPetReq()
         {
             // If the extract pet is already owned, a message is shown and no request is sent.
-            if ((int)XUtility.ExtractPetID != 0 && CurrentPlayerData.ExistPet(XUtility.ExtractPetID))
+            if ((int)XUtility.ExtractPetID != 0 && GamePlayer.Instance.ExistPet(XUtility.ExtractPetID))
             {
                 MessageBox mb = UIManager.NewMessageBox(MessageBox.BoxType.MessageBox);
-                mb.SetTitle(XUtility.GetUIString("Pet_Unlock"));
-                mb.SetContent(XUtility.GetUIString("Pet_Purchase_Cancel"));
+                mb.SetTitle(TR.Value("Pet_Unlock"));
+                mb.SetContent(TR.Value("Pet_Purchase_Cancel"));
 
                 return;
             }
@@ -194,7 +196,7 @@ namespace Assets.Scripts.Logical.Pet
             CSDT_PETINFO stPetInfo = msg.stPkgData.stPetLevelUpReq.stPetInfo;
             stPetInfo.PetInfoDataLen = 1;
             stPetInfo.stPetInfoData[0].dwPetID = petID;
-            stPetInfo.stPetInfoData[0].dwSkillLevel = CurrentPlayerData.GetPetSkillLevel(petID) + 1;
+            stPetInfo.stPetInfoData[0].dwSkillLevel = GamePlayer.Instance.GetPetSkillLevel(petID) + 1;
             int userData = (int)petID;
 
             NetManager.RegisterNetMsg((int)emMGDefine.MGDEFINE_PKGCMDID_CS_INFO, msg, -1, UpgradePetRsp, userData);

@@ -202,7 +202,7 @@ namespace Assets.Scripts.Logical.Pet
         /// </summary>
         public void InitializeSkills()
         {
-            uint level = CurrentPlayerData.GetPetSkillLevel(ID);
+            uint level = GamePlayer.Instance.GetPetSkillLevel(ID);
 
             uint skillId = PetConfig.Instance.GetSkillIdByLevel(_petDesc, level);
             PetSkillDesc desc = PetConfig.Instance.GetPetSkillDesc(skillId);
@@ -403,7 +403,7 @@ namespace Assets.Scripts.Logical.Pet
                 new PetControl.GamePlayEnterData
                 {
                     IsRevive = true,
-                    Master = CurrentPlayData.Player,
+                    Master = GamePlayer.Instance.CurrentRole,
                     ReviveToHighestCallback = toHighestCallback,
                     ReviveCompletedCallback = ReviveCompletedHandler,
                     RevivePosition = revivePosition,
@@ -442,7 +442,7 @@ namespace Assets.Scripts.Logical.Pet
             _petControl.SendControlMessage(PetControl.ControlMessage.EnterGamePlay, new PetControl.GamePlayEnterData
             {
                 IsRevive = true,
-                Master = CurrentPlayData.Player,
+                Master = GamePlayer.Instance.CurrentRole,
                 ReviveToHighestCallback = null,
                 ReviveCompletedCallback = ReachReviveCompletedHandler,
                 RevivePosition = revivePosition,

@@ -26,7 +26,7 @@ namespace Assets.Scripts.Logical.Player
     /// <summary> 
     /// Description: 玩家实体
     /// </summary>
-    public class GamePlayer : Singleton<GamePlayer>
+    public partial class GamePlayer : Singleton<GamePlayer>
     {
         public delegate void DelegateRarityChange(Role role, int oldRarity, int curRarity);
         public delegate void DelegateAttributeChange();

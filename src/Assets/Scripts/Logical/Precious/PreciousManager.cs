@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Guide;
+using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Precious.Config;
 using Assets.Scripts.Logical.Precious.Network;
 using Assets.Scripts.Logical.Tutorial;
@@ -272,19 +274,19 @@ namespace Assets.Scripts.Logical.Precious
 			string dialogMsg = string.Empty;
 			if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Coin)
 			{
-				dialogMsg = string.Format(Singleton<StringManager>.Instance.GetString("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_JIN_BI") + "{0}", new object[]
+				dialogMsg = string.Format(TR.Value("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_JIN_BI") + "{0}", new object[]
 				{
 					nextLevelData.Price.CoinCost
 				});
 			}
 			else if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Diamond)
 			{
-				dialogMsg = string.Format(Singleton<StringManager>.Instance.GetString("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_BAO_SHI") + "{0}", new object[]
+				dialogMsg = string.Format(TR.Value("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_BAO_SHI") + "{0}", new object[]
 				{
 					nextLevelData.Price.DiamondCost
 				});
 			}
-			UtilityTips.ShowDialog(Singleton<StringManager>.Instance.GetString("TONGYONG_HUODE_DAOJU_WUFA_ZHUANGBEI"), alertMsg, null, new string[]
+			UtilityTips.ShowDialog(TR.Value("TONGYONG_HUODE_DAOJU_WUFA_ZHUANGBEI"), alertMsg, null, new string[]
 			{
 				"确定",
 				dialogMsg
@@ -312,19 +314,19 @@ namespace Assets.Scripts.Logical.Precious
 			string dialogMsg = " ";
 			if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Coin)
 			{
-				dialogMsg = string.Format(Singleton<StringManager>.Instance.GetString("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_JIN_BI") + "{0}", new object[]
+				dialogMsg = string.Format(TR.Value("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_JIN_BI") + "{0}", new object[]
 				{
 					nextLevelData.Price.CoinCost
 				});
 			}
 			else if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Diamond)
 			{
-				dialogMsg = string.Format(Singleton<StringManager>.Instance.GetString("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_BAO_SHI") + "{0}", new object[]
+				dialogMsg = string.Format(TR.Value("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_BAO_SHI") + "{0}", new object[]
 				{
 					nextLevelData.Price.DiamondCost
 				});
 			}
-			UtilityTips.ShowGenericDialog(1, dialogMsg, Singleton<StringManager>.Instance.GetString("TONGYONG_HUODE_DAOJU_WUFA_ZHUANGBEI"), delegate(UtilityTips.MsgBoxResultWithData result)
+			UtilityTips.ShowGenericDialog(1, dialogMsg, TR.Value("TONGYONG_HUODE_DAOJU_WUFA_ZHUANGBEI"), delegate(UtilityTips.MsgBoxResultWithData result)
 			{
 				if (result.Result == UtilityTips.MsgBoxResult.OK)
 				{
@@ -334,14 +336,14 @@ namespace Assets.Scripts.Logical.Precious
 					// max-level tip is shown and nothing is spent.
 					if (PreciousConfig.Instance.PackData.Level + 1u > PreciousConfig.Instance.PackData.GetCurMaxLevel())
 					{
-						UtilityTips.ShowTips(Singleton<StringManager>.Instance.GetString("JINZHITUBIAO_BAO_KUO_YI_MANJI"), 1, null, 0u);
+						UtilityTips.ShowTips(TR.Value("JINZHITUBIAO_BAO_KUO_YI_MANJI"), 1, null, 0u);
 						return;
 					}
 					if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Coin)
 					{
 						// Money is cast to int for the comparison, so a balance above int.MaxValue
 						// would wrap negative and be treated as too little.
-						if (nextLevelData.Price.CoinCost > (int)UserMe.GetInstance().Money)
+						if (nextLevelData.Price.CoinCost > (int)GamePlayer.Instance.Money)
 						{
 							UserMe.GetInstance().ShowMoneyNotEnough(MONEY_TYPE.MONEY_GOLD, delegate(UtilityTips.MsgBoxResultWithData result1)
 							{
@@ -356,7 +358,7 @@ namespace Assets.Scripts.Logical.Precious
 					}
 					else if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Diamond)
 					{
-						if (nextLevelData.Price.DiamondCost > UserMe.GetInstance().DiamondNum)
+						if (nextLevelData.Price.DiamondCost > GamePlayer.Instance.Diamond)
 						{
 							UtilityTips.ShowNotDiamondMsgBox(delegate(UtilityTips.MsgBoxResultWithData result1)
 							{
@@ -373,11 +375,11 @@ namespace Assets.Scripts.Logical.Precious
 					// fires and the confirm does nothing visible.
 					if (num == uint.MaxValue)
 					{
-						UtilityTips.ShowTips(Singleton<StringManager>.Instance.GetString("JINZHITUBIAO_BAO_KUO_YI_MANJI"), 1, null, 0u);
+						UtilityTips.ShowTips(TR.Value("JINZHITUBIAO_BAO_KUO_YI_MANJI"), 1, null, 0u);
 					}
 					else if (num == 4294967294u)
 					{
-						UtilityTips.ShowTips(Singleton<StringManager>.Instance.GetString("TONGYONG_FUWUQIBUXIANG"), 1, null, 0u);
+						UtilityTips.ShowTips(TR.Value("TONGYONG_FUWUQIBUXIANG"), 1, null, 0u);
 					}
 				}
 			}, 0u, false, 1, new string[0]);

@@ -99,7 +99,7 @@ namespace Assets.UIRawResources.Script.Core
             uint audioId;
             if (!_audioClips.TryGetValue(soundType, out audioId))
             {
-                ModelLogger.Error("UI SoundType missing:" + soundType);
+                DebugHelper.LogError("UI SoundType missing:" + soundType);
                 return;
             }
 

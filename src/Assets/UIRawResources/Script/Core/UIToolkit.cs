@@ -93,10 +93,10 @@ namespace Assets.UIRawResources.Script.Core
             // Adds the handler again for every new key, so it stays attached until the last key is
             // revived or all are cleared.
             UIEventSystem.Instance.HandleFingerDown += HandleFingerDown;
-            Invoker.Begin(delegate
+            TimerManager.SetTimeOut(autoReviveTime, delegate
             {
                 ReviveUIEvent(key);
-            }, autoReviveTime);
+            });
         }
 
         private static void HandleFingerDown(int fingerindex, Vector2 fingerpos)
@@ -106,7 +106,7 @@ namespace Assets.UIRawResources.Script.Core
 
             if (ret == true)
             {
-                ModelLogger.Info("Fingerdown UI Forbidden");
+                DebugHelper.Log("Fingerdown UI Forbidden");
             }
 
             UIEventSystem.Instance.SetForbiddenState(ret);

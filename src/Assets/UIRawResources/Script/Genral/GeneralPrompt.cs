@@ -46,7 +46,7 @@ public class GeneralPrompt : Singleton<GeneralPrompt>
 
     public void ShowUnOpenedPrompt()
     {
-        var promptStr = LocalTextExtractor.GetText("general_toast_panel_43");
+        var promptStr = TR.Value("general_toast_panel_43");
         ShowPrompt(promptStr, GlobalConstValue.G_TOAST_DEFAULT_YOFFSET);
     }
 

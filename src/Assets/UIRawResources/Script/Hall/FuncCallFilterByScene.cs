@@ -1,4 +1,5 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.Common.FunctionQueue;
 
 namespace Assets.UIRawResources.Script.Hall
 {

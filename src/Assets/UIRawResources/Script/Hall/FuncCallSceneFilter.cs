@@ -1,4 +1,5 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.GameSystem;
 using Assets.Scripts.UI;
 using Com.Game.Data;

@@ -1,4 +1,5 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.GameLogic;
 using UnityEngine;
 
@@ -91,7 +92,7 @@ namespace Assets.UIRawResources.Script.Hall
             // A second Start is ignored with a warning, so the first dialog is not begun twice.
             if (_isStart)
             {    //已开始
-                GameDebug.LogWarning("[HallDialogQueue] Start Already Start!!!");
+                DebugHelper.LogWarning("[HallDialogQueue] Start Already Start!!!");
                 return;
             }
             _isStart = true;
@@ -110,7 +111,7 @@ namespace Assets.UIRawResources.Script.Hall
         {
             if (!_isStart)
             {     //未开始
-                GameDebug.LogWarning("[HallDialogQueue] End Not Start Yet!!!");
+                DebugHelper.LogWarning("[HallDialogQueue] End Not Start Yet!!!");
                 return;
             }
             // Only stops AddDialog from starting dialogs. A dialog already on screen keeps running
@@ -148,7 +149,7 @@ namespace Assets.UIRawResources.Script.Hall
             // A finish reported after End logs an error and leaves the queue unchanged.
             if (!_isStart)
             {     //未开启弹窗功能
-                GameDebug.LogError("[HallDialogQueue] HandleDialogShowFinish but Not Start!!!");
+                DebugHelper.LogError("[HallDialogQueue] HandleDialogShowFinish but Not Start!!!");
                 return;
             }
             // Order matters here: pending entries are tried first. If none can begin in the

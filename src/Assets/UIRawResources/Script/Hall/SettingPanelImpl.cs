@@ -110,7 +110,7 @@ namespace Assets.UIRawResources.Script.Hall
                     ButtonStateManager.SetButtonEanbled(CommonButtonId.QUALITY_SETTING_BTN_BACK, true);
                     break;
                 default:
-                    Utils.DebugMyLog("没有处理");
+                    Assets.Scripts.Common.DebugHelper.Log("没有处理");
                     break;
             }
         }

@@ -36,28 +36,70 @@ namespace Assets.Scripts.Common.Security.BaseDataTypes
 
         public T Value
         {
+            get { return FromInternal(InternalValue); }
             set
             {
+                InternalValue = ToInternal(value);
             }
+        }
+
+        protected virtual long ToInternal(T value)
+        {
+            return Convert.ToInt64(value);
+        }
+
+        protected virtual T FromInternal(long value)
+        {
+            return (T)Convert.ChangeType(value, typeof(T));
         }
     }
 
     public class ByteCrypto : TCrypto<byte>
     {
         public ByteCrypto() : base() { }
-        public ByteCrypto(byte n) : base() { }
+        public ByteCrypto(byte n) : base() { Value = n; }
+
+        public static implicit operator ByteCrypto(byte value)
+        {
+            return new ByteCrypto(value);
+        }
+
+        public static implicit operator byte(ByteCrypto crypto)
+        {
+            return crypto.Value;
+        }
     }
 
     public class BoolCrypto : TCrypto<bool>
     {
         public BoolCrypto() : base() { }
-        public BoolCrypto(bool b) : base() { }
+        public BoolCrypto(bool b) : base() { Value = b; }
+
+        public static implicit operator BoolCrypto(bool value)
+        {
+            return new BoolCrypto(value);
+        }
+
+        public static implicit operator bool(BoolCrypto crypto)
+        {
+            return crypto.Value;
+        }
     }
 
     public class IntCrypto : TCrypto<Int32>
     {
         public IntCrypto() : base() { }
-        public IntCrypto(Int32 n) : base() { }
+        public IntCrypto(Int32 n) : base() { Value = n; }
+
+        public static implicit operator IntCrypto(Int32 value)
+        {
+            return new IntCrypto(value);
+        }
+
+        public static implicit operator Int32(IntCrypto crypto)
+        {
+            return crypto.Value;
+        }
     }
 
     public class FloatCrypto : TCrypto<float>
@@ -67,19 +109,62 @@ namespace Assets.Scripts.Common.Security.BaseDataTypes
 
         public FloatCrypto() : base() { }
 
-        public FloatCrypto(float n) : base() { }
+        public FloatCrypto(float n) : base() { Value = n; }
+
+        public static implicit operator FloatCrypto(float value)
+        {
+            return new FloatCrypto(value);
+        }
+
+        public static implicit operator float(FloatCrypto crypto)
+        {
+            return crypto.Value;
+        }
+
+        /// <summary>
+        /// The float's own bit pattern.
+        /// </summary>
+        protected override long ToInternal(float value)
+        {
+            return BitConverter.SingleToInt32Bits(value);
+        }
+
+        protected override float FromInternal(long value)
+        {
+            return BitConverter.Int32BitsToSingle((int)value);
+        }
     }
 
     public class LongCrypto : TCrypto<System.Int64>
     {
         public LongCrypto() : base() { }
-        public LongCrypto(System.Int64 n) : base() { }
+        public LongCrypto(System.Int64 n) : base() { Value = n; }
+
+        public static implicit operator LongCrypto(System.Int64 value)
+        {
+            return new LongCrypto(value);
+        }
+
+        public static implicit operator System.Int64(LongCrypto crypto)
+        {
+            return crypto.Value;
+        }
     }
 
     public class UintCrypto : TCrypto<UInt32>
     {
         public UintCrypto() : base() { }
-        public UintCrypto(uint n) : base() { }
+        public UintCrypto(uint n) : base() { Value = n; }
+
+        public static implicit operator UintCrypto(UInt32 value)
+        {
+            return new UintCrypto(value);
+        }
+
+        public static implicit operator UInt32(UintCrypto crypto)
+        {
+            return crypto.Value;
+        }
     }
 
     /// <summary>

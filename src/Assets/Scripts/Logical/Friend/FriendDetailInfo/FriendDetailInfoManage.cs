@@ -3,8 +3,8 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.NetWorkModule.DataDefine;
 using Assets.Scripts.GameSystem;
-using Assets.UIRawResources.Script.Genral.DialogItem;
-using Assets.UIRawResources.Script.Genral.Manager;
+using static Assets.UIRawResources.Script.Genral.DialogItem;
+using Assets.UIRawResources.Script.Genral;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
@@ -66,7 +66,7 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
         /// </summary>
         private void NotifyErrorToRetry(string strErrorMsg)
         {
-            DialogManager dialogMgr = DialogManager.Instance;
+            UIManager dialogMgr = UIManager.Instance;
 
             if (dialogMgr.FindDialog("NetCommFromSvrWarning") == null)
             {
@@ -113,7 +113,7 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
         /// </summary>
         public void OnUINotSeePlayerThisWeek(string strAccount, OnDialogClose callback)
         {
-            DialogManager dialogMgr = DialogManager.Instance;
+            UIManager dialogMgr = UIManager.Instance;
 
             dialogMgr.CreateNewConfirmationDialog(TR.Value("dialog_fg_not_see_this_week_ensure"),
                 TR.Value("dialog_friend_not_see_this_week_remove"), TR.Value("dialog_friend_not_see_this_week_cancel"),
@@ -155,8 +155,7 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
 
             _ignoreAccount = account;
 
-            DialogManager dialogMgr = DialogManager.Instance;
-            dialogMgr.ShowProgress();
+            UIManager.ShowPreMsgBox();
         }
 
         /// <summary>
@@ -181,21 +180,21 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
 
                 RemoveFriendDetailInfo(_ignoreAccount);
 
-                DialogManager.Instance.ShowSingleTip(TR.Value("Fg_Not_See_This_Week_Succ"));
+                GeneralPrompt.Instance.ShowPrompt(TR.Value("Fg_Not_See_This_Week_Succ"));
             }
             else if (bResult == (int) ProtoErrCode.pbsysCLI_FRIEND_ALERADY_IN_BLACKLIST)
             {
-                DialogManager.Instance.ShowSingleTip(TR.Value("Fg_Already_Not_See_This_Week"));
+                GeneralPrompt.Instance.ShowPrompt(TR.Value("Fg_Already_Not_See_This_Week"));
             }
             else
             {
-                DialogManager.Instance.ShowSingleTip(TR.Value("Fg_Action_List_Operation_Failed"));
+                GeneralPrompt.Instance.ShowPrompt(TR.Value("Fg_Action_List_Operation_Failed"));
             }
 
             // Cleared before hiding progress so the next request starts without a stale account.
             _ignoreAccount = string.Empty;
 
-            DialogManager.Instance.HideProgress();
+            UIManager.HidePreMsgBox();
         }
     }
 }

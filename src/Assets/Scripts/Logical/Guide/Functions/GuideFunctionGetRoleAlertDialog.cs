@@ -1,4 +1,5 @@
 using Assets.Scripts.UI;
+using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.ControlFlow.CFFunction;

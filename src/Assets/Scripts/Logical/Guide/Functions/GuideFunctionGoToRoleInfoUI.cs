@@ -1,4 +1,5 @@
 using Assets.Scripts.UI;
+using Assets.Scripts.Common;
 using Assets.Scripts.Logical.ControlFlow.CFFunction;
 using RESINFO;
 using System;
@@ -28,12 +29,12 @@ namespace Assets.Scripts.Logical.Guide.Functions
             {
                 // The lobby scene is fetched under the login scene type and cast, so a different
                 // scene there throws an invalid cast.
-                Scene_LOBBY instance = (Scene_LOBBY)SingletonObject<UIManager>.GetInstance().GetScene(SceneType.SceneType_Login);
+                Scene_LOBBY instance = (Scene_LOBBY)Singleton<UIManager>.GetInstance().GetScene(SceneType.SceneType_Login);
                 // Runs only once the role info view has been shown, so the message box and form
                 // open after the transition.
                 Action callBack = delegate
                 {
-                    SingletonObject<UIManager>.GetInstance().OpenMsgBox(2003841979u, true, 1f);
+                    Singleton<UIManager>.GetInstance().OpenMsgBox(2003841979u, true, 1f);
                     RESUIShowConfig resUIShowConfig = new RESUIShowConfig
                     {
                         formPath = "UGUI/Form/System/RoleCulture/Form_RoleInfo.prefab",
@@ -45,7 +46,7 @@ namespace Assets.Scripts.Logical.Guide.Functions
                     };
                     // Opening with AddToStack_CloseOther closes other stacked forms before showing
                     // the role form.
-                    SingletonObject<UIManager>.GetInstance().ShowForm<UIRoleSelectSys>(resUIShowConfig);
+                    Singleton<UIManager>.GetInstance().ShowForm<UIRoleSelectSys>(resUIShowConfig);
                 };
                 // Resets the role list position before jumping to the role.
                 instance.roleList.LocateRange(0, 0);

@@ -5,7 +5,6 @@ using Assets.Scripts.Logical.Mail;
 using System.Collections.Generic;
 using Com.Game.Module.Effect;
 using UnityEngine;
-using Lang = Assets.Scripts.Common.Resource.Lang;
 
 namespace Assets.UIRawResources.Script.Hall.Mail
 {
@@ -126,8 +125,8 @@ namespace Assets.UIRawResources.Script.Hall.Mail
 
             // Both tips use the same text, but the two counts are passed in opposite order: heart
             // first for the heart tip, normal first for the normal tip.
-            _heartTipsStr = string.Format(Lang.GetString(630019), HallMailboxManager.Instance.Capacity, HallMailboxManager.Instance.HeartMailNum, HallMailboxManager.Instance.NormalMailNum);
-            _normalTipsStr = string.Format(Lang.GetString(630019), HallMailboxManager.Instance.Capacity, HallMailboxManager.Instance.NormalMailNum, HallMailboxManager.Instance.HeartMailNum);
+            _heartTipsStr = string.Format(TR.Value(630019), HallMailboxManager.Instance.Capacity, HallMailboxManager.Instance.HeartMailNum, HallMailboxManager.Instance.NormalMailNum);
+            _normalTipsStr = string.Format(TR.Value(630019), HallMailboxManager.Instance.Capacity, HallMailboxManager.Instance.NormalMailNum, HallMailboxManager.Instance.HeartMailNum);
 
             // Other mail types leave the label and the button state unchanged.
             switch (CurSelectType)

@@ -1,4 +1,5 @@
 using Assets.Scripts.Common;
+using FunctionQueue = Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Common.UI.Noob;
 using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Pet;

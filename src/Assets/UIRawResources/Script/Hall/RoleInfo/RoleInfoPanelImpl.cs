@@ -64,7 +64,7 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
             {
                 // Any button other than level-up sends a modify request for
                 // MainData.CurrentShowRoleID, not for data.RoleId.
-                Globals.Instance.RoleDataHelper.RequestModifyRole(MainData.CurrentShowRoleID);
+                Globals.Instance.RoleDataHelper.RequestModifyRole(GamePlayer.Instance.CurrentShowRoleID);
             }
             else
             {
@@ -152,8 +152,8 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
         {
             if (itemcpt != null)
             {
-                RESINFO.ResRole roleData = Globals.Instance.RoleDataHelper.GetResRole(MainData.CurrentShowRoleID);
-                Role role = Globals.Instance.Player.SystemData.GetRole(MainData.CurrentShowRoleID);
+                RESINFO.ResRole roleData = Globals.Instance.RoleDataHelper.GetResRole(GamePlayer.Instance.CurrentShowRoleID);
+                Role role = Globals.Instance.Player.SystemData.GetRole(GamePlayer.Instance.CurrentShowRoleID);
                 MainPanel.SetVisible(true);
             }
         }

@@ -57,7 +57,7 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 			InfoPanelImpl.OnWantSelectRole -= HandleWantSelectRole;
 
 		    // The hall-return UI event is also unregistered while overridden.
-		    UIMgr.Instance.UnregisterEvent(PlayerUISys.EventID.RoleInfoToHallClick, HandleRoleInfoToHall);
+		    Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().RemoveEvent(PlayerUISys.EventID.RoleInfoToHallClick, HandleRoleInfoToHall);
 		}
 
         public void OnStateResume()

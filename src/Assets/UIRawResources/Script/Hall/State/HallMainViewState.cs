@@ -31,7 +31,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         {
             // The handler is registered on enter and removed on leave, so it receives hall view
             // pet selections only while this state is active.
-            LogicBridger.GetInstance().Regeister((int)Instance.GET_HALL_VIEW, HallMainViewStateSelectPetHandler);
+            Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().AddEvent((int)Instance.GET_HALL_VIEW, HallMainViewStateSelectPetHandler);
         }
 
         private void HallMainViewStateSelectPetHandler(uint petId)
@@ -41,7 +41,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         public void OnStateLeave()
         {
             // Unregisters by id alone. Any other handler on GET_HALL_VIEW is removed too.
-            LogicBridger.GetInstance().UnRegesiter((int)Instance.GET_HALL_VIEW);
+            Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().RemoveEvent((int)Instance.GET_HALL_VIEW);
         }
 
         public void OnStateOverride()

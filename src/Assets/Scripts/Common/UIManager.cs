@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using Assets.UIRawResources.Script.Genral;
+using UnityEngine;
+
+namespace Assets.Scripts.Common
+{
+    /// <summary>
+    /// The UI and dialog manager. Open dialogs are kept by key in opening order; a new dialog under
+    /// a key that is open replaces it. The waiting box shown while a request is out is the dialog
+    /// under PreMsgBoxKey.
+    /// </summary>
+    public class UIManager : Singleton<UIManager>
+    {
+        public const string PreMsgBoxKey = "PreMsgBox";
+
+        private readonly Dictionary<string, MessageBox> _dialogs = new Dictionary<string, MessageBox>();
+        private readonly List<string> _dialogOrder = new List<string>();
+
+        /// <summary>
+        /// The enabled UI camera that draws on top, or null.
+        /// </summary>
+        public UICamera MaxDepthCamera
+        {
+            get
+            {
+                UICamera top = null;
+                foreach (UICamera camera in Object.FindObjectsOfType<UICamera>())
+                {
+                    if (camera.isActiveAndEnabled && camera.cachedCamera != null
+                        && (top == null || camera.cachedCamera.depth > top.cachedCamera.depth))
+                    {
+                        top = camera;
+                    }
+                }
+                return top;
+            }
+        }
+
+        /// <summary>
+        /// Key of the dialog opened last among those still open, or null.
+        /// </summary>
+        public string CurrentPanelKey
+        {
+            get { return _dialogOrder.Count > 0 ? _dialogOrder[_dialogOrder.Count - 1] : null; }
+        }
+
+        public MessageBox CreateNewDialog(string key, string content, int btnCount, DialogItem.OnButtonClick onClick)
+        {
+            MessageBox dialog = Open(new MessageBox(), key, null, content, new string[btnCount]);
+            dialog.ClickDeleg = onClick;
+            return dialog;
+        }
+
+        public MessageBox CreateNewDialog(string key, string content, int btnCount, DialogItem.OnDialogClose onClose, string image)
+        {
+            return CreateNewDialog(key, content, new string[btnCount], onClose, image);
+        }
+
+        public MessageBox CreateNewDialog(string key, DialogItem.OnDialogClose onClose)
+        {
+            return CreateNewDialog(key, null, new string[0], onClose, null);
+        }
+
+        /// <summary>
+        /// The title is also the dialog's key.
+        /// </summary>
+        public MessageBox CreateNewDialog(string title, string content, string[] buttons, DialogItem.OnDialogClose onClose, string image)
+        {
+            MessageBox dialog = Open(new MessageBox(), title, title, content, buttons);
+            dialog.ClosingDeleg = onClose;
+            dialog.Image = image;
+            return dialog;
+        }
+
+        /// <summary>
+        /// Keyed by its content. Both callbacks get the answer, onResult first.
+        /// </summary>
+        public MessageBox CreateNewConfirmationDialog(string content, string confirmText, string cancelText, DialogItem.OnDialogClose onResult, DialogItem.OnDialogClose onClose)
+        {
+            MessageBox dialog = Open(new MessageBox(), content, null, content, new[] { confirmText, cancelText });
+            dialog.ClosingDeleg = onResult + onClose;
+            return dialog;
+        }
+
+        public MessageBox FindDialog(string key)
+        {
+            MessageBox dialog;
+            return _dialogs.TryGetValue(key, out dialog) ? dialog : null;
+        }
+
+        public void UpdateContext(string key, string content)
+        {
+            MessageBox dialog = FindDialog(key);
+            if (dialog != null)
+            {
+                dialog.SetContent(content);
+            }
+        }
+
+        public void RemoveDialog(string key)
+        {
+            _dialogs.Remove(key);
+            _dialogOrder.Remove(key);
+        }
+
+        /// <summary>
+        /// Opens an empty box of the type, keyed by the type's name, for the caller to fill.
+        /// </summary>
+        public static MessageBox NewMessageBox(MessageBox.BoxType type)
+        {
+            MessageBox box = type == MessageBox.BoxType.Selection ? new SelectionMessageBox() : new MessageBox();
+            return Instance.Open(box, type.ToString(), null, null, null);
+        }
+
+        public static void ShowPreMsgBox()
+        {
+            Instance.Open(new MessageBox(), PreMsgBoxKey, null, null, null);
+        }
+
+        public static void HidePreMsgBox()
+        {
+            Instance.RemoveDialog(PreMsgBoxKey);
+        }
+
+        private MessageBox Open(MessageBox dialog, string key, string title, string content, string[] buttons)
+        {
+            RemoveDialog(key);
+            dialog.Key = key;
+            dialog.SetTitle(title);
+            dialog.SetContent(content);
+            dialog.Buttons = buttons;
+            _dialogs[key] = dialog;
+            _dialogOrder.Add(key);
+            return dialog;
+        }
+    }
+}
