@@ -62,6 +62,7 @@ public class Boot : MonoSingleton<Boot>
     public void InitializeModules()
     {
         RootStateMachine = new StateMachine();
+        NetworkModule.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 
@@ -92,6 +93,7 @@ public class Boot : MonoSingleton<Boot>
 
     private void Update()
     {
+        NetworkModule.Instance.Update();
     }
 
     public void OnGamePause()

@@ -310,6 +310,15 @@ public class WgPlatform  : MonoBehaviour{
 
     public delegate void WgPlatformAuthorDelegate(AuthorRet ret, bool cancel);
 
+    public WgPlatform()
+    {
+        _tokens = new Token[(int) TokenType.ETokenCount];
+        for (int i = 0; i < _tokens.Length; i++)
+        {
+            _tokens[i] = new Token();
+        }
+    }
+
     public void ShowSystemAlertDialog(string title, string info, string buttonText)
     {
         #if UNITY_ANDROID
@@ -368,6 +377,7 @@ public class WgPlatform  : MonoBehaviour{
         
         int authPlatform = (int) platform;
         _lastAuthorDelegate = authorDelegate;
+        LastLoginPaPlatform = platform;
         this.LoadTokenFromFile(platform);
 
         AndroidJNI.PushLocalFrame(8);

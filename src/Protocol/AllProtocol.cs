@@ -770,4 +770,16 @@ namespace Protocol
         public static readonly uint CURRVERSION = 1;
         public static readonly uint BASEVERSION = 0;
     }
+
+    /// <summary>
+    /// The awards that a lucky award request got.
+    /// </summary>
+    public class SCPKG_LUCKY_AWARD_RSP
+    {
+        public ushort wRetCode;
+        public CSDT_AWARD_LIST stAwardList = new CSDT_AWARD_LIST();
+
+        public static readonly uint CURRVERSION = 1;
+        public static readonly uint BASEVERSION = 0;
+    }
 }

@@ -1,7 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.FileSystem;
-using Assets.Scripts.Common.Security.Hashing;
-using Assets.Scripts.Framework.Loader;
 using UnityEngine;
 using System.Collections.Generic;
 

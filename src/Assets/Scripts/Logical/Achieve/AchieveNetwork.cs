@@ -21,18 +21,19 @@ namespace Assets.Scripts.Logical.Achieve
 
 		public void RequestAchieveFinish(byte achieveID, byte level)
 		{
-			CSPKG pkg = new CSPKG();
+			CSCltPkg pkg = new CSCltPkg();
+			pkg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ;
 			// Sends a finish request and registers a response listener. The listener is removed
 			// only on a response that is not a retry.
 			pkg.stPkgData.stAchievementFinish.ucAchievementID = achieveID;
 			pkg.stPkgData.stAchievementFinish.ucLevel = level;
 			// The listener is added on every request, so repeated requests before a response add
 			// more copies.
-			NetworkModule.AddListener((ushort)pkg.stPkgData.stAchievementFinish.iCmd, new DelRecvPkgCallback<CSSvrPkg, CSCltPkg>(this.OnResponseAchieveFinish));
+			NetworkModule.Instance.AddListener((uint)MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP, this.OnResponseAchieveFinish);
 			Variant data = new Variant();
 			// Cleared both before sending and after a successful response.
 			GameDataMgr.Svr3CltPetInfoDic.Clear();
-			NetworkModule.SendMsg((ushort)pkg.stPkgData.stAchievementFinish.iCmd, pkg, data, false, true, null, null, null);
+			NetworkModule.Instance.RealSendCSMsg(pkg, (uint)MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP, null);
 		}
 
 		private void OnResponseAchieveFinish(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
@@ -48,7 +49,7 @@ namespace Assets.Scripts.Logical.Achieve
 				}
 				else
 				{
-					NetworkModule.RemoveListener((ushort)msg.stPkgData.stAchievementFinishRsp.iCmd, new DelRecvPkgCallback<CSSvrPkg, CSCltPkg>(this.OnResponseAchieveFinish));
+					NetworkModule.Instance.RemoveListener((uint)MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP, this.OnResponseAchieveFinish);
 					AchieveModule.Instance.AchieveFinish(msg.stPkgData.stAchievementFinishRsp.ucAchievementID, msg.stPkgData.stAchievementFinishRsp.ucNewLevel, msg.stPkgData.stAchievementFinishRsp.stItem);
 					GameDataMgr.Svr3CltPetInfoDic.Clear();
 				}

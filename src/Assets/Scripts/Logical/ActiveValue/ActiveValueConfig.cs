@@ -1,6 +1,8 @@
+using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Config;
 using ResData;
 using ResCsv;
+using System.Collections.Generic;
 
 namespace Assets.Scripts.Logical.ActiveValue
 {
@@ -66,23 +68,13 @@ namespace Assets.Scripts.Logical.ActiveValue
 
         private void LoadLotteryAwardInfo()
         {
-            // Sized by the table count. The loop below can fill fewer slots and leave trailing
-            // nulls.
-            _lotteryAwardInfos = new  RESINFO.ResLotteryAwardInfo[DataManager<ResLotteryAwardInfoTable>.Instance.GetCount()];
-            uint index = 0u;
-            // The same path-length bound and stop-at-first-missing rule as LoadGetWayInfo.
-            while (ResLotteryAwardInfoTable.DefaultPath.Length  > index )
+            List<RESINFO.ResLotteryAwardInfo> rows = new List<RESINFO.ResLotteryAwardInfo>();
+            IEnumerator<RESINFO.ResLotteryAwardInfo> enumerator = ResourceManager.GetResEnumerator<RESINFO.ResLotteryAwardInfo>();
+            while (enumerator.MoveNext())
             {
-                var resLotteryAwardInfo = 
-                    DataManager<ResLotteryAwardInfoTable>.Instance.GetTemplateByPath
-                    (ResLotteryAwardInfoTable.DefaultPath + (index + 1).ToString());
-                if (resLotteryAwardInfo == null)
-                {
-                    break;
-                }
-                _lotteryAwardInfos[index] = resLotteryAwardInfo;
-                index += 1u;
+                rows.Add(enumerator.Current);
             }
+            _lotteryAwardInfos = rows.ToArray();
         }
     }
 }

@@ -25,16 +25,16 @@ namespace Assets.Scripts.Logical.ActiveValue
 		{
 			this._module = module;
 
-            // Both handlers are registered on the same PKGID_CS_ACTIVITY, so every activity
-            // package reaches both. Each one reads only its own response field.
-            NetworkModule.GetInstance().AddRecvHandle(module.GetType(), E_MSG_DISPATCHER_RECV_HANDLE.E_MDRH_NORMAL, (ushort)ENetPackageCsId.PKGID_CS_ACTIVITY, new DelRecvUnionPackageCallback(this.OnNotifyActiveValueAdd));
-            NetworkModule.GetInstance().AddRecvHandle(module.GetType(), E_MSG_DISPATCHER_RECV_HANDLE.E_MDRH_NORMAL, (ushort)ENetPackageCsId.PKGID_CS_ACTIVITY, new DelRecvUnionPackageCallback(this.OnNotifyActiveValueReset));
+            // Each handler is registered on its own notification ID and reads its own response
+            // field.
+            NetworkModule.GetInstance().AddListener((uint)MGROUP_CS_MSGID.SCMSG_ACTIVEVALUE_ADD_NTF, this.OnNotifyActiveValueAdd);
+            NetworkModule.GetInstance().AddListener((uint)MGROUP_CS_MSGID.SCMSG_ACTIVEVALUE_RESET_NTF, this.OnNotifyActiveValueReset);
 		}
 
 		public void Uninitialize()
 		{
-            NetworkModule.GetInstance().RemoveRecvHandle(this._module.GetType(), E_MSG_DISPATCHER_RECV_HANDLE.E_MDRH_NORMAL, (ushort)ENetPackageCsId.PKGID_CS_ACTIVITY, new DelRecvUnionPackageCallback(this.OnNotifyActiveValueAdd));
-            NetworkModule.GetInstance().RemoveRecvHandle(this._module.GetType(), E_MSG_DISPATCHER_RECV_HANDLE.E_MDRH_NORMAL, (ushort)ENetPackageCsId.PKGID_CS_ACTIVITY, new DelRecvUnionPackageCallback(this.OnNotifyActiveValueReset));
+            NetworkModule.GetInstance().RemoveListener((uint)MGROUP_CS_MSGID.SCMSG_ACTIVEVALUE_ADD_NTF, this.OnNotifyActiveValueAdd);
+            NetworkModule.GetInstance().RemoveListener((uint)MGROUP_CS_MSGID.SCMSG_ACTIVEVALUE_RESET_NTF, this.OnNotifyActiveValueReset);
 		}
 
 		/// <summary>
@@ -49,10 +49,11 @@ namespace Assets.Scripts.Logical.ActiveValue
 			};
 
             NetworkModule networkModule = NetworkModule.GetInstance();
-			CSUNPACK pkg = new CSUNPACK();
+			CSCltPkg pkg = new CSCltPkg();
+			pkg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_ADD_REQ;
 			pkg.stPkgData.stActiveValueAwardReq.bActionType = (byte)actionType;
 
-            networkModule.SendLockBlockMsg((ushort)pkg.stPkgData.stActiveValueAwardReq.iCmd, pkg, "正在获取奖励0/3", 0u, 15u, false, E_NET_LOCK_ERROR_DO.NLED_RECONNECT_AND_RESENT, ActiveValueActString.Instance.Req_Award_ACT, svrMsg, 2, false);
+            networkModule.SendSerialMsg(pkg, (uint)MGROUP_CS_MSGID.SCMSG_ACTIVEVALUE_ADD_NTF, null);
 		}
 
 		public void RequestActiveValueAward(byte index)
@@ -63,11 +64,12 @@ namespace Assets.Scripts.Logical.ActiveValue
 			};
 
             NetworkModule networkModule = NetworkModule.GetInstance();
-			CSUNPACK pkg = new CSUNPACK();
+			CSCltPkg pkg = new CSCltPkg();
+			pkg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_AWARD_REQ;
 			pkg.stPkgData.stActiveValueBoxAwardReq.bIndex = index;
             // The same blocking send as AddActiveValue but with 0 in place of 2. It is followed by
             // one statistics event per request.
-            networkModule.SendLockBlockMsg((ushort)pkg.stPkgData.stActiveValueBoxAwardReq.iCmd, pkg, "正在获取奖励0/3", 0u, 15u, false, E_NET_LOCK_ERROR_DO.NLED_RECONNECT_AND_RESENT, ActiveValueActString.Instance.Req_Award_ACT, svrMsg, 0, false);
+            networkModule.SendSerialMsg(pkg, (uint)MGROUP_CS_MSGID.SCMSG_ACTIVEVALUE_AWARD_RSP, this.OnAwardResponse);
 
             GameStatisticManager.GetInstance().DoStatisticNormalMsg(EGameStatisticMsg.EGM_ACTIVEVALUE, 1, 0, 0, 0, 0);
 		}

@@ -1,3 +1,4 @@
+using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.Mall;
@@ -8,6 +9,7 @@ using Protocol;
 using UnityEngine;
 using ResCsv;
 using ResData;
+using System.Collections.Generic;
 
 
 namespace Assets.Scripts.Logical.Award
@@ -18,22 +20,13 @@ namespace Assets.Scripts.Logical.Award
 
         public void Load()
         {
-            // Sized by the table count. The loop stops at the first missing row, keyed by a
-            // 1-based suffix, and can leave trailing nulls.
-            _luckAwardConfiger = new RESINFO.ResLuckyAward[DataManager<ResLuckyAwardTable>.Instance.GetCount()];
-            uint index = 0u;
-            while (ResLuckyAwardTable.DefaultPath.Length > index)
+            List<RESINFO.ResLuckyAward> rows = new List<RESINFO.ResLuckyAward>();
+            IEnumerator<RESINFO.ResLuckyAward> enumerator = ResourceManager.GetResEnumerator<RESINFO.ResLuckyAward>();
+            while (enumerator.MoveNext())
             {
-                var resLuckyAward = 
-                    DataManager<ResLuckyAwardTable>.GetInstance().GetTemplateByPath
-                    (ResLuckyAwardTable.DefaultPath + (index + 1).ToString());
-                if (resLuckyAward == null)
-                {
-                    break;
-                }
-                _luckAwardConfiger[index] = resLuckyAward;
-                index += 1u;
+                rows.Add(enumerator.Current);
             }
+            _luckAwardConfiger = rows.ToArray();
         }
     }
 }

@@ -25,17 +25,22 @@ namespace Assets.Scripts.Logical.Award
         {
             if (type == RESINFO.LuckyAwardType.TYPE_AWARD_GET)
             {
-                CSPKG msg = new CSPKG();
-                msg.stPkgData.stLuckyAwardReq.dwLuckyAwardID = luckyAwardID;
+                CSCltPkg msg = new CSCltPkg();
+                msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_LUCKY_AWARD_REQ;
+                msg.stPkgData.stLuckyAwardReq.bLuckyAwardID = (byte)luckyAwardID;
                 Variant svrMsg = new Variant
                 {
                     ["luckyAwardType"] = type,
                     ["luckyAwardID"] = luckyAwardID
                 };
-                NetworkModule.AddListener((ushort)msg.stPkgData.stLuckyAwardReq.iCmd, new DelRecvPkgCallback<CSSvrPkg, CSCltPkg>(this.OnGetLuckyAwardResult));
-                NetworkModule.SendMsg((ushort)msg.stPkgData.stLuckyAwardReq.iCmd, msg, svrMsg, true, false, LanguageHandle.GetLanguage(759), delegate (Variant oriMsg)
+                NetworkModule.Instance.AddListener((uint)MGROUP_CS_MSGID.SCMSG_LUCKY_AWARD_RSP, this.OnGetLuckyAwardResult);
+                NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_LUCKY_AWARD_RSP, delegate (CSMsgResult sendResult, CSSvrPkg rsp, CSCltPkg req)
                 {
-                    uint awardId = (uint)oriMsg["luckyAwardID"];
+                    uint awardId = (uint)svrMsg["luckyAwardID"];
+                    if (sendResult == CSMsgResult.Success)
+                    {
+                        return;
+                    }
                     LuckyAwardProcessor.Instance.RequestGetLuckyAward(RESINFO.LuckyAwardType.TYPE_AWARD_GET, awardId);
                 });
             }
@@ -51,13 +56,13 @@ namespace Assets.Scripts.Logical.Award
         {
             // Removed before the result is checked, so a failed response also ends the listening.
             // The retry callback adds the listener again.
-            NetworkModule.RemoveListener((ushort)msg.stPkgData.stLuckyAwardRsp.iCmd, new DelRecvPkgCallback<CSSvrPkg, CSCltPkg>(this.OnGetLuckyAwardResult));
+            NetworkModule.Instance.RemoveListener((uint)MGROUP_CS_MSGID.SCMSG_LUCKY_AWARD_RSP, this.OnGetLuckyAwardResult);
             if (result == CSMsgResult.Success)
             {
                 // Awards are applied only when the send succeeded and the error number is 0.
                 if (msg.dwErrno == 0u)
                 {
-                    AwardProcessor.Instance.ProcessAward(msg.stPkgData.stLuckyAwardRsp.stItem);
+                    AwardProcessor.Instance.ProcessAward(msg.stPkgData.stLuckyAwardRsp.stAwardList);
                 }
             }
         }

@@ -71,8 +71,13 @@ namespace Assets.Scripts.Logical.Friend
         /// </summary>
         public void LoadFriendAwardConfig()
         {
-            IConfigLoader loader = ConfigManager.Create(new ResourceConfigLoader());
-            _resFriendAwardConfig = loader.Load<ResFriendAwardConfig>("FriendAwardTable");
+            List<ResFriendAwardConfig> rows = new List<ResFriendAwardConfig>();
+            IEnumerator<ResFriendAwardConfig> enumerator = ResourceManager.GetResEnumerator<ResFriendAwardConfig>();
+            while (enumerator.MoveNext())
+            {
+                rows.Add(enumerator.Current);
+            }
+            _resFriendAwardConfig = rows.ToArray();
 
             if (_friendOwnAwardsState == null)
             { _friendOwnAwardsState = new List<int>(); }

@@ -1,5 +1,6 @@
-using Assets.Scripts.Common.LoadModule;
+using Assets.Scripts.Common;
 using RESINFO;
+using System.Collections.Generic;
 
 namespace Assets.Scripts.Logical.GameMaterial
 {
@@ -14,8 +15,13 @@ namespace Assets.Scripts.Logical.GameMaterial
         public void Load()
         {
             _materialConfiger = null;
-            IConfigLoader loader = ConfigManager.Create(new ResourceConfigLoader());
-            _materialConfiger = loader.Load<RESINFO.ResMaterial>("MaterialTable");
+            List<RESINFO.ResMaterial> rows = new List<RESINFO.ResMaterial>();
+            IEnumerator<RESINFO.ResMaterial> enumerator = ResourceManager.GetResEnumerator<RESINFO.ResMaterial>();
+            while (enumerator.MoveNext())
+            {
+                rows.Add(enumerator.Current);
+            }
+            _materialConfiger = rows.ToArray();
         }
     }
 }

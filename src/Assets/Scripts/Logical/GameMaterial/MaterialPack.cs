@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Framework.NetWorkModule.DataDefine;
 using Assets.Scripts.GameSystem;
 using Assets.UIRawResources.Script.Genral.DialogItem;
 using Assets.UIRawResources.Script.Genral.Manager;
@@ -193,12 +192,13 @@ namespace Assets.Scripts.Logical.GameMaterial
         {
             _composeCallback = callback;
 
-            CSPkg msg = NetManager.Instance().GetCSPkg();
+            CSCltPkg msg = new CSCltPkg();
+            msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_MATERIAL_COMPOSE_REQ;
             msg.stPkgData.stMaterialComposeReq.bStuffID = materialID;
 
             msg.stPkgData.stMaterialComposeReq.bNoComposeTipFlag = 0;
 
-            if (!NetManager.Instance().SendCommand(ServerType.GATE_SERVER, msg))
+            if (!NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_MATERIAL_COMPOSE_RSP, OnComposeMaterialResult))
             {
                 DebugHelper.Assert(false, "Msg stMaterialComposeRsp Send Failed !");
             }
@@ -269,10 +269,11 @@ namespace Assets.Scripts.Logical.GameMaterial
         /// </summary>
         public void SetNotifyComposeFlag(bool notify)
         {
-            CSPkg msg = NetManager.Instance().GetCSPkg();
+            CSCltPkg msg = new CSCltPkg();
+            msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_MATERIAL_COMPOSE_REQ;
             msg.stPkgData.stMaterialComposeReq.bNoComposeTipFlag = (byte)(notify ? 1 : 0);
 
-            if (!NetManager.Instance().SendCommand(ServerType.GATE_SERVER, msg))
+            if (!NetworkModule.Instance.RealSendCSMsg(msg, 0, null))
             {
                 DebugHelper.Assert(false, "Msg stMaterialComposeRsp Send Failed !");
             }
@@ -280,12 +281,13 @@ namespace Assets.Scripts.Logical.GameMaterial
 
         public void RequestBuyMaterial(byte materialID, uint num)
         {
-            CSPkg msg = NetManager.Instance().GetCSPkg();
+            CSCltPkg msg = new CSCltPkg();
+            msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_MATERIAL_BUY_REQ;
             msg.stPkgData.stStuffBuyReq.bStuffID = materialID;
             // num is cast to ushort, so values above 65535 wrap: 70000 becomes 4464.
             msg.stPkgData.stStuffBuyReq.wBuyNum = (ushort)num;
 
-            if (!NetManager.Instance().SendCommand(ServerType.GATE_SERVER, msg))
+            if (!NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_MATERIAL_BUY_RSP, OnBuyMaterialResult))
             {
                 DebugHelper.Assert(false, "Msg stMaterialBuyRsp Send Failed !");
             }

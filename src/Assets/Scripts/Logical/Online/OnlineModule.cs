@@ -183,6 +183,10 @@ namespace Assets.Scripts.Logical.Online
 		
 		public void Initialize()
 		{
+			_msdkGameObject = new GameObject("WgPlatform");
+			Object.DontDestroyOnLoad(_msdkGameObject);
+			_wgPlatformInstance = _msdkGameObject.AddComponent<WgPlatform>();
+			_loginConfig = new LoginConfig();
 		}
 
 		
@@ -219,11 +223,14 @@ namespace Assets.Scripts.Logical.Online
 		/// </summary>
 		private void ConnectToGameServer(bool reConnect = false)
 		{
+			NetworkModule.Instance.ConnectGameServer(_loginConfig.GameServerAddresses[_useIPIndex], NetStateMonitor);
 		}
 
 		
 		public void Login(WgPlatform.Platform platform)
 		{
+			_waitAuthorResponse = true;
+			_wgPlatformInstance.MsdkAuthorRequest(platform, OnRequestAuthorResponse);
 		}
 
 		
@@ -257,6 +264,16 @@ namespace Assets.Scripts.Logical.Online
 		
 		protected void NetStateMonitor(NetworkState eCurState, NetworkState eOldState)
 		{
+			if (eCurState == NetworkState.Connected)
+			{
+				SendLoginMsg();
+			}
+			else if (eCurState == NetworkState.ConnectFailed)
+			{
+				// The next attempt goes to the next address in the list.
+				_useIPIndex = (_useIPIndex + 1) % _loginConfig.GameServerAddresses.Length;
+				EnableLoginBtn();
+			}
 		}
 
 		
@@ -267,11 +284,45 @@ namespace Assets.Scripts.Logical.Online
 		
 		private void SafeCopy(string source, byte[] destBuff)
 		{
+			// The copy stops one byte short of the buffer, so the text stays zero-terminated.
+			byte[] bytes = System.Text.Encoding.UTF8.GetBytes(source ?? string.Empty);
+			int count = System.Math.Min(bytes.Length, destBuff.Length - 1);
+			System.Array.Copy(bytes, destBuff, count);
+			System.Array.Clear(destBuff, count, destBuff.Length - count);
 		}
 
 		
 		private void SendLoginMsg()
 		{
+			CSCltPkg msg = new CSCltPkg();
+			msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ;
+			CSPKG_ACCOUNT_LOGIN_REQ req = msg.stPkgData.stAccountLoginReq;
+			SafeCopy(_authorRet.OpenID, req.stClientInfo.szOpenId);
+			req.stClientInfo.bPlatID = (byte)_authorRet.PlatformId;
+			foreach (WgPlatform.Token token in _authorRet.Tokens)
+			{
+				CSDT_OPENPLATFORM_TOKEN authToken = new CSDT_OPENPLATFORM_TOKEN();
+				SafeCopy(token.Value, authToken.szBuff);
+				authToken.ullExpTime = (ulong)token.Expiration;
+				switch ((WgPlatform.TokenType)token.Type)
+				{
+					case WgPlatform.TokenType.ETokenQqAccess:
+					case WgPlatform.TokenType.ETokenWxAccess:
+					case WgPlatform.TokenType.ETokeneGuestAccess:
+						req.stOpenAuth.stAtk = authToken;
+						break;
+					case WgPlatform.TokenType.ETokenWxRefresh:
+						req.stOpenAuth.stRtk = authToken;
+						break;
+					case WgPlatform.TokenType.ETokenQqPay:
+						req.stOpenAuth.stPtk = authToken;
+						break;
+					case WgPlatform.TokenType.ETokenWxCode:
+						req.stOpenAuth.stCode = authToken;
+						break;
+				}
+			}
+			NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_ACCOUNT_LOGIN_RSP, OnNetworkLogin);
 		}
 
 		
@@ -292,6 +343,19 @@ namespace Assets.Scripts.Logical.Online
 		
 		protected void OnNetworkLogin(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
 		{
+			if (result != CSMsgResult.Success)
+			{
+				NotifyNetworkError(result);
+				return;
+			}
+			SCPKG_ACCOUNT_LOGIN_RSP rsp = msg.stPkgData.stAccountLoginRsp;
+			if (msg.dwErrno != 0 || rsp.wRet != 0)
+			{
+				NotifySvrReturnError(((MGROUP_CS_RESULTID)(msg.dwErrno != 0 ? msg.dwErrno : rsp.wRet)).ToString(), msg);
+				return;
+			}
+			_accountData = rsp.stRspContent.stNormalRsp;
+			NetworkModule.Instance.Login = true;
 		}
 
 		
@@ -312,6 +376,14 @@ namespace Assets.Scripts.Logical.Online
 		
 		protected void OnRequestAuthorResponse(WgPlatform.AuthorRet ret, bool cancel)
 		{
+			_waitAuthorResponse = false;
+			if (cancel || ret.Flag != (int)WgPlatform.LoginRetFlag.eFlag_Succ)
+			{
+				EnableLoginBtn();
+				return;
+			}
+			_authorRet = ret;
+			ConnectToGameServer();
 		}
 
 		

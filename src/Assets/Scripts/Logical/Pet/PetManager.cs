@@ -285,7 +285,8 @@ namespace Assets.Scripts.Logical.Pet
                     return;
                 }
            
-                CSPkg msg = NetManager.GetNetPackage((int)emMGDefine.MGDEFINE_PKGCMDID_CS_INFO);
+                CSCltPkg msg = new CSCltPkg();
+                msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_PET_SELECT_REQ;
                 if (msg == null)
                 {
                     return;
@@ -307,13 +308,7 @@ namespace Assets.Scripts.Logical.Pet
 
                 // The pet ID is passed as user data so the success handler knows which pet was
                 // chosen.
-                NetManager.RegisterNetMsg((int)emMGDefine.MGDEFINE_PKGCMDID_CS_INFO,
-                    msg,
-                    -1,
-                    SelectPetRsp,
-                    userData,
-                    SelectPet);
-                NetManager.MsgSend(msg);
+                NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PET_SELECT_RSP, SelectPetRsp);
             }
         }
 

@@ -47,9 +47,10 @@ namespace Assets.Scripts.Logical.Pet
             // passes.
             Action reqAction = delegate()
             {
-                CSPkg msg = new CSPkg();
+                CSCltPkg msg = new CSCltPkg();
+                msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_PET_BUY_REQ;
                 msg.stPkgData.stPetBugReq.byPetGetType = (byte)petBuyType;
-                NetManager.MsgSend(msg);
+                NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PET_BUY_RSP, BuyPetRsp);
 
                 _upgrading = true;
             };
@@ -151,8 +152,9 @@ namespace Assets.Scripts.Logical.Pet
 
             Action action = () =>
             {
-                CSPkg msg = new CSPkg();
-                NetManager.MsgSend(msg);
+                CSCltPkg msg = new CSCltPkg();
+                msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_PETCHIP_LOTTERY_REQ;
+                NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PETCHIP_LOTTERY_RSP, OnExtractPetRsp);
 
                 _upgrading = true;
             };
@@ -190,16 +192,15 @@ namespace Assets.Scripts.Logical.Pet
                 return;
             }
 
-            CSPkg msg = NetManager.GetNetPackage((int)emMGDefine.MGDEFINE_PKGCMDID_CS_INFO);
+            CSCltPkg msg = new CSCltPkg();
+            msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_PET_UPDATE_REQ;
             CSDT_PETINFO stPetInfo = msg.stPkgData.stPetLevelUpReq.stPetInfo;
             stPetInfo.PetInfoDataLen = 1;
             stPetInfo.stPetInfoData[0].dwPetID = petID;
             stPetInfo.stPetInfoData[0].dwSkillLevel = CurrentPlayerData.GetPetSkillLevel(petID) + 1;
             int userData = (int)petID;
 
-            NetManager.RegisterNetMsg((int)emMGDefine.MGDEFINE_PKGCMDID_CS_INFO, msg, -1, UpgradePetRsp, userData);
-
-            NetManager.MsgSend(msg);
+            NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PET_UPDATE_RSP, UpgradePetRsp);
             UIManager.ShowPreMsgBox();
         }
 

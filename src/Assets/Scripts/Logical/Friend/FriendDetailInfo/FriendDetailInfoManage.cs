@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Framework.NetWorkModule.DataDefine;
 using Assets.Scripts.GameSystem;
 using Assets.UIRawResources.Script.Genral.DialogItem;
 using Assets.UIRawResources.Script.Genral.Manager;
@@ -139,7 +138,8 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
         /// </summary>
         private void RequestIgnoreFriend(string account)
         {
-            CSPkg msg = NetManager.Instance().GetCSPkg();
+            CSCltPkg msg = new CSCltPkg();
+            msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_IGNORE_FRIEND_REQ;
 
             msg.stPkgData.stSelfBlackListOpReq.dwListNum = 1;
             msg.stPkgData.stSelfBlackListOpReq.bOpType = 1;
@@ -148,7 +148,7 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
             msg.stPkgData.stSelfBlackListOpReq.FrdUin = new string[CommonDefDLL.dwMaxFrdNum];
             msg.stPkgData.stSelfBlackListOpReq.FrdUin.SetValue(account.Clone(), 0);
 
-            if (!NetManager.Instance().SendCommand(ServerType.GATE_SERVER, msg))
+            if (!NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_IGNORE_FRIEND_RSP, OnNetIgnoreFriendResult))
             {
                 DebugHelper.Assert(false, "Msg SelfBlackListOpResult Send Failed !");
             }

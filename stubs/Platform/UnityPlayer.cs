@@ -1,0 +1,40 @@
+// Stand-in for the plug-in's way back into the game (UnityPlayer.UnitySendMessage on the Java side): on a
+// later frame, calls the named method with the message on the components of the named GameObject.
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+namespace PlatformPlugin
+{
+    public class UnityPlayer : MonoBehaviour
+    {
+        static UnityPlayer _instance;
+        static readonly List<KeyValuePair<int, string[]>> _messages = new List<KeyValuePair<int, string[]>>();
+
+        public static void UnitySendMessage(string gameObjectName, string methodName, string message)
+        {
+            if (!_instance)
+                _instance = new GameObject("UnityPlayer").AddComponent<UnityPlayer>();
+            _messages.Add(new KeyValuePair<int, string[]>(Time.frameCount, new[] { gameObjectName, methodName, message }));
+        }
+
+        void Update()
+        {
+            foreach (KeyValuePair<int, string[]> message in _messages.ToArray())
+            {
+                if (message.Key >= Time.frameCount)
+                    continue;
+                _messages.Remove(message);
+                GameObject target = GameObject.Find(message.Value[0]);
+                if (target == null)
+                    continue;
+                foreach (MonoBehaviour mb in target.GetComponents<MonoBehaviour>())
+                {
+                    MethodInfo method = mb.GetType().GetMethod(message.Value[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(string) }, null);
+                    if (method != null)
+                        method.Invoke(mb, new object[] { message.Value[2] });
+                }
+            }
+        }
+    }
+}
