@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.Online;
 using Protocol;
 using UnityEngine;
 using Xunit;
@@ -25,7 +26,7 @@ namespace Game.Tests
         static void Connect()
         {
             GameHost.Boot();
-            NetworkModule.Instance.ConnectGameServer("gameserver:10001", null);
+            NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
             GameHost.Frames(2);
         }
 
