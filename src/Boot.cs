@@ -1,6 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+using Assets.Scripts.Logical.Online;
 using Protocol;
 using UnityEngine;
 
@@ -63,6 +64,7 @@ public class Boot : MonoSingleton<Boot>
     {
         RootStateMachine = new StateMachine();
         NetworkModule.Instance.Initialize();
+        OnlineModule.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 

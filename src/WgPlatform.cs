@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System.Runtime.InteropServices;
-using NManager = Assets.Scripts.GameSystem.NotifyManager;
 using System;
 using System.Text;
-using SDK.Lib;
 using System.Runtime.CompilerServices;
-using ICSharpCode.SharpZipLib.Zip;
 using Assets.Scripts.Common;
 using Assets.Scripts.GameSystem;
 
