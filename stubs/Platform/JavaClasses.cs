@@ -7,19 +7,20 @@ namespace PlatformPlugin
 {
     public static class JavaClasses
     {
-        static readonly List<string> _classes = new List<string> { GamePluginManager.ClassName };
+        static readonly string[] _classNames = { GamePluginManager.ClassName };
+        static readonly Dictionary<string, Action<object[]>>[] _classMethods = { GamePluginManager.StaticMethods };
         static readonly List<Action<object[]>> _methods = new List<Action<object[]>>();
 
         internal static IntPtr FindClass(string name)
         {
-            return (IntPtr)(_classes.IndexOf(name) + 1);
+            return (IntPtr)(Array.IndexOf(_classNames, name) + 1);
         }
 
         internal static IntPtr GetStaticMethodID(IntPtr clazz, string name, string sig)
         {
+            int index = (int)clazz - 1;
             Action<object[]> method;
-            if ((int)clazz != _classes.IndexOf(GamePluginManager.ClassName) + 1
-                || !GamePluginManager.StaticMethods.TryGetValue(name + sig, out method))
+            if (index < 0 || !_classMethods[index].TryGetValue(name + sig, out method))
                 return IntPtr.Zero;
             if (!_methods.Contains(method))
                 _methods.Add(method);
