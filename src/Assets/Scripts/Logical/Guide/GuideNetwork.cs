@@ -25,13 +25,13 @@ namespace Assets.Scripts.Logical.Guide
 
         public void Initialize()
         {
-            NetworkModule.Instance.AddListener((uint)MGROUP_CS_MSGID.SCMSG_NEWER_GUIDE_RSP, HandleNewerGuideResponse);
+            NetService.Instance.AddMsgHandler(MGROUP.NEWGUIDE, HandleNewerGuideResponse);
             _cacheList = new List<ReportCache>();
         }
 
         public void Uninitialize()
         {
-            NetworkModule.Instance.RemoveListener((uint)MGROUP_CS_MSGID.SCMSG_NEWER_GUIDE_RSP, HandleNewerGuideResponse);
+            NetService.Instance.RemoveMsgHandler(MGROUP.NEWGUIDE, HandleNewerGuideResponse);
             if (_cacheList != null)
             {
                 _cacheList.Clear();
@@ -60,11 +60,10 @@ namespace Assets.Scripts.Logical.Guide
 
         private void SendFinishNewbieGuideMsg(ReportCache report)
         {
-            var msg = new CSCltPkg();
-            msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ;
+            var msg = new CSPKG_NEWER_GUIDE_REQ();
             msg.stPkgData.stNewerGuideReq.bComID = Convert.ToByte(report.ReportType);
             msg.stPkgData.dwCheckSum = CalculateHelper.GetSumInt(report.ReportFlag.ToString());
-            NetworkModule.Instance.RealSendCSMsg(msg, 0, null);
+            NetService.Instance.Send(msg);
         }
 
         private void HandleNewerGuideResponse(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
