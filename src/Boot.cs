@@ -2,6 +2,7 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
 using Assets.Scripts.Logical.Guide;
+using Assets.Scripts.Logical.Online;
 using Protocol;
 using UnityEngine;
 
@@ -63,6 +64,8 @@ public class Boot : MonoSingleton<Boot>
     public void InitializeModules()
     {
         RootStateMachine = new StateMachine();
+        NetworkModule.Instance.Initialize();
+        OnlineModule.Instance.Initialize();
         GuideModule.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
@@ -94,6 +97,7 @@ public class Boot : MonoSingleton<Boot>
 
     private void Update()
     {
+        NetworkModule.Instance.Update();
     }
 
     public void OnGamePause()
