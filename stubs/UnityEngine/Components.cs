@@ -128,6 +128,12 @@ namespace UnityEngine
         }
     }
 
+    public enum PlayMode
+    {
+        StopSameLayer,
+        StopAll
+    }
+
     public class AnimationState
     {
         internal AnimationClip _clip;
