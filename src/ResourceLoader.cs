@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Assets.Scripts.Common;
@@ -27,6 +28,7 @@ public class ResourceLoader : MonoSingleton<ResourceLoader>
         /// TypeCount is not a resource type; it equals the number of entries above it, 12.
         /// </summary>
         TypeCount,
+        Texture,
     }
 
     //加载到的资源
@@ -72,6 +74,21 @@ public class ResourceLoader : MonoSingleton<ResourceLoader>
         LoadCompletedDelegate loadCompletedDelegate = null, bool mergeLoad = true)
     {
         
+    }
+
+    /// <summary>
+    /// Loads one resource from Resources and hands it to the callback on the next frame.
+    /// </summary>
+    public static void Load(string resourceName, Type type, LoadCompletedDelegate loadCompletedDelegate)
+    {
+        GetInstance().StartCoroutine(LoadNextFrame(resourceName, type, loadCompletedDelegate));
+    }
+
+    private static IEnumerator LoadNextFrame(string resourceName, Type type, LoadCompletedDelegate loadCompletedDelegate)
+    {
+        yield return null;
+        object o = type == Type.Texture ? Resources.Load(resourceName, typeof(Texture2D)) : Resources.Load(resourceName);
+        loadCompletedDelegate(type, resourceName, o);
     }
 
     //每帧执行一次(TransactionData可能会在该函数中被删除)

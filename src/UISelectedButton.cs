@@ -66,6 +66,7 @@ public class UISelectedButton : MonoBehaviour
     {
         // Needs a BoxCollider; Width is set to half its x size.
         Width = GetComponent<BoxCollider>().size.x / 2;
+        UIEventListener.Get(gameObject).onClick = HandleSelectedButton;
 
     }
 

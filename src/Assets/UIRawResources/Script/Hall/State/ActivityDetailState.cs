@@ -1,7 +1,5 @@
-using ScriptsUIRawResourcesScriptWidgets.Common.ActivityPanels;
 
 using Assets.Scripts.Common;
-using Assets.Scripts.Framework.UI;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.State

@@ -1,9 +1,7 @@
-using ScriptsUIRawResourcesScriptWidgets.Common.ActivityPanels;
 
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.Settings;
-using Assets.Scripts.Framework.UI;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.State

@@ -1,8 +1,5 @@
-using ScriptsUIRawResourcesScriptWidgets.Common.ActivityPanels;
 
 using Assets.Scripts.Common;
-using Assets.Scripts.Framework.UI;
-using ProtocolBuff.CampaignAndActivity;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.State

@@ -1,6 +1,5 @@
 using Assets.Scripts.Common;
 using Protocol;
-using ProtocolBuff.Achievement;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.State

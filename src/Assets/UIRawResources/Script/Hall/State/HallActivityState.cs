@@ -1,8 +1,6 @@
-using ScriptsUIRawResourcesScriptWidgets.Common.ActivityPanels;
 
 using Assets.Scripts.Common;
 using Protocol;
-using ProtocolBuff.CampaignAndActivity;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.State

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Settings;
-using Assets.Scripts.Framework.UI;
-using Assets.Scripts.PicMap;
-using TelvoVel;
 using Protocol;
-using ProtocolBuff.ExtenalCity;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.State

@@ -1,6 +1,5 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Settings;
-using Assets.Scripts.Framework.UI;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.State

@@ -1,0 +1,124 @@
+using Assets.UIRawResources.Script.Core;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The hall's shared widgets: the carousel, tab groups, two-way buttons and link labels.
+    /// </summary>
+    public class HallWidgetTests
+    {
+        static GameObject Child(GameObject parent, string name)
+        {
+            var go = new GameObject(name);
+            go.transform.parent = parent.transform;
+            return go;
+        }
+
+        [Fact]
+        public void CarouselScalesBySelectionAndSelectsByOffsetAndTap()
+        {
+            GameHost.Boot();
+            var strip = new GameObject("Carousel");
+            var scroll = strip.AddComponent<ScrollEffect>();
+            scroll.MaxScale = 1.2f;
+            scroll.NormalFuncScale = 0.2f;
+            scroll.NormalScale = 0.8f;
+            for (int i = 0; i < 6; i++)
+            {
+                var item = Child(strip, "Item" + i);
+                item.AddComponent<ScrollEffectItem>();
+                item.AddComponent<UISprite>();
+            }
+            ScrollEffectItem selected = null;
+            scroll.OnSelectItem += item => selected = item;
+            scroll.Initialize();
+
+            var items = strip.GetComponentsInChildren<ScrollEffectItem>();
+            Assert.Equal(1.2f, items[0].transform.localScale.x, 3);
+            Assert.Equal(1.0f, items[1].transform.localScale.x, 3);
+            Assert.Equal(0.8f, items[2].transform.localScale.x, 3);
+            Assert.Equal(13, items[0].GetComponent<UISprite>().depth);
+            Assert.Equal(10, items[1].GetComponent<UISprite>().depth);
+            Assert.Equal(1f, items[3].GetComponent<UISprite>().alpha);
+
+            scroll.ChangeSelectByOffset(-1);
+            Assert.Same(items[5], selected);
+            Assert.Equal(1.2f, items[5].transform.localScale.x, 3);
+
+            // A tap on the child at x = 0 works out (0 + 6 + int.MaxValue) % 6, which overflows to -3: index 3.
+            scroll.ChangeSelectByOffset(1);
+            selected = null;
+            UIEventListener.Get(items[0].gameObject).onClick(items[0].gameObject);
+            GameHost.Frames(30);
+            Assert.Same(items[3], selected);
+            Assert.Equal(-3 * 200f, strip.transform.localPosition.x, 1);
+        }
+
+        [Fact]
+        public void TabGroupShowsOnlyTheSwitchedTab()
+        {
+            GameHost.Boot();
+            var root = new GameObject("Tabs");
+            var a = Child(root, "A");
+            var b = Child(root, "B");
+            var group = root.AddComponent<UITabGroup>();
+            GameObject changed = null;
+            group.TabChange = go => changed = go;
+            group.DefaultGameObject = b;
+            group.RefreshTab();
+            Assert.Same(b, changed);
+            Assert.False(a.activeSelf);
+            Assert.True(b.activeSelf);
+        }
+
+        [Fact]
+        public void TwoWayButtonShowsTheChosenSideOnTap()
+        {
+            GameHost.Boot();
+            var go = new GameObject("Toggle");
+            go.AddComponent<BoxCollider>().size = new Vector3(200, 60, 0);
+            var button = go.AddComponent<UISelectedButton>();
+            button.LeftIcon = Child(go, "LeftIcon").AddComponent<UISprite>();
+            button.RightIcon = Child(go, "RightIcon").AddComponent<UISprite>();
+            button.BackgroundLeft = Child(go, "BgLeft").AddComponent<UISprite>();
+            button.BackgroundRight = Child(go, "BgRight").AddComponent<UISprite>();
+            button.LeftLabel = Child(go, "LeftLabel").AddComponent<UISprite>();
+            button.RightLabel = Child(go, "RightLabel").AddComponent<UISprite>();
+            button.SetSelectedLeft(true);
+            UIEventListener.Get(go).onClick(go);
+            Assert.True(button.BackgroundLeft.gameObject.activeSelf);
+            Assert.False(button.LeftIcon.gameObject.activeSelf);
+            Assert.False(button.BackgroundRight.gameObject.activeSelf);
+
+            button.IsSlide = true;
+            button.Checkmark = Child(go, "Check").AddComponent<UISprite>();
+            button.SetSelectedLeft(false);
+            UIEventListener.Get(go).onClick(go);
+            Assert.Equal(100f, button.Checkmark.transform.localPosition.x);
+        }
+
+        [Fact]
+        public void LinkLabelRaisesTheLinkOnTap()
+        {
+            GameHost.Boot();
+            var label = new GameObject("Label").AddComponent<UILabel>();
+            label.bitmapFont = new GameObject("Font").AddComponent<UIFont>();
+            var link = HyperlinkerLabel.Instance;
+            link.Initailize(label);
+            // The link must read [u][colour]_[-][/u] at the start of the text.
+            var text = "[u][0000FF]_[-][/u] for help";
+            link.PreproccessText(ref text);
+            label.text = text;
+            string tapped = null;
+            link.HyperlinkEvent += s => tapped = s;
+            link.MakeLink();
+            var box = label.transform.FindChild("HyperlinkTextBox");
+            Assert.NotNull(box.GetComponent<BoxCollider>());
+            UIEventListener.Get(box.gameObject).onClick(box.gameObject);
+            Assert.Equal("0FF]_[-] for", tapped);
+            link.ClearLink();
+        }
+    }
+}
