@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Logical.MapRes;
 using Protocol;
 
 /// <summary>

@@ -3,12 +3,7 @@ using System.Collections.Generic;
 using Protocol;
 using Assets.Scripts.Logical.Award;
 using Assets.UIRawResources.Script.Genral;
-using Assets.UIRawResources.Script.Urban;
-using StageUI;
 using Assets.Scripts.Common.FunctionQueue;
-using Assets.UIRawResources.Script.PhysicalStrength;
-using Assets.Scripts.Model.New.Events;
-using Assets.Scripts.Common.ResNew;
 using Assets.Scripts.Logical.Guide;
 using Assets.Scripts.Logical;
 

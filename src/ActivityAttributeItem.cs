@@ -1,6 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Model;
-using StageUI;
 using Assets.UIRawResources.Script.Core;
 
 /// <summary>

@@ -1,13 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Assets.UIRawResources.Script.General;
-using Assets.Scripts.Services.Http;
 using Assets.Scripts.Common;
-using Assets.Scripts.Model;
 using Assets.UIRawResources.Script.Core;
 using Assets.Scripts.Logical.ControlFlow;
-using Assets.UIRawResources.Script.Urban;
-using Assets.Scripts.Common.LordInfo;
 using Assets.Scripts.Logical.Guide;
 using Assets.Scripts.Logical;
 

@@ -1,9 +1,5 @@
 using UnityEngine;
 using Assets.UIRawResources.Script.Core;
-using Assets.Scripts.Services.Http;
-using StageUI;
-using Assets.Scripts.Model;
-using Assets.UIRawResources.Script.Urban;
 
 /// <summary>
 /// 活动中心的slot

@@ -1,9 +1,6 @@
 using UnityEngine;
 using Protocol;
-using Assets.Scripts.Model;
-using StageUI;
 using Assets.UIRawResources.Script.Core;
-using Assets.UIRawResources.Script.Urban;
 using Assets.Scripts.Logical;
 using Assets.UIRawResources.Script.Genral;
 

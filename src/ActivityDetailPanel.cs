@@ -1,6 +1,5 @@
 using UnityEngine;
 using Assets.UIRawResources.Script.Core;
-using StageUI;
 
 /// <summary>
 /// 活动详情界面

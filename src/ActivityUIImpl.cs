@@ -1,19 +1,10 @@
 using UnityEngine;
-using StageUI;
 using Assets.Scripts.Common;
 using Assets.UIRawResources.Script.Genral;
 using Assets.UIRawResources.Script.Core;
-using Assets.Scripts.Services.Http;
-using Assets.UIRawResources.Script.Urban.NewBag;
-using Assets.Scripts.Common.LordInfo;
-using Assets.UIRawResources.Script.PVPArena;
-using Assets.Scripts.Model.New.Events;
-using Assets.UIRawResources.Script.VIP;
 using NetMsg = Protocol;
 using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Logical.ControlFlow;
-using Assets.UIRawResources.Script.Recharge;
-using Assets.UIRawResources.Script.Optional;
 
 
 /// <summary>

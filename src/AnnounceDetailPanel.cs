@@ -1,10 +1,6 @@
 using UnityEngine;
-using StageUI;
 using Assets.UIRawResources.Script.Core;
-using Assets.Scripts.Common.LordInfo;
-using Assets.UIRawResources.Script.Urban;
 using Assets.UIRawResources.Script.Genral;
-using Assets.Scripts.Services.Http;
 
 /// <summary>
 /// 公告详情界面

@@ -1,4 +1,3 @@
-using Assets.UIRawResources.Script.Framework;
 using UnityEngine;
 
 /// <summary>

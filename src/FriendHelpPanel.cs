@@ -48,6 +48,8 @@ public class FriendHelpPanel : MonoBehaviour
 
     private void Awake()
     {
+        UIEventListener.Get(UpArrow).onClick = HandleUpArrowClick;
+        UIEventListener.Get(DownArrow).onClick = HandleDownArrowClick;
     }
 
     private void OnDestroy()
@@ -132,6 +134,13 @@ public class FriendHelpPanel : MonoBehaviour
 
     public void SetData(List<FriendHelpData> friendHelpDatas, bool updateUi = true)
     {
+        _friendHelpDataList = friendHelpDatas;
+        _currentListPageIndex = 0;
+        if (updateUi)
+        {
+            UpdatePageInfo(_currentListPageIndex);
+            UpdatePageArrowState();
+        }
     }
 
     /// <summary>

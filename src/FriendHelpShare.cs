@@ -1,9 +1,7 @@
 using UnityEngine;
 using Assets.Scripts.Common.Utility;
-using Assets.Scripts.Framework.ClientSystem.Model;
 using System.Collections.Generic;
 using Assets.Scripts.Logical;
-using Assets.Scripts.Logical.Utility.CustomShareImage;
 using Assets.UIRawResources.Script.Hall.Friend;
 
 /// <summary>

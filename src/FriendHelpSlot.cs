@@ -1,6 +1,5 @@
 using UnityEngine;
 using Assets.Scripts.Logical;
-using Assets.Scripts.Framework.Network;
 using Assets.UIRawResources.Script.Hall.Friend;
 using Protocol;
 using Assets.Scripts.Common.Utility;
@@ -52,7 +51,7 @@ public class FriendHelpSlot : MonoBehaviour
 
     public void SetData(FriendHelpData data)
     {
-      
+        _helpData = data;
     }
 
     /// <summary>

@@ -3,9 +3,7 @@ using Assets.Scripts.Common;
 using UnityEngine;
 using Assets.UIRawResources.Script;
 using Assets.UIRawResources.Script.Core;
-using Assets.Scripts.GameSystem;
 using Assets.UIRawResources.Script.Hall.Item;
-using Assets.UIRawResources.Script.Game.Data;
 
 /// <summary>
 /// Single scene-wide hub for the in-game HUD. It owns the sub-panels and routes input into

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.GameSystem;
 
 /// <summary>
 /// Skill button that greys out during its cooldown and raises CoolDownFinishDeleg when the cooldown

@@ -1,6 +1,5 @@
 using UnityEngine;
 using NetMsg = Protocol;
-using Stage;
 
 
 public class GeneralTipsBubble : MonoBehaviour

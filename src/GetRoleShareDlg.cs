@@ -1,6 +1,5 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.UI.Common;
 using Assets.UIRawResources.Script.Hall;
 using Assets.UIRawResources.Script.Hall.Player;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Assets.Scripts.Common;
-using Assets.UIRawResources.Script.Hall.Login.DebugSwitch;
 using Assets.UIRawResources.Script.Hall.RoleInfo;
 using Assets.UIRawResources.Script.Hall.TaskAchieve.MainQuest;
 

@@ -1,12 +1,7 @@
 using UnityEngine;
 using Assets.Scripts.Common.Utils;
-using Assets.Scripts.UI;
-using Com.Game.Data;
-using Com.Game.Module.Audio;
 using Assets.Scripts.Common;
-using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.ComSkill;
-using Com.Game.Module.Effect;
 
 /// <summary>
 /// Detail panel for the selected skill or prop. It shows the icon, level, description and the coin

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Com.Game.Module.Audio;
 
 public class ItemEnhanceHpIcon : MonoBehaviour
 {

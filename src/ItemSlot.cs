@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.ComSkill;
 using UnityEngine;
 

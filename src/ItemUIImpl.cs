@@ -1,19 +1,12 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Utils;
-using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.ComSkill;
 using Assets.Scripts.Logical.ControlFlow;
 using Assets.Scripts.Logical.Friend;
-using Assets.Scripts.Logical.Time;
 using Assets.UIRawResources.Script.Hall.Heart;
 using Assets.UIRawResources.Script.Hall.Item;
-using Com.Game.Data;
-using Com.Game.Module.Effect;
 using UnityEngine;
-using Assets.Scripts.UI;
-using Users;
-using Assets.Scripts.Logical.MiddleAward.MysteryBox;
 
 /// <summary>
 /// Item screen in the hall. It ties together the prop list, skill bag, detail panel and the

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ProtocolBuff.ExtenalCity;
 using UnityEngine;
 
 /// <summary>

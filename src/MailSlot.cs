@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.Friend;
 using Protocol;
 using UnityEngine;

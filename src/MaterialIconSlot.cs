@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.NewTutorial.Component;
 using Assets.Scripts.Common.UI;
 using Assets.Scripts.Logical.GameMaterial;
 using Common;

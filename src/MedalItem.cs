@@ -1,4 +1,3 @@
-using Assets.Scripts.Logical.MapRes;
 using Assets.UIRawResources.Script.Hall.TaskAchieve.Achieve;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using Assets.Scripts.Common.UI;
-using Assets.Scripts.Common.UI.Noob;
 using Assets.Scripts.Logical.Pet;
 using UnityEngine;
 

@@ -1,9 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.UI;
 using Common.Utils;
-using GameCommon;
-using GUIX;
-using Assets.Scripts.Common.DownloadResource;
 using Assets.Scripts.Common.ResourceManager;
 using Assets.UIRawResources.Script.Hall.Material;
 using Protocol;

@@ -1,4 +1,3 @@
-using Assets.Scripts.UI.Common;
 using UnityEngine;
 public class PreciousOutputsSlot : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using Assets.Scripts.Common.Utils;
-using Com.Game.Utils;
 
 public class PropColumnButton : MonoBehaviour
 {

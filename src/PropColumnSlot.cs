@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Common.Resource;
 
 /// <summary>
 /// A single prop icon in the in-game prop column.

@@ -1,5 +1,4 @@
 using Assets.Scripts.Common.ResourceManager;
-using Assets.Scripts.Logical.Item;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Common.UI;
 using Assets.Scripts.Logical.Player;
-using Assets.UIRawResources.Script.Core.UIToolkit;
 using UnityEngine;
 
 /// <summary>

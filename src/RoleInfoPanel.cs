@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common.ResourceManager;
-using Assets.UIRawResources.Script.Core.UIToolkit;
+using static Assets.UIRawResources.Script.Core.UIToolkit;
 using UnityEngine;
 
 

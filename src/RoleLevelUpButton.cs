@@ -1,6 +1,6 @@
 using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Logical.Player;
-using Assets.UIRawResources.Script.Core.UIToolkit;
+using static Assets.UIRawResources.Script.Core.UIToolkit;
 using UnityEngine;
 
 /// <summary>

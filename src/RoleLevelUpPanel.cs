@@ -1,11 +1,9 @@
 using System.Collections.Generic;
-using Assets.Scripts.Common.ControlFlow;
 using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Logical.ControlFlow;
 using Assets.Scripts.Logical.Player;
-using Assets.UIRawResources.Script.Core.UIToolkit;
-using Assets.UIRawResources.Script.Script2000Row;
+using static Assets.UIRawResources.Script.Core.UIToolkit;
 using UnityEngine;
 
 /// <summary>

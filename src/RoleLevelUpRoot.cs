@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common.ResourceManager;
-using Assets.UIRawResources.Script.Script2000Row;
 using UnityEngine;
 
 public class RoleLevelUpRoot : MonoBehaviour {

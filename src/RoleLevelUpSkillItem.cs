@@ -1,6 +1,5 @@
 using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Logical.Player;
-using Assets.UIRawResources.Script.Core.UIToolkit;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Assets.Scripts.Logical.Rank;
-using Assets.UIRawResources.Script.Hall.NewGuide;
 
 /// <summary>
 /// First-send guide dialog. Confirm works with the RankData last given to SetRankData.

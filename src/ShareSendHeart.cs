@@ -1,6 +1,5 @@
 using UnityEngine;
 using Assets.Scripts.Logical.Rank;
-using Com.Game.Data;
 
 /// <summary>
 /// Share prompt for sending hearts. Cancel and OK are forwarded to delegates.

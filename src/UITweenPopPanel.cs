@@ -39,6 +39,15 @@ public class UITweenPopPanel : MonoBehaviour
 	/// Static, so this one flag is shared by every popup panel.
 	/// </summary>
 	public static bool StopUiAnimation = false;
+	/// <summary>
+	/// The side of the screen the panel sits on when shown.
+	/// </summary>
+	public enum E_ELEMENTPOSITION
+	{
+		TOP,
+		BOTTOM
+	}
+	public E_ELEMENTPOSITION m_uElementPos = E_ELEMENTPOSITION.TOP;
 	public PopupDirection Direction = PopupDirection.PopupDirection_Center;
 	public PopupTween ShowTweenFun =  PopupTween.ScaleUpMoveTween;
 	public PopupTween HideTweenFun =  PopupTween.ScaleDownTween;
@@ -69,6 +78,15 @@ public class UITweenPopPanel : MonoBehaviour
 	public void Hide()
 	{
 
+	}
+
+	/// <summary>
+	/// Shows the panel popping from its element position: a bottom panel comes up, a top one down.
+	/// </summary>
+	public void PlayForward()
+	{
+		Direction = m_uElementPos == E_ELEMENTPOSITION.BOTTOM ? PopupDirection.PopupDirection_Up : PopupDirection.PopupDirection_Down;
+		Show();
 	}
 
 	private void DoScaleDownTween(bool isShow)

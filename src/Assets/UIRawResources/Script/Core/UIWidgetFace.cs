@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Assets.UIRawResources.Script.ralvilor;
 
 namespace Assets.UIRawResources.Script.Core
 {

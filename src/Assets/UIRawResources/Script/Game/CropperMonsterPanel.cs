@@ -1,10 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using Assets.UIRawResources.Script.Core;
-using Assets.UIRawResources.Script.Platform;
-using Assets.UIRawResources.Script.Game.Data;
-using Assets.UIRawResources.Script.Data;
-using Assets.Scripts.GameSystem.Data;
 
 namespace Assets.UIRawResources.Script.Game
 {

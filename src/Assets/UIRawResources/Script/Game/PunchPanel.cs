@@ -1,9 +1,7 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Enums;
 using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Logical;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
-using Assets.Scripts.Sound;
 using uSequencer;
 using UnityEngine;
 

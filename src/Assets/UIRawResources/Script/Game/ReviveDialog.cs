@@ -1,6 +1,5 @@
 using uSequencer;
 using UnityEngine;
-using uTools;
 
 namespace Assets.UIRawResources.Script.Game
 {

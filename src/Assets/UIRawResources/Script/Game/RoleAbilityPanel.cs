@@ -1,7 +1,5 @@
 using Assets.Scripts.Common.ResourceManager;
-using Assets.Scripts.Logical.GameModule.GameControl;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
-using Assets.Scripts.Sound;
 using uSequencer;
 using UnityEngine;
 

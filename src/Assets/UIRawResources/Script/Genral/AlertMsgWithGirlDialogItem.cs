@@ -1,6 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Model;
-using Assets.Scripts.Common.ResNew;
 using uSequencer;
 
 namespace Assets.UIRawResources.Script.Genral

@@ -11,6 +11,12 @@ public class GeneralLoading : Singleton<GeneralLoading> {
     LoadingItem _lockLoadingItem;
     float _lockLoadingStartTime;
 
+    public GeneralLoading()
+    {
+        loadings = new Dictionary<string, LoadingItem>();
+        _lockLoadingKeys = new List<string>();
+    }
+
     public void PlayUnLockLoading(string key, bool isPlay)
     {
         PlayUnLockLoading(key, null, isPlay);

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Protocol;
-using Assets.Scripts.Common.ResNew;
-using Assets.Scripts.Model;
 using uSequencer;
 using Assets.Scripts.Logical.ControlFlow;
 

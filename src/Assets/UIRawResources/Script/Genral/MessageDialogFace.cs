@@ -1,7 +1,5 @@
 using UnityEngine;
 using Assets.UIRawResources.Script.Core;
-using Assets.Scripts.Common.ResNew;
-using Assets.Scripts.Model;
 using uSequencer;
 
 namespace Assets.UIRawResources.Script.Genral

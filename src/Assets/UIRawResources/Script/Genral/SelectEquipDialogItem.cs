@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Assets.Scripts.Common.ResNew;
-using Assets.Scripts.Model;
 using Assets.Scripts.Common.FunctionQueue;
 using uSequencer;
 

@@ -1,8 +1,6 @@
 using UnityEngine;
 using NetMsg = Protocol;
-using Assets.Scripts.Common.ResNew;
 using Protocol;
-using Assets.Scripts.Model;
 using Assets.Scripts.Common.FunctionQueue;
 using uSequencer;
 using Assets.Scripts.Common;

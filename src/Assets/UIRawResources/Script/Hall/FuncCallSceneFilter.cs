@@ -1,8 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.GameSystem;
-using Assets.Scripts.UI;
-using Com.Game.Data;
-using Users;
 
 namespace Assets.UIRawResources.Script.Hall
 {

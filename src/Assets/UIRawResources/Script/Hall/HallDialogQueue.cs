@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.GameLogic;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall

@@ -1,9 +1,7 @@
+using Assets.Scripts.Common;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.Settings;
 using Assets.Scripts.Logical.Player;
-using Assets.UIRawResources.Script.Framework;
-using Assets.UIRawResources.Script.Widgets.Common;
-using ProtocolBuff.Mission;
 using UnityEngine;
 using GAME_PROTOCOL = Protocol.GAME_PROTOCOL;
 

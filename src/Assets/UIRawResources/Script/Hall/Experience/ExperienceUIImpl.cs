@@ -1,8 +1,6 @@
 using UnityEngine;
 
 using Assets.Scripts.Logical;
-using Assets.Scripts.Framework.ClientSystem.Model;
-using Assets.UIRawResources.Script.Account;
 
 namespace Assets.UIRawResources.Script.Hall.Experience
 {

@@ -1,8 +1,5 @@
 using UnityEngine;
 
-using Assets.Scripts.Logical.Utility.CustomShareImage;
-using ClientCommon;
-using Assets.UIRawResources.Script.Account;
 
 namespace Assets.UIRawResources.Script.Hall.Experience
 {

@@ -1,16 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Assets.Scripts.Common.Utility;
-using Assets.Scripts.GUILogic.GUIText;
-using Assets.Scripts.Framework.ClientSystem.Model;
-using Assets.Scripts.Framework.ClientSystem.View;
 using Assets.Scripts.Logical;
-using Cfg;
-using Assets.Scripts.Logical.Utility.PushNotification;
-using Assets.UIRawResources.Script.Account;
 using Protocol;
 using Assets.Scripts.Logical.Award;
-using Assets.Scripts.GUILogic.GUIObject;
 
 namespace Assets.UIRawResources.Script.Hall.FunButtons
 {

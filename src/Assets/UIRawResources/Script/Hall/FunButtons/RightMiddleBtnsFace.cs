@@ -1,14 +1,7 @@
 using UnityEngine;
 using Assets.Scripts.Common.Utility;
-using Assets.Scripts.Framework.Computing;
-using UI.UnifiedAvatar;
-using Assets.Scripts.Logical.Utility.Settings;
 using Protocol;
-using Assets.Scripts.Logical.Utility.PushNotification;
-using Assets.Scripts.Logical.Utility.Avatar;
 using Assets.UIRawResources.Script.Hall.Pet;
-using Assets.UIRawResources.Script.Hall.Pet_New;
-using Assets.UIRawResources.Script.Account;
 
 namespace Assets.UIRawResources.Script.Hall.FunButtons
 {

@@ -2,12 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Utility;
-using Assets.Scripts.Framework.ClientSystem.Model;
-using Assets.Scripts.Framework.ClientSystem.View;
 using Assets.Scripts.Logical;
 using Assets.UIRawResources.Script.Hall.Experience;
 using Assets.UIRawResources.Script.Hall.Heart;
-using Assets.UIRawResources.Script.Shop_New;
 using Protocol;
 
 

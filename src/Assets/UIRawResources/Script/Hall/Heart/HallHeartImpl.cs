@@ -3,7 +3,6 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Common.Utils;
 using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.Friend;
-using Com.Game.Module.Game;
 
 namespace Assets.UIRawResources.Script.Hall.Heart
 {
@@ -38,6 +37,9 @@ namespace Assets.UIRawResources.Script.Hall.Heart
 
         public void Initialize(Transform parentTrans)
         {
+            _heartbar = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Hall/Heartbar"))).transform;
+            _heartIcon = _heartbar.Find("HeartIcon").GetComponent<UISprite>();
+            _heartPs = _heartbar.Find("HeartPs").GetComponent<ParticleSystem>();
             // false keeps the local position, rotation and scale, so the bar keeps its prefab
             // layout under the new parent.
             _heartbar.SetParent(parentTrans, false);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.GameLogic;
 
 namespace Assets.UIRawResources.Script.Hall.Heart
 {

@@ -2,10 +2,8 @@ using System.Collections;
 using Assets.Scripts.Common.Utils;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.Prop;
-using Assets.Scripts.UI;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.Item

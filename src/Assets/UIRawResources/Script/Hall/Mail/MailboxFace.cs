@@ -1,9 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Utils;
-using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.Mail;
 using System.Collections.Generic;
-using Com.Game.Module.Effect;
 using UnityEngine;
 using Lang = Assets.Scripts.Common.Resource.Lang;
 
@@ -85,6 +83,12 @@ namespace Assets.UIRawResources.Script.Hall.Mail
 
         public void Initialize(Transform root)
         {
+            Mailbox = root;
+            TabButtons = root.Find("TabButtons").GetComponent<UITabGroup>();
+            ReceiveAllButton = root.Find("ReceiveAllButton").GetComponent<UIButtonWidget>();
+            TipsLabel = root.Find("TipsLabel").GetComponent<UILabel>();
+            TabButtons.TabChange = OnTabChange;
+            UIEventListener.Get(ReceiveAllButton.gameObject).onClick = HandleReceiveAllButtonClick;
         }
 
         /// <summary>
@@ -96,6 +100,9 @@ namespace Assets.UIRawResources.Script.Hall.Mail
 
         private void OnTabChange(GameObject btn)
         {
+            // The first tab holds the heart mails, the second the normal ones.
+            CurSelectType = TabButtons.Tabs.IndexOf(btn) == 0 ? RESINFO.MailType.MAIL_TYPE_FRIEND : RESINFO.MailType.MAIL_TYPE_SYSTEM;
+            ChangeCapacity(HallMailboxManager.Instance.Capacity);
         }
 
         public void ShowNoMailTip(bool isShow)
@@ -112,6 +119,10 @@ namespace Assets.UIRawResources.Script.Hall.Mail
 
         private void HandleReceiveAllButtonClick(GameObject go)
         {
+            if (ReceiveAllDeleg != null)
+            {
+                ReceiveAllDeleg();
+            }
         }
 
         /// <summary>
@@ -132,11 +143,11 @@ namespace Assets.UIRawResources.Script.Hall.Mail
             // Other mail types leave the label and the button state unchanged.
             switch (CurSelectType)
             {
-                case RESINFO.MailType.MT_HEART:
+                case RESINFO.MailType.MAIL_TYPE_FRIEND:
                     TipsLabel.text = strHeart;
                     HallMailboxManager.Instance.SetReceiveAllButtonState();
                     break;
-                case RESINFO.MailType.MT_NORMAL:
+                case RESINFO.MailType.MAIL_TYPE_SYSTEM:
                     TipsLabel.text = strNormal;
                     HallMailboxManager.Instance.SetReceiveAllButtonState();
                     break;

@@ -1,8 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.Mail;
-using Com.Game.Module.Effect;
 using UnityEngine;
-using UserSystem = Assets.Scripts.GameSystem.UserSystem;
 using System.Collections.Generic;
 
 namespace Assets.UIRawResources.Script.Hall.Mail
@@ -24,7 +22,7 @@ namespace Assets.UIRawResources.Script.Hall.Mail
         /// <summary>
         /// Type that is refreshed later, heart by default.
         /// </summary>
-        private RESINFO.MailType _lateUpdateMailType = RESINFO.MailType.MT_HEART;
+        private RESINFO.MailType _lateUpdateMailType = RESINFO.MailType.MAIL_TYPE_FRIEND;
 
         /// <summary>
         /// Null until SetFriendHelpShareData is called.

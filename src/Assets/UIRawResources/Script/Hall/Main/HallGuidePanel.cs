@@ -1,6 +1,5 @@
 using System.Security.Policy;
 using Assets.Scripts.Common;
-using Assets.Scripts.Logical.Time;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.Main

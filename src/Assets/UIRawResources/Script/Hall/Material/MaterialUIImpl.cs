@@ -1,12 +1,10 @@
 #region USING
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Frame.Ioc;
 using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Common.UI;
 using Assets.Scripts.Logical.GameMaterial;
 using Protocol;
 using UnityEngine;
-using GUIX;
 #endregion
 
 namespace Assets.UIRawResources.Script.Hall.Material

@@ -2,7 +2,6 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Common.UI;
 using Common.Utils;
-using GUIX;
 using Protocol;
 using UnityEngine;
 

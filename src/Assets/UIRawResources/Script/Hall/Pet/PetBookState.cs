@@ -1,6 +1,5 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.UI;
-using Assets.Scripts.Common.UI.Noob;
 using Assets.UIRawResources.Script.Hall.State;
 
 namespace Assets.UIRawResources.Script.Hall.Pet

@@ -1,8 +1,6 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI.Noob;
 using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Pet;
-using Assets.Scripts.Logical.Spache.UI;
 using Assets.UIRawResources.Script.Hall.State;
 using Protocol;
 using UnityEngine;

@@ -1,11 +1,8 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.ResourceManager;
-using Assets.Scripts.Common.Sound;
 using Assets.Scripts.Common.UI;
 using Assets.Scripts.Logical.Pet;
-using Assets.Scripts.UICommon.Animation.TweenLite;
 using Common.Utils;
-using GUIX;
 using Protocol;
 using UnityEngine;
 

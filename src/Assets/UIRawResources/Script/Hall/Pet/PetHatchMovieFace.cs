@@ -1,6 +1,5 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.UI;
-using GUIX;
 using Protocol;
 using UnityEngine;
 using Assets.Scripts.Common.ResourceManager;

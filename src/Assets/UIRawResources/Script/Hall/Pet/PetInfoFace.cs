@@ -1,12 +1,9 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.UI;
 using Assets.Scripts.Common.Utils;
-using Assets.Scripts.Logical.Attribute;
 using Assets.Scripts.Logical.Pet;
 using Common;
-using GUIX;
 using UnityEngine;
-using Assets.Scripts.Common.DownloadResource;
 using Assets.Scripts.Common.ResourceManager;
 
 namespace Assets.UIRawResources.Script.Hall.Pet

@@ -2,7 +2,6 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 {
     using Assets.Scripts.Common;
     using Assets.Scripts.Logical.Pet;
-    using Assets.UIRawResources.Script.Common;
     using UnityEngine;
     using pb = global::Protocol;
 

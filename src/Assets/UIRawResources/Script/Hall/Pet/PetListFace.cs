@@ -4,7 +4,6 @@ using UnityEngine;
 namespace Assets.UIRawResources.Script.Hall.Pet
 {
     using Assets.Scripts.Common;
-    using Common.MobaCamera;
     using System.Collections.Generic;
     using UnityEngine;
 
@@ -236,13 +235,10 @@ public class PetListSlot : MonoBehaviour
 namespace Assets.UIRawResources.Script.Hall.Pet
 {
     using Assets.UIRawResources.Script.Hall.State;
-    using Assets.UIRawResources.Script.Precious;
-    using Core.PlayerNet;
     using Protocol;
     using pt = Protocol;
     using System.Collections.Generic;
     using UnityEngine;
-    using Assets.UIRawResources.Script.Hall.Store;
     using Assets.Scripts.Common;
     using Assets.Scripts.Logical.Pet;
     using Protocol;
@@ -352,7 +348,6 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 namespace Assets.UIRawResources.Script.Hall.Player
 {
     using Assets.Scripts.Common;
-    using Assets.UIRawResources.Script.Facebook;
     using System.Collections.Generic;
     using UnityEngine;
 
@@ -605,14 +600,9 @@ public class PlayerInfoPanelImpl : MonoBehaviour
 namespace Assets.UIRawResources.Script.Hall.Player
 {
     using Assets.Scripts.Common;
-    using Assets.Scripts.Gfx;
     using Assets.Scripts.Logical.Player;
-    using Assets.UIRawResources.Resources.Scripts.Common;
-    using Assets.UIRawResources.Script.Common;
     using Assets.UIRawResources.Script.Hall.Experience;
-    using Assets.UIRawResources.Script.Facebook;
     using Assets.UIRawResources.Script.Hall.Player;
-    using Assets.UIRawResources.Script.Multimedia;
     using UnityEngine;
 
     /// <summary>
@@ -1045,7 +1035,6 @@ namespace Assets.UIRawResources.Script.Hall.Precious
 {
     using Assets.Scripts.Logical.Player;
     using Assets.Scripts.Logical.Precious;
-    using Assets.UIRawResources.Script.Common;
     using Assets.UIRawResources.Script.Genral;
     using System.Collections.Generic;
     using UnityEngine;

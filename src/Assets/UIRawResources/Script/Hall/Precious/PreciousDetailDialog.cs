@@ -1,7 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.Precious;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.UI.Common;
 using Assets.UIRawResources.Script.Genral;
 using UnityEngine;
 namespace Assets.UIRawResources.Script.Hall.Precious

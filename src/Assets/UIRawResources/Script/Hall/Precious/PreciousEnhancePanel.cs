@@ -1,10 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.Common.Payment;
-using Assets.Scripts.Logical.Item;
 using Assets.Scripts.Logical.Precious;
 using Assets.Scripts.Logical.Precious.Config;
-using Assets.Scripts.UI.Common;
 using Assets.UIRawResources.Script.Genral;
 using UnityEngine;
 namespace Assets.UIRawResources.Script.Hall.Precious

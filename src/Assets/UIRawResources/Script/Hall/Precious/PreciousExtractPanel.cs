@@ -1,10 +1,6 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Achievement;
-using Assets.Scripts.Common.CoinEvent;
-using Assets.Scripts.Logical.Item;
 using Assets.Scripts.Logical.Precious;
 using Assets.Scripts.Logical.Precious.Config;
-using Assets.Scripts.UI.Common;
 using UnityEngine;
 using Assets.UIRawResources.Script.Genral;
 using Protocol;

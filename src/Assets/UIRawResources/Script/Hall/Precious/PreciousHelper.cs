@@ -1,7 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Logical.Precious;
-using Assets.Scripts.UI.Common;
 using System.Collections.Generic;
 using UnityEngine;
 namespace Assets.UIRawResources.Script.Hall.Precious

@@ -1,9 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical;
-using Assets.Scripts.Logical.Mode;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Rank;
-using Assets.Scripts.UI.Common;
 using Protocol;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Logical.Player;
 using Assets.UIRawResources.Script.Genral;
-using Assets.UIRawResources.Script.GuideSys;
-using ClientServiceLib.Utility;
 
 
 namespace Assets.UIRawResources.Script.Hall.RoleInfo

@@ -1,6 +1,5 @@
 using System.Collections.Generic   ;
 using Assets.Scripts.Common.FunctionQueue  ;
-using Assets.Scripts.Logical.Item          ;
 using Assets.Scripts.Logical.Player        ;
 using UnityEngine                          ;
 

@@ -1,9 +1,6 @@
 using Assets.Scripts.Common                     ;
 using Assets.UIRawResources.Script.Genral       ;
 using Assets.UIRawResources.Script.Hall.State   ;
-using Assets.UIRawResources.Script.Script2000Row;
-using ClientServiceLib.Utility                  ;
-using Entity.Entities.MessageProto              ;
 
 namespace Assets.UIRawResources.Script.Hall.RoleInfo
 {

@@ -1,19 +1,9 @@
 using Assets.Scripts.Common                         ;
-using Assets.Scripts.Common.ControlFlow             ;
-using Assets.Scripts.Common.DataHelper.RoleData     ;
-using Assets.Scripts.Common.GameCoroutine           ;
 using Assets.Scripts.Common.ResourceManager         ;
 using Assets.Scripts.Logical.ControlFlow            ;
-using Assets.Scripts.Logical.Item                   ;
 using Assets.Scripts.Logical.Player                 ;
-using Assets.UIRawResources.Script.Core.UIToolkit   ;
-using Assets.UIRawResources.Script.Core.UIToolkit.UT;
 using Assets.UIRawResources.Script.Genral           ;
 using Assets.UIRawResources.Script.Hall.State       ;
-using Assets.UIRawResources.Script.Script2000Row    ;
-using Assets.UIRawResources.UI.HallUI               ;
-using ClientServiceLib.Utility                      ;
-using Entity.Entities.MessageProto                  ;
 using UnityEngine                                   ;
 
 

@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.DataHelper.RoleData   ;
 using Assets.Scripts.Logical.Player               ;
 using Assets.UIRawResources.Script.Genral         ;
 using UnityEngine                                 ;

@@ -1,7 +1,6 @@
 using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Logical.Player;
 using Assets.UIRawResources.Script.Genral;
-using Entity.Entities.MessageProto;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.RoleInfo

@@ -1,15 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework;
-using Assets.Scripts.Framework.Sport;
 using Assets.Scripts.Logical.Award;
-using Assets.Scripts.Logical.Channel;
-using Assets.UIRawResources.Script.Framework;
-using ProtocolBuff.CampaignAndActivity;
 using UnityEngine;
-using GetTodayActivityParam = Protocol.GetTodayActivityParam;
-using QUEST_NORMAL_INFO = ProtocolBuff.Quest.QUEST_NORMAL_INFO;
-using QuestInfo = Protocol.QuestInfo;
-using TodayActivityParam = Protocol.TodayActivityParam;
 
 namespace Assets.UIRawResources.Script.Hall.State
 {

@@ -5,7 +5,6 @@ namespace Assets.UIRawResources.Script.Hall.State
     using Pet;
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
-    using Scripts.Logical.MapRes;
     using UnityEngine;
 
     #endregion

@@ -2,10 +2,8 @@ namespace Assets.UIRawResources.Script.Hall.State
 {
     #region 引用
 
-    using Framework.Utility;
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
-    using Scripts.Logical.Item;
     using Scripts.Logical.Player;
     using Scripts.Logical.Precious;
     using Precious;

@@ -1,6 +1,5 @@
 namespace Assets.UIRawResources.Script.Hall.State
 {
-    using Framework.Utility;
     using Scripts.Common;
     using Scripts.Logical.Guide;
 

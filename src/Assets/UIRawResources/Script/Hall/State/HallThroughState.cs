@@ -3,18 +3,13 @@ using Assets.Scripts.Logical.Player;
 namespace Assets.UIRawResources.Script.Hall.State
 {
     using System.Collections.Generic;
-    using Framework.Utility;
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
     using Scripts.Common.Utility;
-    using Scripts.Logical.FunButtons;
     using Scripts.Logical.Guide;
-    using Scripts.Logical.MapRes;
     using Scripts.Logical.Through;
-    using Scripts.Net;
     using Protocol;
     using UnityEngine;
-    using Scheduler;
 
     /// <summary>
     /// Level map state. It owns the map, the cameras, the scene fade and the main and detail

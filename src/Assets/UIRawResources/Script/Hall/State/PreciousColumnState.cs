@@ -1,8 +1,6 @@
 namespace Assets.UIRawResources.Script.Hall.State
 {
-    using Framework.Utility;
     using Scripts.Common;
-    using Scripts.Logical.Item;
     using Scripts.Logical.Precious;
     using Precious;
     using UnityEngine;

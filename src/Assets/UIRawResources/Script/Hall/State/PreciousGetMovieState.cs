@@ -2,14 +2,11 @@ namespace Assets.UIRawResources.Script.Hall.State
 {
     #region 引用
 
-    using Framework.Utility;
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
     using Scripts.Common.Utility;
-    using Scripts.Logical.MapRes;
     using Scripts.Logical.Player;
     using Scripts.Logical.Precious;
-    using Scripts.Net;
     using Precious;
     using UnityEngine;
 

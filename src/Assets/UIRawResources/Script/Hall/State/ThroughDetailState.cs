@@ -2,17 +2,12 @@ namespace Assets.UIRawResources.Script.Hall.State
 {
     #region 引用
 
-    using Framework.Utility;
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
     using Scripts.Logical;
     using Scripts.Logical.ComSkill;
-    using Scripts.Logical.Item;
-    using Scripts.Logical.MapRes;
-    using Scripts.Logical.Monster;
     using Scripts.Logical.Player;
     using Scripts.Logical.Through;
-    using Scripts.Net;
     using Protocol;
     using UnityEngine;
 

@@ -3,20 +3,15 @@ namespace Assets.UIRawResources.Script.Hall.State
     #region 引用
 
     using System.Collections.Generic;
-    using Framework.Utility;
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
     using Scripts.Common.Utility;
-    using Scripts.Logical.Common;
     using Scripts.Logical.ControlFlow;
-    using Scripts.Logical.FunButtons;
     using Scripts.Logical.Player;
     using Scripts.Logical.Through;
-    using Scripts.Net;
     using Protocol;
     using UnityEngine;
 
-    using RESSYSDEF = Scripts.Logical.MapRes.RESSYSDEF;
 
     #endregion
 

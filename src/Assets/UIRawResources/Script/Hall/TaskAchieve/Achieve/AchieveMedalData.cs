@@ -1,6 +1,5 @@
 namespace Assets.UIRawResources.Script.Hall.TaskAchieve.Achieve
 {
-    using Scripts.Logical.MapRes;
     using Protocol;
     /// <summary>
     /// Plain data for one medal. CurProgress and TotalProgress are unsigned, so progress is never

@@ -1,10 +1,7 @@
 namespace Assets.UIRawResources.Script.Hall.TaskAchieve.Achieve
 {
-    using Framework.Utility;
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
-    using Scripts.Logical.MapRes;
-    using Scripts.Logical.Medal;
     using Scripts.Logical.Player;
     using Protocol;
 

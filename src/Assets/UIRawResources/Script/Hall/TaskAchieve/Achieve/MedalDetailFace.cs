@@ -1,8 +1,5 @@
 using Assets.Scripts.Common.Utility;
 using Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.Net;
-using Assets.Scripts.Logical.MapRes;
-using Assets.Scripts.Logical.Medal;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;
 using Protocol;

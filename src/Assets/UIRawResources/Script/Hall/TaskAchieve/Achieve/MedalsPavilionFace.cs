@@ -1,9 +1,6 @@
 namespace Assets.UIRawResources.Script.Hall.TaskAchieve.Achieve
 {
     using System.Collections.Generic;
-    using Framework.Utility;
-    using Scripts.Logical.MapRes;
-    using Scripts.Logical.Medal;
     using UnityEngine;
 
     /// <summary>

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using Assets.Scripts.Common;
+using Assets.Scripts.Logical.Mail;
+using Protocol;
+
+namespace Assets.UIRawResources.Script.Hall.Mail
+{
+    /// <summary>
+    /// The hall mailbox's mails by type and its capacity.
+    /// </summary>
+    public class HallMailboxManager : Singleton<HallMailboxManager>
+    {
+        private readonly List<MailEntity> _mails = new List<MailEntity>();
+
+        public int Capacity
+        {
+            get { return ProtocolMacros.CS_MAIL_MAX_LIST_COUNT; }
+        }
+
+        public int HeartMailNum
+        {
+            get { return CountMails(RESINFO.MailType.MAIL_TYPE_FRIEND); }
+        }
+
+        public int NormalMailNum
+        {
+            get { return CountMails(RESINFO.MailType.MAIL_TYPE_SYSTEM); }
+        }
+
+        private int CountMails(RESINFO.MailType type)
+        {
+            return _mails.FindAll(mail => mail.Type == type).Count;
+        }
+
+        /// <summary>
+        /// The mail list reply replaces the mailbox's mails.
+        /// </summary>
+        public void OnMailListGet(SCPKG_MAILLISTGET_RSP rsp)
+        {
+            _mails.Clear();
+            for (int i = 0; i < rsp.dwSysMailCount; i++)
+                _mails.Add(new MailEntity { Info = rsp.astSysMailListInfo[i] });
+            for (int i = 0; i < rsp.dwFriendMailCount; i++)
+                _mails.Add(new MailEntity { Info = rsp.astFriendMailListInfo[i] });
+        }
+
+        /// <summary>
+        /// Receive-all is enabled only while the selected tab has mail.
+        /// </summary>
+        public void SetReceiveAllButtonState()
+        {
+            MailboxFace face = MailboxImpl.Instance.BoxFace;
+            face.ReceiveAllButton.isEnabled = CountMails(face.CurSelectType) > 0;
+        }
+    }
+}
