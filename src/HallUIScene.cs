@@ -1,6 +1,7 @@
 using UnityEngine;
 using Assets.Scripts.Common;
 using Assets.UIRawResources.Script.Hall.RoleInfo;
+using Assets.UIRawResources.Script.Hall.State;
 using Assets.UIRawResources.Script.Hall.TaskAchieve.MainQuest;
 
 /// <summary>
@@ -48,6 +49,23 @@ public class HallUIScene : MonoSingleton<HallUIScene>
 
     public void InitHallUIScene()
     {
+        HallStateMachine = new StateMachine();
+        HallStateMachine.RegisterState(HallMainViewState.StateName, _mainViewState = new HallMainViewState());
+        HallStateMachine.RegisterState(HallRoleState.StateName, _roleOptionState = new HallRoleState());
+        HallStateMachine.RegisterState(HallMailState.StateName, _mailState = new HallMailState());
+        HallStateMachine.RegisterState(HallTaskState.StateName, _taskState = new HallTaskState());
+        HallStateMachine.RegisterState(HallSettingState.StateName, _settingState = new HallSettingState());
+        HallStateMachine.RegisterState(HallPlayerState.StateName, _playerState = new HallPlayerState());
+        HallStateMachine.RegisterState(HallPetState.StateName, _petState = new HallPetState());
+        HallStateMachine.RegisterState(HallActivityState.StateName, _activityState = new HallActivityState());
+        HallStateMachine.RegisterState(HallAchieveState.StateName, _achieveState = new HallAchieveState());
+        HallStateMachine.RegisterState(HallItemState.StateName, _itemState = new HallItemState());
+        HallStateMachine.RegisterState(HallThroughState.StateName, _throughState = new HallThroughState());
+        HallStateMachine.RegisterState(HallPreciousState.StateName, _preciousState = new HallPreciousState());
+        HallStateMachine.RegisterState(HallActiveState.StateName, _activeState = new HallActiveState());
+        HallStateMachine.RegisterState(HallInviteFriendState.StateName, _inviteFriendState = new HallInviteFriendState());
+        HallStateMachine.RegisterState(HallFriendHelpState.StateName, _hallFriendHelpState = new HallFriendHelpState());
+        HallStateMachine.ChangeState(HallMainViewState.StateName);
     }
 
     public void UnInitHallUIScene()

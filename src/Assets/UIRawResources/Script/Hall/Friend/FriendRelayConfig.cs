@@ -26,6 +26,14 @@ namespace Assets.UIRawResources.Script.Hall.Friend
         private RESINFO.ResFriendRelayParamConfig[] _friendRelayParamConfig;
 
         /// <summary>
+        /// The lowest player level that may join a friend's run.
+        /// </summary>
+        public int RelayUseablePlayerLevel
+        {
+            get { return _friendRelayParamConfig[0].bRelayUseablePlayerLevel; }
+        }
+
+        /// <summary>
         /// Load fills the three tables; they hold nothing until it is called.
         /// </summary>
         public void Load()
