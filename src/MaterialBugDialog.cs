@@ -25,6 +25,17 @@ public class MaterialBugDialog : MonoBehaviour
 
     private void Awake()
     {
+        _cacheTransform = transform;
+        _cancelButton = _cacheTransform.Find("CancelButton").gameObject;
+        _comfirmButton = _cacheTransform.Find("ConfirmButton").gameObject;
+        _subtractButton = _cacheTransform.Find("SubtractButton").gameObject;
+        _addButton = _cacheTransform.Find("AddButton").gameObject;
+        _priceLabel = _cacheTransform.Find("PriceLabel").GetComponent<UILabel>();
+        _numLabel = _cacheTransform.Find("NumLabel").GetComponent<UILabel>();
+        UIEventListener.Get(_cancelButton).onClick = OnClickCancelBuy;
+        UIEventListener.Get(_comfirmButton).onClick = OnClickConfirmBuy;
+        UIEventListener.Get(_subtractButton).onClick = OnClickToRduNum;
+        UIEventListener.Get(_addButton).onClick = OnClickToAddNum;
     }
     #region UI Events
 
@@ -38,10 +49,22 @@ public class MaterialBugDialog : MonoBehaviour
 
     public void OnClickConfirmBuy(UnityEngine.GameObject obj)
     {
+        if (_confirmBuyDeleg != null)
+        {
+            _confirmBuyDeleg(_id, _curNum, _oneCost * _curNum);
+        }
+        Destroy(gameObject);
     }
 
     public void SetInfo(uint id, OnConfirmToBuyMaterial callback)
     {
+        GameMaterial material = new GameMaterial();
+        material.Create((byte)id);
+        _id = id;
+        _oneCost = material.Cost;
+        _confirmBuyDeleg = callback;
+        _curNum = 1;
+        UpdateCostAndNum();
     }
 
     public void OnClickToAddNum(UnityEngine.GameObject obj)
@@ -53,6 +76,8 @@ public class MaterialBugDialog : MonoBehaviour
 
     private void UpdateCostAndNum()
     {
+        _numLabel.text = _curNum.ToString();
+        _priceLabel.text = (_oneCost * _curNum).ToString();
     }
 
     public void OnClickToRduNum(UnityEngine.GameObject obj)

@@ -4,10 +4,8 @@ using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Common.UI;
 using Assets.Scripts.Logical;
 using Assets.Scripts.Logical.Achieve;
-using Assets.Scripts.Logical.DayRecorder;
 using Assets.Scripts.Logical.GameMode;
 using Assets.Scripts.Logical.Quest;
-using Assets.Scripts.Logical.Textures;
 using Assets.Scripts.UI.RolePlayerDisplay;
 using Assets.Scripts.UICommon;
 using Assets.UIRawResources.Script.Hall.Activity;
@@ -16,15 +14,11 @@ using Assets.UIRawResources.Script.Hall.Rank;
 using UnityEngine;
 #endregion
 #region
-using Assets.Scripts.Common.DownloadResource;
-using Assets.Scripts.Common.Sound;
 using Assets.Scripts.Logical.Spache;
 using Assets.Scripts.Logical.Spache.VirtualUI;
 using Assets.Scripts.Logical.Spache.VirtualUI.FunButtons;
 using Assets.Scripts.Logical.Spache.VirtualUI.Modes;
-using ICSharpCode.SharpZipLib.Zip;
 using Protocol;
-using Scene;
 using UnityEngine;
 #endregion
 
@@ -93,6 +87,9 @@ namespace Assets.UIRawResources.Script.Hall.Main
         {
             new ActivityHallButton().Initialize();
             new NewerModeButton().Initialize();
+            UIEventListener.Get(ActivityEvent.gameObject).onClick = HandleActivityEventClick;
+            UIEventListener.Get(ZeroInComeNotice).onClick = HandleZeroInComeClick;
+            UIEventListener.Get(ThroughModeButton.gameObject).onClick = HandleThroughButtonClick;
         }
 
         /// <summary>
@@ -179,7 +176,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
 
         private void HandleZeroInComeClick(GameObject go)
         {
-            ChargeDiamondUIDialog.Instance().SetVisible(true);
+            DiamondMallUIDialog.Instance.ShowBuyUI();
         }
 
         /// <summary>

@@ -39,6 +39,16 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void Initialize()
         {
+            _extractPanelSource = (GameObject)GameObjectPool.Instance.Require("UI/Pet/PetExtractPanel");
+            _extractPanel = ((GameObject)Object.Instantiate(_extractPanelSource)).transform;
+            _bookButton = _extractPanel.Find("BookButton").gameObject;
+            _boxGrid = _extractPanel.Find("BoxGrid").gameObject;
+            _eggSlots = _boxGrid.GetComponentsInChildren<PetEggSlot>(true);
+            UIEventListener.Get(_bookButton).onClick = HandleBookButtonClick;
+            for (int i = 0; i < _eggSlots.Length; i++)
+            {
+                _eggSlots[i].HatchDeleg = HandleHatchButtonClick;
+            }
         }
 
         private void OnPetChipCountClick(UnityEngine.GameObject go)

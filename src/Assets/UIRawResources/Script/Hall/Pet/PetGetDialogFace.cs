@@ -89,6 +89,12 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void Initialize()
         {
+            _petGetDialogSource = (GameObject)GameObjectPool.Instance.Require("UI/Pet/PetGetDialog");
+            _dialog = ((GameObject)Object.Instantiate(_petGetDialogSource)).transform;
+            _bagButton = _dialog.Find("BagButton").gameObject;
+            _useButton = _dialog.Find("UseButton").gameObject;
+            UIEventListener.Get(_bagButton).onClick = HandleButtonClick;
+            UIEventListener.Get(_useButton).onClick = HandleButtonClick;
         }
 
         public void Uninitialize()
@@ -138,6 +144,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void UpdateData(RolePet rolePet, MGROUP_CS_GET_RESULT stateType)
         {
+            _currentShowPet = rolePet;
         }
     }
 }

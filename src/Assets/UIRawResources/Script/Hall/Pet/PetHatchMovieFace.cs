@@ -88,6 +88,14 @@ namespace Assets.UIRawResources.Script.Hall.Pet
         #region Public Function
         public void Initialize()
         {
+            _petHatchMovieSource = (GameObject)GameObjectPool.Instance.Require("UI/Pet/PetHatchMovie");
+            _petOpenMovie = ((GameObject)Object.Instantiate(_petHatchMovieSource)).transform;
+            _modelRoot = _petOpenMovie.Find("ModelRoot").gameObject;
+            _hatchEgg = _modelRoot.transform.Find("HatchEgg").gameObject;
+            _effectRoot = _modelRoot.transform.Find("EffectRoot").gameObject;
+            _petModelRoot = _modelRoot.transform.Find("PetModelRoot").gameObject;
+            _otherAwardObject = _petOpenMovie.Find("OtherAward").gameObject;
+            _whiteTexture = _petOpenMovie.Find("WhiteTexture").GetComponent<UITexture>();
         }
 
         /// <summary>

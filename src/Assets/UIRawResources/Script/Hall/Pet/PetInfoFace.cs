@@ -43,6 +43,9 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void Initialize(UnityEngine.Transform root)
         {
+            _infoPanel = root;
+            BuyLevelUpButton = root.Find("BuyLevelUpButton").GetComponent<UIButton>();
+            UIEventListener.Get(BuyLevelUpButton.gameObject).onClick = HandleBuyLevelUpButtonClick;
         }
 
         #region Public Function
