@@ -171,28 +171,28 @@ public class MallUIImpl
     /// </summary>
     private void UpdateMallUIData(MGROUP_CS_COINTYPE type)
     {
-        if (type == MGROUP_CS_COINTYPE.EMGCoin_MONEY)
+        if (type == MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY)
         {
             _tabButton1.SetActive(false);
             _tabButton2.SetActive(true);
             _tabButton3.SetActive(true);
             _tabButton4.SetActive(false);
         }
-        else if (type == MGROUP_CS_COINTYPE.EMGCoin_DIAMOND)
+        else if (type == MGROUP_CS_COINTYPE.CS_COINTYPE_DIAMOND)
         {
             _tabButton1.SetActive(true);
             _tabButton2.SetActive(false);
             _tabButton3.SetActive(false);
             _tabButton4.SetActive(false);
         }
-        else if (type == MGROUP_CS_COINTYPE.EMGCoin_HEART)
+        else if (type == MGROUP_CS_COINTYPE.CS_COINTYPE_HEART)
         {
             _tabButton1.SetActive(false);
             _tabButton2.SetActive(false);
             _tabButton3.SetActive(false);
             _tabButton4.SetActive(true);
         }
-        else if (type == MGROUP_CS_COINTYPE.EMGCoin_MATERIAL)
+        else if (type == MGROUP_CS_COINTYPE.CS_COINTYPE_MATERIAL)
         {
             HideBuyUI(false);
         }

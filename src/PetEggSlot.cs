@@ -86,7 +86,7 @@ public class PetEggSlot : MonoBehaviour
         if (Singleton<PlayerInfoSystem>.Instance.ChargeMon < RESINFO.pet_price[_index])
         {
             // The money coin type is passed as the index to OnClickBuy.
-            Singleton<DiamondMallUIDialog>.GetInstance().OnClickBuy((int)MGROUP_CS_COINTYPE.EMGCoin_MONEY);            
+            Singleton<DiamondMallUIDialog>.GetInstance().OnClickBuy((int)MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY);            
             return;
         }
 

@@ -26,6 +26,14 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
 
         public delegate void OnTopBackBtnClick();
 
+        /// <summary>
+        /// The icon the boss (paid shop) button animates with.
+        /// </summary>
+        public enum EBoosRmbIconType
+        {
+            EBRIT_NONE,
+        }
+
         public OnDiamondSelectd DiamondDeleg;
 
         public OnMoneySelectd MoneyDeleg;
@@ -146,6 +154,21 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
         }
 
         private void HandleShowGrilWordsFinish()
+        {
+        }
+
+        /// <summary>
+        /// The back button now runs this handler.
+        /// </summary>
+        public void SetOnTopBackBtnClick(OnTopBackBtnClick handler)
+        {
+            TopBackBtnClickDeleg = handler;
+        }
+
+        /// <summary>
+        /// The top bar of this build has no boss button to animate.
+        /// </summary>
+        public void SetBossRmbButtonAnimiation(EBoosRmbIconType iconType)
         {
         }
 
