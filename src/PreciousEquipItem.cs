@@ -65,6 +65,9 @@ public class PreciousEquipItem : MonoBehaviour
 
     public void SetData(PreciousBagSlot.PreciousBagSlotData slotData)
     {
+        _curBagSlotData = slotData;
+        UserData = (int)slotData.ID;
+        SetVisible(true);
     }
 
     private void UpdateUIShow()
@@ -73,5 +76,7 @@ public class PreciousEquipItem : MonoBehaviour
 
     public void SetVisible(bool isVisible)
     {
+        _isVisible = isVisible;
+        gameObject.SetActive(isVisible);
     }
 }

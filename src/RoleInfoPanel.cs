@@ -78,7 +78,20 @@ public class RoleInfoPanel : MonoBehaviour
     /// </summary>
     public void SetData(RoleInfoData infoData,int roleId)
     {
-
+        _curInfoData = infoData;
+        TitleRoot.Find("NameLabel").GetComponent<UILabel>().text = infoData.RoleName;
+        EnergyNumLabel.text = infoData.RoleEnergy.ToString();
+        SkillItem1.GetComponent<RoleSkillItem>().SetData(infoData.Skill1Icon, infoData.Skill1Name, infoData.Skill1Id);
+        SkillItem2.GetComponent<RoleSkillItem>().SetData(infoData.Skill2Icon, infoData.Skill2Name, infoData.Skill2Id);
+        for (int i = 0; i < PreciousGrid.transform.childCount; ++i)
+        {
+            PreciousEquipItem item = PreciousGrid.transform.GetChild(i).GetComponent<PreciousEquipItem>();
+            if (i < infoData.PreciousBagSlotDatas.Count)
+                item.SetData(infoData.PreciousBagSlotDatas[i]);
+            else
+                item.SetVisible(false);
+        }
+        UnLockInfoRoot.GetComponentInChildren<UILabel>().text = infoData.CurRoleUnLockDesc;
     }
 
     //等级提升按钮被点击事件委托
@@ -164,7 +177,7 @@ public class RoleInfoPanel : MonoBehaviour
 
     private void Awake()
     {
-        
+        UIEventListener.Get(RoleLevelUpBtn.gameObject).onClick = HandleLevelupBtnClicked;
     }
 
     private void HandlePreciousSlotClick(GameObject go)
@@ -209,6 +222,10 @@ public class RoleInfoPanel : MonoBehaviour
     /// <param name="go"></param>
     private void HandleLevelupBtnClicked(GameObject go)
     {
+        if (OnInfoBtnEvent != null)
+        {
+            OnInfoBtnEvent(_curInfoData);
+        }
     }
 
     private void HandleRoleSelectBtnClicked(GameObject go)

@@ -18,6 +18,8 @@ public class RoleSkillItem : MonoBehaviour
     // Use this for initialization
     private void Awake()
     {
+        _iconTexture = transform.Find("Icon").GetComponent<UITexture>();
+        _nameLabel = transform.Find("NameLabel").GetComponent<UILabel>();
     }
 
     /// <summary>
@@ -42,5 +44,8 @@ public class RoleSkillItem : MonoBehaviour
     /// <param name="skillId">技能ID</param>
     public void SetData(string icon, string nameStr, int skillId)
     {
+        _skillId = skillId;
+        _nameLabel.text = nameStr;
+        ResourceLoader.Load(icon, ResourceLoader.Type.Texture, (type, path, o) => _iconTexture.mainTexture = o as Texture2D);
     }
 }

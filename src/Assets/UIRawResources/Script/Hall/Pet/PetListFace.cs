@@ -908,6 +908,8 @@ public class PreciousBagSlot : MonoBehaviour
         public bool IsHave;
         public bool IsLocked;
         public string UnlockConditionMsg;
+        public bool IsShowUnlock;
+        public bool IsOperationed;
     }
 
     /// <summary>

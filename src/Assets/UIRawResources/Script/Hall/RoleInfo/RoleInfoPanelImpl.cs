@@ -167,8 +167,8 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 			{
                 PreciousBagSlot.PreciousBagSlotData data = new PreciousBagSlot.PreciousBagSlotData
                 {
-                    Id = i,
-                    IsUnlock = true,
+                    ID = (uint)i,
+                    IsLocked = false,
                     IsShowUnlock = false,
                     IsOperationed = false
                 };
