@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.ResourceManager;
 using UnityEngine;
 
 /// <summary>

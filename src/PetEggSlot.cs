@@ -1,7 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.UI;
 using Common.Utils;
-using Assets.Scripts.Common.ResourceManager;
 using Assets.UIRawResources.Script.Hall.Material;
 using Protocol;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.ResourceManager;
 using Assets.UIRawResources.Script.Hall.RoleInfo;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Common.ResourceManager;
 using static Assets.UIRawResources.Script.Core.UIToolkit;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Logical.ControlFlow;
 using Assets.Scripts.Logical.Player;
 using static Assets.UIRawResources.Script.Core.UIToolkit;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;
 

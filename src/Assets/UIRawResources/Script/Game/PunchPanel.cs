@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Logical;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
 using uSequencer;

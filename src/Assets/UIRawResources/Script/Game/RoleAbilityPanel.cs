@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.ResourceManager;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
 using uSequencer;
 using UnityEngine;

@@ -2,7 +2,6 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Common.UI;
 using Protocol;
 using UnityEngine;
-using Assets.Scripts.Common.ResourceManager;
 
 namespace Assets.UIRawResources.Script.Hall.Pet
 {

@@ -4,7 +4,6 @@ using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Logical.Pet;
 using Common;
 using UnityEngine;
-using Assets.Scripts.Common.ResourceManager;
 
 namespace Assets.UIRawResources.Script.Hall.Pet
 {

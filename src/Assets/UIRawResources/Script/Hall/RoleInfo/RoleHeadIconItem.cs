@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.ResourceManager;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.RoleInfo

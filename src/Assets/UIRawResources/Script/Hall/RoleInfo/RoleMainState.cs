@@ -1,5 +1,4 @@
 using Assets.Scripts.Common                         ;
-using Assets.Scripts.Common.ResourceManager         ;
 using Assets.Scripts.Logical.ControlFlow            ;
 using Assets.Scripts.Logical.Player                 ;
 using Assets.UIRawResources.Script.Genral           ;
