@@ -1,5 +1,8 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.Logical.Audio;
+using System;
 using System.Collections.Generic;
+using System.Text;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Core
@@ -76,13 +79,29 @@ namespace Assets.UIRawResources.Script.Core
 
         public void Load()
         {
-     
+            // Each row names its sound type; rows of types this build does not know are skipped.
+            List<RESINFO.ResUISoundInfo> infos = new List<RESINFO.ResUISoundInfo>();
+            IEnumerator<RESINFO.ResUISoundInfo> rows = ResourceManager.GetResEnumerator<RESINFO.ResUISoundInfo>();
+            while (rows.MoveNext())
+            {
+                RESINFO.ResUISoundInfo info = rows.Current;
+                UISoundType soundType;
+                if (Enum.TryParse(Encoding.UTF8.GetString(info.szUISoundType).Split('\0')[0], out soundType))
+                {
+                    _audioClips[soundType] = info.dwUISoundID;
+                    _typeToBgMusic[soundType] = info.dwIsBgUISound != 0;
+                    _loadSoundTypeSeq.Add(soundType);
+                }
+                infos.Add(info);
+            }
+            _uiSoundInfos = infos.ToArray();
+            _isInitialize = true;
         }
 
 	    public void Unload()
 	    {
             // Resets every audio in AudioController, not just the UI ones.
-            AudioController.Instance.ResetAudios();
+            AudioManager.Instance.ResetAudios();
 	    }
 
 	    private void AddAudioClip(UISoundType soundType)
@@ -103,7 +122,7 @@ namespace Assets.UIRawResources.Script.Core
                 return;
             }
 
-            AudioController.Instance.Play(audioId);
+            AudioManager.Instance.Play(audioId);
 	    }
 
 	    public void StopSound(UISoundType soundType)

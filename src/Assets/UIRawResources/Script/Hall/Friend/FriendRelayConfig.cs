@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Protocol;
 
@@ -38,6 +39,20 @@ namespace Assets.UIRawResources.Script.Hall.Friend
         /// </summary>
         public void Load()
         {
+            _friendRelayConfig = ReadTable<RESINFO.ResFriendRelayConfig>();
+            _friendRelayInviteAward = ReadTable<RESINFO.ResFriendRelayInviteAward>();
+            _friendRelayParamConfig = ReadTable<RESINFO.ResFriendRelayParamConfig>();
+        }
+
+        private static T[] ReadTable<T>() where T : RESINFO.tsf4g_csharp_interface, new()
+        {
+            List<T> rows = new List<T>();
+            IEnumerator<T> enumerator = ResourceManager.GetResEnumerator<T>();
+            while (enumerator.MoveNext())
+            {
+                rows.Add(enumerator.Current);
+            }
+            return rows.ToArray();
         }
     }
 }
