@@ -36,7 +36,7 @@ public class GeneralTipsBubble : MonoBehaviour
             }
             else
             {
-                Logger.Error("NewNumLabel reference is null!");
+                Assets.Scripts.Common.DebugHelper.LogError("NewNumLabel reference is null!");
             }
             _hasNewTips = true;
         }
@@ -68,6 +68,6 @@ public class GeneralTipsBubble : MonoBehaviour
         if (Background != null)
             Background.alpha = isVisible ? 1 : 0;
         else
-            Logger.Error("Bubble background reference is null!");
+            Assets.Scripts.Common.DebugHelper.LogError("Bubble background reference is null!");
     }
 }
