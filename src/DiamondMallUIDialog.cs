@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
 using Protocol;
 using UnityEngine;
 using Assets.Scripts.Logical.GameMaterial;

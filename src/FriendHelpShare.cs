@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Common.Utility;
 using System.Collections.Generic;
 using Assets.Scripts.Logical;
 using Assets.UIRawResources.Script.Hall.Friend;

@@ -2,7 +2,6 @@ using UnityEngine;
 using Assets.Scripts.Logical;
 using Assets.UIRawResources.Script.Hall.Friend;
 using Protocol;
-using Assets.Scripts.Common.Utility;
 using System;
 
 /// <summary>

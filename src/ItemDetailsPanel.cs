@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.ComSkill;
 

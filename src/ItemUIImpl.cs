@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Logical.ComSkill;
 using Assets.Scripts.Logical.ControlFlow;
 using Assets.Scripts.Logical.Friend;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
 using Assets.UIRawResources.Script.Hall.FunButtons;
 using Protocol;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Common.UI;
 using Assets.Scripts.Logical.GameMaterial;
 using UnityEngine;
 

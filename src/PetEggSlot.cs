@@ -1,6 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
-using Common.Utils;
 using Assets.UIRawResources.Script.Hall.Material;
 using Protocol;
 using UnityEngine;

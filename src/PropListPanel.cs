@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Utils;
 using UnityEngine;
 
 using Assets.Scripts.Logical.Prop;

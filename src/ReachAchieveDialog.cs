@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.Utility;
 using Assets.UIRawResources.Script.Hall.TaskAchieve.Achieve;
 using UnityEngine;
 

@@ -188,7 +188,7 @@ namespace Assets.UIRawResources.Script.Core
         {
             switch (coinType)
             {
-                case Protocol.MGROUP_CS_COINTYPE.CT_COIN_TWO:
+                case Protocol.MGROUP_CS_COINTYPE.CS_COINTYPE_DIAMOND:
                     ResourceLoader.Load("Texture/Currency/Coin2", ResourceLoader.Type.Texture, (loadType, path, o) =>
                     {
                         // The texture arrives in a load callback, so it shows up after this call

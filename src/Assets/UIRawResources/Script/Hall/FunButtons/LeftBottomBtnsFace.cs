@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Assets.Scripts.Common.Utility;
 using Assets.Scripts.Logical;
 using Protocol;
 using Assets.Scripts.Logical.Award;

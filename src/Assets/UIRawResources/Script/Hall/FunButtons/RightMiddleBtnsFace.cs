@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Common.Utility;
 using Protocol;
 using Assets.UIRawResources.Script.Hall.Pet;
 

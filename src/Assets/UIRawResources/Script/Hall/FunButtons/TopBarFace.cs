@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Utility;
 using Assets.Scripts.Logical;
 using Assets.UIRawResources.Script.Hall.Experience;
 using Assets.UIRawResources.Script.Hall.Heart;

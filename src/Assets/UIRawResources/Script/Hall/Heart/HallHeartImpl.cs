@@ -1,6 +1,5 @@
 using UnityEngine;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.Friend;
 

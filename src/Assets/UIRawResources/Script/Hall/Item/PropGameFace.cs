@@ -1,5 +1,4 @@
 using System.Collections;
-using Assets.Scripts.Common.Utils;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.Friend;

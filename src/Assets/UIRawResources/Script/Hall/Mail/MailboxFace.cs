@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Logical.Mail;
 using System.Collections.Generic;
 using UnityEngine;

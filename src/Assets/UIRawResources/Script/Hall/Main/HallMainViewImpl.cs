@@ -1,6 +1,5 @@
 #region U3D
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
 using Assets.Scripts.Logical;
 using Assets.Scripts.Logical.Achieve;
 using Assets.Scripts.Logical.GameMode;

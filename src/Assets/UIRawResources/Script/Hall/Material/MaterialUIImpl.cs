@@ -1,6 +1,5 @@
 #region USING
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
 using Assets.Scripts.Logical.GameMaterial;
 using Protocol;
 using UnityEngine;

@@ -1,6 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
-using Common.Utils;
 using Protocol;
 using UnityEngine;
 

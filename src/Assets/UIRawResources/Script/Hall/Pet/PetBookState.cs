@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
 using Assets.UIRawResources.Script.Hall.State;
 
 namespace Assets.UIRawResources.Script.Hall.Pet

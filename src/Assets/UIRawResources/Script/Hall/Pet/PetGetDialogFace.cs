@@ -1,7 +1,5 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
 using Assets.Scripts.Logical.Pet;
-using Common.Utils;
 using Protocol;
 using UnityEngine;
 

@@ -1,6 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Logical.Pet;
 using Common;
 using UnityEngine;

@@ -5,7 +5,6 @@ namespace Assets.UIRawResources.Script.Hall.State
     using System.Collections.Generic;
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
-    using Scripts.Common.Utility;
     using Scripts.Logical.Guide;
     using Scripts.Logical.Through;
     using Protocol;

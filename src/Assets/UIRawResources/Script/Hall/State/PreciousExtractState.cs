@@ -3,7 +3,6 @@ namespace Assets.UIRawResources.Script.Hall.State
     #region 引用
 
     using Scripts.Common;
-    using Scripts.Common.Utility;
     using Scripts.Logical.Player;
     using Scripts.Logical.Precious;
     using Precious;

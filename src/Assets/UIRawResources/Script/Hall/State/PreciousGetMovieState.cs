@@ -4,7 +4,6 @@ namespace Assets.UIRawResources.Script.Hall.State
 
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
-    using Scripts.Common.Utility;
     using Scripts.Logical.Player;
     using Scripts.Logical.Precious;
     using Precious;

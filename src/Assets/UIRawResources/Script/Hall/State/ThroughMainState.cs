@@ -5,7 +5,6 @@ namespace Assets.UIRawResources.Script.Hall.State
     using System.Collections.Generic;
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
-    using Scripts.Common.Utility;
     using Scripts.Logical.ControlFlow;
     using Scripts.Logical.Player;
     using Scripts.Logical.Through;

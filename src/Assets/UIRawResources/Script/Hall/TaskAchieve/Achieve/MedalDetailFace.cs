@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.Utility;
 using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;

@@ -1,0 +1,154 @@
+using System.Collections.Generic;
+using Assets.Scripts.Common;
+using Assets.UIRawResources.Script.Core;
+using Assets.UIRawResources.Script.Genral;
+using Assets.UIRawResources.Script.Hall;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The hall's general UI: toast, loading spinner, pop-up queue and UI helpers.
+    /// </summary>
+    public class HallGeneralTests
+    {
+        static GameObject Child(Transform parent, string name)
+        {
+            var go = new GameObject(name);
+            go.transform.parent = parent;
+            return go;
+        }
+
+        /// <summary>
+        /// The UI root as the hall's UI prefab lays it out: a UI camera over a screen 1000 high, the
+        /// toast panel and the loading mask.
+        /// </summary>
+        static Transform UIRoot()
+        {
+            Transform ui = UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME);
+            if (ui != null)
+                return ui;
+            ui = Child(UnityHelper.GetTheOnlyTrans(), GameObjectPool.UI_NAME).transform;
+            var cameraGo = Child(ui, "Camera");
+            cameraGo.AddComponent<Camera>().depth = 5;
+            cameraGo.AddComponent<UICamera>();
+            var screen = Child(cameraGo.transform, "Screen").AddComponent<UIWidget>();
+            screen.width = 1600;
+            screen.height = 1000;
+            var toast = Child(ui, "ToastPanel");
+            var bg = Child(toast.transform, "Bg");
+            bg.AddComponent<UISprite>();
+            var bgFade = bg.AddComponent<TweenAlpha>();
+            bgFade.from = 0f;
+            bgFade.to = 1f;
+            var label = Child(bg.transform, "Label");
+            label.AddComponent<UILabel>();
+            var labelFade = label.AddComponent<TweenAlpha>();
+            labelFade.from = 0f;
+            labelFade.to = 1f;
+            var mask = Child(ui, "LoadingMask");
+            Child(mask.transform, "PromptGround");
+            mask.SetActive(false);
+            return ui;
+        }
+
+        [Fact]
+        public void ToastShowsTheTextAndFadesSeventyPercentDown()
+        {
+            GameHost.Boot();
+            Transform ui = UIRoot();
+            GeneralPrompt.Instance.ShowPrompt("Saved");
+
+            Transform toast = ui.Find("ToastPanel");
+            var label = toast.Find("Bg/Label").GetComponent<UILabel>();
+            Assert.True(toast.gameObject.activeSelf);
+            Assert.Equal("Saved", label.text);
+            Assert.Equal(1f, label.alpha);
+            Assert.Equal(-350f, toast.localPosition.y, 1);
+            Assert.True(label.GetComponent<TweenAlpha>().enabled);
+
+            GameHost.Frames(80);
+            Assert.Equal(0f, label.alpha);
+        }
+
+        [Fact]
+        public void SpinnerPlaysStopsAndIsDestroyed()
+        {
+            GameHost.Boot();
+            Transform ui = UIRoot();
+            var prefab = (GameObject)Resources.Load("Effect/system_specialeffects/MaskBlockingEffect");
+            if (prefab.GetComponentInChildren<ParticleSystem>() == null)
+                Child(prefab.transform, "Ring").AddComponent<ParticleSystem>();
+            var loading = GeneralLoading.Instance;
+            Transform ground = ui.Find("LoadingMask/PromptGround");
+
+            loading.PlayUnLockLoading("mail", true);
+            Transform spinner = ground.Find("mail");
+            Assert.NotNull(spinner);
+            Assert.True(spinner.gameObject.activeSelf);
+
+            loading.StopUnLockLoadingMovie("mail");
+            Assert.False(spinner.gameObject.activeSelf);
+
+            loading.DestroyUnLockLoading("mail");
+            GameHost.Frames(1);
+            Assert.Null(ground.Find("mail"));
+
+            loading.PlayLockLoading("login", true);
+            Assert.True(ui.Find("LoadingMask").gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void PopUpQueueShowsTheHeaviestDialogFirst()
+        {
+            GameHost.Boot();
+            var queue = HallDialogQueue.Instance;
+            var shown = new List<string>();
+            int showingChanges = 0;
+            queue.OnShowingChange += () => showingChanges++;
+            queue.AddDialog(1, finish => shown.Add("star"));
+            queue.AddDialog(5, finish => shown.Add("avatar"), HallDialogQueue.FuncCallSceneType.HallState);
+            Assert.Empty(shown);
+
+            queue.Start();
+            Assert.Equal(new[] { "avatar" }, shown);
+            Assert.True(queue.IsShowingDialog);
+            Assert.Equal(1, showingChanges);
+        }
+
+        [Fact]
+        public void UIToolkitSetsLayersIconsArrowAndFitSize()
+        {
+            GameHost.Boot();
+            var root = new GameObject("Panel");
+            var child = Child(root.transform, "Item");
+            child.SetActive(false);
+            UIToolkit.SetChildrenLayer(root, 5);
+            Assert.Equal(5, child.layer);
+
+            var icon = new GameObject("Coin").AddComponent<UITexture>();
+            UIToolkit.SetCoinIcon(Protocol.MGROUP_CS_COINTYPE.CS_COINTYPE_DIAMOND, icon, 2f);
+            Assert.Null(icon.mainTexture);
+            GameHost.Frames(2);
+            Assert.Equal("Coin2", icon.mainTexture.name);
+            Assert.Equal(2f, icon.transform.localScale.x);
+
+            var label = new GameObject("Price").AddComponent<UILabel>();
+            label.bitmapFont = new GameObject("Font").AddComponent<UIFont>();
+            label.bitmapFont.defaultSize = 1;
+            label.fontSize = 1;
+            var arrow = new GameObject("Arrow").transform;
+            UIToolkit.InsertArrowIconInLabel(label, arrow, "up", "level up!", false, 0.5f);
+            Assert.Equal("level up!", label.text);
+            Assert.Equal(-50f + 8f, arrow.localPosition.x, 3);
+            Assert.Equal(0.5f, arrow.localScale.x);
+
+            var sprite = new GameObject("Icon").AddComponent<UISprite>();
+            sprite.width = 100;
+            sprite.height = 80;
+            UIToolkit.SetFitSizeSprite(sprite, 87, 200);
+            Assert.Equal(0.5f, sprite.transform.localScale.x);
+        }
+    }
+}
