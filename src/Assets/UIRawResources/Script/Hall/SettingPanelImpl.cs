@@ -76,6 +76,14 @@ namespace Assets.UIRawResources.Script.Hall
         /// </summary>
         public void Initialize()
         {
+            UIEventListener.Get(SettingPanel.Find("FeedBackButton").gameObject).onClick = HandleFeedBackClick;
+            UIEventListener.Get(SettingPanel.Find("ForumButton").gameObject).onClick = HandleForumButtonClick;
+            UIEventListener.Get(SettingPanel.Find("QAButton").gameObject).onClick = HandleQAButtonClick;
+            UIEventListener.Get(SettingPanel.Find("RateOfFlowButton").gameObject).onClick = HandleRateOfFlowClick;
+            UIEventListener.Get(SettingPanel.Find("AboutButton").gameObject).onClick = HandleAboutButtonClick;
+            UIEventListener.Get(SettingPanel.Find("NewGuideButton").gameObject).onClick = HandleNewGuideButtonClick;
+            UIEventListener.Get(SettingPanel.Find("QualitySetButton").gameObject).onClick = HandleQualitySetClick;
+            UIEventListener.Get(SettingPanel.Find("LoginButton").gameObject).onClick = HandleLoginClick;
         }
 
         /// <summary>
@@ -130,6 +138,10 @@ namespace Assets.UIRawResources.Script.Hall
         #region 点击关于按钮
         private void HandleAboutButtonClick(GameObject go)
         {
+            if (AboutCallback != null)
+            {
+                AboutCallback();
+            }
         }
         #endregion
 
@@ -143,12 +155,20 @@ namespace Assets.UIRawResources.Script.Hall
         #region 反馈
         private void HandleFeedBackClick(GameObject go)
         {
+            if (FeedBackCallback != null)
+            {
+                FeedBackCallback();
+            }
         }
         #endregion
 
         #region 论坛按钮
         private void HandleForumButtonClick(GameObject go)
         {
+            if (ForumCallback != null)
+            {
+                ForumCallback();
+            }
         }
         #endregion
 
@@ -171,6 +191,7 @@ namespace Assets.UIRawResources.Script.Hall
         #region 登陆
         private void HandleLoginClick(GameObject go)
         {
+            UIManager.Instance.CreateNewDialog("quit", OnDialogClose);
         }
         #endregion
 
@@ -188,25 +209,40 @@ namespace Assets.UIRawResources.Script.Hall
 
         private void HandleNewGuideButtonClick(GameObject go)
         {
-
+            if (NewGuideCallback != null)
+            {
+                NewGuideCallback();
+            }
         }
         #endregion
 
         #region 点击问与答界面
         private void HandleQAButtonClick(GameObject go)
         {
+            if (QACallback != null)
+            {
+                QACallback();
+            }
         }
         #endregion
 
         #region 点击查看流量界面
         private void HandleRateOfFlowClick(GameObject go)
         {
+            if (RateOfFlowCallback != null)
+            {
+                RateOfFlowCallback();
+            }
         }
         #endregion
 
         #region 点击画质设置界面
         private void HandleQualitySetClick(GameObject go)
         {
+            if (QualitySetCallback != null)
+            {
+                QualitySetCallback();
+            }
         }
         #endregion
 

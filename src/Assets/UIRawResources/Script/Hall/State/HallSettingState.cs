@@ -1,6 +1,7 @@
 namespace Assets.UIRawResources.Script.Hall.State
 {
     using Scripts.Common;
+    using Scripts.Framework.Settings;
     using Scripts.Logical.Guide;
 
     /// <summary>
@@ -55,7 +56,29 @@ namespace Assets.UIRawResources.Script.Hall.State
         { }
 
         public void InitializeState()
-        { }
+        {
+            _fsm = new FiniteStateMachine<SettingShowState, SettingTransion>(SettingShowState.SettingShowStateCount);
+            _fsm.SetTransition(SettingShowState.SysSettingShowing, SettingTransion.SysGotoFeekBack, SettingShowState.FeekBackShowing, HandleSysGotoFeekBack);
+            _fsm.SetTransition(SettingShowState.SysSettingShowing, SettingTransion.SysGotoFlowStatistics, SettingShowState.FlowStatisticsShowing, HandleSysGotoFlowStatistics);
+            _fsm.SetTransition(SettingShowState.SysSettingShowing, SettingTransion.SysGotoQAShowing, SettingShowState.QAShowing, HandleSysGotoQAShowing);
+            _fsm.SetTransition(SettingShowState.SysSettingShowing, SettingTransion.SysGotoQualityShowing, SettingShowState.QualityShowing, HandleSysGotoQualitySet);
+            _fsm.SetTransition(SettingShowState.SysSettingShowing, SettingTransion.SysGotoNewGuide, SettingShowState.NewGuideShowing, HandleSysGotoNewGuide);
+            _fsm.SetTransition(SettingShowState.SysSettingShowing, SettingTransion.SysGotoAbout, SettingShowState.AboutShowing, HandleSysGotoAbout);
+            foreach (SettingShowState subPanel in new[] { SettingShowState.FeekBackShowing, SettingShowState.FlowStatisticsShowing, SettingShowState.QAShowing, SettingShowState.QualityShowing, SettingShowState.NewGuideShowing, SettingShowState.AboutShowing })
+            {
+                _fsm.SetTransition(subPanel, SettingTransion.BackToSysShowing, SettingShowState.SysSettingShowing, HandleBackToSysShowing);
+            }
+
+            SettingPanelImpl panel = SettingPanelImpl.Instance;
+            panel.FeedBackCallback = HandleFeedBackCallback;
+            panel.ForumCallback = HandleForumCallback;
+            panel.QACallback = HandleQACallback;
+            panel.RateOfFlowCallback = HandleRateOfFlowCallback;
+            panel.AboutCallback = HandleAboutCallback;
+            panel.NewGuideCallback = HandleNewGuideCallback;
+            panel.SettingAboutClosing = HandleSettingAboutClosing;
+            panel.QualitySetCallback = HandleQualitySetCallback;
+        }
 
         public void UninitializeState()
         {
@@ -63,10 +86,15 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateEnter(object usrData)
         {
+            SettingPanelImpl.Instance.SetVisible(true);
+            _fsm.ChangeGlobalStateTo(SettingShowState.SysSettingShowing);
+            SettingRoot.Instance.StringFsm.ChangeState(SettingShowState.SysSettingShowing.ToString());
+            GotoSysSettingPanel();
         }
 
         public void OnStateLeave()
         {
+            SettingPanelImpl.Instance.SetVisible(false);
         }
 
         #endregion
@@ -83,8 +111,20 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         #region 回调函数
 
+        /// <summary>
+        /// Back from a sub-panel goes to the system panel; back from the system panel leaves for
+        /// the hall.
+        /// </summary>
         private void HandleBackBtnClick()
         {
+            if (_fsm.GetCurrentState() == SettingShowState.SysSettingShowing)
+            {
+                HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            }
+            else
+            {
+                _fsm.PerformTransition(SettingTransion.BackToSysShowing);
+            }
         }
 
         private void HandleForumCallback()
@@ -94,33 +134,37 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         private void HandleFeedBackCallback()
         {
+            _fsm.PerformTransition(SettingTransion.SysGotoFeekBack);
         }
 
         private void HandleQACallback()
         { 
+            _fsm.PerformTransition(SettingTransion.SysGotoQAShowing);
         }
 
         private void HandleNewGuideCallback()
         {
-
+            _fsm.PerformTransition(SettingTransion.SysGotoNewGuide);
         }
 
         private void HandleQualitySetCallback()
         {
+            _fsm.PerformTransition(SettingTransion.SysGotoQualityShowing);
         }
 
         private void HandleRateOfFlowCallback()
         {
-
+            _fsm.PerformTransition(SettingTransion.SysGotoFlowStatistics);
         }
 
         private void HandleAboutCallback()
         {
-
+            _fsm.PerformTransition(SettingTransion.SysGotoAbout);
         }
 
         private void HandleSettingAboutClosing()
         {
+            _fsm.PerformTransition(SettingTransion.BackToSysShowing);
         }
 
         #endregion //回调函数
@@ -129,41 +173,52 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         private void HandleSysGotoFeekBack(object userData)
         {
-
+            ShowPanel(SettingPanelImpl.SettingPanelType.FeedBackPanelType);
         }
 
         private void HandleBackToSysShowing(object userData)
         {
-
+            SettingRoot.Instance.StringFsm.ReturnToPrev(true);
+            GotoSysSettingPanel();
         }
 
         private void GotoSysSettingPanel()
         {
+            SettingPanelImpl.Instance.ShowSettingPanel(SettingPanelImpl.SettingPanelType.SysSettingPanelType);
         }
 
         private void HandleSysGotoAbout(object userData)
         {
-
+            ShowPanel(SettingPanelImpl.SettingPanelType.AboutPanelType);
         }
 
         private void HandleSysGotoQualitySet(object userData)
         {
-
+            ShowPanel(SettingPanelImpl.SettingPanelType.QualitySetPanelType);
         }
 
         private void HandleSysGotoFlowStatistics(object userData)
         {
-
+            ShowPanel(SettingPanelImpl.SettingPanelType.RateOfFlowPanelType);
         }
 
         private void HandleSysGotoQAShowing(object userData)
         {
-
+            ShowPanel(SettingPanelImpl.SettingPanelType.QAPanelType);
         }
 
         private void HandleSysGotoNewGuide(object userData)
         {
 
+        }
+
+        /// <summary>
+        /// Shows a sub-panel and keeps it on the settings trail, so closing it steps back.
+        /// </summary>
+        private void ShowPanel(SettingPanelImpl.SettingPanelType type)
+        {
+            SettingRoot.Instance.StringFsm.ChangeState(_fsm.GetCurrentState().ToString());
+            SettingPanelImpl.Instance.ShowSettingPanel(type);
         }
 
         #endregion //回调函数
