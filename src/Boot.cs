@@ -1,6 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+using Assets.Scripts.Logical.Online;
 using Protocol;
 using UnityEngine;
 
@@ -62,6 +63,8 @@ public class Boot : MonoSingleton<Boot>
     public void InitializeModules()
     {
         RootStateMachine = new StateMachine();
+        NetworkModule.Instance.Initialize();
+        OnlineModule.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 
@@ -92,6 +95,7 @@ public class Boot : MonoSingleton<Boot>
 
     private void Update()
     {
+        NetworkModule.Instance.Update();
     }
 
     public void OnGamePause()
