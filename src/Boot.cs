@@ -65,6 +65,7 @@ public class Boot : MonoSingleton<Boot>
         RootStateMachine = new StateMachine();
         NetworkModule.Instance.Initialize();
         OnlineModule.Instance.Initialize();
+        Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 

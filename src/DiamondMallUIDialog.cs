@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
+using Assets.Scripts.Logical.Pay;
 using Protocol;
 using UnityEngine;
 using Assets.Scripts.Logical.GameMaterial;
@@ -12,7 +13,12 @@ public class DiamondMallUIDialog : Singleton<DiamondMallUIDialog>
 {
     public void Initialize()
     {
-        SetDiamondData(RESINFO.PayDiamondInfo);
+        _panel = ((GameObject)GameObject.Instantiate(GameObjectPool.Instance.Require("UI/Mall/DiamondMallPanel"))).transform;
+        _mallPanel = _panel.Find("MallPanel");
+        _slotList = new List<MallPanelSlot>(_mallPanel.GetComponentsInChildren<MallPanelSlot>(true));
+        _closeBtn = _panel.Find("CloseButton").gameObject;
+        UIEventListener.Get(_closeBtn).onClick = HandleCloseBtnClick;
+        SetDiamondData(PayManager.Instance.Config.PayDiamondInfo);
     }
 
     public void UnInitialize()

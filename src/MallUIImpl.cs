@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
+using Assets.Scripts.Logical.Pay;
 using Assets.UIRawResources.Script.Hall.FunButtons;
 using Protocol;
 using UnityEngine;
@@ -38,8 +39,8 @@ public class MallUIImpl
     /// </summary>
     public void Initialize()
     {
-        SetData(RESINFO.PayCommonInfo);
-        SetDiamondData(RESINFO.PayDiamondInfo);
+        SetData(PayManager.Instance.Config.PayCommonInfo);
+        SetDiamondData(PayManager.Instance.Config.PayDiamondInfo);
         OnTabSelectedChange(_tabButton4);
     }
 

@@ -4,8 +4,6 @@ using Assets.Scripts.GameSystem;
 using Assets.Scripts.Framework.NetWorkModule;
 using Protocol;
 using UnityEngine;
-using ProtoTable;
-using ResData;
 
 namespace Assets.Scripts.Logical.Pay
 {
@@ -27,8 +25,15 @@ namespace Assets.Scripts.Logical.Pay
         public RequeryDiamondFromSvrResult RequeryDiamondCallback;
         private bool _notifyRequeryDiamonResult;
 
+        public PayConfig Config
+        {
+            get { return _payConfig; }
+        }
+
         public void Initialize()
         {
+            _payConfig = new PayConfig();
+            _payConfig.Initialize();
         }
 
         public void Uninitialize()
