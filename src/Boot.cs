@@ -1,6 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+using Assets.Scripts.Logical.Friend;
 using Protocol;
 using UnityEngine;
 
@@ -62,6 +63,7 @@ public class Boot : MonoSingleton<Boot>
     public void InitializeModules()
     {
         RootStateMachine = new StateMachine();
+        FriendImageManager.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 

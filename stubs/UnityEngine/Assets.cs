@@ -39,14 +39,37 @@ namespace UnityEngine
         {
         }
 
-        // Reads the size from a PNG header and decodes nothing; any other data is not an image.
+        // The pixels set on the texture; a texture that was never given any reads as transparent black.
+        public Color[] GetPixels()
+        {
+            return _pixels != null ? (Color[])_pixels.Clone() : new Color[width * height];
+        }
+
+        // Reads the size from a PNG or JPEG header and decodes nothing; any other data is not an image.
         public bool LoadImage(byte[] data)
         {
+            if (data.Length > 4 && data[0] == 0xFF && data[1] == 0xD8)
+                return LoadJpegSize(data);
             if (data.Length < 24 || data[1] != 'P' || data[2] != 'N' || data[3] != 'G')
                 return false;
             width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
             height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
             return true;
+        }
+
+        // Walks the JPEG segments to the start-of-frame one, which holds the height and width.
+        bool LoadJpegSize(byte[] data)
+        {
+            for (int i = 2; i + 8 < data.Length && data[i] == 0xFF; i += 2 + (data[i + 2] << 8 | data[i + 3]))
+            {
+                if (data[i + 1] >= 0xC0 && data[i + 1] <= 0xC2)
+                {
+                    height = data[i + 5] << 8 | data[i + 6];
+                    width = data[i + 7] << 8 | data[i + 8];
+                    return true;
+                }
+            }
+            return false;
         }
     }
 

@@ -31,6 +31,11 @@ namespace UnityEngine
             return value > max ? max : value;
         }
 
+        public static int Clamp(int value, int min, int max)
+        {
+            return value < min ? min : value > max ? max : value;
+        }
+
         public static float Clamp01(float value) { return Clamp(value, 0f, 1f); }
 
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)

@@ -80,6 +80,17 @@ namespace UnityEngine
             get { return AppContext.BaseDirectory; }
         }
 
+        // The app's own writable folders, kept beside the build.
+        public static string persistentDataPath
+        {
+            get { return Path.Combine(AppContext.BaseDirectory, "PersistentData"); }
+        }
+
+        public static string temporaryCachePath
+        {
+            get { return Path.Combine(AppContext.BaseDirectory, "Cache"); }
+        }
+
         public static void OpenURL(string url)
         {
             openedURL = url;

@@ -4,10 +4,8 @@ using System.IO;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.LoadModule;
 using Assets.Scripts.Common.LoadModule.FileDownLoad;
-using Assets.Scripts.Logical.Store;
 using Common;
 using UnityEngine;
-using WgPlatform;
 
 namespace Assets.Scripts.Logical.Friend
 {
@@ -44,6 +42,7 @@ namespace Assets.Scripts.Logical.Friend
 
         public void Initialize()
         {
+            Directory.CreateDirectory(PathHelper.FriendInfoFolder);
         }
 
         /// <summary>
@@ -208,7 +207,7 @@ namespace Assets.Scripts.Logical.Friend
         /// </summary>
         private IEnumerator LoadImageFromFile(string uin, DelegateLoadCompleted callback)
         {
-            ResourceLoader www = ResourceManager.LoadAsync(PathHelper.FriendInfoFolder + uin);
+            WWW www = new WWW("file://" + PathHelper.FriendInfoFolder + uin);
             while (!www.isDone)
             {
                 yield return 0;
@@ -216,7 +215,7 @@ namespace Assets.Scripts.Logical.Friend
 
             if (callback != null)
             {
-                callback(www.asset as Texture2D);
+                callback(www.texture);
             }
         }
 

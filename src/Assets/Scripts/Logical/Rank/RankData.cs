@@ -1,6 +1,3 @@
-using Assets.Scripts.Framework.ResourceModule;
-using Assets.Scripts.Framework.System;
-
 namespace Assets.Scripts.Logical.Rank
 {
     /// <summary>

@@ -1,0 +1,11 @@
+namespace Assets.Scripts.Logical.Friend
+{
+    /// <summary>
+    /// One friend of the player, keyed by UId.
+    /// </summary>
+    public class FriendData
+    {
+        public string UId;
+        public uint dwNtype;
+    }
+}
