@@ -1,24 +1,20 @@
 using System.Collections.Generic;
 using System.IO;
 using Assets.Scripts.Common;
+using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Common.LoadModule;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.NewVersionReward;
+using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Store;
 using Assets.Scripts.UI;
-using Assets.Scripts.idip;
 using Common;
-using EClient;
-using LitJson;
 using Protocol;
 using UnityEngine;
-using WgPlatform;
+using static WgPlatform;
 using RESINFO;
-using PlattformConfig;
-using Upgradeutility;
 
 namespace Assets.Scripts.Logical.Friend
 {
@@ -58,6 +54,11 @@ namespace Assets.Scripts.Logical.Friend
 
         public void Initialize()
         {
+            _shareInfoConfig = new ShareInfoConfig();
+            _shareInfoConfig.Initialize();
+            LoadFriendAwardConfig();
+            Object.FindObjectOfType<WgPlatform>().RegisterShareResponseHandler(OnShareResponse);
+            NetworkModule.Instance.AddListener((uint) MGROUP_CS_MSGID.SCMSG_FRIENDS_OWN_AWARD_NTF, OnNetMsgFriendsOwnAwardNotify);
         }
 
         public void ResetFriendModuleData()
@@ -146,7 +147,7 @@ namespace Assets.Scripts.Logical.Friend
         /// </summary>
         public void OnShareResponse(WgPlatform.ShareFlag shareFlag)
         {
-            Framework.Event.EventDispatcher.GetInstance().Broadcast<bool, bool>(EventID.FRIEND_SHARE_FINISH, _isInviteFriend, shareFlag == ShareFlag.Success);
+            Framework.Event.EventDispatcher.GetInstance().Broadcast<bool, bool>(EventID.FRIEND_SHARE_FINISH, _isInviteFriend, shareFlag == ShareFlag.Succ);
         }
 
         private void OnWantShareAction()
@@ -159,12 +160,12 @@ namespace Assets.Scripts.Logical.Friend
         /// </summary>
         private void SharePhotoToWeixin(WechatScene scene, string snapshot)
         {
-            TimerManager.SetTimeOut(0, () => { PlatformHelper.SharePhotoToWeixin(scene, snapshot); });
+            TimerManager.SetTimeOut(0, () => { Object.FindObjectOfType<WgPlatform>().SendToWeixinWithPhoto(scene, ResData.MediaTag, snapshot); });
         }
 
         public void SharePhotoToQQ(QQScene scene, string snapshot)
         {
-            TimerManager.SetTimeOut(0, () => { PlatformHelper.SharePhotoToQQ(scene, snapshot); });
+            TimerManager.SetTimeOut(0, () => { Object.FindObjectOfType<WgPlatform>().SendToQQWithPhoto(scene, snapshot); });
         }
 
         /// <summary>
@@ -175,14 +176,14 @@ namespace Assets.Scripts.Logical.Friend
         {
             _isInviteFriend = true;
 
-            switch (WGPlatform.Instance.CurrentPlatformType)
+            switch (Object.FindObjectOfType<WgPlatform>().LastLoginPaPlatform)
             {
-                case PlatformType.QQ:
-                    SharePhotoToQQ(QQScene.GAMEQQ_SCENE_FRIEND, fileName);
+                case Platform.QqPlatid:
+                    SharePhotoToQQ(QQScene.QQScene_Session, fileName);
                     break;
 
-                case PlatformType.WeChat:
-                    SharePhotoToWeixin(WechatScene.WECHAT_SCENE_FRIEND, fileName);
+                case Platform.Wxplatid:
+                    SharePhotoToWeixin(WechatScene.WechatScene_Session, fileName);
                     break;
             }
         }
@@ -194,14 +195,14 @@ namespace Assets.Scripts.Logical.Friend
         {
             _isInviteFriend = false;
 
-            switch (WGPlatform.Instance.CurrentPlatformType)
+            switch (Object.FindObjectOfType<WgPlatform>().LastLoginPaPlatform)
             {
-                case PlatformType.QQ:
-                    SharePhotoToQQ(QQScene.GAMEQQ_SCENE_PLATFORM, fileName);
+                case Platform.QqPlatid:
+                    SharePhotoToQQ(QQScene.QQScene_QZone, fileName);
                     break;
 
-                case PlatformType.WeChat:
-                    SharePhotoToWeixin(WechatScene.WECHAT_SCENE_CYCLE, fileName);
+                case Platform.Wxplatid:
+                    SharePhotoToWeixin(WechatScene.WechatScene_Timeline, fileName);
                     break;
             }
         }
@@ -246,7 +247,7 @@ namespace Assets.Scripts.Logical.Friend
             info.ImagePath = PathHelper.TempPath + Path.GetFileName(ResData.ImagePath);
             info.MediaId = ResData.MediaId;
 
-            PlatformHelper.ShareInfoToFriend(account, info, shareType);
+            Object.FindObjectOfType<WgPlatform>().SendToPlatformFriend((int) shareType, account, info.Title, info.Content, info.URL, info.ImagePath, info.Title, info.MediaTag, info.MediaId);
         }
 
         #region 好友里程碑
@@ -261,10 +262,10 @@ namespace Assets.Scripts.Logical.Friend
             // Runs only when the newly opened function reports itself enabled.
             if (curFunction.IsFuncEnabled())
             {
-                var mWorkQueue = WorkQueue.Create();
+                var mWorkQueue = new FunctionQueue();
 
                 // Check if the friend award totally be get
-                mWorkQueue.enqueue((completeCallback) =>
+                mWorkQueue.PushFunction((completeCallback) =>
                 {
                     AwardLayout awardLayout = new AwardLayout();
 
@@ -294,7 +295,7 @@ namespace Assets.Scripts.Logical.Friend
                 });
 
                 // Get Ward ID
-                mWorkQueue.enqueue((completeCallback) =>
+                mWorkQueue.PushFunction((completeCallback) =>
                 {
                     bool findWard = false;
                     int wardID = 0;
@@ -302,25 +303,25 @@ namespace Assets.Scripts.Logical.Friend
                     // Only the first row's threshold gates the loop. Inside, the last reached and
                     // unclaimed id wins: thresholds 5, 10, 20 with 12 friends and id 1 claimed
                     // pick id 2.
-                    if (_totalFriendCount >= _resFriendAwardConfig[0].dwBeginNum)
+                    if (_totalFriendCount >= _resFriendAwardConfig[0].dwFriendNum)
                     {
                         foreach (var config in _resFriendAwardConfig)
                         {
-                            if (_totalFriendCount >= config.dwBeginNum)
+                            if (_totalFriendCount >= config.dwFriendNum)
                             {
-                                if (0 >= config.dwID)
+                                if (0 >= config.bID)
                                 {
                                     continue;
                                 }
 
                                 // dwID - 1 indexes the claim state, matching
                                 // UpdateOwnFriendAwardState.
-                                if (1 == _friendOwnAwardsState[(int)config.dwID - 1])
+                                if (1 == _friendOwnAwardsState[(int)config.bID - 1])
                                 {
                                     continue;
                                 }
 
-                                wardID = (int)config.dwID;
+                                wardID = (int)config.bID;
                                 findWard = true;
                             }
                         }
@@ -336,8 +337,8 @@ namespace Assets.Scripts.Logical.Friend
                     {
 
                         UIManager.Instance.CreateNewDialog(
-                            _resFriendAwardConfig[wardID - 1].szTitle, // Title
-                            _resFriendAwardConfig[wardID - 1].szContent, // Content
+                            TR.Value("friend_milestone_title"), // Title
+                            Util.GetStringByBytes(_resFriendAwardConfig[wardID - 1].szAwardDesc), // Content
                             new[] {TR.Value("friend_milestone_confirm")}, // Button Text
                             (key, btnName) =>
                             {
@@ -350,13 +351,13 @@ namespace Assets.Scripts.Logical.Friend
                                     completeCallback();
                                 }
                             },
-                            _resFriendAwardConfig[wardID - 1].szImage); // Image
+                            null); // Image
                     }
                     else
                         completeCallback();
                 });
 
-                mWorkQueue.start();
+                mWorkQueue.Start(null);
             }
         }
         #endregion

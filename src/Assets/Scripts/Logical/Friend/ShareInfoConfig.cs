@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Assets.Scripts.Common;
 
 namespace Assets.Scripts.Logical.Friend
 {
@@ -16,12 +17,12 @@ namespace Assets.Scripts.Logical.Friend
         /// </summary>
         public ShareInfo(RESINFO.ResShareInfo info)
         {
-            Title = info.Title;
-            Content = info.Content;
-            URL = info.URL;
-            MediaTag = info.MediaTag;
-            ImagePath = info.ImagePath;
-            MediaId = info.MediaId;
+            Title = Util.GetStringByBytes(info.szTitle);
+            Content = Util.GetStringByBytes(info.szContent);
+            URL = Util.GetStringByBytes(info.szQQURL);
+            MediaTag = Util.GetStringByBytes(info.szMediaTag);
+            ImagePath = Util.GetStringByBytes(info.szImagePath);
+            MediaId = Util.GetStringByBytes(info.szMediaId);
         }
     }
 
@@ -41,8 +42,25 @@ namespace Assets.Scripts.Logical.Friend
             _friendShareInfos[(int) FriendPlatformType.Max] = new List<ShareInfo>();
         }
 
+        /// <summary>
+        /// Reads the share table; each row's bType is the FriendPlatformType it is for.
+        /// </summary>
         public void Initialize()
         {
+            IEnumerator<RESINFO.ResShareInfo> enumerator = ResourceManager.GetResEnumerator<RESINFO.ResShareInfo>();
+            while (enumerator.MoveNext())
+            {
+                _friendShareInfos[enumerator.Current.bType].Add(new ShareInfo(enumerator.Current));
+            }
+        }
+
+        /// <summary>
+        /// The first texts listed for the platform, or empty texts when it has none.
+        /// </summary>
+        public ShareInfo GetShareInfo(FriendPlatformType type)
+        {
+            List<ShareInfo> infos = _friendShareInfos[(int) type];
+            return infos.Count > 0 ? infos[0] : new ShareInfo();
         }
     }
 }

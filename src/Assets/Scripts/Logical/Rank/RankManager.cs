@@ -1,15 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Framework.Data;
-using Assets.Scripts.Framework.Helper;
-using Assets.Scripts.Framework.Log;
-using Assets.Scripts.Framework.MessageCenter;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Framework.SDK;
-using Assets.Scripts.Framework.SelfAccInfo;
-using Assets.Scripts.Framework.SelfRoleAcc;
-using Assets.Scripts.Framework.System;
-using Assets.Scripts.GameSystem.UI.Part.MsgBox;
 using Assets.Scripts.Logical.Friend;
 using Protocol;
 

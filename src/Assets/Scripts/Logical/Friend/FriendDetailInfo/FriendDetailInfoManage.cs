@@ -116,7 +116,7 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
 
             dialogMgr.CreateNewConfirmationDialog(TR.Value("dialog_fg_not_see_this_week_ensure"),
                 TR.Value("dialog_friend_not_see_this_week_remove"), TR.Value("dialog_friend_not_see_this_week_cancel"),
-                OnConfirmNotSee, callback);
+                (key, btnName) => OnConfirmNotSee(strAccount, btnName), callback);
         }
 
         /// <summary>
@@ -141,12 +141,8 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
             CSCltPkg msg = new CSCltPkg();
             msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_IGNORE_FRIEND_REQ;
 
-            msg.stPkgData.stSelfBlackListOpReq.dwListNum = 1;
-            msg.stPkgData.stSelfBlackListOpReq.bOpType = 1;
-
-            // The array is sized to the protocol maximum while dwListNum marks one entry as used.
-            msg.stPkgData.stSelfBlackListOpReq.FrdUin = new string[CommonDefDLL.dwMaxFrdNum];
-            msg.stPkgData.stSelfBlackListOpReq.FrdUin.SetValue(account.Clone(), 0);
+            // The request names the one account by its open id.
+            msg.stPkgData.stSelfBlackListOpReq.szFriendOpenID = System.Text.Encoding.UTF8.GetBytes(account);
 
             if (!NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_IGNORE_FRIEND_RSP, OnNetIgnoreFriendResult))
             {
@@ -172,7 +168,7 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
 
             // Only the success code removes the friend data and its cached details; the other
             // codes show a tip only.
-            var bResult = msg.stPkgData.stSelfBlackListOpRsp.iResult;
+            var bResult = msg.stPkgData.stSelfBlackListOpRsp.wRetCode;
 
             if (bResult == (int) ProtoErrCode.pbsysCLI_FRIEND_SUCC)
             {
