@@ -1,6 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.Online;
 using Protocol;
 using UnityEngine;
@@ -66,6 +67,7 @@ public class Boot : MonoSingleton<Boot>
         NetworkModule.Instance.Initialize();
         OnlineModule.Instance.Initialize();
         Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
+        FriendImageManager.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 
