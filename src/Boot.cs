@@ -1,4 +1,5 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.Framework.CustomCollisionModule;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
 using Protocol;
@@ -62,6 +63,7 @@ public class Boot : MonoSingleton<Boot>
     public void InitializeModules()
     {
         RootStateMachine = new StateMachine();
+        CollisionManager.GetInstance();
         _isInitializeModuleCompleted = true;
     }
 

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.Framework.CustomCollisionModule
 {
-    public abstract class CustomCollider
+    public abstract class CustomCollider : MonoBehaviour
     {
         /// <summary>
         /// inside is true when contact begins and false when it ends.
@@ -15,6 +15,7 @@ namespace Assets.Scripts.Framework.CustomCollisionModule
 
         private bool _isEnable;
         private bool _isDynamic;
+        protected internal Vector3 _lastPosition;
 
         public event OnCollideEvent CollisionEvent
         {
@@ -35,12 +36,18 @@ namespace Assets.Scripts.Framework.CustomCollisionModule
 
         public abstract bool InterSectLast(CustomCollider target);
 
+        /// <summary>
+        /// The world-space shape of this collider when its transform stands at position.
+        /// </summary>
+        protected internal abstract Bounds GetBounds(Vector3 position);
+
         public virtual void UpdateCollisionData()
         {
         }
 
         public void UpdatePhysics()
         {
+            _lastPosition = Transform.position;
         }
 
         /// <summary>
