@@ -64,6 +64,7 @@ public class Boot : MonoSingleton<Boot>
     {
         RootStateMachine = new StateMachine();
         CollisionManager.GetInstance();
+        GlobalSystemConfig.GetInstance();
         _isInitializeModuleCompleted = true;
     }
 

@@ -124,6 +124,7 @@
 
     protected void Awake()
     {
+      base.Awake();
       ConfigFile file = ConfigReader.ReadConfigFileFromAssets(FileSystem.PathJoin(ConfigReader.ConfigFilePathPrefex, "Global.txt"), false);
       if (file != null)
       {

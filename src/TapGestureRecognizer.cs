@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using Assets.Scripts.Framework.FingerInput;
+using UnityEngine;
 
 public class TapGestureRecognizer : AveragedGestureRecognizer
 {
@@ -21,15 +22,29 @@ public class TapGestureRecognizer : AveragedGestureRecognizer
         [MethodImpl(MethodImplOptions.Synchronized)]
         add
         {
+            _onTap += value;
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         remove
         {
+            _onTap -= value;
         }
     }
 
+    /// <summary>
+    /// Each touch is a tap; taps further apart than MaxDelayBetweenTaps start a new sequence.
+    /// </summary>
     protected override void OnBegin(IFingerList touches)
     {
+        if (Time.time - _lastTapTime > MaxDelayBetweenTaps)
+            _taps = 0;
+        _lastTapTime = Time.time;
+        _taps++;
+        if (_taps >= RequiredTaps)
+        {
+            _taps = 0;
+            RaiseOnTap();
+        }
     }
 
     protected void RaiseOnTap()

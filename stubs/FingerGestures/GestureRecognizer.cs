@@ -22,8 +22,20 @@ public abstract class AveragedGestureRecognizer : FgComponent
 {
     protected int TotalStartedFingers;
     protected int TotalUpCount;
+    bool _touching;
 
     protected abstract void OnBegin(IFingerList touches);
+
+    /// <summary>
+    /// A gesture begins on the frame the first finger touches the screen.
+    /// </summary>
+    protected virtual void Update()
+    {
+        bool touching = Input.touchCount > 0;
+        if (touching && !_touching)
+            OnBegin(new FingerList());
+        _touching = touching;
+    }
 
     protected virtual void Reset()
     {

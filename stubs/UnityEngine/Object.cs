@@ -340,10 +340,12 @@ namespace UnityEngine
                 child.gameObject.DestroyNow();
             if (activeInHierarchy)
                 EngineLoop.ActiveChanged(this, false);
-            for (int i = _components.Count - 1; i >= 0; i--)
+            // The transform (index 0) goes with its GameObject; destroying it sends here again.
+            for (int i = _components.Count - 1; i >= 1; i--)
                 _components[i].DestroyNow();
             transform.SetParent(null);
             _all.Remove(this);
+            transform._destroyed = true;
             base.DestroyNow();
         }
 
