@@ -85,6 +85,11 @@ public class AlicePlayerController : MonoBehaviour
 		VerticalRoad
 	}
 
+	/// <summary>
+	/// The controller created last.
+	/// </summary>
+	public static AlicePlayerController mInstance;
+
 	private PlayerBehaviorControllerFactory _behaviorControllerFactory;
 
 	private List<PlayerBehaviorController> _behaviorControllers;
@@ -344,6 +349,12 @@ public class AlicePlayerController : MonoBehaviour
 
 	private void Awake()
 	{
+		mInstance = this;
+		this._capsuleCollider = base.GetComponent<CapsuleCollider>();
+		this._animation = base.GetComponentInChildren<DAnimationController>();
+		this._characterMotionEffect = new CharacterMotionEffect(base.gameObject, base.transform.Find("Model/Root/Footing").gameObject);
+		this._behaviorControllers = new List<PlayerBehaviorController>();
+		this.ControllerData = new AlicePlayerControllerData();
 	}
 
 	private void Start()
@@ -391,7 +402,7 @@ public class AlicePlayerController : MonoBehaviour
 		this._animation.readyForLoopEvent += this.PlayerUpdate;
 		// Practice quests never register hot keys, and OnDestroy applies the same test so register
 		// and unregister stay paired.
-		if (!PeSingleton<QuestApp>.Instance.IsInQuestType(DQuestType.PRACTICE))
+		if (!Singleton<QuestApp>.Instance.IsInQuestType(DQuestType.PRACTICE))
 		{
 			HotKeyManager.RegisterHandler(this);
 		}
@@ -405,7 +416,7 @@ public class AlicePlayerController : MonoBehaviour
 
 	private void OnDestroy()
 	{
-		if (!PeSingleton<QuestApp>.Instance.IsInQuestType(DQuestType.PRACTICE))
+		if (!Singleton<QuestApp>.Instance.IsInQuestType(DQuestType.PRACTICE))
 		{
 			HotKeyManager.Unregister(this);
 		}
@@ -473,6 +484,8 @@ public class AlicePlayerController : MonoBehaviour
 
 	private void SelectNearestPoint(List<ContactPoint> collisionInfo, out Vector3 contactPoint, out Vector3 contactNormal)
 	{
+		contactPoint = Vector3.zero;
+		contactNormal = Vector3.zero;
 	}
 
 	private void EnableControlCommand()
@@ -576,7 +589,7 @@ public class AlicePlayerController : MonoBehaviour
 		{
 			if (Singleton<GlobalSettings>.Instance.ShowLog)
 			{
-				ForceTrace.Log("cmdTest " + value);
+				UnityEngine.Debug.Log("cmdTest " + value);
 			}
 			value = value.ToLower();
 			if (value.Length > 0)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
@@ -65,6 +66,18 @@ public class AlicePlayerControllerData
 	/// Upper limit on consecutive jumps.
 	/// </summary>
 	public int MaxJumpN;
+
+	/// <summary>
+	/// The direction the player faces.
+	/// </summary>
+	public Vector3 LookDirection = Vector3.forward;
+
+	/// <summary>
+	/// Nodes named by the animation's "finishkickground" and "finishkickfloatting" commands.
+	/// </summary>
+	public readonly List<string> FinishKickGround = new List<string>();
+
+	public readonly List<string> FinishKickFloatting = new List<string>();
 
 	private void LoadDefault()
 	{

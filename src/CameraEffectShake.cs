@@ -54,4 +54,9 @@ public partial class CameraEffectShake : ICameraEffect
     public override void Update(float deltaTime)
     {
     }
+
+    public override CameraEffectType GetEffectType()
+    {
+        return CameraEffectType.Shake;
+    }
 }

@@ -26,4 +26,9 @@ public partial class CameraEffectShootTime : ICameraEffect
     public override void Update(float deltaTime)
     {
     }
+
+    public override CameraEffectType GetEffectType()
+    {
+        return CameraEffectType.ShootTime;
+    }
 }

@@ -41,4 +41,9 @@ public partial class CameraEffectSmoothTimeSet : ICameraEffect
     public override void Update(float deltaTime)
     {
     }
+
+    public override CameraEffectType GetEffectType()
+    {
+        return CameraEffectType.SmoothTime;
+    }
 }

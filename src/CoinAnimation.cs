@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Assets.Scripts.Framework.Loader;
-using Assets.Scripts.Framework.MobilePlugin;
 
 
 /// <summary>

@@ -1,10 +1,7 @@
 using System;
 using Assets.Scripts.Common;
-using Assets.Scripts.Logical.Character.AliceInputManager;
-using Assets.Scripts.Logical.Command;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.Weapon;
-using Assets.Scripts.Logical.PlayActivity.ActivityModule.PlayerPointsActivity;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;
 using Assets.Scripts.Logical.GameModule.LevelEntity.Component;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Assets.UIRawResources.Script.Platform;
 
 /// <summary>
 /// 进入怪物巢穴的滑动条

@@ -1,21 +1,15 @@
 using System;
-using Assets.Scripts.Core.AudioManager;
-using Assets.Scripts.Logical.Character.AliceInputManager;
 using Assets.Scripts.Logical.Character.Config;
 using Assets.Scripts.Logical.GameModule.LevelEntity.EntityMove;
-using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode;
-using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.MonsterCropperInLevel;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.Weapon;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.PlayModeRideLevel;
-using Assets.Scripts.Logical.GameModule.LevelPlayMode.PlayModeRideLevel.ClipData;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;
 using Assets.Scripts.Logical.GameModule.LevelEntity.Component;
 using Object = System.Object;
 using Random = UnityEngine.Random;
-using Assets.Scripts.Tile;
-using ccU3DEngine;
 using Assets.Scripts.Common;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using DG.Tweening;
 using Assets.Scripts.Logical.Character.Config;
 using Assets.Scripts.Logical.GameModule.LevelEntity.Component;
 using UnityEngine;

@@ -1,14 +1,9 @@
 using System;
-using Assets.Scripts.Core.AudioManager;
-using Assets.Scripts.Logical.Character.AliceInputManager;
-using Assets.Scripts.Logical.Command;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
 using Assets.Scripts.Logical.GameModule.LevelEntity.EntityMove;
-using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode;
-using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.MonsterCropperInLevel;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.Weapon;
-using Assets.Scripts.Logical.PlayCechanics.Enemy;
 using UnityEngine;
 using Object = System.Object;
 using Random = UnityEngine.Random;

@@ -1,14 +1,10 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Core.AudioManager;
-using Assets.Scripts.Logical.Character.AliceInputManager;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
 using Assets.Scripts.Logical.GameModule.LevelEntity.Component;
 using Assets.Scripts.Logical.GameModule.LevelEntity.EntityMove;
-using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode;
-using Assets.Scripts.Logical.PlayCechanics.Enemy;
 using UnityEngine;
-using Assets.Scripts.Logical.GameModule.Timer;
 using Assets.Scripts.Logical.Player;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Assets.Scripts.Core.AudioManager;
 using Assets.Scripts.Logical.GameModule.LevelEntity.Component;
 using UnityEngine;
 
@@ -19,17 +18,20 @@ public class EntityCollider : MonoBehaviour
 
     public Collider CommonCollider
     {
+        get { return _commonCollider; }
         // Private setters; these are assigned only from inside this class.
         private set { _commonCollider = value; }
     }
 
     public Collider PunchCollider
     {
+        get { return _punchCollider; }
         private set { _punchCollider = value; }
     }
 
     public Collider SkillPunchCollider
     {
+        get { return _skillPunchCollider; }
         private set { _skillPunchCollider = value; }
     }
 

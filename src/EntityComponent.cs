@@ -1,8 +1,9 @@
+using System.Collections;
 using Assets.Scripts.Common;
-using Assets.Scripts.Logical.Character.AliceInputManager;
+using Assets.Scripts.Logical.GameModule.LevelEntity;
 using Assets.Scripts.Logical.GameModule.LevelEntity.Component;
 using Assets.Scripts.Logical.GameModule.LevelEntity.EntityMove;
-using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
 using UnityEngine;
 
 public class EntityComponent : MonoBehaviour
@@ -60,6 +61,18 @@ public class EntityComponent : MonoBehaviour
     public EntityMoveComponent MoveComponent;        
 
     /// <summary>
+    /// Height of the entity's centre above its transform.
+    /// </summary>
+    public float CenterOffsetHeight;
+
+    /// <summary>
+    /// Height of the arc that StartParabolaMove flies above the straight line.
+    /// </summary>
+    private const float ParabolaHeight = 2f;
+
+    private bool _magnetMode;
+
+    /// <summary>
     /// Raised when the component is destroyed. Listeners should unsubscribe, or the component keeps
     /// them referenced.
     /// </summary>
@@ -96,6 +109,61 @@ public class EntityComponent : MonoBehaviour
 
     public void SendEntityMessage(Message msg, object userData = null)
     {
+    }
+
+    public LevelEntityResource LevelEntityResource
+    {
+        get { return LevelEntityManager.Instance.Resource; }
+    }
+
+    /// <summary>
+    /// Readies a copy for the magnet, which draws it to the player; returns the entity.
+    /// </summary>
+    public EntityComponent MagnetModeRecycle(bool magnetMode)
+    {
+        _magnetMode = magnetMode;
+        return this;
+    }
+
+    /// <summary>
+    /// The entity has reached the player: in magnet mode that takes it.
+    /// </summary>
+    public void MagnetModeFlyToPlayer()
+    {
+        if (_magnetMode)
+            SendEntityMessage(Message.CommonCollide);
+    }
+
+    public void OnSimpleColliderTriggerEnter()
+    {
+        SendEntityMessage(Message.CommonCollide);
+    }
+
+    /// <summary>
+    /// Flies from one position to another in the given time, on an arc above the straight line.
+    /// </summary>
+    public void StartParabolaMove(Vector3 from, Vector3 to, float time, bool worldSpace)
+    {
+        StartCoroutine(ParabolaMove(from, to, time, worldSpace));
+    }
+
+    private IEnumerator ParabolaMove(Vector3 from, Vector3 to, float time, bool worldSpace)
+    {
+        for (float elapsed = 0; elapsed < time; elapsed += Time.deltaTime)
+        {
+            float k = elapsed / time;
+            SetMovePosition(from + (to - from) * k + Vector3.up * (4 * ParabolaHeight * k * (1 - k)), worldSpace);
+            yield return null;
+        }
+        SetMovePosition(to, worldSpace);
+    }
+
+    private void SetMovePosition(Vector3 position, bool worldSpace)
+    {
+        if (worldSpace)
+            transform.position = position;
+        else
+            transform.localPosition = position;
     }
 
     protected void Awake()

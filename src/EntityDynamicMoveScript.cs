@@ -1,13 +1,9 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Core.AudioManager;
-using Assets.Scripts.Logical.Character.AliceInputManager;
 using UnityEngine;
 using Assets.Scripts.Logical.GameModule.LevelEntity.Component;
 using Object = System.Object;
-using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.Weapon;
-using Assets.Scripts.Logical.GameModule.LevelStatus;
-using Assets.Scripts.UI.Game;
 
 /// <summary>
 /// 存储数据跟动态展示动画挂钩

@@ -20,7 +20,7 @@ public class EntitySimpleCollider : MonoBehaviour
 
     protected void Awake()
     {
-        GameObject go = GameObject.Instantiate(AssetLoader.Instance.LoadAsset("Model/Skill/SimpleEntityCollider", typeof(GameObject)) as GameObject) as GameObject;
+        GameObject go = GameObject.Instantiate(Resources.Load("Model/Skill/SimpleEntityCollider", typeof(GameObject)) as GameObject) as GameObject;
         CustomCollider = go.GetComponent<CustomPointCollider>();
         // The handler is cleared in OnDestroy before the collider object is destroyed, so a
         // collision during teardown does not call back into this component.
@@ -30,7 +30,7 @@ public class EntitySimpleCollider : MonoBehaviour
 
     private void OnCollision(CustomCollider target, bool inside)
     {
-        WaitLogger.Logger.AddLine("Trigger Entity", string.Format("EntitySimpleCollider Id = {0}", this.GetInstanceID()));
+        Debug.Log(string.Format("Trigger Entity: EntitySimpleCollider Id = {0}", this.GetInstanceID()));
         // The EntityComponent is assigned from outside, so collisions before that assignment are
         // only logged.
         if (_entityComponent != null)

@@ -167,6 +167,10 @@ public class EntityToFroMoveScript : MonoBehaviour
         TweenRotation.Begin(_entityTransform.gameObject, StayTime, _entityTransform.localRotation, Define.LocalRotateZeroQuat);
     }
 
+    private void DoNothing(object userData)
+    {
+    }
+
     private void LeaveStay()
     {
         _fsm.PerformTransition(MoveMessage.Destory);
@@ -184,7 +188,7 @@ public class EntityToFroMoveScript : MonoBehaviour
     private void FlyToPlayer(object userData)
     {
         _entityTransform.localPosition = Define.LocalPositionZero;
-        _entityTransform.parent = AliceController.Instance.transform;
+        _entityTransform.parent = AlicePlayerController.mInstance.transform;
         _entityComponentCpt.MagnetModeFlyToPlayer();
     }
 }

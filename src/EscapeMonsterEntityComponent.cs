@@ -1,8 +1,5 @@
 using System;
-using Assets.Scripts.Core.AudioManager;
-using Assets.Scripts.Logical.Character.AliceInputManager;
-using Assets.Scripts.Logical.Command;
-using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.Weapon;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.PlayModeRideLevel;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CommonEnviromentTrigger;
 
 // 退出QTE的trigger
 public class ExitQTETriggerEntity : MonoBehaviour

@@ -77,7 +77,7 @@ public class ExplodeEntityScript : MonoBehaviour
                     EntityComponent component = go.GetComponent<EntityComponent>();
 
                     Util.ChangeLayerRecursively(component.MagnetModeRecycle(true).transform, "LevelItem");
-                    component.LevelEntityResource.PlayAudio(RESINFO.EntityType.Sun);
+                    component.LevelEntityResource.PlayAudio(entityId, LevelEntityResource.EffectType.Appear);
 
                     Transform compTf = component.transform;
                     // Each copy starts at height 1000, the same value as the generator's ground

@@ -3,7 +3,7 @@ using Assets.Scripts.Common.Security.BaseDataTypes;
 using UnityEngine;
 using System.Collections;
 using Assets.Scripts.Logical.Player.Ability;
-using Assets.Scripts.Logical.Player.RoleEvent;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using EventType = Assets.Scripts.Logical.Player.RoleEvent.EventType;
 
 public class FierePunch : RoleAbilityAction

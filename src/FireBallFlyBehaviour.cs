@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.PUBG_UI;
 
 /// <summary>
 /// Fireball that moves along X at a fixed speed with Y acceleration until it reaches GroundLine.

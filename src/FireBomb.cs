@@ -1,6 +1,4 @@
-using Assets.Scripts.Logical.AssembleEntity.Pool;
 using UnityEngine;
-using Assets.Scripts.UI;
 using Assets.Scripts.Logical.GameModule;
 
 public class FireBomb : MonoBehaviour

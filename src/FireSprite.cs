@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.UI;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

@@ -1,9 +1,5 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Framework.ResourceModule.AssetsBundleModule;
-using Assets.Scripts.GameSystem;
-using Assets.Scripts.GUI;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Player.Prop;
 using UnityEngine;
 using uSequencer;
 

@@ -1,4 +1,3 @@
-using Assets.Scripts.PUBG_UI;
 using UnityEngine;
 
 public class FireWallGroundFireBehaviour : MonoBehaviour

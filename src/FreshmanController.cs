@@ -12,4 +12,14 @@ public partial class FreshmanController : QteInputController {
 
     public override void OnUIPunchDown(bool state){
     }
+
+    public override bool MustBeCompelet
+    {
+        get { return true; }
+    }
+
+    protected override System.Collections.IEnumerator QteInputListen()
+    {
+        yield break;
+    }
 }

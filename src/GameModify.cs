@@ -1,8 +1,6 @@
-using Assets.Scripts.Common.C_S_DataConvert;
 using UnityEngine;
-using Assets.Scripts.GUI.CommonButton;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction;
 
 /// <summary>
 /// Ability that changes entities from source ids to a target id for a limited time, then cools

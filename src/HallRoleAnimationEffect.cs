@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Assets.Scripts.GameSystem;
-using Assets.Scripts.GUI.HallMessage;
 
 /// <summary>
 /// Description: 大厅剑豪动作特效控制类，

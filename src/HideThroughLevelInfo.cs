@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Logical.MapRes;
 using Assets.Scripts.Logical.Through;
 using Assets.Scripts.Logical;
 using Assets;

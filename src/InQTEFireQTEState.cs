@@ -5,6 +5,13 @@ using UnityEngine;
 public partial class InQTEFireQTEState : MonoBehaviour, IState
 {
     /// <summary>
+    /// What SetupQteController needs to start a fire QTE.
+    /// </summary>
+    public class QteParameter
+    {
+    }
+
+    /// <summary>
     /// The state name is static and shared by every instance.
     /// </summary>
     public static string StateName = null;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Assets.Scripts.Common;
-using Assets.Scripts.PUBG_UI;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.PlayModeRideLevel;
 using Assets.Scripts.Logical.GameModule.LevelScene;

@@ -6,6 +6,11 @@ using UnityEngine;
 /// </summary>
 public class JumpNController : JumpController
 {
+	/// <summary>
+	/// Whether a further jump may start.
+	/// </summary>
+	public bool CanJump { get; set; }
+
 	private Jump1Controller _jump1Controller;
 	private Jump2Controller _jump2Controller;
 	private float _maxHeightRange;

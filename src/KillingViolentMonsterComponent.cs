@@ -1,20 +1,13 @@
 using System;
-using Assets.Scripts.Core.AudioManager;
-using Assets.Scripts.Logical.Character.AliceInputManager;
 using Assets.Scripts.Logical.Character.Config;
-using Assets.Scripts.Logical.Command;
-using Assets.Scripts.Logical.GameModule.LevelCamera.Base;
 using Assets.Scripts.Logical.GameModule.LevelEntity.EntityMove;
-using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.Weapon;
-using Assets.Scripts.Logical.PlayCechanics.Enemy;
-using ccU3DEngine;
 using UnityEngine;
 using Object = System.Object;
 using Random = UnityEngine.Random;
 using Assets.Scripts.Logical.GameModule.LevelEntity.Component;
 using Assets.Scripts.Common;
-using DG.Tweening;
 
 /// <summary>
 /// Monster that chases the player along an approach curve and is beaten back along a separate

@@ -1,5 +1,5 @@
 using Assets.Scripts.Logical.Pet;
-using Assets.Scripts.Logical.Player.RoleEvent;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using UnityEngine;
 
 public class MagicKey : PetSkill

@@ -101,6 +101,7 @@ public class MonsterCropper : ILevelPlayMode
     /// </summary>
     public bool Triggered
     {
+        get { return _triggerTimes > 0; }
         set { bool isFirst = (_triggerTimes == 0); _triggerTimes += value ? 1 : -1; if (isFirst && value) {
                Debug.LogError("collect monster"); EnableInteraction(true);} }
     }

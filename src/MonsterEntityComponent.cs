@@ -1,8 +1,6 @@
-using Assets.Scripts.Core.AudioManager;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
-using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.UI.Scene;
 using System.Collections.Generic;
 using UnityEngine;
 using Assets.Scripts.Logical.GameModule.LevelEntity.Component;
@@ -12,12 +10,6 @@ using Assets.Scripts.Logical.Character.Config;
 using Assets.Scripts.Logical.GameModule.LevelEntity.EntityMove;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.Weapon;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.PlayModeRideLevel;
-using Assets.Scripts.Logical.PlayActivity.ActivityModule.Chanllenge;
-using Assets.Scripts.Logical.PlayActivity.ActivityModule.PlayerPointsActivity;
-using Assets.Scripts.Logical.GameModule.LevelStatus;
-using Assets.Scripts.Logical.PlayCechanics.Enemy;
-using Assets.Scripts.Tile;
-using DG.Tweening;
 
 /// <summary>
 /// Base for monsters that appear, attack, and die by punch, tread, skill or god kill, then scatter

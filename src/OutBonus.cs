@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using ResData;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.Bonus;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Assets.Scripts.PUBG_UI;
 using UnityEngine;
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.GameModule.LevelCamera;

@@ -16,6 +16,10 @@ public class PlayerBehaviorController
 	/// </summary>
 	public ControllerType ControllerType
 	{
+		get
+		{
+			return this._controllerType;
+		}
 		protected set
 		{
 			this._controllerType = value;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Framework.Utils;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Logical.Character.Config;
 

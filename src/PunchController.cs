@@ -1,7 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework;
-using Assets.Scripts.Framework.Utils;
 using Assets.Scripts.Logical.Character.Config;
 using UnityEngine;
 using System.Collections.Generic;

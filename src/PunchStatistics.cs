@@ -1,6 +1,5 @@
 using Assets.Scripts.Logical.Character.Config;
 using UnityEngine;
-using Assets.Scripts.Common.Utils;
 
 /// <summary>
 /// All fields are static, so there is only one punch start time and kill flag, shared by every

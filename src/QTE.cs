@@ -1,6 +1,5 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode;
 using UnityEngine;
@@ -91,6 +90,7 @@ public class QTE : ILevelPlayMode
     /// </summary>
     public bool Triggered
     {
+        get { return _triggered; }
         set { }
     }
 

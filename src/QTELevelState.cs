@@ -3,7 +3,6 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.PlayModeQTE;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.PlayModeQTE.QTESettle;
-using LevelCamera;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

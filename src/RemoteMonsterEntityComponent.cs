@@ -1,9 +1,7 @@
-using Assets.Scripts.Core.AudioManager;
 using Assets.Scripts.Logical.Character.Config;
 using Assets.Scripts.Logical.GameModule.LevelEntity.EntityMove;
-using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode.Cropper.Weapon;
-using ccU3DEngine;
 using UnityEngine;
 using Assets.Scripts.Logical.GameModule.LevelEntity.Component;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode;

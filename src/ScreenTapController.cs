@@ -37,4 +37,14 @@ public partial class ScreenTapController : QteInputController
 
     public override void Resume(){
     }
+
+    public override bool MustBeCompelet
+    {
+        get { return false; }
+    }
+
+    protected override System.Collections.IEnumerator QteInputListen()
+    {
+        yield break;
+    }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Sporadic;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;
 

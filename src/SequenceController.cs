@@ -19,4 +19,14 @@ public partial class SequenceController : QteInputController {
         judge = 0;
         money = 0;
     }
+
+    public override bool MustBeCompelet
+    {
+        get { return true; }
+    }
+
+    protected override System.Collections.IEnumerator QteInputListen()
+    {
+        yield break;
+    }
 }

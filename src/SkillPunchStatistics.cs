@@ -1,8 +1,4 @@
-using Assets.Scripts.Common.DataReport;
-using Assets.Scripts.Common.Security.SpeedProtector;
-using Assets.Scripts.Common.TimeStamp;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.UI;
 
 public class SkillPunchStatistics
 {

@@ -1,10 +1,8 @@
 using System;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Logical.GameModule.FunctionModule;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Player.Ability;
-using Assets.Scripts.Logical.Player.RoleEvent;
-using Assets.Scripts.Logical.Player.RoleProperty;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using UnityEngine;
 using EventType = Assets.Scripts.Logical.Player.RoleEvent.EventType;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Framework.Utils;
 
 /// <summary>
 /// Moves the player between levels. The height bounds are set from outside, and OnDropToBonusCenter

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Framework.Utils;
 
 /// <summary>
 /// Mirrors SwitchBTController, but for the ride level and its own center and bounds.

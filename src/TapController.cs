@@ -22,4 +22,14 @@ public partial class TapController : QteInputController {
         judge = 0;
         money = 0;
     }
+
+    public override bool MustBeCompelet
+    {
+        get { return false; }
+    }
+
+    protected override System.Collections.IEnumerator QteInputListen()
+    {
+        yield break;
+    }
 }

@@ -1,6 +1,5 @@
 using Assets.Scripts.Common;
 using UnityEngine;
-using CommonEnviromentTrigger;
 
 public class TerrainBreakerCpt : MonoBehaviour
 {

@@ -1,4 +1,3 @@
-using System.Runtime.Remoting.Channels;
 using UnityEngine;
 
 public class TerrainLineHelper : MonoBehaviour

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Sporadic;
-using Assets.Scripts.Framework.UI;
 using Assets.Scripts.Logical.Player;
 using Assets.UIRawResources.Script.Hall.RoleInfo;
 using UnityEngine;

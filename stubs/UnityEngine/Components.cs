@@ -70,7 +70,22 @@ namespace UnityEngine
 
     public struct LayerMask
     {
+        // Unity's built-in layers; the project's own layers take the user slots from 8 in the order
+        // they are first asked for, as if the project settings listed them so.
+        static readonly List<string> _layers = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "" };
+
         public int value;
+
+        public static int NameToLayer(string layerName)
+        {
+            int layer = _layers.IndexOf(layerName);
+            if (layer < 0 && _layers.Count < 32)
+            {
+                layer = _layers.Count;
+                _layers.Add(layerName);
+            }
+            return layer;
+        }
     }
 
     public class Animation : Behaviour

@@ -1,8 +1,4 @@
 using Common;
-using Common.Define;
-using Common.ResCache;
-using WgPlatform;
-using Common.Utils;
 
 namespace Assets.Scripts.Statistics
 {

@@ -1,7 +1,5 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.FileSystem;
-using Assets.Scripts.Common.Security.Hashing;
-using Assets.Scripts.Framework.Loader;
+using static Assets.Scripts.Common.FileSystem;
 using UnityEngine;
 using System.Collections.Generic;
 

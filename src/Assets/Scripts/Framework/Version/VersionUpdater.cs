@@ -1,16 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.FileSystem;
-using Assets.Scripts.Common.Security.Hashing;
-using Assets.Scripts.Common.Utils;
-using Assets.Scripts.Framework.LogicalLogRpt;
-using Assets.Scripts.Framework.MobilePlugin;
+using static Assets.Scripts.Common.FileSystem;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Framework.ResourceModule;
 using Assets.Scripts.Logical;
-using Assets.Scripts.Logical.Protocol.ByteBuffer;
-using Assets.Scripts.UI.Common;
 using UnityEngine;
 using clientupdateprotocol;
 

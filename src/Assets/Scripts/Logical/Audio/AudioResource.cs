@@ -1,7 +1,5 @@
-using Assets.Scripts.Framework.ResourceModule;
 using System.Collections.Generic;
 using UnityEngine;
-using ResCsv;
 
 namespace Assets.Scripts.Logical.Audio
 {

@@ -1,5 +1,4 @@
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
 using Assets.Scripts.Logical.Buff.Action;
 using Assets.Scripts.Logical.Buff.Show;
 using Assets.Scripts.Logical.Player;

@@ -1,9 +1,5 @@
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.Resource;
-using Assets.Scripts.Logical.BinaryReader;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
-using ServerTime = Assets.Scripts.Logical.GameModule.ServerTime;
 using Texture2D = UnityEngine.Texture2D;
 using GameObject = UnityEngine.GameObject;
 using Application = UnityEngine.Application;

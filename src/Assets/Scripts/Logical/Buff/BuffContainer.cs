@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Logical.Player;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
 using Assets.Scripts.Logical.Buff.Action;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 

@@ -3,7 +3,6 @@ using Assets.Scripts.Logical.Buff.Action;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using ResourceManager = Assets.Scripts.Logical.Resource.ResourceManager;
 using Application = UnityEngine.Application;
 using Transform = UnityEngine.Transform;
 using UnityEngine;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Framework;
-using Assets.Scripts.Framework.Utils;
 using Protocol;
 
 

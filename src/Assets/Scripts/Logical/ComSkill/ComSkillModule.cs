@@ -1,13 +1,7 @@
 using System.Collections.Generic;
-using Assets.Scripts.Common.BintypeReader;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Logical.Drag;
-using Assets.Scripts.Logical.ItemUtil;
-using Assets.Scripts.Logical.SpendPointHelper;
-using Behaviac.Design.Attributes;
 using Protocol;
 using UnityEngine;
 

@@ -1,13 +1,8 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.LoadModule;
-using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Friend;
-using Assets.Scripts.Logical.GameFunc;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Store;
 using UnityEngine;
-using WgPlatform;
 
 namespace Assets.Scripts.Logical.GameModule
 {

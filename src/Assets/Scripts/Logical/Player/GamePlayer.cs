@@ -1,24 +1,14 @@
 using System.Timers;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.FunctionQueue;
 using UnityEngine;
 using System.Collections.Generic;
-using Assets.Scripts.Common.C_S_DataConvert;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Framework.EventSystem;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Framework.ResourceModule.AssetsBundleModule;
-using Assets.Scripts.GameSystem;
-using Assets.Scripts.GUI.CommonButton;
-using Assets.Scripts.GUI.HallMessage;
-using Assets.Scripts.GUI.MessageBox;
 using Assets.Scripts.Logical.ComSkill;
 using Assets.Scripts.Logical.GameMaterial;
-using Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction;
-using Assets.Scripts.Logical.Hall.MainEntrance;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction;
 using Assets.Scripts.Logical.Prop;
 using Assets.Scripts.Logical.Score;
-using Assets.Scripts.Logical.StabilityReport;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Player

@@ -1,5 +1,4 @@
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Framework.NetWorkModule.PackHelper;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Player

@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.Common.Utils;
 
 namespace Assets.Scripts.Logical.Player
 {

@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Framework.ConfigMemorySystem;
 
 namespace Assets.Scripts.Logical.Player
 {

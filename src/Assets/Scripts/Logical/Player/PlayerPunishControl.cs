@@ -1,7 +1,6 @@
-using ResInfos;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
+using static Assets.Scripts.Logical.GameModule.GameLevelModule;
 
 namespace Assets.Scripts.Logical.Player
 {

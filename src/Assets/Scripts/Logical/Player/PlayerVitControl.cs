@@ -1,5 +1,5 @@
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
+using static Assets.Scripts.Logical.GameModule.GameLevelModule;
 using System.Collections.Generic;
 
 namespace Assets.Scripts.Logical.Player

@@ -1,6 +1,5 @@
-using ResInfos;
 using Assets.Scripts.Common;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
+using static Assets.Scripts.Logical.GameModule.GameLevelModule;
 
 namespace Assets.Scripts.Logical.Player
 {

@@ -1,10 +1,7 @@
-using Assets.Scripts.Common.FrameSynchr;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using CSProtocol;
 using Protocol;
 using System;
 using System.Collections.Generic;
-using XmlWriteInLua;
 
 namespace Assets.Scripts.Logical.Player
 {

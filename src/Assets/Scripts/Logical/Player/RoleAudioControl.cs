@@ -1,8 +1,4 @@
-using ResInfos;
-using CSProtocol;
 using Assets.Scripts.Framework.Animation;
-using Assets.Scripts.Framework.Audio;
-using Assets.Scripts.Framework.Pool;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,5 +1,5 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
+using static Assets.Scripts.Logical.GameModule.GameLevelModule;
 using System;
 
 namespace Assets.Scripts.Logical.Player

@@ -1,7 +1,5 @@
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Framework.Pool;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
-using CSProtocol;
+using static Assets.Scripts.Logical.GameModule.GameLevelModule;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Framework.EventSystem;
-using Assets.Scripts.GameSystem;
-using GameClient;
 using RESINFO;
 
 namespace Assets.Scripts.Logical.Player

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Assets.Scripts.Common.Utils;
-using Assets.Scripts.Common.Brigade;
 
 namespace Assets.Scripts.Logical.Player
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Assets.Scripts.Data.Manager.RoleData;
-using Assets.Scripts.Data.Manager.TechTreeData;
 
 namespace Assets.Scripts.Logical.Player
 {

@@ -1,6 +1,4 @@
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Framework.Data;
-using Assets.Scripts.Framework.Resource;
 using RESINFO;
 
 namespace Assets.Scripts.Logical.Score

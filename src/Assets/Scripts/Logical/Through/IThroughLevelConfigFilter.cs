@@ -1,6 +1,4 @@
 using RESINFO;
-using Assets.Scripts.Data.Manager.RoleData;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Common;
 
 namespace Assets.Scripts.Logical.Through

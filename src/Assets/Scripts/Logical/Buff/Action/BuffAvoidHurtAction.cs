@@ -1,7 +1,6 @@
 using Assets.Scripts.Logical.GameModule;
 using System;
-using Assets.Scripts.Logical.Player.RoleEvent;
-using AppClient = Assets.Scripts.Logical.GameModule.AppClient;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using Assets.Scripts.Logical.Player;
 
 namespace Assets.Scripts.Logical.Buff.Action

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Player.RoleEvent;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 
 namespace Assets.Scripts.Logical.Buff.Action
 {

@@ -1,16 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.GameModule.EventMessages;
-using Assets.Scripts.Logical.GameModule.Scenes;
-using Assets.Scripts.Logical.Player.RoleCom;
-using Assets.Scripts.Logical.Player.RoleEvent;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.Player;
-using LevelEntityAuxData = Assets.Scripts.Logical.GameModule.Scenes.LevelEntityAuxData;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
-using AppClient = Assets.Scripts.Logical.GameModule.AppClient;
-using ServerTime = Assets.Scripts.Logical.GameModule.ServerTime;
 using Object = UnityEngine.Object;
 using Vector3 = UnityEngine.Vector3;
 using Transform = UnityEngine.Transform;

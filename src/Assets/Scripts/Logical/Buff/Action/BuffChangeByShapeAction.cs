@@ -1,16 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.GameModule.EventMessages;
-using Assets.Scripts.Logical.GameModule.Scenes;
-using Assets.Scripts.Logical.Player.RoleCom;
-using Assets.Scripts.Logical.Player.RoleEvent;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.Player;
-using LevelEntityAuxData = Assets.Scripts.Logical.GameModule.Scenes.LevelEntityAuxData;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
-using AppClient = Assets.Scripts.Logical.GameModule.AppClient;
-using ServerTime = Assets.Scripts.Logical.GameModule.ServerTime;
 using Object = UnityEngine.Object;
 using Vector3 = UnityEngine.Vector3;
 using Transform = UnityEngine.Transform;
@@ -18,12 +11,7 @@ using Animation = UnityEngine.Animation;
 using Random = UnityEngine.Random;
 using UnityEngine;
 using Assets.Scripts.Framework.Animation;
-using Assets.Scripts.Logical.Communicate;
-using Assets.Scripts.Logical.Communicate.RPC;
-using Assets.Scripts.Components.Effects;
 using Assets.Scripts.Logical.GameModule.Level;
-using Assets.Scripts.Logical.Resource;
-using Assets.Scripts.Utility;
 
 namespace Assets.Scripts.Logical.Buff.Action
 {

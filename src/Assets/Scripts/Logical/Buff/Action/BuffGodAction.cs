@@ -1,10 +1,8 @@
 using System;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.Player.RoleEvent;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.Player;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
-using AppClient = Assets.Scripts.Logical.GameModule.AppClient;
 
 namespace Assets.Scripts.Logical.Buff.Action
 {

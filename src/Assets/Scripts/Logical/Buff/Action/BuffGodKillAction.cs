@@ -1,14 +1,8 @@
 using System;
-using Assets.Scripts.Logical.GameModule.EventMessages;
 using Assets.Scripts.Logical.GameModule.Level;
-using Assets.Scripts.Logical.GameModule.Scenes;
-using Assets.Scripts.Logical.Player.RoleEvent;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Player.RoleCom;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
-using LevelEntityAuxData = Assets.Scripts.Logical.GameModule.Scenes.LevelEntityAuxData;
-using AppClient = Assets.Scripts.Logical.GameModule.AppClient;
 using DateTime = System.DateTime;
 using Vector3 = UnityEngine.Vector3;
 using GameObject = UnityEngine.GameObject;
@@ -24,7 +18,6 @@ using Component = UnityEngine.Component;
 using Collider = UnityEngine.Collider;
 using Shader = UnityEngine.Shader;
 using Assets.Scripts.Common;
-using Assets.Scripts.Framework.Utils;
 using System.Collections;
 using System.Collections.Generic;
 

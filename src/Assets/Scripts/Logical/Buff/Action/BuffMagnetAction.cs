@@ -1,13 +1,8 @@
 using System.Collections.Generic;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.Player.RoleEvent;
-using Assets.Scripts.Logical.Player.Controller;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Common.Utils;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
-using AppClient = Assets.Scripts.Logical.GameModule.AppClient;
-using LevelEntityAuxData = Assets.Scripts.Logical.GameModule.Scenes.LevelEntityAuxData;
 using Vector3 = UnityEngine.Vector3;
 using GameObject = UnityEngine.GameObject;
 using Transform = UnityEngine.Transform;

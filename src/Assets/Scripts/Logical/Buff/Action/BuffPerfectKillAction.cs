@@ -1,9 +1,8 @@
 using UnityEngine;
 using Assets.Scripts.Logical.GameModule.Level;
-using Assets.Scripts.Logical.Player.RoleEvent;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.Player;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
 using Camera = UnityEngine.Camera;
 using Quaternion = UnityEngine.Quaternion;
 using GameObject = UnityEngine.GameObject;

@@ -1,7 +1,6 @@
-using Assets.Scripts.Logical.Player.RoleEvent;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.Player;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
 
 namespace Assets.Scripts.Logical.Buff.Action
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Logical.Player;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
 using Transform = UnityEngine.Transform;
 using Component = UnityEngine.Component;
 using GameObject = UnityEngine.GameObject;

@@ -1,19 +1,12 @@
 using Assets.Scripts.Logical.Buff.Action;
-using Assets.Scripts.Logical.GameModule.EventMessages;
 using Assets.Scripts.Logical.GameModule.Level;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
 using Assets.Scripts.Framework.Animation;
-using Assets.Scripts.Logical.GameModule.Scenes;
-using Assets.Scripts.Logical.Player.RoleCom;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using ServerTime = Assets.Scripts.Logical.GameModule.ServerTime;
 using UnityEngine;
 using System.Collections.Generic;
-using Assets.Scripts.Components.Effects;
-using Assets.Scripts.Logical.Resource;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Utility;
 
 namespace Assets.Scripts.Logical.Buff.Show
 {

@@ -1,10 +1,6 @@
 using UnityEngine;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Framework.Audio;
-using RESINFO = Assets.Scripts.Logical.BinaryReader.RESINFO;
-using ServerTime = Assets.Scripts.Logical.GameModule.ServerTime;
-using LegacyShaders = Assets.Scripts.Framework.LegacyShaders;
 using Object = UnityEngine.Object;
 using GameObject = UnityEngine.GameObject;
 using Application = UnityEngine.Application;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Framework.RandomNumber;
-using TorbedexWeaponEffectAPI;
 
 namespace Assets.Scripts.Logical.Character.Config
 {

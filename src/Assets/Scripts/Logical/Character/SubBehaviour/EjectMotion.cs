@@ -5,6 +5,8 @@ namespace Assets.Scripts.Logical.Character.SubBehaviour
 {
 	public partial class EjectMotion
 	{
+		public delegate void OnReachEjectTarget(Transform ejectObject, Vector3 targetPosition, float timeCost);
+
 		/// <summary>
 		/// Drives an object along a launch arc to a target using a speed curve and an optional
 		/// animation.

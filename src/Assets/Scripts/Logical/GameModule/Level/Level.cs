@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
-using Assets.Scripts.Logical.GameModule.RoleModel;
-using ScriptableAudio;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.GameModule.Level
@@ -86,5 +84,10 @@ namespace Assets.Scripts.Logical.GameModule.Level
         /// The flag tells the handler whether to show or hide the entity.
         /// </summary>
         public delegate void ShowEntityDelegate(LevelEntityAuxData.LevelEntityAuxNodeData data, bool show);
+
+        /// <summary>
+        /// Called when the next section is joined to the level.
+        /// </summary>
+        public delegate void JointSectionDelegate();
     }
 }

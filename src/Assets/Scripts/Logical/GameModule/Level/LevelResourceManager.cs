@@ -1,15 +1,19 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.GUILogic.View.GameView;
-using Assets.Scripts.GUILogic.ViewModule;
-using Assets.Scripts.Logical.GameModule.BallMagic;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.GameModule.Level
 {
     public partial class LevelResourceManager : Singleton<LevelResourceManager>
     {
+        /// <summary>
+        /// An entity set that a section places.
+        /// </summary>
+        public class EntityData
+        {
+        }
+
         public class SceneData
         {
             public string Name; //场景的名称

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Assets.Scripts.Common;
-using Assets.Scripts.Logical.GameModule.RoleModel;
 
 namespace Assets.Scripts.Logical.GameModule.Level
 {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using ScriptableAudio;
-using ScriptableRuntime;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.GameModule.Level

@@ -1,7 +1,6 @@
 using Assets.Scripts.Logical.GameModule.LevelCamera.Action;
 using Assets.Scripts.Logical.GameModule.LevelCamera.Effect;
 using Assets.Scripts.Logical.GameModule.LevelCamera.Model;
-using Assets.Scripts.Logical.GameModule.RoleModel;
 using UnityEngine;
 using System.Collections.Generic;
 
@@ -9,6 +8,11 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera
 {
     public partial class LevelCameraControl
     {
+        /// <summary>
+        /// Gives the position that the camera follows.
+        /// </summary>
+        public delegate Vector3 DelegateGetFollowPos();
+
         public delegate void DelegateControlEnabledChanged(bool isEnable);
 
         public DelegateControlEnabledChanged OnControlEnabledChanged;

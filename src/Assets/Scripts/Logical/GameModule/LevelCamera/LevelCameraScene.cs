@@ -24,7 +24,7 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera
         //摄像机以下区域，无法移动多远
         private Dictionary<int, float> _blockMinPosLimit;
 
-        public Vector3 FollowNodeOldPosition { private set { } }
+        public Vector3 FollowNodeOldPosition { get; private set; }
 
         public LevelCameraScene()
         {

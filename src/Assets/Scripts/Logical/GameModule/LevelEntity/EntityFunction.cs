@@ -1,16 +1,9 @@
-using Assets.Scripts.Core.AudioManager;
-using Assets.Scripts.Logical.Command;
 using Assets.Scripts.Logical.GameModule.LevelEntity.EntityMove;
-using Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.LevelEntityResource;
 using Assets.Scripts.Logical.GameModule.LevelPlayMode;
-using Assets.Scripts.Logical.GameModule.LevelStatus;
-using Assets.Scripts.Logical.PlayActivity.ActivityModule.PlayerPointsActivity;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Sound;
-using ccU3DEngine;
 using UnityEngine;
 using Object = System.Object;
-using Assets.Scripts.Tile;
 
 namespace Assets.Scripts.Logical.GameModule.LevelEntity
 {

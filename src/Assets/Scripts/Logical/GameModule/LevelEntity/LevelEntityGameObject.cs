@@ -1,4 +1,3 @@
-using ResData;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.GameModule.LevelEntity

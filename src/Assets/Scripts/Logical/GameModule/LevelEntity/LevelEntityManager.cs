@@ -15,6 +15,11 @@ namespace Assets.Scripts.Logical.GameModule.LevelEntity
 
         private LevelEntityGameObject _entityGameObject;
 
+        public LevelEntityResource Resource
+        {
+            get { return _entityResource; }
+        }
+
         public void Initialize()
         {
         }

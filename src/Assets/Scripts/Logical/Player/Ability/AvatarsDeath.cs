@@ -1,7 +1,6 @@
-using Assets.Scripts.Logical.GameModule.FunctionModule;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Player.Ability;
-using Assets.Scripts.Logical.Player.RoleEvent;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 
 namespace Assets.Scripts.Logical.Player.Ability
 {

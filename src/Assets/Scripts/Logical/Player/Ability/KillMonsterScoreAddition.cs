@@ -1,7 +1,4 @@
-using Assets.Scripts.GUI.CommonButton;
 using Assets.Scripts.Logical.Score;
-using Assets.Scripts.Logical.Score.Area;
-using Assets.Scripts.Logical.Score.Area.ScoreArea;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.Player.Ability

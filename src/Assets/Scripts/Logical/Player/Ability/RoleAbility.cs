@@ -1,4 +1,3 @@
-using Assets.Scripts.Logical.GameModule.GameScene;
 
 namespace Assets.Scripts.Logical.Player.Ability
 {

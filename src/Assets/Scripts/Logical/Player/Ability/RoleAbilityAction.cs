@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.C_S_DataConvert;
 
 namespace Assets.Scripts.Logical.Player.Ability
 {

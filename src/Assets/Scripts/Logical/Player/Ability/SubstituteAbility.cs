@@ -1,9 +1,5 @@
-using Assets.Scripts.GameSystem;
-using Assets.Scripts.GUI.CommonButton;
 using Assets.Scripts.Framework;
 using UnityEngine;
-using ApolloAIData;
-using Assets.Scripts.Logical.GameModule.GameScene;
 
 namespace Assets.Scripts.Logical.Player.Ability
 {

@@ -1,33 +1,12 @@
 namespace Assets.Scripts.Logical.Score.Statistics
 {
     using Assets.Scripts.Common;
-    using Assets.Scripts.Common.CallBack;
-    using Assets.Scripts.Common.Timer;
-    using Assets.Scripts.Data.MainMenu;
-    using Assets.Scripts.Event;
-    using Assets.Scripts.Event.Button;
-    using Assets.Scripts.Event.Input;
-    using Assets.Scripts.GUI.FriendInvite;
-    using Assets.Scripts.GUI.GameLoading;
     using Assets.Scripts.Logical;
-    using Assets.Scripts.Logical.Ads;
-    using Assets.Scripts.Logical.Ads.AdsServiceData;
-    using Assets.Scripts.Logical.Ads.Data;
     using Assets.Scripts.Logical.Buff;
     using Assets.Scripts.Logical.Guide;
-    using Assets.Scripts.Logical.Item;
-    using Assets.Scripts.Logical.LevelHighScore;
-    using Assets.Scripts.Logical.Logger;
-    using Assets.Scripts.Logical.Mapping;
-    using Assets.Scripts.Logical.Monster;
     using Assets.Scripts.Logical.Player;
     using Assets.Scripts.Logical.Player.Ability;
-    using Assets.Scripts.Logical.QTE;
-    using Assets.Scripts.Logical.QualityControl;
     using Assets.Scripts.Logical.Score;
-    using Assets.Scripts.Logical.Score.ScoreData;
-    using Assets.Scripts.Logical.Setting;
-    using Assets.Scripts.NewTask;
     using Protocol;
     using System.Collections.Generic;
     using UnityEngine;

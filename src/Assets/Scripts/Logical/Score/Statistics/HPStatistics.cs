@@ -1,6 +1,5 @@
-using Assets.Scripts.Logical.Pool.Dynamic;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Player.Role;
+using static Assets.Scripts.Logical.Player.Role;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Score.Statistics

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
-using Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction;
-using Assets.Scripts.Logical.Pool.Dynamic;
+using static Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction;
 using Protocol;
 using RESINFO;
 

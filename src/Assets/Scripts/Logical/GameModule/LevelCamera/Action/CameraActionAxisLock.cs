@@ -6,6 +6,23 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
 {
     public class CameraActionAxisLockData : ICameraActionData
     {
+        public string GetName()
+        {
+            return "AxisLock";
+        }
+
+        public EnumCameraActionType GetActionType()
+        {
+            return EnumCameraActionType.AxisLock;
+        }
+
+        public ICameraAction CreateAction()
+        {
+            ICameraAction action = new CameraAction_AxisLock();
+            action.SetData(this);
+            return action;
+        }
+
         /// <summary>
         /// Each flag locks camera follow on one axis; all three are off by default.
         /// </summary>
@@ -32,6 +49,16 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
 
     public class CameraAction_AxisLock : ICameraAction
     {
+        public ICameraActionData GetData()
+        {
+            return _data;
+        }
+
+        public bool IsNeedStop()
+        {
+            return !_isRunning;
+        }
+
         private bool _isRunning = false;
         private CameraActionAxisLockData _data;
         private LevelCameraScene _cameraScene;

@@ -6,6 +6,23 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
 {
     public class CameraActionCurveMoveData : ICameraActionData
     {
+        public string GetName()
+        {
+            return "CurveMove";
+        }
+
+        public EnumCameraActionType GetActionType()
+        {
+            return EnumCameraActionType.CurveMove;
+        }
+
+        public ICameraAction CreateAction()
+        {
+            ICameraAction action = new CameraAction_CurveMove();
+            action.SetData(this);
+            return action;
+        }
+
         public void Serializ(BinaryWriter writeBuf)
         {
         }
@@ -25,6 +42,16 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
 
     public class CameraAction_CurveMove : ICameraAction
     {
+        public ICameraActionData GetData()
+        {
+            return _data;
+        }
+
+        public bool IsNeedStop()
+        {
+            return !_isRunning;
+        }
+
         private CameraActionCurveMoveData _data;
         private bool _isRunning = false;
 

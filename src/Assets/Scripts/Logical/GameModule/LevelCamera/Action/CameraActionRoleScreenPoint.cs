@@ -1,12 +1,28 @@
 using System;
 using System.IO;
-using Assets.Scripts.Logical.GameModule.RoleModel;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
 {
     public class CameraActionRoleScreenPointData : ICameraActionData
     {
+        public string GetName()
+        {
+            return "RoleScreenPoint";
+        }
+
+        public EnumCameraActionType GetActionType()
+        {
+            return EnumCameraActionType.RoleScreenPoint;
+        }
+
+        public ICameraAction CreateAction()
+        {
+            ICameraAction action = new CameraAction_RoleScreenPoint();
+            action.SetData(this);
+            return action;
+        }
+
         /// <summary>
         /// A null field means "not set"; CloneFromOther and AutoFillAllValue rely on that.
         /// </summary>
@@ -75,6 +91,16 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
 
     public class CameraAction_RoleScreenPoint : ICameraAction
     {
+        public ICameraActionData GetData()
+        {
+            return _data;
+        }
+
+        public bool IsNeedStop()
+        {
+            return !_isRunning;
+        }
+
         private CameraActionRoleScreenPointData _data;
         private LevelCameraScene _cameraScene;
         private bool _isRunning = false;

@@ -6,6 +6,23 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
 {
     public class CameraActionRotateData : ICameraActionData
     {
+        public string GetName()
+        {
+            return "Rotate";
+        }
+
+        public EnumCameraActionType GetActionType()
+        {
+            return EnumCameraActionType.Rotate;
+        }
+
+        public ICameraAction CreateAction()
+        {
+            ICameraAction action = new CameraAction_Rotate();
+            action.SetData(this);
+            return action;
+        }
+
         public enum RotateType
         {
             TargetRole, //角色朝向
@@ -36,6 +53,16 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
 
     public class CameraAction_Rotate : ICameraAction
     {
+        public ICameraActionData GetData()
+        {
+            return _data;
+        }
+
+        public bool IsNeedStop()
+        {
+            return !_isRunning;
+        }
+
         private bool _isRunning = false;
         private CameraActionRotateData _data;
         private LevelCameraScene _control;

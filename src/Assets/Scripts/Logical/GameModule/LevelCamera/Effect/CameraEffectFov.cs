@@ -31,5 +31,10 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Effect
         public override void Update(float deltaTime)
         {
         }
+
+        public override CameraEffectType GetEffectType()
+        {
+            return CameraEffectType.Fov;
+        }
     }
 }

@@ -5,6 +5,23 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Effect
 {
     public class CameraEffectFOVData : ICameraActionData
     {
+        public string GetName()
+        {
+            return "Fov";
+        }
+
+        public EnumCameraActionType GetActionType()
+        {
+            return EnumCameraActionType.Fov;
+        }
+
+        public ICameraAction CreateAction()
+        {
+            ICameraAction action = new CameraEffect_FOV();
+            action.SetData(this);
+            return action;
+        }
+
         public AnimationCurve FOVCurve;
 
         public void Serializ(BinaryWriter writeBuf)
@@ -26,6 +43,16 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Effect
 
     public class CameraEffect_FOV : ICameraAction
     {
+        public ICameraActionData GetData()
+        {
+            return _data;
+        }
+
+        public bool IsNeedStop()
+        {
+            return !_isRunning;
+        }
+
         private bool _isRunning = false;
         private LevelCameraScene _cameraScene = null;
         private CameraEffectFOVData _data;

@@ -5,6 +5,23 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Effect
 {
     public class CameraEffectNoisePathData : ICameraActionData
     {
+        public string GetName()
+        {
+            return "NoisePath";
+        }
+
+        public EnumCameraActionType GetActionType()
+        {
+            return EnumCameraActionType.NoisePath;
+        }
+
+        public ICameraAction CreateAction()
+        {
+            ICameraAction action = new CameraEffect_NoisePatch();
+            action.SetData(this);
+            return action;
+        }
+
         public string ShaderName;
 
         public void Serializ(BinaryWriter writeBuf)
@@ -26,6 +43,16 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Effect
 
     public class CameraEffect_NoisePatch : ICameraAction
     {
+        public ICameraActionData GetData()
+        {
+            return _data;
+        }
+
+        public bool IsNeedStop()
+        {
+            return false;
+        }
+
         private CameraEffectNoisePathData _data;
 
         public void Initialize(LevelCameraScene cameraScene)

@@ -5,6 +5,23 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Effect
 {
     public class CameraEffectShakeData : ICameraActionData
     {
+        public string GetName()
+        {
+            return "Shake";
+        }
+
+        public EnumCameraActionType GetActionType()
+        {
+            return EnumCameraActionType.Shake;
+        }
+
+        public ICameraAction CreateAction()
+        {
+            ICameraAction action = new CameraEffect_Shake();
+            action.SetData(this);
+            return action;
+        }
+
         public AnimationCurve ShakeRadiusCurve;
 
         public AnimationCurve ShakeFrequencyCurve;
@@ -30,6 +47,16 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Effect
 
     public class CameraEffect_Shake : ICameraAction
     {
+        public ICameraActionData GetData()
+        {
+            return _data;
+        }
+
+        public bool IsNeedStop()
+        {
+            return !_isRuning;
+        }
+
         private CameraEffectShakeData _data;
 
         private bool _isRuning = false;

@@ -5,6 +5,23 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Effect
 {
     public class CameraEffectShootTimeData : ICameraActionData
     {
+        public string GetName()
+        {
+            return "ShootTime";
+        }
+
+        public EnumCameraActionType GetActionType()
+        {
+            return EnumCameraActionType.ShootTime;
+        }
+
+        public ICameraAction CreateAction()
+        {
+            ICameraAction action = new CameraEffect_ShootTime();
+            action.SetData(this);
+            return action;
+        }
+
         public float DurationTime;
 
         public AnimationCurve Curve;
@@ -28,6 +45,16 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Effect
 
     public class CameraEffect_ShootTime : ICameraAction
     {
+        public ICameraActionData GetData()
+        {
+            return _data;
+        }
+
+        public bool IsNeedStop()
+        {
+            return !_isRuning;
+        }
+
         private CameraEffectShootTimeData _data;
 
         private bool _isRuning = false;

@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Core.Resource;
 using System.IO;
 using System.IO.Compression;
 using UnityEngine;

@@ -71,6 +71,7 @@ namespace Assets.Scripts.Logical.GameModule.LevelPlayMode.Bonus
 
         public bool Triggered
         {
+            get { return _triggered; }
             set
             {
                 

@@ -73,7 +73,7 @@ namespace Assets.Scripts.Logical.GameModule.LevelPlayMode.PlayModeRideLevel
         {
         }
 
-        public bool Triggered { set { _triggered = value; } }
+        public bool Triggered { get { return _triggered; } set { _triggered = value; } }
 
 
         public void LevelItemTriggered(object param)

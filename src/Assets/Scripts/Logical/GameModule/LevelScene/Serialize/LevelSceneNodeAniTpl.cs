@@ -71,5 +71,10 @@ namespace Assets.Scripts.Logical.GameModule.LevelScene.Serialize
 			public string PrefabName;
 			public int LightmapIndex;
 		}
+
+        public override NodeType GetNodeType()
+        {
+            return NodeType.AniTpl;
+        }
 	}
 }

@@ -20,5 +20,10 @@ namespace Assets.Scripts.Logical.GameModule.LevelScene.Serialize
             public BoxCollider TriggerColliderCpt;
 			
         }
+
+		public override NodeType GetNodeType()
+		{
+			return NodeType.ArtAnimation;
+		}
 	}
 }

@@ -23,5 +23,10 @@ namespace Assets.Scripts.Logical.GameModule.LevelScene.Serialize
 			public BoxCollider ColliderCpt;
 			public CameraBlockEntity CameraBlockEntityCpt;
 		}
+
+        public override NodeType GetNodeType()
+        {
+            return NodeType.CameraBlock;
+        }
 	}
 }

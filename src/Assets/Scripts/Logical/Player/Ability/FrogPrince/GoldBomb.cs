@@ -1,15 +1,9 @@
 using System;
-using Assets.Scripts.Common.Cryptography;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using UnityEngine;
-using Assets.Scripts.Common.Security.LevelEncryption;
-using Assets.Scripts.Logical.GameModule.FunctionModule;
 using Assets.Scripts.Logical.GameModule.Level;
 using Assets.Scripts.Logical.Player.Ability;
-using Assets.Scripts.Logical.Player.RoleEvent;
-using Assets.Scripts.Logical.Player.RoleProperty;
-using Assets.Scripts.Logical.Utility;
-using Assets.Scripts.Utility;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 
 namespace Assets.Scripts.Logical.Player.Ability.FrogPrince
 {

@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.Cryptography;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using UnityEngine;
 using Object = UnityEngine.Object;

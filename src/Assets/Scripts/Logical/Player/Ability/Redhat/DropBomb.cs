@@ -1,13 +1,9 @@
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using UnityEngine;
-using Assets.Scripts.Logical.GameModule.FunctionModule.PassiveSkillModule;
-using Assets.Scripts.Logical.AssembleEntity.Pool;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.UI;
-using Assets.Scripts.Utility;
 using Assets.Scripts.Logical.Player.Ability;
-using Assets.Scripts.Logical.Player.RoleEvent;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 
 namespace Assets.Scripts.Logical.Player.Ability.Redhat
 {

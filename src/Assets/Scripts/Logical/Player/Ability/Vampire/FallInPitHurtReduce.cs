@@ -1,14 +1,6 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.GUI.CommonButton;
-using Assets.Scripts.GameSystem;
 using UnityEngine;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using ApolloAIData;
-using Assets.Scripts.Common.Utils;
-using Assets.Scripts.GUI.LevelUp;
-using Assets.Scripts.UI;
-using Assets.Scripts.Sound;
-using Assets.Scripts.GUI.GuideWindow;
 using Assets.Scripts.Logical.Player.Ability.Vampire;
 
 namespace Assets.Scripts.Logical.Player.Ability.Vampire

@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Logical.Buff
+{
+    /// <summary>
+    /// The kind of action a buff carries out.
+    /// </summary>
+    public enum BuffActionType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The kind of a PlayerBehaviorController.
+/// </summary>
+public enum ControllerType
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Debug switches of the game.
+/// </summary>
+public class GlobalSettings
+{
+    public bool ShowLog;
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks the root of the player's rig.
+/// </summary>
+public class RootPointCtrler : MonoBehaviour
+{
+}
