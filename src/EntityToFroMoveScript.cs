@@ -96,7 +96,7 @@ public class EntityToFroMoveScript : MonoBehaviour
         // transition callback.
         _fsm.SetOnEnterCallback(MoveState.Destory, ToDestory);
 
-        _fsm.Start(MoveState.Initialize);
+        _fsm.ChangeGlobalStateTo(MoveState.Initialize);
     }
 
     public void SendMessage(MoveMessage msg, object userData = null)
@@ -165,6 +165,13 @@ public class EntityToFroMoveScript : MonoBehaviour
         _entitySimpleCollider.CustomCollider.CCHeight = _entityComponentCpt.CenterOffsetHeight;
         TweenPosition.Begin(_entityTransform.gameObject, StayTime, _entityTransform.localPosition, 0.49f);
         TweenRotation.Begin(_entityTransform.gameObject, StayTime, _entityTransform.localRotation, Define.LocalRotateZeroQuat);
+        // The stay ends with the hover tween.
+        Invoke("StayEnded", 0.49f + StayTime);
+    }
+
+    private void StayEnded()
+    {
+        _fsm.PerformTransition(MoveMessage.Next);
     }
 
     private void DoNothing(object userData)
@@ -179,6 +186,7 @@ public class EntityToFroMoveScript : MonoBehaviour
     private void StayToFlyBack(object userData)
     {
         TweenPosition.Begin(_entityTransform.gameObject, _entityTransform.localPosition, Define.LocalPositionZero, 0.5f);
+        Invoke("OnReachDestination", 0.5f);
     }
 
     /// <summary>

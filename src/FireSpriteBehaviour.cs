@@ -75,7 +75,7 @@ public class FireSpriteBehaviour : MonoBehaviour
         StateMachine.ChangeGlobalStateTo(FireSpriteState.None);
 
         //start to the born state
-        StateMachine.PushEvent(FireSpriteStateTransition.Init2Born, new UsrTransitionData(0, start));
+        StateMachine.PerformTransition(FireSpriteStateTransition.Init2Born, new UsrTransitionData(0, start));
     }
     public bool Test;
     protected void Update()

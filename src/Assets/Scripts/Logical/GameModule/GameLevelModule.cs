@@ -75,12 +75,25 @@ namespace Assets.Scripts.Logical.GameModule
             }
         }
 
+        /// <summary>
+        /// The run's own level; it becomes the current level. With enterAnimation the opening
+        /// animation plays before the role runs.
+        /// </summary>
         public void CreateCommonLevel(uint id, bool enterAnimation)
         {
+            Level.Level level = new Level.Level();
+            _level.Add(new KeyValuePair<LevelType, Level.Level>(LevelType.Common, level));
+            _gameStartAni = enterAnimation ? new GameStartAnimation() : null;
+            CurrentLevel = level;
         }
 
+        /// <summary>
+        /// Adds the level of the play mode that id names as a LevelType (a bonus stage, the QTE,
+        /// the ride level or the monster cropper), so ChangeLevel can switch to it.
+        /// </summary>
         public void CreateLevel(uint id)
         {
+            _level.Add(new KeyValuePair<LevelType, Level.Level>((LevelType)id, new Level.Level()));
         }
 
         /// <summary>
@@ -97,6 +110,7 @@ namespace Assets.Scripts.Logical.GameModule
 
         public void PrepareLevel(ref bool loadResource)
         {
+            Level.LevelResourceManager.Instance.PrepareLevel(ref loadResource);
         }
 
         /// <summary>
