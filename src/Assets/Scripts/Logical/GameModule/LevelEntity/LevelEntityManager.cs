@@ -22,6 +22,9 @@ namespace Assets.Scripts.Logical.GameModule.LevelEntity
 
         public void Initialize()
         {
+            _root = new GameObject("LevelEntity");
+            _entityResource = new LevelEntityResource();
+            _entityResource.Initialize(_root);
         }
 
         public void Uninitialize()

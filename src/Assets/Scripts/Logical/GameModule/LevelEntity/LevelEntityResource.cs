@@ -66,6 +66,8 @@ namespace Assets.Scripts.Logical.GameModule.LevelEntity
 
         private WeightRandom<string> _stringRandom;
 
+        private readonly Dictionary<uint, ModelData> _resModelDatas = new Dictionary<uint, ModelData>();
+
         #region LifeTime =====================================
 
         public void Initialize(GameObject root)
@@ -80,6 +82,22 @@ namespace Assets.Scripts.Logical.GameModule.LevelEntity
         #endregion
 
         #region Use ==========================================
+
+        /// <summary>
+        /// The model of an entity resource: its prefab, Model/Entity/&lt;resId&gt;, loaded on first
+        /// use.
+        /// </summary>
+        public ModelData GetModelData(uint resId)
+        {
+            ModelData data;
+            if (!_resModelDatas.TryGetValue(resId, out data))
+            {
+                GameObject go = (GameObject)Resources.Load("Model/Entity/" + resId, typeof(GameObject));
+                data = new ModelData { Go = go, Tf = go.transform };
+                _resModelDatas[resId] = data;
+            }
+            return data;
+        }
 
         /// <summary>
         /// The resource id selects the pool that takes the model back, so it must match the id the
