@@ -589,7 +589,7 @@ public class AlicePlayerController : MonoBehaviour
 		{
 			if (Singleton<GlobalSettings>.Instance.ShowLog)
 			{
-				UnityEngine.Debug.Log("cmdTest " + value);
+				DebugHelper.Log("cmdTest " + value);
 			}
 			value = value.ToLower();
 			if (value.Length > 0)
