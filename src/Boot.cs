@@ -2,6 +2,8 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Framework.CustomCollisionModule;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+using Assets.Scripts.Logical.GameModule;
+using Assets.Scripts.Logical.GameModule.LevelEntity;
 using Protocol;
 using UnityEngine;
 
@@ -65,6 +67,8 @@ public class Boot : MonoSingleton<Boot>
         RootStateMachine = new StateMachine();
         CollisionManager.GetInstance();
         GlobalSystemConfig.GetInstance();
+        GameLevelModule.GetInstance().Initialize();
+        LevelEntityManager.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 
