@@ -26,6 +26,39 @@ public class Entity : MonoBehaviour
     /// </summary>
     public delegate void EntityEventDelegate(EntityEventType e, Entity o, ref bool handled);
 
+    public enum VisibilityState
+    {
+        Visible,
+        Invisible
+    }
+
+    /// <summary>
+    /// None until the level puts the entity to use, and again once it is recycled.
+    /// </summary>
+    public enum EntityStatus
+    {
+        None,
+        Used
+    }
+
+    /// <summary>
+    /// Raised with the events of every entity, after the entity's own listeners.
+    /// </summary>
+    public static event EntityEventDelegate OnEntityEvent;
+
+    public EntityLogicData TheLogicData = new EntityLogicData();
+
+    public EntityTypeData TheEntityData = new EntityTypeData();
+
+    /// <summary>
+    /// Number of the entity in its level; the object of the role that owns it is named after it.
+    /// </summary>
+    public uint SerialId;
+
+    public VisibilityState EntityVisibleState { get; private set; }
+
+    public EntityStatus GetEntityStatus { get; private set; }
+
     public bool IsCanMagnet;
 
     /// <summary>
@@ -64,7 +97,7 @@ public class Entity : MonoBehaviour
 
     public uint ResId { set { _resID =(int)value; } }
 
-    public LevelEntityAuxData.LevelEntityAuxNodeData AuxNode { set { _auxNode = value; } }
+    public LevelEntityAuxData.LevelEntityAuxNodeData AuxNode { get { return _auxNode; } set { _auxNode = value; } }
 
     public ModelData ModelData { set { _modelData = value; } }
 
@@ -76,6 +109,9 @@ public class Entity : MonoBehaviour
     /// </summary>
     public void Use(int autoShowDistance, int autoHideDistance)
     {
+        AutoShowDistance = autoShowDistance;
+        AutoHideDistance = autoHideDistance;
+        GetEntityStatus = EntityStatus.Used;
     }
 
     #region 回收物体的时候需要的动作
@@ -84,15 +120,51 @@ public class Entity : MonoBehaviour
     /// </summary>
     public void Recycle()
     {
+        GetEntityStatus = EntityStatus.None;
+        RaiseEvent(EntityEventType.Recycle);
     }
     #endregion
 
     public void AddEvent(EntityEventDelegate d)
     {
+        EventDelegate += d;
     }
 
     public void RemoveEvent(EntityEventDelegate d)
     {
+        EventDelegate -= d;
+    }
+
+    private void RaiseEvent(EntityEventType e)
+    {
+        bool handled = false;
+        if (EventDelegate != null)
+            EventDelegate(e, this, ref handled);
+        if (OnEntityEvent != null)
+            OnEntityEvent(e, this, ref handled);
+    }
+
+    public IEntityNodeDataComponent GetNodeDataComponent(LevelEntityAuxData.LevelEntityAuxNodeData node)
+    {
+        return node.NodeData;
+    }
+
+    public object GetNodePD(LevelEntityAuxData.LevelEntityAuxNodeData node)
+    {
+        return node.PD;
+    }
+
+    /// <summary>
+    /// The component on the node's object that plays the given EntityComponentEventType.
+    /// </summary>
+    public EntityComponent GetSpecifyComponent(LevelEntityAuxData.LevelEntityAuxNodeData node, int eventType)
+    {
+        foreach (EntityComponent component in node.Go.GetComponents<EntityComponent>())
+        {
+            if ((int)component.EventType == eventType)
+                return component;
+        }
+        return null;
     }
 
     public void SetModelScaling(float scale)
@@ -106,6 +178,8 @@ public class Entity : MonoBehaviour
     /// </summary>
     public void SetEntityVisible(bool enableCustomCollider = true)
     {
+        EntityVisibleState = VisibilityState.Visible;
+        RaiseEvent(EntityEventType.ToVisible);
     }
     /// <summary>
     /// 使用物体离开可显示区域之后要做动作
@@ -119,6 +193,8 @@ public class Entity : MonoBehaviour
     /// </summary>
     public void SetEntityInVisible()
     {
+        EntityVisibleState = VisibilityState.Invisible;
+        RaiseEvent(EntityEventType.ToInVisilbe);
     }
 
     /// <summary>

@@ -44,6 +44,24 @@ public class EntityComponent : MonoBehaviour
     public delegate void OnEntityComponentDestroyed(EntityComponent cmpt);
 
     /// <summary>
+    /// Raised when any entity component is destroyed, after its own EntityComponentDestroyedEvent.
+    /// </summary>
+    public static event OnEntityComponentDestroyed OnComponentDestroyed;
+
+    /// <summary>
+    /// The part of the entity this component plays; GetSpecifyComponent looks it up by this.
+    /// </summary>
+    public EntityComponentEventType EventType;
+
+    /// <summary>
+    /// The object that shows the entity, or null when the component is drawn by the entity's own
+    /// prefab (IsPartOfParentPrefab).
+    /// </summary>
+    public GameObject RenderObject;
+
+    public bool IsPartOfParentPrefab;
+
+    /// <summary>
     /// Serialized per prefab; EntityComponentDataBase carries a field of the same name for spawn
     /// data.
     /// </summary>
@@ -168,6 +186,14 @@ public class EntityComponent : MonoBehaviour
 
     protected void Awake()
     {
+    }
+
+    protected void OnDestroy()
+    {
+        if (EntityComponentDestroyedEvent != null)
+            EntityComponentDestroyedEvent(this);
+        if (OnComponentDestroyed != null)
+            OnComponentDestroyed(this);
     }
 
     protected virtual void ConstructFsm()

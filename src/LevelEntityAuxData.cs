@@ -13,6 +13,24 @@ public class LevelEntityAuxData : MonoBehaviour
         public Transform Tf = null;
         public Entity EntityCpt = null;
         public EntityComponent EntityComponentCpt = null;
+
+        /// <summary>
+        /// What the level placed on this node, such as a FriendMonsterData.
+        /// </summary>
+        public object PD = null;
+
+        public IEntityNodeDataComponent NodeData = null;
+    }
+
+    /// <summary>
+    /// Placement data of a friend monster: the friend it shows.
+    /// </summary>
+    public class FriendMonsterData
+    {
+        public string Account;
+        public uint NType;
+        public string Nickname;
+        public string HeadImg;
     }
 
     [System.Serializable]

@@ -14,6 +14,7 @@ public class UILabel : UIWidget
     public UIFont bitmapFont;
     public int fontSize = 16;
     public Overflow overflowMethod;
+    public bool multiLine = true;
 
     public UIFont font
     {

@@ -63,6 +63,7 @@ public class UISprite : UIBasicSprite
 public class UITexture : UIBasicSprite
 {
     public Texture mainTexture;
+    public Texture fallbackTexture;
 }
 
 public class UISlider : MonoBehaviour

@@ -1,7 +1,7 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.Player;
+using Assets.Scripts.Logical.Store;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.GameModule
@@ -78,6 +78,7 @@ namespace Assets.Scripts.Logical.GameModule
         public void OnGameStart()
         {
             EntityComponent.OnComponentDestroyed += OnEntityComponentDestroyed;
+            Entity.OnEntityEvent += OnEntityRecycleEvent;
 
             _friendIconShowCount = 0;
             _currentEntity = null;
@@ -96,6 +97,7 @@ namespace Assets.Scripts.Logical.GameModule
             LogicManager.Instance.GetMainTimer().timer -= OnLogicProcess;
 
             EntityComponent.OnComponentDestroyed -= OnEntityComponentDestroyed;
+            Entity.OnEntityEvent -= OnEntityRecycleEvent;
 
             // _currentFriendShowIndex is reset here only, never in OnGameStart.
             _currentFriendShowIndex = 0;
@@ -259,8 +261,23 @@ namespace Assets.Scripts.Logical.GameModule
             }
         }
 
+        /// <summary>
+        /// The first friend monster that comes into view is followed until it is recycled.
+        /// </summary>
         private void OnEntityRecycleEvent(Entity.EntityEventType e, Entity o, ref bool handled)
         {
+            if (e == Entity.EntityEventType.ToVisible && _currentEntity == null
+                && o.TheEntityData.EntityType == EntityDataType.FriendMonster)
+            {
+                _currentEntity = o;
+                _currentEntityNode = o.AuxNode;
+            }
+            else if (e == Entity.EntityEventType.Recycle && o == _currentEntity)
+            {
+                _currentEntity = null;
+                _currentEntityComponent = null;
+                _currentEntityNode = null;
+            }
         }
 
         private void OnDelayUpdateIconPosition()
@@ -352,7 +369,7 @@ namespace Assets.Scripts.Logical.GameModule
                     {
                        // Requires a child of RolesParent named after the entity's serial id, or
                        // GetComponent is called on null and throws.
-                       Role owner = Globals.Instance.RolesParent.Find(_currentEntity.SerialId.ToString()).GetComponent<Role>();
+                       Transform owner = Globals.Instance.RolesParent.Find(_currentEntity.SerialId.ToString());
                         // The render object's transform if there is one; otherwise the owner when
                         // the component is part of the parent prefab; otherwise null.
                         Transform parentTransform = _currentEntityComponent.RenderObject == null

@@ -1,0 +1,6 @@
+/// <summary>
+/// Data that a level node hands to the entity placed on it.
+/// </summary>
+public interface IEntityNodeDataComponent
+{
+}

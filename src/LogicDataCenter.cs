@@ -1,0 +1,7 @@
+/// <summary>
+/// The game's data managers.
+/// </summary>
+public static class LogicDataCenter
+{
+    public static readonly GoldRushDataManager goldRushDataManager = new GoldRushDataManager();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// How a friend is related to the player; game friends are known by their nickname.
+/// </summary>
+public enum SiNType
+{
+    gameFriend
+}
