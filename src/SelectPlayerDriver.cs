@@ -121,8 +121,28 @@ public class SelectPlayerDriver : MonoBehaviour
         get;
     }
 
+    /// <summary>
+    /// Sets up the showcase's state machine, and one turntable angle for each group of roles.
+    /// </summary>
     protected void Awake()
     {
+        Fsm = new FiniteStateMachine<RoleSelectState, RoleSelectTransion>(RoleSelectState.RoleSelectStateCount);
+        Fsm.SetTransition(RoleSelectState.RoleHall, RoleSelectTransion.GotoRoleShow, RoleSelectState.RoleShowing, ShowingRoleInfo);
+        foreach (RoleSelectState showing in new[] { RoleSelectState.RoleShowing, RoleSelectState.NextRole, RoleSelectState.RandomRole })
+        {
+            Fsm.SetTransition(showing, RoleSelectTransion.GotoNextRole, RoleSelectState.NextRole, GotoNextRoleInfo);
+            Fsm.SetTransition(showing, RoleSelectTransion.GotoRandomRole, RoleSelectState.RandomRole, GotoRandomRoleInfo);
+            Fsm.SetTransition(showing, RoleSelectTransion.GotoHall, RoleSelectState.RoleHall, ShowRoleInfoGotoHall);
+        }
+        Fsm.ChangeGlobalStateTo(RoleSelectState.RoleHall);
+
+        int groups = (ResourceManager.Instance.RoleNodeContainer.Count + RolesPerGroup - 1) / RolesPerGroup;
+        _groupinternalAngle = 360.0f / groups;
+        _groupEluerYTarget = new float[groups];
+        for (int i = 0; i < groups; ++i)
+        {
+            _groupEluerYTarget[i] = i * _groupinternalAngle;
+        }
     }
 
     public void RegisterFingerInputEvents()
@@ -148,6 +168,8 @@ public class SelectPlayerDriver : MonoBehaviour
 
     public void RandomSelectRole(int index)
     {
+        _nextRoleIndex = index;
+        Fsm.PerformTransition(RoleSelectTransion.GotoRandomRole);
     }
 
     protected void OnDestroy()
@@ -191,7 +213,7 @@ public class SelectPlayerDriver : MonoBehaviour
 
         // The same notification as the random path, so listeners see both transitions the same
         // way.
-        Logic.CE.RoleInfoGotoRandomRole(_roleIndex);
+        if (RoleInfoShowed != null) RoleInfoShowed();
     }
 
     private void ShowingRoleInfo(object userData)
@@ -230,7 +252,7 @@ public class SelectPlayerDriver : MonoBehaviour
         // _groupEluerYTarget must have an entry for every group this index can reach.
         _roleGroups = (_roleIndex / 4);
         transform.rotation = Quaternion.Euler(new Vector3(5.926007f, _groupEluerYTarget[_roleGroups], 0.0f));
-        Logic.CE.RoleInfoGotoRandomRole(_roleIndex);
+        if (RoleInfoShowed != null) RoleInfoShowed();
     }
     #endregion
 

@@ -66,6 +66,7 @@ public class UIRoleCameraController : MonoBehaviour
 
     protected void Awake()
     {
+        _selectPlayerDriverObject = gameObject.GetComponentInChildren<SelectPlayerDriver>();
     }
 
     private void ClearScheduler()
@@ -263,8 +264,21 @@ public class UIRoleCameraController : MonoBehaviour
         _isLvlUpDemonstrateing = true;
     }
 
+    /// <summary>
+    /// Shows or hides every role of the showcase but the one at selectIndex.
+    /// </summary>
     private void ShowPlayerExcept(bool isShow, int selectIndex = -1)
     {
+        List<RoleData> roles = ResourceManager.Instance.RoleNodeContainer;
+        for (int i = 0; i < roles.Count; ++i)
+        {
+            if (i == selectIndex)
+                continue;
+            if (isShow)
+                roles[i].Show();
+            else
+                roles[i].Hide();
+        }
     }
 
     /// <summary>
