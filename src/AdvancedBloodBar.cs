@@ -1,4 +1,5 @@
 using UnityEngine;
+using Assets.Scripts.GameSystem;
 
 /// <summary>
 /// Health bar split into a basic section and an extra section, with a hurt mask and a fire effect.

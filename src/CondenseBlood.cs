@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using UnityEngine;
+using Assets.Scripts.GameSystem;
 
 //浓缩血浆
 public class CondenseBlood : Assets.Scripts.Logical.Player.Ability.RoleAbilityAction

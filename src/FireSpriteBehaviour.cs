@@ -1,4 +1,5 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;
 using uSequencer;

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using Assets.Scripts.GameSystem;
 
 /// <summary>
 /// Description: 大厅剑豪动作特效控制类，

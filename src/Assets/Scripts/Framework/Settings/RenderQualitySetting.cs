@@ -1,3 +1,4 @@
+using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Framework.Version;
 using Assets.Scripts.Logical;
 using RESINFO;

@@ -1,9 +1,11 @@
 using System.Timers;
 using Assets.Scripts.Common;
+using Assets.Scripts.Common.FunctionQueue;
 using UnityEngine;
 using System.Collections.Generic;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logical.ComSkill;
 using Assets.Scripts.Logical.GameMaterial;
 using static Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
+using Assets.Scripts.GameSystem;
 using RESINFO;
 
 namespace Assets.Scripts.Logical.Player

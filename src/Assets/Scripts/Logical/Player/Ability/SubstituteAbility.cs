@@ -1,3 +1,4 @@
+using Assets.Scripts.GameSystem;
 using Assets.Scripts.Framework;
 using UnityEngine;
 

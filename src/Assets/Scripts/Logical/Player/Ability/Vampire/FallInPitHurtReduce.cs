@@ -1,4 +1,5 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.GameSystem;
 using UnityEngine;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.Player.Ability.Vampire;
