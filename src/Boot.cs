@@ -4,6 +4,7 @@ using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
+using Assets.Scripts.Logical.Online;
 using Protocol;
 using UnityEngine;
 
@@ -65,6 +66,8 @@ public class Boot : MonoSingleton<Boot>
     public void InitializeModules()
     {
         RootStateMachine = new StateMachine();
+        NetworkModule.Instance.Initialize();
+        OnlineModule.Instance.Initialize();
         CollisionManager.GetInstance();
         GlobalSystemConfig.GetInstance();
         GameLevelModule.GetInstance().Initialize();
@@ -99,6 +102,7 @@ public class Boot : MonoSingleton<Boot>
 
     private void Update()
     {
+        NetworkModule.Instance.Update();
     }
 
     public void OnGamePause()

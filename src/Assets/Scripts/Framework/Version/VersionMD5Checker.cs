@@ -1,5 +1,4 @@
 using Assets.Scripts.Common;
-using static Assets.Scripts.Common.FileSystem;
 using UnityEngine;
 using System.Collections.Generic;
 
