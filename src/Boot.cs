@@ -1,7 +1,10 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.Framework.CustomCollisionModule;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
 using Assets.Scripts.Logical.Friend;
+using Assets.Scripts.Logical.GameModule;
+using Assets.Scripts.Logical.GameModule.LevelEntity;
 using Assets.Scripts.Logical.Online;
 using Protocol;
 using UnityEngine;
@@ -68,6 +71,10 @@ public class Boot : MonoSingleton<Boot>
         OnlineModule.Instance.Initialize();
         Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
         FriendImageManager.Instance.Initialize();
+        CollisionManager.GetInstance();
+        GlobalSystemConfig.GetInstance();
+        GameLevelModule.GetInstance().Initialize();
+        LevelEntityManager.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 

@@ -15,8 +15,16 @@ namespace Assets.Scripts.Logical.GameModule.LevelEntity
 
         private LevelEntityGameObject _entityGameObject;
 
+        public LevelEntityResource Resource
+        {
+            get { return _entityResource; }
+        }
+
         public void Initialize()
         {
+            _root = new GameObject("LevelEntity");
+            _entityResource = new LevelEntityResource();
+            _entityResource.Initialize(_root);
         }
 
         public void Uninitialize()
