@@ -1,6 +1,10 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.Framework.CustomCollisionModule;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+using Assets.Scripts.Logical.Friend;
+using Assets.Scripts.Logical.GameModule.LevelEntity;
+using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.Guide;
 using Assets.Scripts.Logical.Online;
 using Protocol;
@@ -66,6 +70,12 @@ public class Boot : MonoSingleton<Boot>
         RootStateMachine = new StateMachine();
         NetworkModule.Instance.Initialize();
         OnlineModule.Instance.Initialize();
+        Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
+        FriendImageManager.Instance.Initialize();
+        CollisionManager.GetInstance();
+        GlobalSystemConfig.GetInstance();
+        GameLevelModule.GetInstance().Initialize();
+        LevelEntityManager.Instance.Initialize();
         GuideModule.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }

@@ -1,9 +1,7 @@
 using UnityEngine;
 using Assets.Scripts.Logical;
-using Assets.Scripts.Framework.Network;
 using Assets.UIRawResources.Script.Hall.Friend;
 using Protocol;
-using Assets.Scripts.Common.Utility;
 using System;
 
 /// <summary>
@@ -52,7 +50,7 @@ public class FriendHelpSlot : MonoBehaviour
 
     public void SetData(FriendHelpData data)
     {
-      
+        _helpData = data;
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.GameLogic;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall

@@ -1,9 +1,7 @@
 using Assets.Scripts.Common;
 using FunctionQueue = Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.Common.UI.Noob;
 using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Pet;
-using Assets.Scripts.Logical.Spache.UI;
 using Assets.UIRawResources.Script.Hall.State;
 using Protocol;
 using UnityEngine;

@@ -1,11 +1,5 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.ResourceManager;
-using Assets.Scripts.Common.Sound;
-using Assets.Scripts.Common.UI;
 using Assets.Scripts.Logical.Pet;
-using Assets.Scripts.UICommon.Animation.TweenLite;
-using Common.Utils;
-using GUIX;
 using Protocol;
 using UnityEngine;
 
@@ -92,6 +86,12 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void Initialize()
         {
+            _petGetDialogSource = (GameObject)GameObjectPool.Instance.Require("UI/Pet/PetGetDialog");
+            _dialog = ((GameObject)Object.Instantiate(_petGetDialogSource)).transform;
+            _bagButton = _dialog.Find("BagButton").gameObject;
+            _useButton = _dialog.Find("UseButton").gameObject;
+            UIEventListener.Get(_bagButton).onClick = HandleButtonClick;
+            UIEventListener.Get(_useButton).onClick = HandleButtonClick;
         }
 
         public void Uninitialize()
@@ -141,6 +141,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void UpdateData(RolePet rolePet, MGROUP_CS_GET_RESULT stateType)
         {
+            _currentShowPet = rolePet;
         }
     }
 }

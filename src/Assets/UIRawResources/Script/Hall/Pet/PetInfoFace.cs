@@ -1,13 +1,7 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
-using Assets.Scripts.Common.Utils;
-using Assets.Scripts.Logical.Attribute;
 using Assets.Scripts.Logical.Pet;
 using Common;
-using GUIX;
 using UnityEngine;
-using Assets.Scripts.Common.DownloadResource;
-using Assets.Scripts.Common.ResourceManager;
 
 namespace Assets.UIRawResources.Script.Hall.Pet
 {
@@ -46,6 +40,9 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void Initialize(UnityEngine.Transform root)
         {
+            _infoPanel = root;
+            BuyLevelUpButton = root.Find("BuyLevelUpButton").GetComponent<UIButton>();
+            UIEventListener.Get(BuyLevelUpButton.gameObject).onClick = HandleBuyLevelUpButtonClick;
         }
 
         #region Public Function
