@@ -63,6 +63,46 @@ public class Atlas
     /// this atlas.
     /// </summary>
     public void Freeze() { _mainTexture.Apply(false, true); }
+
+    /// <summary>
+    /// Writes a width x height block of pixels into the first free place that fits, plus padding; null when
+    /// the atlas has no room left.
+    /// </summary>
+    public AtlasNode Insert(int width, int height, Color[] pixels)
+    {
+        var node = Insert(_root, width + _padding, height + _padding);
+        if (node != null)
+        {
+            _mainTexture.SetPixels(node.x, node.y, width, height, pixels);
+            ++_characterCounter;
+        }
+        return node;
+    }
+
+    private static AtlasNode Insert(AtlasNode node, int width, int height)
+    {
+        if (node.Left != null)
+            return Insert(node.Left, width, height) ?? Insert(node.Right, width, height);
+        if (node.in_use || width > node.width || height > node.height)
+            return null;
+        if (width == node.width && height == node.height)
+        {
+            node.in_use = true;
+            return node;
+        }
+        // The free rectangle is cut along its longer leftover side; Left then fits the block on that side.
+        if (node.width - width > node.height - height)
+        {
+            node.Left = new AtlasNode(node.x, node.y, width, node.height);
+            node.Right = new AtlasNode(node.x + width, node.y, node.width - width, node.height);
+        }
+        else
+        {
+            node.Left = new AtlasNode(node.x, node.y, node.width, height);
+            node.Right = new AtlasNode(node.x, node.y + height, node.width, node.height - height);
+        }
+        return Insert(node.Left, width, height);
+    }
 };
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Assets.UIRawResources.Script.ralvilor;
 
 /// <summary>
 /// Full-screen red overlays for taking a hit and for low health.

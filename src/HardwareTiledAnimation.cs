@@ -16,6 +16,7 @@ public class HardwareTiledAnimation : MonoBehaviour
     protected virtual void Awake()
     {
         _filter = GetComponent<MeshFilter>();
+        _mesh = _filter ? _filter.mesh : null;
     }
 
     /// <summary>

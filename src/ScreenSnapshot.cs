@@ -79,7 +79,8 @@ public class ScreenSnapshot : MonoSingleton<ScreenSnapshot>
         if (saveFile)
         {
             JPGEncoder imgEncoder = new JPGEncoder(screenTex, 100, false);
-            byte[] img = imgEncoder.Encode();
+            imgEncoder.doEncoding();
+            byte[] img = imgEncoder.GetBytes();
             if (img != null)
             {
                 File.WriteAllBytes(fileName, img);

@@ -1,6 +1,4 @@
 using UnityEngine;
-using DataTable;
-using Skill;
 using Debug = UnityEngine.Debug;
 
 public class TailEffect : MonoBehaviour

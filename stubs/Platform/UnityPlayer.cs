@@ -1,5 +1,6 @@
 // Stand-in for the plug-in's way back into the game (UnityPlayer.UnitySendMessage on the Java side): on a
-// later frame, calls the named method with the message on the components of the named GameObject.
+// later frame, calls the named method on the components of the named GameObject, with the message when it
+// takes one.
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -30,9 +31,9 @@ namespace PlatformPlugin
                     continue;
                 foreach (MonoBehaviour mb in target.GetComponents<MonoBehaviour>())
                 {
-                    MethodInfo method = mb.GetType().GetMethod(message.Value[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(string) }, null);
+                    MethodInfo method = mb.GetType().GetMethod(message.Value[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                     if (method != null)
-                        method.Invoke(mb, new object[] { message.Value[2] });
+                        method.Invoke(mb, method.GetParameters().Length == 0 ? null : new object[] { message.Value[2] });
                 }
             }
         }

@@ -30,6 +30,20 @@ namespace UnityEngine
             _pixels = (Color[])colors.Clone();
         }
 
+        public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
+        {
+            if (_pixels == null)
+                _pixels = new Color[width * height];
+            for (int row = 0; row < blockHeight; row++)
+                System.Array.Copy(colors, row * blockWidth, _pixels, (y + row) * width + x, blockWidth);
+        }
+
+        // A texture that nothing was written to reads back as clear pixels.
+        public Color[] GetPixels()
+        {
+            return _pixels == null ? new Color[width * height] : (Color[])_pixels.Clone();
+        }
+
         // Nothing is rendered, so there is nothing to read back or to upload.
         public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps = true)
         {

@@ -21,6 +21,7 @@ namespace UnityEngine
 
     public class MeshFilter : Component
     {
+        public Mesh mesh;
     }
 
     public class Camera : Behaviour

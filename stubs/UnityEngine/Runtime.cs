@@ -80,6 +80,12 @@ namespace UnityEngine
             get { return AppContext.BaseDirectory; }
         }
 
+        // The app's own writable folder, beside the build.
+        public static string persistentDataPath
+        {
+            get { return Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "PersistentData")).FullName; }
+        }
+
         public static void OpenURL(string url)
         {
             openedURL = url;
