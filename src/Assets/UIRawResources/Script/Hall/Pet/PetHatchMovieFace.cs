@@ -1,9 +1,6 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
-using GUIX;
 using Protocol;
 using UnityEngine;
-using Assets.Scripts.Common.ResourceManager;
 
 namespace Assets.UIRawResources.Script.Hall.Pet
 {
@@ -89,6 +86,14 @@ namespace Assets.UIRawResources.Script.Hall.Pet
         #region Public Function
         public void Initialize()
         {
+            _petHatchMovieSource = (GameObject)GameObjectPool.Instance.Require("UI/Pet/PetHatchMovie");
+            _petOpenMovie = ((GameObject)Object.Instantiate(_petHatchMovieSource)).transform;
+            _modelRoot = _petOpenMovie.Find("ModelRoot").gameObject;
+            _hatchEgg = _modelRoot.transform.Find("HatchEgg").gameObject;
+            _effectRoot = _modelRoot.transform.Find("EffectRoot").gameObject;
+            _petModelRoot = _modelRoot.transform.Find("PetModelRoot").gameObject;
+            _otherAwardObject = _petOpenMovie.Find("OtherAward").gameObject;
+            _whiteTexture = _petOpenMovie.Find("WhiteTexture").GetComponent<UITexture>();
         }
 
         /// <summary>
