@@ -165,6 +165,17 @@ public class EntityToFroMoveScript : MonoBehaviour
         _entitySimpleCollider.CustomCollider.CCHeight = _entityComponentCpt.CenterOffsetHeight;
         TweenPosition.Begin(_entityTransform.gameObject, StayTime, _entityTransform.localPosition, 0.49f);
         TweenRotation.Begin(_entityTransform.gameObject, StayTime, _entityTransform.localRotation, Define.LocalRotateZeroQuat);
+        // The stay ends with the hover tween.
+        Invoke("StayEnded", 0.49f + StayTime);
+    }
+
+    private void StayEnded()
+    {
+        _fsm.PerformTransition(MoveMessage.Next);
+    }
+
+    private void DoNothing(object userData)
+    {
     }
 
     private void LeaveStay()
@@ -175,6 +186,7 @@ public class EntityToFroMoveScript : MonoBehaviour
     private void StayToFlyBack(object userData)
     {
         TweenPosition.Begin(_entityTransform.gameObject, _entityTransform.localPosition, Define.LocalPositionZero, 0.5f);
+        Invoke("OnReachDestination", 0.5f);
     }
 
     /// <summary>
@@ -184,7 +196,7 @@ public class EntityToFroMoveScript : MonoBehaviour
     private void FlyToPlayer(object userData)
     {
         _entityTransform.localPosition = Define.LocalPositionZero;
-        _entityTransform.parent = AliceController.Instance.transform;
+        _entityTransform.parent = AlicePlayerController.mInstance.transform;
         _entityComponentCpt.MagnetModeFlyToPlayer();
     }
 }
