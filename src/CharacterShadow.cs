@@ -13,6 +13,7 @@ public class CharacterShadow : MonoBehaviour
 
 	private void Start()
 	{
+		this._projector = base.GetComponent<Projector>();
 		// The material is cloned so per-frame SetFloat calls change only this projector, not the
 		// shared asset.
 		this._projectorMaterial = UnityEngine.Object.Instantiate<Material>(this._projector.material);

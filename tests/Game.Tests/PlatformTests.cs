@@ -180,10 +180,30 @@ namespace Game.Tests
             }
         }
 
+        static float ShaderValue(Material material, string name)
+        {
+            object properties = typeof(Material).GetField("_properties", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(material);
+            return (float)((Dictionary<string, object>)properties)[name];
+        }
+
         [Fact]
         public void RenderingAndAnimationHelpersDoTheirFrameWork()
         {
             GameHost.Boot();
+
+            CharacterShadow shadow = new GameObject("Shadow").AddComponent<CharacterShadow>();
+            Projector projector = shadow.gameObject.AddComponent<Projector>();
+            Material shared = projector.material = new Material();
+            shadow.transform.position = new Vector3(0f, 10f, 0f);
+            shadow.FadeHeight = 3f;
+            shadow.PlayerController = Inactive<AlicePlayerController>("Player");
+            shadow.PlayerController.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+            GameHost.Frames(1);
+            Assert.NotSame(shared, projector.material);
+            Assert.Equal(10f, ShaderValue(projector.material, "_playerYPos"));
+            Assert.Equal(7f, ShaderValue(projector.material, "_playerFadeLowestHeight"));
+            Assert.InRange(ShaderValue(projector.material, "_playerXCos"), 0.999f, 1.001f);
+            Assert.InRange(ShaderValue(projector.material, "_playerXSin"), -0.001f, 0.001f);
 
             FrameAnimation frames = Inactive<FrameAnimation>("Frames");
             UISprite sprite = frames.gameObject.AddComponent<UISprite>();
