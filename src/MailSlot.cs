@@ -70,6 +70,10 @@ public class MailSlot : MonoBehaviour
 
     private void HandleButtonClick(GameObject go)
     {
+        if (ReceiveMailDeleg != null)
+        {
+            ReceiveMailDeleg(MailId);
+        }
     }
 
     public void SetAttachmentIcon(MGROUP_CS_ATTACHMENTTYPE attachmentType, int id)
@@ -78,6 +82,10 @@ public class MailSlot : MonoBehaviour
 
     private void HandleMailClick(GameObject go)
     {
+        if (ReadMailDeleg != null)
+        {
+            ReadMailDeleg(MailId);
+        }
     }
 
     public void SetIcon(FriendData data)

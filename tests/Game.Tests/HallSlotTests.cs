@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using Assets.UIRawResources.Script.Hall.Friend;
 using Assets.UIRawResources.Script.Hall.Heart;
+using Assets.UIRawResources.Script.Hall.Mail;
 using UnityEngine;
 using Xunit;
 
@@ -67,6 +70,106 @@ namespace Game.Tests
             Assert.True(spent.gameObject.activeSelf);
             Assert.False(added.gameObject.activeSelf);
             Assert.Equal(new Vector3(100, -30, 0), spent.GetChild(1).localPosition);
+        }
+    
+        [Fact]
+        public void MailboxShowsCountOverCapacityForTheSelectedTab()
+        {
+            GameHost.Boot();
+            var root = new GameObject("Mailbox");
+            var tabs = Child(root, "TabButtons");
+            var heartTab = Child(tabs, "Heart");
+            var normalTab = Child(tabs, "Normal");
+            var tabGroup = tabs.AddComponent<UITabGroup>();
+            var receiveAll = Child(root, "ReceiveAllButton");
+            var receiveSprite = Child(receiveAll, "Bg").AddComponent<UISprite>();
+            receiveAll.AddComponent<UIButtonWidget>().EnableColorChange = true;
+            Child(root, "TipsLabel").AddComponent<UILabel>();
+            MailboxImpl.Instance.Initialize(root.transform);
+            var face = MailboxImpl.Instance.BoxFace;
+            int receiveAllTaps = 0;
+            face.ReceiveAllDeleg = () => receiveAllTaps++;
+
+            var reply = new Protocol.SCPKG_MAILLISTGET_RSP { dwSysMailCount = 1, dwFriendMailCount = 2 };
+            reply.astSysMailListInfo[0] = new Protocol.CSDT_MAILLIST_INFO { dwMailType = 1 };
+            reply.astFriendMailListInfo[0] = new Protocol.CSDT_MAILLIST_INFO { dwMailType = 2 };
+            reply.astFriendMailListInfo[1] = new Protocol.CSDT_MAILLIST_INFO { dwMailType = 2 };
+            HallMailboxManager.Instance.OnMailListGet(reply);
+
+            tabGroup.HandleTabSelected(heartTab);
+            Assert.Equal(RESINFO.MailType.MAIL_TYPE_FRIEND, face.CurSelectType);
+            Assert.Equal("2/30", face.TipsLabel.text);
+            Assert.Equal(Color.white, receiveSprite.color);
+
+            tabGroup.HandleTabSelected(normalTab);
+            Assert.Equal("1/30", face.TipsLabel.text);
+
+            HallMailboxManager.Instance.OnMailListGet(new Protocol.SCPKG_MAILLISTGET_RSP());
+            tabGroup.HandleTabSelected(normalTab);
+            Assert.Equal("0/30", face.TipsLabel.text);
+            Assert.Equal(0.5f, receiveSprite.color.r);
+
+            UIEventListener.Get(receiveAll).onClick(receiveAll);
+            Assert.Equal(1, receiveAllTaps);
+        }
+
+        [Fact]
+        public void MailSlotReportsItsMailOnTap()
+        {
+            GameHost.Boot();
+            var card = new GameObject("MailSlot");
+            card.SetActive(false);
+            var slot = card.AddComponent<MailSlot>();
+            slot.AttachmentObj = Child(card, "Attachment");
+            slot.AttachmentBtn = Child(card, "Button");
+            slot.NameLabel = Child(Child(card, "Head"), "Name").AddComponent<UILabel>();
+            card.AddComponent<UISprite>();
+            card.SetActive(true);
+            slot.MailId = 42;
+            ulong read = 0, received = 0;
+            slot.ReadMailDeleg = id => read = id;
+            slot.ReceiveMailDeleg = id => received = id;
+
+            UIEventListener.Get(slot.NameLabel.transform.parent.gameObject).onClick(null);
+            UIEventListener.Get(slot.AttachmentBtn).onClick(null);
+            slot.SetBackgroundType(false);
+
+            Assert.Equal(42ul, read);
+            Assert.Equal(42ul, received);
+            Assert.False(slot.AttachmentObj.activeSelf);
+            Assert.Equal("P_10001", card.GetComponent<UISprite>().spriteName);
+        }
+
+        [Fact]
+        public void FriendHelpListPagesThirtyAtATime()
+        {
+            GameHost.Boot();
+            var go = new GameObject("FriendHelp");
+            go.SetActive(false);
+            var panel = go.AddComponent<FriendHelpPanel>();
+            var scroll = Child(go, "Scroll");
+            scroll.AddComponent<UIPanel>();
+            var items = Child(scroll, "Items");
+            panel.FriendItems = items.AddComponent<UIGrid>();
+            for (int i = 0; i < 60; i++)
+                Child(items, "FriendInfo" + i).AddComponent<FriendHelpSlot>();
+            panel.UpArrow = Child(go, "Up");
+            panel.DownArrow = Child(go, "Down");
+            go.SetActive(true);
+            var friends = new List<FriendHelpData>();
+            for (int i = 0; i < 35; i++)
+                friends.Add(new FriendHelpData { FriendAccount = "friend" + i });
+
+            panel.SetData(friends);
+            Assert.False(panel.UpArrow.activeSelf);
+            Assert.True(panel.DownArrow.activeSelf);
+            Assert.True(items.transform.Find("FriendInfo29").gameObject.activeSelf);
+
+            UIEventListener.Get(panel.DownArrow).onClick(panel.DownArrow);
+            Assert.True(panel.UpArrow.activeSelf);
+            Assert.False(panel.DownArrow.activeSelf);
+            Assert.True(items.transform.Find("FriendInfo34").gameObject.activeSelf);
+            Assert.False(items.transform.Find("FriendInfo35").gameObject.activeSelf);
         }
     }
 }

@@ -50,7 +50,9 @@ namespace Assets.UIRawResources.Script.Hall.Mail
         public void SetReceiveAllButtonState()
         {
             MailboxFace face = MailboxImpl.Instance.BoxFace;
-            face.ReceiveAllButton.isEnabled = CountMails(face.CurSelectType) > 0;
+            bool hasMail = CountMails(face.CurSelectType) > 0;
+            face.ReceiveAllButton.isEnabled = hasMail;
+            face.ReceiveAllButton.UpdateColor2(hasMail, true);
         }
     }
 }

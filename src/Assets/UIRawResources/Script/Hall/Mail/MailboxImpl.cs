@@ -33,6 +33,8 @@ namespace Assets.UIRawResources.Script.Hall.Mail
   
         public void Initialize(Transform root)
         {
+            BoxFace = new MailboxFace();
+            BoxFace.Initialize(root);
         }
 
         private void OnMailRead(ulong mailID)
