@@ -3,8 +3,6 @@ using Assets.Scripts.Common;
 using Assets.UIRawResources.Script.Hall;
 using Assets.UIRawResources.Script.Hall.FunButtons;
 using Assets.Scripts.Logical;
-using Assets.Scripts.Framework.ClientSystem.Model;
-using Assets.Scripts.Framework.ClientSystem.View;
 
 /// <summary>
 /// Hall state for the friend help panel.

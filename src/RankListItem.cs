@@ -1,6 +1,5 @@
 using Assets.Scripts.Logical.Rank;
 using Assets.Scripts.Common;
-using Assets.UIRawResources.Script.Hall.Image;
 using Assets.UIRawResources.Script.Hall.Rank;
 using UnityEngine;
 /// <summary>

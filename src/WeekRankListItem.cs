@@ -1,4 +1,3 @@
-using Assets.UIRawResources.Script.Hall.Image;
 using Protocol;
 using UnityEngine;
 public class WeekRankListItem : MonoBehaviour

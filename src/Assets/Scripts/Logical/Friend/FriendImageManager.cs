@@ -4,6 +4,7 @@ using System.IO;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.LoadModule;
 using Assets.Scripts.Common.LoadModule.FileDownLoad;
+using Assets.Scripts.Logical.Store;
 using Common;
 using UnityEngine;
 

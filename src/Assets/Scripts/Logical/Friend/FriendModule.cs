@@ -9,6 +9,7 @@ using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.NewVersionReward;
 using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Player;
+using Assets.Scripts.Logical.Store;
 using Assets.Scripts.UI;
 using Common;
 using Protocol;
