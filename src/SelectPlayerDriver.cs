@@ -210,6 +210,7 @@ public class SelectPlayerDriver : MonoBehaviour
         // this value to index _groupEluerYTarget.
         _roleGroups = (_roleIndex / 4);
         transform.rotation = Quaternion.Euler(new Vector3(5.926007f, _groupEluerYTarget[_roleGroups], 0.0f));
+        ResourceManager.Instance.SetSelectedIndex(_roleIndex);
 
         // The same notification as the random path, so listeners see both transitions the same
         // way.
@@ -252,6 +253,7 @@ public class SelectPlayerDriver : MonoBehaviour
         // _groupEluerYTarget must have an entry for every group this index can reach.
         _roleGroups = (_roleIndex / 4);
         transform.rotation = Quaternion.Euler(new Vector3(5.926007f, _groupEluerYTarget[_roleGroups], 0.0f));
+        ResourceManager.Instance.SetSelectedIndex(_roleIndex);
         if (RoleInfoShowed != null) RoleInfoShowed();
     }
     #endregion

@@ -8,7 +8,7 @@ using Assets.Scripts.Common;
 using Assets.Scripts.GameSystem;
 
 
-public class WgPlatform  : MonoBehaviour{
+public partial class WgPlatform  : MonoBehaviour{
 
 	private const string QqAppId = "YOUR_QQ_APP_ID";
     private const string WxAppId = "YOUR_WX_APP_ID";

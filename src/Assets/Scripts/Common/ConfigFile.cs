@@ -62,6 +62,14 @@ namespace Assets.Scripts.Common
             return false;
         }
 
+        public bool GetValueString(string section, string key, out string value, string fallback)
+        {
+            if (TryGet(section, key, out value))
+                return true;
+            value = fallback;
+            return false;
+        }
+
         private bool TryGet(string section, string key, out string text)
         {
             Dictionary<string, string> values;

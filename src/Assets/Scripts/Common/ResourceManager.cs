@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.Common
 {
-    public class ResourceManager
+    public partial class ResourceManager
     {
         /// <summary>
         /// The rows of table T, read from Resources/&lt;T's class name&gt;.bytes: the rows back to

@@ -241,7 +241,7 @@ namespace Assets.Scripts.Logical.GameModule
                     // Names with a WindUTF8Length of 9 or more are split after 4 characters onto
                     // two lines and the label is moved to y 47; the anonymous score text is never
                     // split. A 10-character name becomes 4 characters, a newline, then 6.
-                    if (WGPlatform.WindUTF8Length(ref nickName) >= 9 && nickName != TR.Value("ui_godrush_myanonymousscore"))
+                    if (WgPlatform.WindUTF8Length(ref nickName) >= 9 && nickName != TR.Value("ui_godrush_myanonymousscore"))
                     {
                         _friendNameLabel.multiLine = true;
                         _friendNameLabel.transform.localPosition = new Vector3(0, 47, -2);
