@@ -101,6 +101,21 @@ namespace RESINFO
 		KillingViolentMonster	= 11,		//暴怒怪
 		EnterCropper	= 12,		//入侵者边框
 		Count	= 13,
+		MonsterCrowEnemy	= 14,		//入侵者关卡的怪物，见CropperMonsterGenerator
+		MonsterCrowFriend	= 15,
+		MonsterGiantEnemy	= 16,
+		MonsterGiantFriend	= 17,
+		MonsterGoldenBirdEnemy	= 18,
+		MonsterGoldenBirdFriend	= 19,
+		MonsterLightningEnemy	= 20,
+		MonsterLightningFriend	= 21,
+		MonsterFlyingParrotFriend	= 22,
+		MonsterFlyingParrotEnemy	= 23,
+		MonsterButterFly	= 24,
+		MonsterHalfBoom	= 25,
+		MonsterHotAirBalloon	= 26,
+		MonsterLightning	= 27,
+		MonsterGoldenPig	= 28,
 	};
 
 	/// <summary>
