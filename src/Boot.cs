@@ -2,6 +2,7 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Framework.CustomCollisionModule;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
 using Assets.Scripts.Logical.Online;
@@ -68,6 +69,8 @@ public class Boot : MonoSingleton<Boot>
         RootStateMachine = new StateMachine();
         NetworkModule.Instance.Initialize();
         OnlineModule.Instance.Initialize();
+        Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
+        FriendImageManager.Instance.Initialize();
         CollisionManager.GetInstance();
         GlobalSystemConfig.GetInstance();
         GameLevelModule.GetInstance().Initialize();

@@ -78,8 +78,9 @@ public class ScreenSnapshot : MonoSingleton<ScreenSnapshot>
         // this path even when nothing was written.
         if (saveFile)
         {
-            JPGEncoder imgEncoder = new JPGEncoder(screenTex, 100, false);
-            byte[] img = imgEncoder.Encode();
+            JPGEncoder imgEncoder = new JPGEncoder(screenTex, 100);
+            imgEncoder.doEncoding();
+            byte[] img = imgEncoder.GetBytes();
             if (img != null)
             {
                 File.WriteAllBytes(fileName, img);

@@ -80,6 +80,18 @@ namespace UnityEngine
             get { return AppContext.BaseDirectory; }
         }
 
+        // The app's own writable folders, kept beside the build; the persistent one is there from the start,
+        // as on a device.
+        public static string persistentDataPath
+        {
+            get { return Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "PersistentData")).FullName; }
+        }
+
+        public static string temporaryCachePath
+        {
+            get { return Path.Combine(AppContext.BaseDirectory, "Cache"); }
+        }
+
         public static void OpenURL(string url)
         {
             openedURL = url;

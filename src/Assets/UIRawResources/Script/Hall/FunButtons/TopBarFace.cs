@@ -1,13 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Utility;
-using Assets.Scripts.Framework.ClientSystem.Model;
-using Assets.Scripts.Framework.ClientSystem.View;
 using Assets.Scripts.Logical;
 using Assets.UIRawResources.Script.Hall.Experience;
 using Assets.UIRawResources.Script.Hall.Heart;
-using Assets.UIRawResources.Script.Shop_New;
 using Protocol;
 
 
@@ -28,6 +24,14 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
         public delegate void OnHeartSelectd();
 
         public delegate void OnTopBackBtnClick();
+
+        /// <summary>
+        /// The icon the boss (paid shop) button animates with.
+        /// </summary>
+        public enum EBoosRmbIconType
+        {
+            EBRIT_NONE,
+        }
 
         public OnDiamondSelectd DiamondDeleg;
 
@@ -149,6 +153,21 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
         }
 
         private void HandleShowGrilWordsFinish()
+        {
+        }
+
+        /// <summary>
+        /// The back button now runs this handler.
+        /// </summary>
+        public void SetOnTopBackBtnClick(OnTopBackBtnClick handler)
+        {
+            TopBackBtnClickDeleg = handler;
+        }
+
+        /// <summary>
+        /// The top bar of this build has no boss button to animate.
+        /// </summary>
+        public void SetBossRmbButtonAnimiation(EBoosRmbIconType iconType)
         {
         }
 
