@@ -75,6 +75,10 @@ public class Boot : MonoSingleton<Boot>
         GlobalSystemConfig.GetInstance();
         GameLevelModule.GetInstance().Initialize();
         LevelEntityManager.Instance.Initialize();
+        FriendMonsterFunctionControl.Instance.Initialize();
+        GameLevelModule.Instance.OnGameStart += FriendMonsterFunctionControl.Instance.OnGameStart;
+        GameLevelModule.Instance.OnGameEnd += FriendMonsterFunctionControl.Instance.OnGameEnd;
+        GameLevelModule.Instance.OnGameLevelChangedEvent += FriendMonsterFunctionControl.Instance.OnGameLevelChanged;
         _isInitializeModuleCompleted = true;
     }
 
@@ -106,6 +110,7 @@ public class Boot : MonoSingleton<Boot>
     private void Update()
     {
         NetworkModule.Instance.Update();
+        LogicManager.Instance.Update();
     }
 
     public void OnGamePause()
