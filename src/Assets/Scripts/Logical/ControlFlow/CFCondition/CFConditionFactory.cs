@@ -17,11 +17,7 @@ namespace Assets.Scripts.Logical.ControlFlow.CFCondition
         static CFConditionFactory()
         {
             MapConditionCreators = new Dictionary<CFConditionType, Func<CFCondition>>();
-            MapConditionCreators.Add(CFConditionType.ClickJump, () => new CFConditionClickJump());
-            MapConditionCreators.Add(CFConditionType.ClickPunch, () => new CFConditionClickPunch());
-            MapConditionCreators.Add(CFConditionType.ClickScreen, () => new CFConditionClickScreen());
             MapConditionCreators.Add(CFConditionType.CDTime, () => new CFConditionCountDownTime());
-            MapConditionCreators.Add(CFConditionType.HPAdded, () => new CFConditionHPAdded());
         }
 
         /// <summary>

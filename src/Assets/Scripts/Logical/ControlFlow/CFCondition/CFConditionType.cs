@@ -1,14 +1,10 @@
 namespace Assets.Scripts.Logical.ControlFlow.CFCondition
 {
     /// <summary>
-    /// Conditions that CFConditionFactory builds without arguments.
+    /// Conditions that CFConditionFactory builds.
     /// </summary>
     public enum CFConditionType
     {
-        ClickJump,
-        ClickPunch,
-        ClickScreen,
-        CDTime,
-        HPAdded
+        CDTime
     }
 }
