@@ -5,7 +5,6 @@ using Assets.Scripts.Framework.Settings;
 using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
-using Assets.Scripts.Logical.Guide;
 using Assets.Scripts.Logical.Online;
 using Protocol;
 using UnityEngine;
@@ -80,7 +79,6 @@ public class Boot : MonoSingleton<Boot>
         GameLevelModule.Instance.OnGameStart += FriendMonsterFunctionControl.Instance.OnGameStart;
         GameLevelModule.Instance.OnGameEnd += FriendMonsterFunctionControl.Instance.OnGameEnd;
         GameLevelModule.Instance.OnGameLevelChangedEvent += FriendMonsterFunctionControl.Instance.OnGameLevelChanged;
-        GuideModule.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 

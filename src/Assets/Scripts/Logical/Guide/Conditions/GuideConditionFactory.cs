@@ -4,7 +4,6 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Logical.ComSkill;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Precious;
 using Assets.Scripts.Logical.Quest;
 using Assets.Scripts.Logical.Through;
 using Protocol;
