@@ -1,6 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+#if FRIEND_MODULE_IN_BUILD
+using System.Text;
+using Assets.Scripts.Common;
+using Assets.Scripts.Framework.Event;
+using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.GameSystem;
+using Assets.Scripts.Logical.Friend.FriendDetailInfo;
+using Assets.Scripts.Logical.NewVersionReward;
+using Assets.Scripts.Logical.Online;
+using Assets.Scripts.Logical.Player;
+using PlatformPlugin;
+using Protocol;
+using RESINFO;
+#endif
 using Assets.Scripts.Common.LoadModule;
 using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.Rank;
@@ -66,5 +80,117 @@ namespace Game.Tests
             Assert.Equal(0, model.FristRankIndex);
             Assert.Equal(0, model.LastRankIndex);
         }
+
+#if FRIEND_MODULE_IN_BUILD
+        // Jobs 3 and 4: FriendModule and FriendDetailInfoManager wait on GamePlayer (README, Left out);
+        // these run once they are in the build and Boot initialises FriendModule.
+        static GameObject Child(Transform parent, string name)
+        {
+            var go = new GameObject(name);
+            go.transform.parent = parent;
+            return go;
+        }
+
+        // The UI root as the UI prefab lays it out (the hall tests build the same): a UI camera over
+        // a screen 1000 high, the toast panel and the loading mask.
+        static void UIRoot()
+        {
+            if (UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME) != null)
+                return;
+            Transform ui = Child(UnityHelper.GetTheOnlyTrans(), GameObjectPool.UI_NAME).transform;
+            var cameraGo = Child(ui, "Camera");
+            cameraGo.AddComponent<Camera>().depth = 5;
+            cameraGo.AddComponent<UICamera>();
+            var screen = Child(cameraGo.transform, "Screen").AddComponent<UIWidget>();
+            screen.width = 1600;
+            screen.height = 1000;
+            var bg = Child(Child(ui, "ToastPanel").transform, "Bg");
+            bg.AddComponent<UISprite>();
+            var bgFade = bg.AddComponent<TweenAlpha>();
+            bgFade.from = 0f;
+            bgFade.to = 1f;
+            var label = Child(bg.transform, "Label");
+            label.AddComponent<UILabel>();
+            var labelFade = label.AddComponent<TweenAlpha>();
+            labelFade.from = 0f;
+            labelFade.to = 1f;
+            var mask = Child(ui, "LoadingMask");
+            Child(mask.transform, "PromptGround");
+            mask.SetActive(false);
+        }
+
+        [Fact]
+        public void FriendSharesInvitesAndFriendAwardsRunFromTheModule()
+        {
+            GameHost.Boot();
+            OnlineModule.Instance.Login(WgPlatform.Platform.QqPlatid);
+            GameHost.Frames(5);
+            var shares = new List<string>();
+            EventDispatcher.GetInstance().AddEvent(EventID.FRIEND_SHARE_FINISH, (Action<bool, bool>)((invite, ok) => shares.Add(invite + " " + ok)));
+
+            // A photo share goes through the platform, whose answer reports whether it was an invitation.
+            FriendModule.Instance.ShareToFriendPhoto("snapshot.jpg");
+            GameHost.Frames(3);
+            MsdkShare.ShareFlag = (int)WgPlatform.ShareFlag.QqUserCancel;
+            FriendModule.Instance.ShareToPlatformPhoto("snapshot.jpg");
+            GameHost.Frames(3);
+            MsdkShare.ShareFlag = 0;
+            Assert.Equal(new[] { "True True", "False False" }, shares);
+            Assert.Equal("snapshot.jpg", MsdkShare.Shares[MsdkShare.Shares.Count - 1].Args[1]);
+
+            // An invitation of a new account first loads the new players' awards.
+            FriendModule.Instance.InviteFriend();
+            Assert.NotNull(NewVersionRewardDataMgr.Instance.CurData);
+
+            // With 12 friends and the friend switch on, the award notification shows the award list,
+            // then the milestone of the 10-friend row.
+            GamePlayer.Instance.SwitchInfo = new CSDT_GAMESWITCH_INFO { ullFuncSwitchBits = 1UL << (int)FuncSwitchType.FUNCSWITCHTYPE_APPLECHECK_FRIENDINVITE };
+            FriendModule.Instance.SetFriendCount(12);
+            CSSvrPkg notify = new CSSvrPkg();
+            notify.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_FRIENDS_OWN_AWARD_NTF;
+            GameServer.Instance.Push(notify);
+            GameHost.Frames(2);
+            MessageBox awards = UIManager.Instance.FindDialog("500 coins for 5 friends");
+            Assert.NotNull(awards);
+            awards.ClosingDeleg(awards.Key, "0");
+            MessageBox milestone = UIManager.Instance.FindDialog("friend_milestone_title");
+            Assert.Equal("1000 coins for 10 friends", milestone.Content);
+            milestone.ClosingDeleg(milestone.Key, "0");
+            Assert.Null(UIManager.Instance.FindDialog("friend_milestone_title"));
+        }
+
+        [Fact]
+        public void HidingAFriendForTheWeekSendsTheRequestAndTheReplyRemovesTheFriend()
+        {
+            GameHost.Boot();
+            UIRoot();
+            NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
+            GameHost.Frames(2);
+            FriendModule.Instance.AddFriendData(new FriendData { UId = "friend-a" });
+
+            FriendDetailInfoManager.Instance.OnUINotSeePlayerThisWeek("friend-a", null);
+            MessageBox confirm = UIManager.Instance.FindDialog(TR.Value("dialog_fg_not_see_this_week_ensure"));
+            confirm.ClosingDeleg(confirm.Key, "1");
+            CSCltPkg request = GameServer.Instance.Requests[GameServer.Instance.Requests.Count - 1];
+            Assert.Equal("friend-a", Encoding.UTF8.GetString(request.stPkgData.stSelfBlackListOpReq.szFriendOpenID));
+            GameHost.Frames(1);
+            Assert.Equal("Fg_Not_See_This_Week_Succ", UnityHelper.GetTheOnlyTrans().Find("NGUI/ToastPanel/Bg/Label").GetComponent<UILabel>().text);
+            Assert.Null(UIManager.Instance.FindDialog(UIManager.PreMsgBoxKey));
+            var found = new List<bool>();
+            FriendModule.Instance.TryToGetFriendData("friend-a", (data, ok) => found.Add(ok));
+            Assert.Equal(new[] { false }, found);
+
+            // A request that gets no answer ends in the dialog that restarts after disconnect.
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_IGNORE_FRIEND_REQ);
+            FriendDetailInfoManager.Instance.OnUINotSeePlayerThisWeek("friend-b", null);
+            confirm = UIManager.Instance.FindDialog(TR.Value("dialog_fg_not_see_this_week_ensure"));
+            confirm.ClosingDeleg(confirm.Key, "1");
+            GameHost.Frames((int)(Network.KMsgTimeOut / Time.Step) + 2);
+            GameServer.Instance.Unanswered.Clear();
+            MessageBox warning = UIManager.Instance.FindDialog("NetCommFromSvrWarning");
+            Assert.Equal(TR.Value("net_pkg_timeout_with_reconnect"), warning.Content);
+            Assert.Equal(2, warning.Buttons.Length);
+        }
+#endif
     }
 }
