@@ -1,5 +1,14 @@
 using System.Collections.Generic;
 using System.Reflection;
+#if GUIDE_MODULE_IN_BUILD
+using Assets.Scripts.Framework.Event;
+using Assets.Scripts.Logical.ControlFlow;
+using Assets.Scripts.Logical.ControlFlow.CFCondition;
+using Assets.Scripts.Logical.ControlFlow.CFFunction;
+using Assets.Scripts.Logical.ControlFlow.CFFunction.Functions;
+using Assets.Scripts.Logical.Player;
+using UnityEngine;
+#endif
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Guide;
@@ -10,10 +19,6 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>
-    /// The guide jobs whose classes are in the build. GuideModule, the control flow engine and the
-    /// UI event dispatcher wait for Role; commit 55ff3bb holds the tests for all six jobs.
-    /// </summary>
     public class GuideTests
     {
         static List<CSCltPkg> GuideReports()
@@ -92,5 +97,207 @@ namespace Game.Tests
             new GuideFunctionActiveValueLottoryUI().Do();
             Assert.Null(UIManager.Instance.FindDialog(PayCtrlTopic.TopicID));
         }
+
+#if GUIDE_MODULE_IN_BUILD
+        // Jobs 1, 3, 4 (NPC notice, local hint), 5 (role level-up) and 6: GuideModule and the control flow
+        // engine wait on Role, the local hint on GamePlayer, the role level-up step on a one-argument
+        // EventDispatcher.Broadcast (README, Left out); these run once they are in the build and Boot
+        // initialises GuideModule.
+        /// <summary>
+        /// A condition that the test finishes, as a game event would.
+        /// </summary>
+        class HeldCondition : CFCondition
+        {
+            public void Release()
+            {
+                Finish();
+            }
+        }
+
+        static object Private(object target, string field)
+        {
+            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        /// <summary>
+        /// Connects with the guide reports left unanswered, so that the test answers them.
+        /// </summary>
+        static void ConnectHoldingGuideReports()
+        {
+            GameHost.Boot();
+            NetworkModule.Instance.ConnectGameServer("gameserver:10001", null);
+            GameHost.Frames(2);
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ);
+        }
+
+        [Fact]
+        public void UnfinishedGuidesStartAndTheirFinishIsStoredOnlyWhenTheServerAgrees()
+        {
+            ConnectHoldingGuideReports();
+            GuideModule guide = GuideModule.Instance;
+            List<byte> finished = new List<byte>();
+            guide.OnSystemGuideFinishEvent += id => finished.Add(id);
+            int reports = GuideReports().Count;
+
+            // Guide 1 has no prerequisite: it starts, runs its steps and asks the server.
+            guide.InitSystemGuide();
+            GameHost.Frames(1);
+            Assert.Equal(reports + 1, GuideReports().Count);
+            CSPKG_NEWER_GUIDE_REQ request = GuideReports()[reports].stPkgData.stNewerGuideReq;
+            Assert.Equal((byte)MGROUP_CS_NEWER_GUIDE_TYPE.CS_SYSTEM_GUIDE, request.bGuideType);
+            Assert.Equal(1, request.stGuideData.stSystemGuide.wFlag);
+            Assert.False(guide.IsSystemGuideFinish(1));
+
+            // Stored on result 0; guide 2, waiting for guide 1, then starts and reports in turn.
+            AnswerGuideReport(1, 0);
+            Assert.True(guide.IsSystemGuideFinish(1));
+            Assert.Equal(new byte[] { 1 }, finished);
+            GameHost.Frames(1);
+            Assert.Equal(2, GuideReports()[reports + 1].stPkgData.stNewerGuideReq.stGuideData.stSystemGuide.wFlag);
+
+            AnswerGuideReport(2, 1);
+            Assert.False(guide.IsSystemGuideFinish(2));
+            Assert.Equal(new byte[] { 1 }, finished);
+            GameServer.Instance.Unanswered.Clear();
+        }
+
+        [Fact]
+        public void GuideDispatcherFollowsTheUIEvents()
+        {
+            GameHost.Boot();
+            GuideEventDispatcher ui = GuideModule.Instance.EventDispatcher;
+            EventDispatcher events = EventDispatcher.GetInstance();
+            bool heard = false;
+            ui.OnHallMainUIVisibleChange += visible => heard = visible;
+
+            // EventDispatcher sends no one-argument event yet, so these two come straight to the raisers.
+            ui.OnOnHallMainUIVisibleChangeEvent(true);
+            ui.OnOnRoleUIVisibleChange(true);
+            events.Broadcast(EUIEvent.OnThroughDetailUIVisibleChange, true, 1203u);
+            events.Broadcast(EUIEvent.OnThroughSettleUIVisibleChange, true, 1204u);
+            Assert.True(heard && ui.IsHallMainUIVisible && ui.IsRoleUIVisible);
+            Assert.True(ui.IsThroughDetailUIVisible && ui.IsThroughSettleUIVisible);
+            Assert.Equal(1203u, ui.CurThroughID);
+            Assert.Equal(1204u, ui.SettleUIThroughID);
+
+            events.Broadcast(EUIEvent.OnThroughDetailUIVisibleChange, false, 1205u);
+            Assert.False(ui.IsThroughDetailUIVisible);
+            Assert.Equal(1205u, ui.CurThroughID);
+
+            ui.OnDialogOpen("award");
+            ui.OnDialogOpen("mail");
+            ui.OnDialogOpen("award");
+            ui.OnDialogClose("award");
+            ui.OnDialogClose("shop");
+            Assert.Equal(new[] { "mail" }, (List<string>)Private(ui, "_curOpenedDialog"));
+            ui.OnDialogClose("mail");
+        }
+
+        [Fact]
+        public void NpcNoticesAndLocalHints()
+        {
+            GameHost.Boot();
+            NPCNoticeFromGuide notice = new NPCNoticeFromGuide();
+            notice.Initialize(100);
+            Assert.True(notice.IsInAction());
+            Assert.Equal("Tap me for a hint", notice.GetTips());
+            GuideModule.Instance.NPC.SetNPCNotice(notice);
+            Assert.False(notice.IsInAction());
+
+            // Hint 1 wants level 1 and 2 s of cooldown, hint 2 level 99.
+            GamePlayer.Instance.SetLevel(1);
+            GameHost.Frames((int)(2f / Time.Step) + 1);
+            GuideCacheData hint = LocalGuideManager.Instance.CacheList.Find(cache => cache.GuideID == 1);
+            Assert.Equal("Punch the monsters for extra score", hint.AlertContext);
+            Assert.Equal(LocalGuideAlertType.BannerNotice, hint.AlertType);
+            Assert.DoesNotContain(LocalGuideManager.Instance.CacheList, cache => cache.GuideID == 2);
+
+            FieldInfo guideName = typeof(LocalGuideEntity).GetField("GuideName", BindingFlags.Static | BindingFlags.NonPublic);
+            LocalGuideEntity.SetTimesRecord(2);
+            Assert.Equal("AutoFindDefaultSkillGuideView", guideName.GetValue(null));
+            LocalGuideEntity.SetTimesRecord(5);
+            Assert.Equal("NormalGuideView", guideName.GetValue(null));
+            LocalGuideEntity.SetTimesRecord(0);
+            Assert.Equal("NormalGuideView", guideName.GetValue(null));
+        }
+
+        [Fact]
+        public void StepActionsActWhenTheirStepRuns()
+        {
+            GameHost.Boot();
+            UIManager.Instance.CreateNewDialog(PayCtrlTopic.TopicID, null, 1, null);
+            List<byte> selected = new List<byte>();
+            System.Action<byte> onSelect = id => selected.Add(id);
+            EventDispatcher.GetInstance().AddEvent(EventTopicID.SelectRole, onSelect);
+
+            ControlFlowStep step = new ControlFlowStep();
+            step.Initialize();
+            step.AddFunction(new GuideFunctionHeartShopUI());
+            step.AddFunction(new GuideFunctionGotoRoleLevelUpUI());
+            bool finished = false;
+            step.OnFinishEvent = s => finished = true;
+            step.RunStep();
+            EventDispatcher.GetInstance().RemoveEvent(EventTopicID.SelectRole, onSelect);
+
+            Assert.True(finished);
+            Assert.Null(UIManager.Instance.FindDialog(PayCtrlTopic.TopicID));
+            Assert.Equal(new byte[] { 4 }, selected);
+        }
+
+        [Fact]
+        public void ControlFlowRunsStepsAndTheirFunctions()
+        {
+            GameHost.Boot();
+            Camera camera = new GameObject("GuideCamera").AddComponent<Camera>();
+            UITexture texture = new GameObject("GuideTexture").AddComponent<UITexture>();
+            CFFunctionRenderCameraToUIData render = new CFFunctionRenderCameraToUIData { TargetCamera = camera, TargetTexture = texture, Width = 256, Height = 128, Depth = 7 };
+            CFFuncitonUnRenderCameraToUIData unrender = new CFFuncitonUnRenderCameraToUIData { TargetCamera = camera, TargetTexture = texture };
+
+            ControlFlowEntity flow = new ControlFlowEntity();
+            flow.Initialize();
+            List<int> stepChanges = new List<int>();
+            int finishes = 0;
+            flow.OnStepChangeEvent = index => stepChanges.Add(index);
+            flow.OnControlFlowFinish = () => finishes++;
+
+            HeldCondition[] held = new HeldCondition[3];
+            int delegateRuns = 0;
+            for (int i = 0; i < 4; i++)
+            {
+                ControlFlowStep step = new ControlFlowStep();
+                step.Initialize();
+                if (i < 3)
+                {
+                    held[i] = new HeldCondition();
+                    step.AddCondition(held[i]);
+                }
+                flow.AddControlStep(step);
+                if (i == 0)
+                    step.AddFunction(CFFunctionFactory.CreateFunction(CFFunctionType.RenderCameraToUI, render));
+                if (i == 1)
+                    step.AddFunction(() => ++delegateRuns);
+                if (i == 3)
+                    step.AddFunction(CFFunctionFactory.CreateFunction(CFFunctionType.UnRenderCameraToUI, unrender));
+            }
+
+            flow.Start();
+            Assert.Equal(256, camera.targetTexture.width);
+            Assert.Same(camera.targetTexture, texture.mainTexture);
+            Assert.Equal(7, texture.depth);
+            Assert.Equal(180f, camera.transform.localEulerAngles.y, 3);
+            Assert.Equal(0, delegateRuns);
+
+            held[0].Release();
+            Assert.Equal(1, delegateRuns);
+            held[1].Release();
+            Assert.Equal(0, finishes);
+            // The last step has no finish condition, so it finishes as soon as it runs.
+            held[2].Release();
+            Assert.Equal(1, finishes);
+            Assert.Null(camera.targetTexture);
+            Assert.Null(texture.mainTexture);
+            Assert.Equal(new[] { 0, 1 }, stepChanges);
+        }
+#endif
     }
 }
