@@ -2,6 +2,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 {
     using Scripts.Common;
     using Scripts.Logical.Friend;
+    using FriendDetailInfo = Scripts.Logical.Friend.FriendDetailInfo;
 
     /// <summary>
     /// Shows another player's details. _toState records the screen to return to when this one
