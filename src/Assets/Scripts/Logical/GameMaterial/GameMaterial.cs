@@ -1,3 +1,4 @@
+using Assets.Scripts.Common;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.GameMaterial
@@ -31,10 +32,10 @@ namespace Assets.Scripts.Logical.GameMaterial
                 return;
             }
 
-            Name = res.szName;
-            Icon = res.szIconPath;
-            From = res.szResource;
-            Use = res.szUsage;
+            Name = Util.GetStringByBytes(res.szName);
+            Icon = Util.GetStringByBytes(res.szIcon);
+            From = Util.GetStringByBytes(res.szFrom);
+            Use = Util.GetStringByBytes(res.szUse);
             Cost = res.dwCost;
         }
 

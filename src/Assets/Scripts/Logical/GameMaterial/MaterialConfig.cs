@@ -17,5 +17,13 @@ namespace Assets.Scripts.Logical.GameMaterial
             IConfigLoader loader = ConfigManager.Create(new ResourceConfigLoader());
             _materialConfiger = loader.Load<RESINFO.ResMaterial>("MaterialTable");
         }
+
+        /// <summary>
+        /// The table row of the material, or null when the table has none.
+        /// </summary>
+        public RESINFO.ResMaterial GetMaterialConfig(byte id)
+        {
+            return System.Array.Find(_materialConfiger, res => res.bID == id);
+        }
     }
 }

@@ -71,9 +71,9 @@ namespace Assets.Scripts.Logical.GameMaterial
                 _materials = new Dictionary<GameMaterial,uint>();
             else _materials.Clear();
 
-            foreach (CSDT_MATERIAL_INFO item in info.stMaterialInfo)
+            foreach (CSDT_MATERIAL item in info.astMaterial)
             {
-                _materials.Add(GameMain.Instance.Material.GetMaterial(item.bMaterialID), item.dwMaterialNum);
+                _materials.Add(GameMain.Instance.Material.GetMaterial(item.bID), item.dwCount);
             }
 
             if (OnMaterialNumChange != null)
@@ -293,6 +293,24 @@ namespace Assets.Scripts.Logical.GameMaterial
 
         public void OnBuyMaterialResult(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
+        }
+
+        /// <summary>
+        /// The pack's material with the id, or a new one read from the table when the pack has none.
+        /// </summary>
+        public GameMaterial GetMaterial(byte id)
+        {
+            foreach (var item in _materials)
+            {
+                if (id == item.Key.ID)
+                {
+                    return item.Key;
+                }
+            }
+
+            GameMaterial gameMat = new GameMaterial();
+            gameMat.Create(id);
+            return gameMat;
         }
     }
 }

@@ -31,20 +31,20 @@ namespace Assets.Scripts.Logical.Pet
 
         public PetDesc(RESINFO.ResPet data)
         {
-            PetID = data.dwID;
-            Name = data.szName;
-            Grade = (int)data.stAttr.dwLevel;
-            Rarity = (PetRarity)data.dwPetRarity;
-            Sort = data.dwSort;
-            SkillID = data.dwSkill;
+            PetID = data.bID;
+            Name = Util.GetStringByBytes(data.szName);
+            Grade = data.bGrade;
+            Rarity = (PetRarity)data.chRarity;
+            Sort = data.bSort;
+            SkillID = data.bSkillID;
             PreciousID = data.dwPreciousID;
-            CBRoleID = data.dwCBRoleID;
-            CBSkillID = data.stAttr.dwCBSkill;
-            Icon = data.szIconPath;
-            Model = data.szModelPath;
-            HallModel = data.szHallModelPath;
-            Description = data.szDesc;
-            GamePlayScaling = data.fGamePlayScaling;
+            CBRoleID = data.bCBRoleID;
+            CBSkillID = data.bCBSkillID;
+            Icon = Util.GetStringByBytes(data.szIcon);
+            Model = Util.GetStringByBytes(data.szModel);
+            HallModel = Util.GetStringByBytes(data.szHallModel);
+            Description = Util.GetStringByBytes(data.szDesc);
+            GamePlayScaling = data.iGamePlayScale / 100f;
         }
     }
 
@@ -69,18 +69,18 @@ namespace Assets.Scripts.Logical.Pet
 
         public PetSkillDesc(RESINFO.ResPetSkill data)
         {
-            SkillID = data.dwID;
-            Level = data.dwLevel;
-            SkillEffect = (SkillEffect)data.dwSkillEffect;
-            Parameter1 = (int)data.fParam1;
-            Parameter2 = (int)data.fParam2;
-            Parameter3 = (int)data.fParam3;
-            strParam1 = data.sParam1;
-            strParam2 = data.sParam2;
-            strParam3 = data.sParam3;
-            Description = data.sDesc;
-            Display = data.szSkillDisplay;
-            Icon = data.szIconPath;
+            SkillID = data.bSkillID;
+            Level = data.bLevel;
+            SkillEffect = (SkillEffect)data.iType;
+            Parameter1 = data.iBaseNumParam1;
+            Parameter2 = data.iBaseNumParam2;
+            Parameter3 = data.iBaseNumParam3;
+            strParam1 = Util.GetStringByBytes(data.szParam1);
+            strParam2 = Util.GetStringByBytes(data.szParam2);
+            strParam3 = Util.GetStringByBytes(data.szParam3);
+            Description = Util.GetStringByBytes(data.szDesc);
+            Display = Util.GetStringByBytes(data.szDisplay);
+            Icon = Util.GetStringByBytes(data.szIcon);
         }
     }
 
@@ -91,8 +91,8 @@ namespace Assets.Scripts.Logical.Pet
 
         public PetUpgradeCost(RESINFO.ResPetUpdateCost data)
         {
-            Grade = data.dwGrade;
-            Cost = data.stCostInfoDesc;
+            Grade = data.bLevel;
+            Cost = new List<RESINFO.ResPetUpgradeCostDesc>(data.astCostDesc);
         }
     }
 
@@ -127,17 +127,17 @@ namespace Assets.Scripts.Logical.Pet
 
         public PetUpgrade(RESINFO.ResPetUpgrade data)
         {
-            PetID = data.dwPetID;
-            Level = data.dwLevel;
-            UpgradeType0 = (LevelUpgradeType)data.nUpgradeType0;
-            UpgradeType1 = (LevelUpgradeType)data.nUpgradeType1;
-            UpgradeType2 = (LevelUpgradeType)data.nUpgradeType2;
-            Param0 = data.fParam0;
-            Param1 = data.fParam1;
-            Param2 = data.fParam2;
+            PetID = data.bPetID;
+            Level = data.bLevel;
+            UpgradeType0 = (LevelUpgradeType)data.bUpgradeType0;
+            UpgradeType1 = (LevelUpgradeType)data.bUpgradeType1;
+            UpgradeType2 = (LevelUpgradeType)data.bUpgradeType2;
+            Param0 = data.iParam0;
+            Param1 = data.iParam1;
+            Param2 = data.iParam2;
             // Turns the literal two characters \n from the table into real line breaks.
-            Desc = data.sDesc.Replace("\\n", "\n");
-            NextLevelDesc = data.sNextLevelDesc.Replace("\\n", "\n");
+            Desc = Util.GetStringByBytes(data.szDesc).Replace("\\n", "\n");
+            NextLevelDesc = Util.GetStringByBytes(data.szNextLevelDesc).Replace("\\n", "\n");
         }
     }
 
@@ -323,6 +323,28 @@ namespace Assets.Scripts.Logical.Pet
 
         public void InitializeDynamicData()
         {
+        }
+
+        public PetDesc GetPetDesc(uint petId)
+        {
+            PetDesc desc;
+            return _petDescDict.TryGetValue(petId, out desc) ? desc : _emptyPet;
+        }
+
+        /// <summary>
+        /// A pet's skill rows have consecutive IDs: the pet's SkillID is level 0, SkillID + 1 level
+        /// 1, and so on.
+        /// </summary>
+        public uint GetSkillIdByLevel(PetDesc petDesc, uint level)
+        {
+            return petDesc.SkillID + level;
+        }
+
+        public PetSkillDesc GetPetSkillDesc(uint skillId)
+        {
+            PetSkillDesc desc;
+            _petSkillDescDict.TryGetValue(skillId, out desc);
+            return desc;
         }
     }
 }

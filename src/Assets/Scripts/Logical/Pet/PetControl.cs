@@ -3,6 +3,7 @@ using UnityEngine;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Animation;
 using Assets.Scripts.Logical.Pet.Controller;
+using Assets.Scripts.Logical.Player;
 
 namespace Assets.Scripts.Logical.Pet
 {
@@ -46,13 +47,13 @@ namespace Assets.Scripts.Logical.Pet
         {
             _pet = pet;
             _fsm = new FiniteStateMachine<Environment, ControlMessage>((int)Environment.EnvironmentStateCount);
-            _fsm.AddState(Environment.Initialize, ControlMessage.EnterHall, Initialize2Hall);
-            _fsm.AddState(Environment.Hall, ControlMessage.LeaveHall, Hall2Initialize);
-            _fsm.AddState(Environment.Initialize, ControlMessage.EnterGamePlay, Initialize2GamePlay);
-            _fsm.AddState(Environment.GamePlay, ControlMessage.PauseGamePlay, GamePlay2PauseGamePlay);
-            _fsm.AddState(Environment.PauseGamePlay, ControlMessage.ResumeGamePlay, PauseGamePlay2GamePlay);
-            _fsm.AddState(Environment.GamePlay, ControlMessage.LeaveGamePlay, GamePlay2Initialize);
-            _fsm.SetState(Environment.Initialize);
+            _fsm.SetTransition(Environment.Initialize, ControlMessage.EnterHall, Environment.Hall, Initialize2Hall);
+            _fsm.SetTransition(Environment.Hall, ControlMessage.LeaveHall, Environment.Initialize, Hall2Initialize);
+            _fsm.SetTransition(Environment.Initialize, ControlMessage.EnterGamePlay, Environment.GamePlay, Initialize2GamePlay);
+            _fsm.SetTransition(Environment.GamePlay, ControlMessage.PauseGamePlay, Environment.PauseGamePlay, GamePlay2PauseGamePlay);
+            _fsm.SetTransition(Environment.PauseGamePlay, ControlMessage.ResumeGamePlay, Environment.GamePlay, PauseGamePlay2GamePlay);
+            _fsm.SetTransition(Environment.GamePlay, ControlMessage.LeaveGamePlay, Environment.Initialize, GamePlay2Initialize);
+            _fsm.ChangeGlobalStateTo(Environment.Initialize);
         }
 
 
@@ -68,7 +69,7 @@ namespace Assets.Scripts.Logical.Pet
         {
             if (string.IsNullOrEmpty(_pet._petDesc.HallModel))
             {
-                ResourceLoader.LoaderResourceAsync(_pet._petDesc.Model, ResourceLoader.Type.None, _pet.OnLoadCompleted);
+                ResourceLoader.Load(_pet._petDesc.Model, ResourceLoader.Type.Perfabs, _pet.OnLoadCompleted);
                 return;
             }
             if (WaitForReleaseResources())
@@ -219,11 +220,41 @@ namespace Assets.Scripts.Logical.Pet
         /// </summary>
         public void SendControlMessage(ControlMessage msg, object userData = null)
         {
-            _fsm.SendEvent(msg, userData);
+            _fsm.PerformTransition(msg, userData);
         }
 
         #endregion
 
+        /// <summary>
+        /// Sent with EnterGamePlay: the role to follow and, for a revive, where to carry it and whom
+        /// to tell.
+        /// </summary>
+        public class GamePlayEnterData
+        {
+            public Role Master;
+            public Vector3 Position;
+            public bool IsRevive;
+            public Vector3 RevivePosition;
+            public bool ReviveOrGrab;
+            public FlyPetController.OnReviveToHighest ReviveToHighestCallback;
+            public FlyPetController.OnReviveCompleted ReviveCompletedCallback;
+        }
+
+        /// <summary>
+        /// Sent with EnterHall: the lobby node that holds the pet.
+        /// </summary>
+        public class HallEnterData
+        {
+            public Transform MasterTransform;
+        }
+
+        /// <summary>
+        /// Sent with ResumeGamePlay: where the flying pet is put at once.
+        /// </summary>
+        public class HolderPosition
+        {
+            public Vector3 Position;
+        }
     }
 
 }

@@ -50,7 +50,7 @@ namespace Assets.Scripts.Logical.Pet
                 return;
 
             if (_petList != null)
-                _petList.Clear();
+                Clear();
 
             // A copy of the local levels, made so they can be merged back after the server list
             // replaces them.
@@ -61,18 +61,18 @@ namespace Assets.Scripts.Logical.Pet
             }
             CurrentPlayerData.PetLevelData.Clear();
 
-            for (int i = 0; i < petInfo.PetInfoDataLen; ++i)
+            for (int i = 0; i < petInfo.bPetCnt; ++i)
             {
-                CSDT_PETINFO_INFO petData = petInfo.stPetInfoData[i];
-                CurrentPlayerData.PetLevelData.Add(petData.dwPetID, petData.dwSkillLevel);
-                if (petData.dwPetID != XUtility.FreePetID)
+                CSDT_PETDATA petData = petInfo.astPetData[i];
+                CurrentPlayerData.PetLevelData.Add(petData.bID, petData.bLevel);
+                if (petData.bID != XUtility.FreePetID)
                 {
                     // The free pet is not added here, so _currentPet is set only if the free pet
                     // is already in _petList. Otherwise SetAvaliable below is called on null.
-                    AddOnePet(petData.dwPetID, 0);
-                    if (petLevelDict.ContainsKey(petData.dwPetID))
+                    AddOnePet(petData.bID, 0);
+                    if (petLevelDict.ContainsKey(petData.bID))
                     {
-                        petLevelDict.Remove(petData.dwPetID);
+                        petLevelDict.Remove(petData.bID);
                     }    
                 }
             }
@@ -380,6 +380,11 @@ namespace Assets.Scripts.Logical.Pet
         {
             if (GetNewPetEvent != null)
                 GetNewPetEvent(petId);
+        }
+
+        public RolePet GetPet(uint petId)
+        {
+            return _petList.Find(pet => pet.ID == petId);
         }
     }
 }

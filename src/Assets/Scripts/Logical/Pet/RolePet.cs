@@ -216,7 +216,7 @@ namespace Assets.Scripts.Logical.Pet
 
             // The combo skill exists only for Gold or Diamond rarity with a non-zero CBSkillID,
             // and it always starts disabled.
-            if ((_petDesc.Rarity == PetRarity.PetRarity_Gold || _petDesc.Rarity == PetRarity.PetRarity_Diamond) &&
+            if ((_petDesc.Rarity == PetRarity.A || _petDesc.Rarity == PetRarity.S) &&
                 _petDesc.CBSkillID != 0u)
             {
                 PetSkillDesc cbDesc = PetConfig.Instance.GetPetSkillDesc(_petDesc.CBSkillID);
@@ -307,11 +307,11 @@ namespace Assets.Scripts.Logical.Pet
             if (string.IsNullOrEmpty(_petDesc.HallModel))
             {
                 // The loaded model goes under _petObject, not under _petGamePlayObject.
-                ResourceLoader.LoaderResourceAsync(_petDesc.Model, ResourceLoader.Type.None, OnLoadCompleted);
+                ResourceLoader.Load(_petDesc.Model, ResourceLoader.Type.Perfabs, OnLoadCompleted);
             }
             else
             {
-                ResourceLoader.LoaderResourceAsync(_petDesc.Model, ResourceLoader.Type.None,
+                ResourceLoader.Load(_petDesc.Model, ResourceLoader.Type.Perfabs,
                     OnLoadGamePlayResourceCompleted);	
             }
         }
@@ -479,9 +479,9 @@ namespace Assets.Scripts.Logical.Pet
             _reachCallback = null;
         }
 
-        public void ApplyDynamicData(CSDT_PETINFO petInfo)
+        public void ApplyDynamicData(CSDT_PETDATA petInfo)
         {
-            Level = petInfo.stPetGrowInfo.dwPetLevel;
+            Level = petInfo.bLevel;
         }
 
 
@@ -532,8 +532,8 @@ namespace Assets.Scripts.Logical.Pet
         {
             // Requests the award only when the level is exactly 2 and the rarity is Gold or
             // Diamond.
-            if (_level.Value == 2 && (_petDesc.Rarity == PetRarity.PetRarity_Gold ||
-                                      _petDesc.Rarity == PetRarity.PetRarity_Diamond))
+            if (_level.Value == 2 && (_petDesc.Rarity == PetRarity.A ||
+                                      _petDesc.Rarity == PetRarity.S))
             {
                 PreciousManager.ReqGetPreciousByCondition(PreciousManager.GetPreciousReason.PetLevelUp,
                     (byte) _petDesc.PreciousID,

@@ -37,16 +37,38 @@ namespace Assets.Scripts.Logical.Precious
 		/// </summary>
 		public void SetSelfHoldInfo(PreciousHoldInfo holdInfo)
 		{
+			this.SelfHoldInfo = holdInfo;
 		}
 		
 		public void SetPreciousModule(PreciousModule module)
 		{
+			this.Module = module;
 		}
         
 		/// <summary>
 		/// The single place to switch the function on or off.
 		/// </summary>
 		public void SetEnable(bool isEnable)
+		{
+			this._isEnable = isEnable;
+			this.OnEnable(isEnable);
+		}
+
+		/// <summary>
+		/// Applies the function to the role while it is switched on.
+		/// </summary>
+		public void HandleFunction(Role curRole)
+		{
+			if (this._isEnable)
+			{
+				this.ApplyStatus(curRole);
+			}
+		}
+
+		/// <summary>
+		/// Override for functions that keep state between two applications.
+		/// </summary>
+		public virtual void Reset()
 		{
 		}
 

@@ -1,5 +1,5 @@
 using System;
-using Common.ResData;
+using Assets.Scripts.Common;
 
 namespace Assets.Scripts.Logical.Precious
 {
@@ -19,12 +19,12 @@ namespace Assets.Scripts.Logical.Precious
 		{
 			// bFunctionType is cast directly; an undefined byte value yields an enum value no
 			// skill branch handles.
-			this.Type = (RESINFO.PreciousFunctionType)funcData.bFunctionType;
+			this.Type = (RESINFO.PreciousFunctionType)funcData.iType;
 			this.Param1 = funcData.iParam1;
 			this.Param2 = funcData.iParam2;
 			// Null char arrays become empty strings so Param3 and Param4 are never null.
-			this.Param3 = ((funcData.szParam1 != null) ? new string(funcData.szParam1) : string.Empty);
-			this.Param4 = ((funcData.szParam2 != null) ? new string(funcData.szParam2) : string.Empty);
+			this.Param3 = ((funcData.szParam3 != null) ? Util.GetStringByBytes(funcData.szParam3) : string.Empty);
+			this.Param4 = ((funcData.szParam4 != null) ? Util.GetStringByBytes(funcData.szParam4) : string.Empty);
 		}
 	}
 }

@@ -15,13 +15,13 @@ namespace Assets.Scripts.Logical.Precious
 		/// </summary>
 		private static readonly Dictionary<PreciousFunctionType, Func<PreciousFunctionBase>> MapFunctionCreators = new Dictionary<PreciousFunctionType, Func<PreciousFunctionBase>>()
 		{
-			{ PreciousFunctionType.ScoreAddRate, ()=>new PreciousFuncScoreAddRate() },
+			{ PreciousFunctionType.AccountScoreAddition, ()=>new PreciousFuncScoreAddRate() },
 			{ PreciousFunctionType.HPAddition, ()=>new PreciousFuncHPAddition() },
-			{ PreciousFunctionType.CoinAddRate, ()=>new PreciousFuncCoinAddRate() },
-			{ PreciousFunctionType.PropDuration, ()=>new PreciousFuncPropDuration() },
-			{ PreciousFunctionType.CollectScoreAdd, ()=>new PreciousFuncCollectScoreAdd() },
-			{ PreciousFunctionType.ExpAddRate, ()=>new PreciousFuncExpAddRate() },
-			{ PreciousFunctionType.KillMonsterAddScore, ()=>new PreciousFuncKillMonsterAddScore() },
+			{ PreciousFunctionType.AccountCoinAddition, ()=>new PreciousFuncCoinAddRate() },
+			{ PreciousFunctionType.PropsDurationAddition, ()=>new PreciousFuncPropDuration() },
+			{ PreciousFunctionType.CollectionsScoreAddition, ()=>new PreciousFuncCollectScoreAdd() },
+			{ PreciousFunctionType.ExpAddition, ()=>new PreciousFuncExpAddRate() },
+			{ PreciousFunctionType.KillMonsterScoreAddition, ()=>new PreciousFuncKillMonsterAddScore() },
 			{ PreciousFunctionType.DoubleJumpScoreAddition, ()=>new PreciousFuncDoubleJumpScoreAddition() },
 			{ PreciousFunctionType.HPBottleAddition, ()=>new PreciousFuncHPBottleAddition() },
 			{ PreciousFunctionType.RoleSexScoreAddition, ()=>new PreciousFuncRoleSexScoreAddition() },
@@ -32,7 +32,16 @@ namespace Assets.Scripts.Logical.Precious
 			{ PreciousFunctionType.HPCostReduce, ()=>new PreciousFuncHPCostReduce() },
 			{ PreciousFunctionType.CorpperTimeAddition, ()=>new PreciousFuncCorpperTimeAddition() },
 			{ PreciousFunctionType.HeartRecoverTimeReduce, ()=>new PreciousFuncHeartRecoverTimeReduce() },
-			{ PreciousFunctionType.StartBuffTime, ()=>new PreciousFuncStartBuffTime() },
+			{ PreciousFunctionType.StartBUFFTime, ()=>new PreciousFuncStartBuffTime() },
 		};
+
+		/// <summary>
+		/// A new function of the type, or null for a type that has none.
+		/// </summary>
+		public static PreciousFunctionBase Create(PreciousFunctionType type)
+		{
+			Func<PreciousFunctionBase> creator;
+			return MapFunctionCreators.TryGetValue(type, out creator) ? creator() : null;
+		}
 	}
 }

@@ -1,7 +1,7 @@
 using System;
+using Assets.Scripts.Common;
 using System.Security.Cryptography;
 using Assets.Scripts.Framework;
-using Common.ResData;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Precious
@@ -18,6 +18,13 @@ namespace Assets.Scripts.Logical.Precious
 
         public PreciousSkillConfigData(RESINFO.ResPreciousSkillInfo info)
         {
+            ID = info.dwID;
+            Level = info.dwLevel;
+            Name = Util.GetStringByBytes(info.szName);
+            FunctionData = new PreciousFunctionData(info.astFunction[0]);
+            Description = Util.GetStringByBytes(info.szDescription);
+            Effect = Util.GetStringByBytes(info.szEffect);
+            Icon = Util.GetStringByBytes(info.szIcon);
         }
     }
 }

@@ -1,5 +1,3 @@
-using RESINFO = Common.ResData.RESINFO;
-
 namespace Assets.Scripts.Logical.Precious
 {
 	public class PreciousSkillManager

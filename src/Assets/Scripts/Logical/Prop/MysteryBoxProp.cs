@@ -30,7 +30,7 @@ namespace Assets.Scripts.Logical.Prop
 			{
 				this._info.UpdateChange -= new Prop.OnChanged(this.Prop_OnChanged);
 			}
-			this._info = PropConfig.CreatePropInfo(propResID);
+			this._info = propConfig.CreatePropInfo(propResID);
 			// When the resource ID has no config, Init stops with _info null and no random props
 			// or flags reset.
 			if (this._info == null)
@@ -78,6 +78,10 @@ namespace Assets.Scripts.Logical.Prop
 		}
 
 		public void Resume()
+		{
+		}
+
+		private void Prop_OnChanged(PropInfo info)
 		{
 		}
 	}

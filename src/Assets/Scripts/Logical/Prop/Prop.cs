@@ -7,6 +7,8 @@ namespace Assets.Scripts.Logical.Prop
 {
 	public class Prop
 	{
+		public delegate void OnChanged(PropInfo info);
+
 		private List<IPropFunction> _propFunctions;
 
 		private PropInfo _info;

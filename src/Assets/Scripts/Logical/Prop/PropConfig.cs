@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Common.ResData;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.Prop
@@ -24,6 +23,19 @@ namespace Assets.Scripts.Logical.Prop
 
 		private void InitPropDataBin()
 		{
+		}
+
+		/// <summary>
+		/// A new info over the prop's table row, or null when the table has no prop with the ID.
+		/// </summary>
+		public PropInfo CreatePropInfo(int propResID)
+		{
+			SafePropData data;
+			if (!this._propData.TryGetValue(propResID, out data))
+			{
+				return null;
+			}
+			return new PropInfo(data);
 		}
 	}
 }
