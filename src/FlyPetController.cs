@@ -19,6 +19,8 @@ public partial class FlyPetController : PetController
         }
     }
 
+    public delegate void CastSkillFlyToTargetDelg(Vector3 position);
+
     public delegate void CastSkillBackToMaster();
 
     public delegate void OnReachRevivePosition();

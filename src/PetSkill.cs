@@ -1,4 +1,5 @@
 using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Player;
 using UnityEngine;
 
 /// <summary>
@@ -74,8 +75,35 @@ public abstract class PetSkill : MonoBehaviour
 		SkillDesc = desc;
     }
 
+    /// <summary>
+    /// Sets up the skill as the pet's combo skill, which starts only when RolePet enables it.
+    /// </summary>
+    public void InitializeCb(RolePet pet, PetSkillDesc desc)
+    {
+        Pet = pet;
+        SkillDesc = desc;
+    }
+
     public virtual void Uninitialize()
     {
+    }
+
+    /// <summary>
+    /// Skills that act for the role override this to follow the new one.
+    /// </summary>
+    public virtual void ChangeMaster(Role newMaster)
+    {
+    }
+
+    /// <summary>
+    /// Gives the voices the roles speak with while the skill is on; the base skill keeps the roles'
+    /// own.
+    /// </summary>
+    public virtual void ReplaceRoleVoice(byte currentRoleAudioId, byte relayRoleAudioId,
+        out byte newCurrentRoleAudioId, out byte newRelayRoleAudioId)
+    {
+        newCurrentRoleAudioId = currentRoleAudioId;
+        newRelayRoleAudioId = relayRoleAudioId;
     }
     
     public virtual void SkillUpgraded(uint level)

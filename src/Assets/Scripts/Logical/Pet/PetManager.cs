@@ -272,8 +272,8 @@ namespace Assets.Scripts.Logical.Pet
                         return;
                     }
 
-                    mb.SetTitle(XUtility.GetUIString("Pet_Unlock"));
-                    mb.SetContent(XUtility.GetUIString("Pet_Not_Owned"));
+                    mb.SetTitle(TR.Value("Pet_Unlock"));
+                    mb.SetContent(TR.Value("Pet_Not_Owned"));
 
                     mb.OnYesDelegate = () =>
                     {

@@ -88,18 +88,18 @@ namespace Assets.Scripts.Logical.Pet
             {
                 MessageBox value = UIManager.NewMessageBox(MessageBox.BoxType.MessageBox);
 
-                value.SetTitle(XUtility.GetUIString("Tip"));
+                value.SetTitle(TR.Value("Tip"));
 
                 switch (msg.stPkgData.stPetBugRes.dwResult)
                 {
                     case 1:
-                        value.SetContent(XUtility.GetUIString("Network_Error"));
+                        value.SetContent(TR.Value("Network_Error"));
                         break;
                     case 3:
-                        value.SetContent(XUtility.GetUIString("Not_Enough_Currency"));
+                        value.SetContent(TR.Value("Not_Enough_Currency"));
                         break;
                     default:
-                        value.SetContent(XUtility.GetUIString("Unknown_Result"));
+                        value.SetContent(TR.Value("Unknown_Result"));
                         break;
                 }
 
@@ -112,7 +112,7 @@ namespace Assets.Scripts.Logical.Pet
             CurrentPlayData.NotifyCoinDataChange();
             CurrentPlayerData.AddPetLevel(msg.stPkgData.stPetBugRes.dwPetID, 0);
 
-            string title = XUtility.GetUIString("Pet_Shop_Buy_Success");
+            string title = TR.Value("Pet_Shop_Buy_Success");
             UIManager.SysMessageGet(title);
 
             if (BuyPetSuccessAddPetEvent != null)
@@ -141,8 +141,8 @@ namespace Assets.Scripts.Logical.Pet
             if ((int)XUtility.ExtractPetID != 0 && CurrentPlayerData.ExistPet(XUtility.ExtractPetID))
             {
                 MessageBox mb = UIManager.NewMessageBox(MessageBox.BoxType.MessageBox);
-                mb.SetTitle(XUtility.GetUIString("Pet_Unlock"));
-                mb.SetContent(XUtility.GetUIString("Pet_Purchase_Cancel"));
+                mb.SetTitle(TR.Value("Pet_Unlock"));
+                mb.SetContent(TR.Value("Pet_Purchase_Cancel"));
 
                 return;
             }

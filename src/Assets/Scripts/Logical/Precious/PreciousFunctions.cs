@@ -400,6 +400,7 @@ namespace Assets.Scripts.Logical.Precious
 
 		public override void SetData(PreciousFunctionData data)
 		{
+			this._heartRecoverTimeReduce = (float)data.Param1 / 10000f;
 		}
 
 		/// <summary>
@@ -407,6 +408,8 @@ namespace Assets.Scripts.Logical.Precious
 		/// </summary>
 		public override void OnEnable(bool isEnable)
 		{
+			float reduce = this._heartRecoverTimeReduce;
+			this.Module.ApplyStatus.HeartRecoverTimeReduce += isEnable ? reduce : -reduce;
 		}
 	}
 

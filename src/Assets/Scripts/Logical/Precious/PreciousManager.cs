@@ -161,6 +161,22 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void Initialize(PreciousModule module)
 		{
+			this._module = module;
+			this._holdPrecious = new Dictionary<uint, PreciousHoldInfo>();
+			this.ChipMgr = new PreciousChipMgr();
+			this.ChipMgr.Initialize(this);
+			this._network = new PreciousNetwork();
+			this._network.Initialize(this);
+			this.OnInitialized += this.OnOnInitialized;
+			this.OnEquipChangeed += this.OnOnEquipChangeed;
+			this.OnAddPrecious += this.OnOnAddPrecious;
+			this.OnBeforeRemovePrecious += this.OnOnBeforeRemovePrecious;
+			this.OnAfterRemovePrecious += this.OnOnAfterRemovePrecious;
+			this.OnUpgradeResult += this.OnOnUpgradeResult;
+			this.OnEquipSlotUnlockEvent += this.OnOnEquipSlotUnlockEvent;
+			this.OnPreciousAwardEvent += this.OnOnPreciousAwardEvent;
+			this.OnPreciousChest += this.OnOnPreciousChest;
+			this.OnPreciousChestFinish += this.OnOnPreciousChestFinish;
 		}
 
 		public void Uninitialize()
@@ -178,7 +194,7 @@ namespace Assets.Scripts.Logical.Precious
 		public void InitRoleNetData(ROLEDATA roleData)
 		{
 			// iWheelMode is passed as the role ID; equip skills for that role are enabled on load.
-			this.SetRoleEquipPreciousEnable(roleData.iWheelMode, true);
+			this.SetRoleEquipPreciousEnable(roleData.bID, true);
 		}
 
 		private void SetRoleEquipPreciousEnable(byte roleID, bool isEnable)

@@ -44,6 +44,11 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void Initialize()
 		{
+			this.ApplyStatus = new PreciousApplyStatus();
+			this.SkillManager = new PreciousSkillManager();
+			this.SkillManager.Initialize(this);
+			this.Manager = new PreciousManager();
+			this.Manager.Initialize(this);
 		}
 
 		public void Uninitialize()

@@ -1,0 +1,130 @@
+using System;
+using Assets.Scripts.Logical.Player;
+using Assets.UIRawResources.Script.Genral;
+using Protocol;
+using RESINFO;
+
+namespace Assets.Scripts.Common
+{
+    /// <summary>
+    /// Pet numbers and the currency check in front of the pet shop's requests. Prices come from the
+    /// first row of the pet purchase table.
+    /// </summary>
+    public static class XUtility
+    {
+        /// <summary>
+        /// The pet every player has from the start; the login data's current pet is 1 by default.
+        /// </summary>
+        public const uint FreePetID = 1;
+
+        public const int PetMaxCount = ProtocolMacros.CS_PET_MAX_NUM;
+
+        /// <summary>
+        /// Egg odds are weights in ten-thousandths.
+        /// </summary>
+        public const float PetDrawProbabilityBase = 0.0001f;
+
+        /// <summary>
+        /// Text key of the question asked before coins are spent on a pet.
+        /// </summary>
+        public const string SoulCoinEnough = "Pet_Soul_Coin_Enough";
+
+        public const MGROUP_CS_COINTYPE OpenEggCostCoinType = MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY;
+
+        public const MGROUP_CS_COINTYPE ExtractPetCostCoinType = MGROUP_CS_COINTYPE.CS_COINTYPE_PETCHIP;
+
+        /// <summary>
+        /// The pet that an extraction gives; 0 while none is chosen.
+        /// </summary>
+        public static uint ExtractPetID;
+
+        public static uint PrimaryPetPurchaseCost
+        {
+            get { return ResPetPurchase.GetData(0).dwLowGradePetCost; }
+        }
+
+        public static uint MeduimPetPurchaseCost
+        {
+            get { return ResPetPurchase.GetData(0).dwMidGradePetCost; }
+        }
+
+        public static uint AdvancePetPurchaseCost
+        {
+            get { return ResPetPurchase.GetData(0).dwHighGradePetCost; }
+        }
+
+        public static uint ExtractPetCost
+        {
+            get { return ResPetPurchase.GetData(0).dwChipCount; }
+        }
+
+        /// <summary>
+        /// 0 up to count - 1.
+        /// </summary>
+        public static int Random(int count)
+        {
+            return UnityEngine.Random.Range(0, count);
+        }
+
+        /// <summary>
+        /// With enough of the coin, asks the question under confirmKey (when confirm is set) and runs
+        /// onEnough on yes; without, opens a box whose button runs onTopUp.
+        /// </summary>
+        public static void CheckObtainPet(MGROUP_CS_COINTYPE coinType, uint cost, Action onEnough,
+            DialogItem.OnButtonClick onTopUp, string confirmKey, string title, bool confirm)
+        {
+            if (GetCoin(coinType) < cost)
+            {
+                MessageBox lack = UIManager.Instance.CreateNewDialog("Not_Enough_Currency",
+                    TR.Value("Not_Enough_Currency"), 1, onTopUp);
+                lack.SetTitle(title);
+                return;
+            }
+
+            if (!confirm)
+            {
+                onEnough();
+                return;
+            }
+
+            SelectionMessageBox mb = (SelectionMessageBox)UIManager.NewMessageBox(MessageBox.BoxType.Selection);
+            mb.SetTitle(title);
+            mb.SetContent(TR.Value(confirmKey, cost, GetStringCostCoin(coinType)));
+            mb.OnYesDelegate = onEnough;
+        }
+
+        /// <summary>
+        /// The coin's name as the text table gives it.
+        /// </summary>
+        public static string GetStringCostCoin(MGROUP_CS_COINTYPE coinType)
+        {
+            return TR.Value(coinType.ToString());
+        }
+
+        /// <summary>
+        /// Tells the player what is missing: the text names the coin and the amount.
+        /// </summary>
+        public static void TopUpCoin(string need)
+        {
+            UIManager.Instance.CreateNewDialog("TopUpCoin", TR.Value("TopUpCoin", need), 1, null);
+        }
+
+        private static uint GetCoin(MGROUP_CS_COINTYPE coinType)
+        {
+            GamePlayer player = GamePlayer.Instance;
+            switch (coinType)
+            {
+                case MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY:
+                    return (uint)player.Money;
+                case MGROUP_CS_COINTYPE.CS_COINTYPE_DIAMOND:
+                    return (uint)player.Diamond;
+                case MGROUP_CS_COINTYPE.CS_COINTYPE_HEART:
+                    return (uint)player.Heart;
+                case MGROUP_CS_COINTYPE.CS_COINTYPE_PETCHIP:
+                    return (uint)player.PetChip;
+                default:
+                    return 0;
+            }
+        }
+    }
+}
