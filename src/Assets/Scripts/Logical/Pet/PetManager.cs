@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.Player;
 using Protocol;
 

@@ -1,9 +1,7 @@
 using System;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.GameLogic;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Protocol;
-using Logic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.Player;
 using static Assets.UIRawResources.Script.Genral.DialogItem;

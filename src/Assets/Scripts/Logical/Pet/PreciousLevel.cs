@@ -1,11 +1,5 @@
 using UnityEngine;
-using ProtoBuf;
-using RESOURCE;
 using Common;
-using Common.Define;
-using Common.ResCache;
-using Assets.Scripts.Common.Utils;
-using Assets.Scripts.Common.ResourceDefine;
 
 namespace Assets.Scripts.Logical.Pet
 {

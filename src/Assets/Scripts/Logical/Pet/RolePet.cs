@@ -2,11 +2,9 @@ using System;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Precious;
 using Protocol;
-using Protocol.Types;
 using UnityEngine;
 
 

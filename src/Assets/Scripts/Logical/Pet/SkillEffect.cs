@@ -1,14 +1,5 @@
 using UnityEngine;
-using ProtoBuf;
-using RESOURCE;
 using Common;
-using Common.Define;
-using Common.ResCache;
-using Common.BussinessComponent;
-using Assets.Scripts.Data.Manager.PlayerData;
-using Assets.Scripts.Data.Manager.PetData;
-using Assets.Scripts.Common.Utils;
-using Assets.Scripts.Common.ResourceDefine;
 
 namespace Assets.Scripts.Logical.Pet
 {

@@ -1,10 +1,7 @@
-using Assets.Scripts.Framework.EventSystem;
 using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
 using RESINFO;
 using UnityEngine;
-using Assets.Scripts.Logical.Entity;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
 using Assets.Scripts.Logical.Player;
 
 namespace Assets.Scripts.Logical.Precious

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Protocol;
-using Assets.Scripts.Framework.BehaviourTrees;
-using Assets.Scripts.Framework.DataBind;
 using Assets.Scripts.Logical.Condition;
-using Assets.Scripts.Logical.ConditionData;
 using Assets.Scripts.Logical.Precious.Config;
 using Assets.Scripts.Logical.Precious.Network;
 using UnityEngine;

@@ -1,13 +1,7 @@
 using RESINFO;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Framework.EventSystem;
-using Assets.Scripts.Logical.Entity;
-using Assets.Scripts.Logical.GameModule.GameBuffModule;
-using Assets.Scripts.Logical.GameModule.GameBuffModule.BuffComponents;
-using Assets.Scripts.Logical.LogicSystem.MyOtherPlayer;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.UI.CommonUI;
 
 namespace Assets.Scripts.Logical.Precious
 {

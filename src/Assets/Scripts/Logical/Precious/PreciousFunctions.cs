@@ -3,14 +3,8 @@ using RESINFO;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logical.Precious.Network;
-using Assets.Scripts.Framework.EventSystem;
 using UnityEngine;
-using Assets.Scripts.Logical.Entity;
-using Assets.Scripts.Logical.GameModule.GameBuffModule;
-using Assets.Scripts.Logical.GameModule.GameBuffModule.BuffComponents;
-using Assets.Scripts.Logical.GamePlay;
-using Assets.Scripts.Logical.GamePlay.GameControllers;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
+using static Assets.Scripts.Logical.GameModule.GameLevelModule;
 using Assets.Scripts.Logical.Player;
 
 namespace Assets.Scripts.Logical.Precious

@@ -7,10 +7,7 @@ using Assets.Scripts.Logical.Guide;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Precious.Config;
 using Assets.Scripts.Logical.Precious.Network;
-using Assets.Scripts.Logical.Tutorial;
-using Assets.Scripts.UI.Page;
 using Assets.UIRawResources.Script.Genral;
-using Common.ExpressionParser;
 using Protocol;
 using UnityEngine;
 

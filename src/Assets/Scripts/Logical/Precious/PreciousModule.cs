@@ -1,8 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Logical.Guide;
-using Assets.Scripts.Logical.Tutorial;
-using Assets.Scripts.UI.Page;
 using Assets.UIRawResources.Script.Genral;
 using Protocol;
 

@@ -1,8 +1,5 @@
 using UnityEngine;
-using Common.Define;
-using Common.ResCache;
 using Common;
-using Assets.Scripts.Common.Utils;
 
 namespace Assets.Scripts.Logical.Prop
 {

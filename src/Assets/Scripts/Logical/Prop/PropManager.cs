@@ -3,7 +3,6 @@ using Assets.Scripts.Common.Security;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.UI.Page;
 using Assets.UIRawResources.Script.Genral;
 using Protocol;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Assets.Scripts.Logical.Pet;
-using Assets.Scripts.Logical.Player.RoleEvent;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.Pet.Skill

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Protocol;
 using RESINFO;
-using Assets.Scripts.Framework.ResourceSystem;
 
 
 namespace Assets.Scripts.Logical.Precious.Config

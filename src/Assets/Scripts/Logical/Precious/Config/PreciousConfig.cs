@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.GameSystem;
 using Protocol;
-using ProtoTable;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
-using Assets.Scripts.Logical.GameModule.GameTreasureModule;
 
 namespace Assets.Scripts.Logical.Precious.Config
 {

@@ -1,7 +1,5 @@
-using Assets.Scripts.Framework.DataBind;
 using Protocol;
 using RESINFO;
-using Assets.Scripts.Framework.ResourceSystem;
 
 namespace Assets.Scripts.Logical.Precious.Config
 {

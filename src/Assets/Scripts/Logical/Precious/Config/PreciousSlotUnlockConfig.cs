@@ -1,6 +1,5 @@
 using Protocol;
 using RESINFO;
-using Assets.Scripts.Framework.ResourceSystem;
 
 namespace Assets.Scripts.Logical.Precious.Config
 {

@@ -1,17 +1,10 @@
 using Assets.Scripts.Framework.NetWorkModule;
 using Protocol;
-using ProtocolUnRealed;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.Framework.EventSystem;
 using Assets.Scripts.GameSystem;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.UI.Common;
-using Assets.Scripts.UI.CommonUI;
-using Assets.Scripts.UI.ServerSceneUI;
 using Assets.Scripts.Logical.Condition;
-using Assets.Scripts.Logical.ConditionData;
 
 namespace Assets.Scripts.Logical.Precious.Network
 {

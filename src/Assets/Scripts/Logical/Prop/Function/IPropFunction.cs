@@ -1,8 +1,4 @@
 using UnityEngine;
-using RESOURCE;
-using Assets.Scripts.Data.Manager.PetData;
-using Assets.Scripts.Common.Utils;
-using Common.BussinessComponent;
 using Common;
 using Assets.Scripts.Common;
 
