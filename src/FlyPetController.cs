@@ -98,4 +98,42 @@ public partial class FlyPetController : PetController
     public event OnReviveCompleted ReviveCompletedEvent;
     public event OnReviveToHighest ReviveToHighestEvent;
     public event OnReachRevivePosition ReachedRevivePositionEvent;
+
+    private Vector3 _revivePosition;
+
+    /// <summary>
+    /// Takes the master to the revive position on the next frame: reviving (not grabbing) first
+    /// tells ReviveToHighestEvent, and ReviveCompletedEvent follows on arrival.
+    /// </summary>
+    public void CatchMasterTo(Vector3 revivePosition, bool reviveOrGrab)
+    {
+        _revivePosition = revivePosition;
+        _reviveOrGrab = reviveOrGrab;
+        _petState = PetState.Revive;
+    }
+
+    public void ForceFlashToPosition(Vector3 position)
+    {
+        transform.position = position;
+    }
+
+    private void Update()
+    {
+        if (_petState != PetState.Revive)
+        {
+            return;
+        }
+
+        _petState = PetState.Floating;
+        if (_reviveOrGrab && ReviveToHighestEvent != null)
+        {
+            ReviveToHighestEvent();
+        }
+        transform.position = _revivePosition;
+        Master.RoleTransform.position = _revivePosition;
+        if (ReviveCompletedEvent != null)
+        {
+            ReviveCompletedEvent();
+        }
+    }
 }

@@ -1,5 +1,4 @@
 using Assets.Scripts.Logical.Pet;
-using Assets.Scripts.Logical.Player.RoleEvent;
 using UnityEngine;
 
 public class MagicKey : PetSkill

@@ -1,7 +1,6 @@
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.Pet;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Player.RoleEvent;
 using UnityEngine;
 
 public class RandomVoiceSkill : PetSkill

@@ -43,6 +43,12 @@ namespace Protocol
         public CSPKG_GET_QUEST_ACTIVITY_AWARD_REQ stGetQuestActivityAwardReq = new CSPKG_GET_QUEST_ACTIVITY_AWARD_REQ();
         public CSPKG_IGNOREFRIEND_REQ stSelfBlackListOpReq = new CSPKG_IGNOREFRIEND_REQ();
         public SCPKG_IGNOREFRIEND_RSP stSelfBlackListOpRsp = new SCPKG_IGNOREFRIEND_RSP();
+        public CSPKG_PET_SELECT_REQ stPetSelectReq = new CSPKG_PET_SELECT_REQ();
+        public SCPKG_PET_SELECT_RSP stPetSelectRsp = new SCPKG_PET_SELECT_RSP();
+        public CSPKG_PRECIOUS_PACKAGE_ENLARGE_REQ stPreciousPackageEnlargeReq = new CSPKG_PRECIOUS_PACKAGE_ENLARGE_REQ();
+        public SCPKG_PRECIOUS_PACKAGE_ENLARGE_RSP stPreciousPackageEnlargeRsp = new SCPKG_PRECIOUS_PACKAGE_ENLARGE_RSP();
+        public CSPKG_GET_PRECIOUS_AWARD_REQ stGetPreciousAwardReq = new CSPKG_GET_PRECIOUS_AWARD_REQ();
+        public SCPKG_GET_PRECIOUS_AWARD_RSP stGetPreciousAwardRsp = new SCPKG_GET_PRECIOUS_AWARD_RSP();
 
         /// <summary>
         /// The member that msgID selects, or null for an ID with no body here.
@@ -75,6 +81,12 @@ namespace Protocol
                 case MGROUP_CS_MSGID.CSMSG_GET_QUEST_ACTIVITY_AWARD_REQ: return this.stGetQuestActivityAwardReq;
                 case MGROUP_CS_MSGID.CSMSG_IGNORE_FRIEND_REQ: return this.stSelfBlackListOpReq;
                 case MGROUP_CS_MSGID.SCMSG_IGNORE_FRIEND_RSP: return this.stSelfBlackListOpRsp;
+                case MGROUP_CS_MSGID.CSMSG_PET_SELECT_REQ: return this.stPetSelectReq;
+                case MGROUP_CS_MSGID.SCMSG_PET_SELECT_RSP: return this.stPetSelectRsp;
+                case MGROUP_CS_MSGID.CSMSG_PRECIOUS_PACKAGE_ENLARGE_REQ: return this.stPreciousPackageEnlargeReq;
+                case MGROUP_CS_MSGID.SCMSG_PRECIOUS_PACKAGE_ENLARGE_RSP: return this.stPreciousPackageEnlargeRsp;
+                case MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ: return this.stGetPreciousAwardReq;
+                case MGROUP_CS_MSGID.SCMSG_GET_PRECIOUS_AWARD_RSP: return this.stGetPreciousAwardRsp;
                 default: return null;
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Assets.Scripts.Logical.Player;
 using Assets.UIRawResources.Script.Genral;
 using Protocol;
@@ -38,24 +39,42 @@ namespace Assets.Scripts.Common
         /// </summary>
         public static uint ExtractPetID;
 
+        private static ResPetPurchase _petPurchase;
+
+        /// <summary>
+        /// The pet purchase table's only row, read on first use.
+        /// </summary>
+        public static ResPetPurchase PetPurchase
+        {
+            get
+            {
+                if (_petPurchase == null)
+                {
+                    IEnumerator<ResPetPurchase> enumerator = ResourceManager.GetResEnumerator<ResPetPurchase>();
+                    _petPurchase = enumerator.MoveNext() ? enumerator.Current : new ResPetPurchase();
+                }
+                return _petPurchase;
+            }
+        }
+
         public static uint PrimaryPetPurchaseCost
         {
-            get { return ResPetPurchase.GetData(0).dwLowGradePetCost; }
+            get { return PetPurchase.dwLowGradePetCost; }
         }
 
         public static uint MeduimPetPurchaseCost
         {
-            get { return ResPetPurchase.GetData(0).dwMidGradePetCost; }
+            get { return PetPurchase.dwMidGradePetCost; }
         }
 
         public static uint AdvancePetPurchaseCost
         {
-            get { return ResPetPurchase.GetData(0).dwHighGradePetCost; }
+            get { return PetPurchase.dwHighGradePetCost; }
         }
 
         public static uint ExtractPetCost
         {
-            get { return ResPetPurchase.GetData(0).dwChipCount; }
+            get { return PetPurchase.dwChipCount; }
         }
 
         /// <summary>

@@ -194,9 +194,7 @@ namespace Assets.Scripts.Logical.GameMaterial
 
             CSCltPkg msg = new CSCltPkg();
             msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_MATERIAL_COMPOSE_REQ;
-            msg.stPkgData.stMaterialComposeReq.bStuffID = materialID;
-
-            msg.stPkgData.stMaterialComposeReq.bNoComposeTipFlag = 0;
+            msg.stPkgData.stMaterialComposeReq.bTargetMaterialID = materialID;
 
             if (!NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_MATERIAL_COMPOSE_RSP, OnComposeMaterialResult))
             {
@@ -205,8 +203,8 @@ namespace Assets.Scripts.Logical.GameMaterial
         }
 
         /// <summary>
-        /// Transport failure restarts after disconnect. On success, four change events fire: source
-        /// and target, then the notify pair.
+        /// Transport failure restarts after disconnect. On success, the spent material and then the
+        /// made one change in the pack.
         /// </summary>
         public void OnComposeMaterialResult(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
@@ -216,27 +214,24 @@ namespace Assets.Scripts.Logical.GameMaterial
                 return;
             }
 
-            CSDT_MATERIAL_COMPOSE_INFO info = msg.stPkgData.stMaterialComposeRsp.stCompInfo;
+            SCPKG_MATERIAL_COMPOSE_RSP info = msg.stPkgData.stMaterialComposeRsp;
 
             // Progress is hidden before the result code is checked, so every server reply clears
             // it.
             UIManager.HidePreMsgBox();
 
-            if (info.iResult == (int)ProtoErrCode.CLIErrCode_pbsysCLI_OP_SUCC)
+            if (info.wRetCode == (int)ProtoErrCode.CLIErrCode_pbsysCLI_OP_SUCC)
             {
-                if (OnMaterialNumChange != null)
-                {
-                    OnMaterialNumChange(info.bSrcStuffID, (uint)info.iSrcStuffNum, info.dwSrcStuffReminded);
-                    OnMaterialNumChange(info.bDstStuffID, (uint)info.iDstStuffNum, info.dwDstStuffReminded);
-                    OnMaterialNumChange((byte)info.dwNotifySrcStuffID, info.dwNotifySrcStuffNum, info.dwNotifySrcStuffReminded);
-                    OnMaterialNumChange((byte)info.dwNotifyDstStuffID, info.dwNotifyDstStuffNum, info.dwNotifyDstStuffReminded);
-                }       
+                // The reply names what was spent and what was made; the pack's own counts
+                // change, and each change is told through OnMaterialNumChange.
+                RemoveMaterial(info.bConsumeMaterialID, info.bConsumeMaterialNum);
+                AddMaterial(info.bTargetMaterialID, 1);
 
                 if (_composeCallback != null)
                 {
                     // The stored callback is used once and cleared; without one, a dialog reports
                     // the result.
-                    _composeCallback(info.bSrcStuffID, info.iSrcStuffNum, info.bDstStuffID, info.iDstStuffNum);
+                    _composeCallback(info.bConsumeMaterialID, info.bConsumeMaterialNum, info.bTargetMaterialID, 1);
                     _composeCallback = null;
                 }
                 else
@@ -244,7 +239,7 @@ namespace Assets.Scripts.Logical.GameMaterial
                     UIManager dialogMgr = UIManager.Instance;
                     const string key = "materialCompseDialog";
 
-                    dialogMgr.CreateNewDialog(key, TR.Value("materialCompseDialog", info.iSrcStuffNum, GameMain.Instance.Material.GetMaterial(info.bSrcStuffID).Name, info.iDstStuffNum, GameMain.Instance.Material.GetMaterial(info.bDstStuffID).Name), 1, (name, btnName) =>
+                    dialogMgr.CreateNewDialog(key, TR.Value("materialCompseDialog", info.bConsumeMaterialNum, GameMain.Instance.Material.GetMaterial(info.bConsumeMaterialID).Name, 1, GameMain.Instance.Material.GetMaterial(info.bTargetMaterialID).Name), 1, (name, btnName) =>
                     {
                         if (dialogMgr.FindDialog(key) != null)
                         {
@@ -253,11 +248,11 @@ namespace Assets.Scripts.Logical.GameMaterial
                     }, string.Empty);
                 }
             }
-            else if (info.iResult == (int)ProtoErrCode.CLIErrCode_pbsysCLI_MATERIAL_COMPOSE_NO_NEED)
+            else if (info.wRetCode == (int)ProtoErrCode.CLIErrCode_pbsysCLI_MATERIAL_COMPOSE_NO_NEED)
             {
                 GeneralPrompt.Instance.ShowPrompt(TR.Value("pbsysCLI_MATERIAL_COMPOSE_NO_NEED"));
             }
-            else if (info.iResult == (int)ProtoErrCode.CLIErrCode_pbsysCLI_MATERIAL_COMPOSE_RESOURCE_LACK)
+            else if (info.wRetCode == (int)ProtoErrCode.CLIErrCode_pbsysCLI_MATERIAL_COMPOSE_RESOURCE_LACK)
             {
                 GeneralPrompt.Instance.ShowPrompt(TR.Value("pbsysCLI_MATERIAL_COMPOSE_RESOURCE_LACK"));
             }
@@ -271,7 +266,6 @@ namespace Assets.Scripts.Logical.GameMaterial
         {
             CSCltPkg msg = new CSCltPkg();
             msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_MATERIAL_COMPOSE_REQ;
-            msg.stPkgData.stMaterialComposeReq.bNoComposeTipFlag = (byte)(notify ? 1 : 0);
 
             if (!NetworkModule.Instance.RealSendCSMsg(msg, 0, null))
             {
@@ -283,9 +277,9 @@ namespace Assets.Scripts.Logical.GameMaterial
         {
             CSCltPkg msg = new CSCltPkg();
             msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_MATERIAL_BUY_REQ;
-            msg.stPkgData.stStuffBuyReq.bStuffID = materialID;
+            msg.stPkgData.stStuffBuyReq.bMaterialID = materialID;
             // num is cast to ushort, so values above 65535 wrap: 70000 becomes 4464.
-            msg.stPkgData.stStuffBuyReq.wBuyNum = (ushort)num;
+            msg.stPkgData.stStuffBuyReq.wNum = (ushort)num;
 
             if (!NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_MATERIAL_BUY_RSP, OnBuyMaterialResult))
             {

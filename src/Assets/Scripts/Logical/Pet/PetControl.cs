@@ -74,7 +74,7 @@ namespace Assets.Scripts.Logical.Pet
             }
             if (WaitForReleaseResources())
             {
-                GameObject obj = AssetLoader.GetInstance().LoadResourceImmediate<GameObject>(_pet._petDesc.HallModel);
+                GameObject obj = Resources.Load<GameObject>(_pet._petDesc.HallModel);
 
                 if (_pet._petObject != null)
                 {
@@ -112,7 +112,7 @@ namespace Assets.Scripts.Logical.Pet
             }
             GameObject.DestroyImmediate(_pet._petObject);
             _pet._petObject = null;
-            Comfunc.DestroyUnusedResouces(); 
+            Resources.UnloadUnusedAssets(); 
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace Assets.Scripts.Logical.Pet
         /// </summary>
         private void Initialize2GamePlay(object userData)
         {
-            Vector3 revivePosition = PlayingState.LeadRolePosition;
+            Vector3 revivePosition = GamePlayer.Instance.CurrentRole.RoleTransform.position;
             if (userData is GamePlayEnterData)
             {
                 GamePlayEnterData enterData = userData as GamePlayEnterData;
@@ -149,7 +149,7 @@ namespace Assets.Scripts.Logical.Pet
                 }
 
             }
-            _pet.Master = PlayingState.LeadRole.GameObject;
+            _pet.Master = GamePlayer.Instance.CurrentRole.RoleObject;
         }
 
         private void GamePlay2PauseGamePlay(object userData)
@@ -203,7 +203,7 @@ namespace Assets.Scripts.Logical.Pet
         /// </summary>
         private bool WaitForReleaseResources()
         {
-            ResourceLoader.CancelAllRequest();
+            ResourceLoader.GetInstance().StopAllCoroutines();
 
             AssetLoader.GetInstance().UnLoadAL(EntityManager.entityAssetList);
             AssetLoader.GetInstance().UnLoadAL(LevelManager.levelConfigAssetList);

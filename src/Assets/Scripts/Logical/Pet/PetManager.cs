@@ -4,6 +4,7 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Player;
+using Assets.UIRawResources.Script.Hall.State;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Pet
@@ -221,7 +222,7 @@ namespace Assets.Scripts.Logical.Pet
             GamePlayer.Instance.AddPetLevel(petID, 1);
             PetDataRefreshTime = DateTime.Now;
 
-            UIManager.swpManager.SendPanel(SwitchPanelPresentor.ShowingPanelType.PetShop);
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallPetState.StateName);
             PetShop.Instance.UpgradePetReq(petID);
         }
 
@@ -235,7 +236,7 @@ namespace Assets.Scripts.Logical.Pet
                 AddOnePet(petID, 0);
                 if (_petSwitch != null)
                 {
-                    ActivatePet((int)_petSwitch.stPetAbilityData.dwPetID);
+                    ActivatePet((int)_currentPet.ID);
                 }
 
                 if (AcquirePetEvent != null)
@@ -258,7 +259,7 @@ namespace Assets.Scripts.Logical.Pet
                     _petSwitch = GamePlayer.Instance.SwitchInfo;
                 }
             
-                if (_petSwitch.stPetAbilityData.dwPetID == petID)
+                if (_currentPet.ID == petID)
                 {
                     return;
                 }
@@ -278,7 +279,7 @@ namespace Assets.Scripts.Logical.Pet
                     mb.OnYesDelegate = () =>
                     {
                         UIManager.HidePreMsgBox();
-                        UIManager.swpManager.SendPanel(SwitchPanelPresentor.ShowingPanelType.PetShop);
+                        HallUIScene.Instance.HallStateMachine.ChangeState(HallPetState.StateName);
                     };
 
                     UIManager.ShowPreMsgBox();
@@ -292,22 +293,12 @@ namespace Assets.Scripts.Logical.Pet
                     return;
                 }
 
-                SCPKG_GameSwitch_REQ switchReqest = msg.stPkgData.stSCPkgGameSwitchReq;
-
-                PkgSCDT_SWITCH_INFO kPkInfo = switchReqest.stSwitchInfo.OnePkgInfo[0];
-                kPkInfo.stPkgData.stCsSwitchInfo = _petSwitch;
-                // This writes through the shared switch object, so the cached _petSwitch changes
-                // before the server replies.
-                kPkInfo.stPkgData.stCsSwitchInfo.stPetAbilityData.dwPetID = petID;
-
-                switchReqest.stSwitchInfo.PkgInfoLen = 1;
-                switchReqest.stSwitchInfo.udwItemCount = 1;
-                switchReqest.dwReason = 0;
+                CSPKG_PET_SELECT_REQ switchReqest = msg.stPkgData.stPetSelectReq;
+                switchReqest.bPetID = (byte)petID;
 
                 int userData = (int)petID;
 
-                // The pet ID is passed as user data so the success handler knows which pet was
-                // chosen.
+                // The success handler reads the chosen pet from the request that it answers.
                 NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PET_SELECT_RSP, SelectPetRsp);
             }
         }
@@ -315,12 +306,12 @@ namespace Assets.Scripts.Logical.Pet
         private void SelectPetRsp(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
             UIManager.HidePreMsgBox();
-            if (result.Result != emMsgResult.MGRESULT_SUCCES)
+            if (result != CSMsgResult.Success)
             {
                 return;
             }
 
-            SelectPet((uint)result.UserData);
+            SelectPet(sendMsg.stPkgData.stPetSelectReq.bPetID);
         }
 
 
@@ -368,7 +359,7 @@ namespace Assets.Scripts.Logical.Pet
                 rolePet.InitializeSkills();
             }
 
-            ActivatePet((int)stSwitchInfo.stPetAbilityData.dwPetID);
+            ActivatePet((int)_currentPet.ID);
         }
 
         public void RaiseGetNewPetEvent(uint petId)

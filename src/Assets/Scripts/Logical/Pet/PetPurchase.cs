@@ -9,7 +9,7 @@ namespace Assets.Scripts.Logical.Pet
         /// </summary>
         public PetPurchase(ResPetPurchase data)
         {
-            ResPetPurchase data2 = ResPetPurchase.GetData(0);
+            ResPetPurchase data2 = Assets.Scripts.Common.XUtility.PetPurchase;
         }
     }
 }

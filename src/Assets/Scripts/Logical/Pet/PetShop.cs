@@ -49,7 +49,7 @@ namespace Assets.Scripts.Logical.Pet
             {
                 CSCltPkg msg = new CSCltPkg();
                 msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_PET_BUY_REQ;
-                msg.stPkgData.stPetBugReq.byPetGetType = (byte)petBuyType;
+                msg.stPkgData.stPetBugReq.bBuyType = (byte)petBuyType;
                 NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PET_BUY_RSP, BuyPetRsp);
 
                 _upgrading = true;
@@ -81,17 +81,17 @@ namespace Assets.Scripts.Logical.Pet
             }
 
             // Result 2 returns without clearing _upgrading, so further purchases stay blocked.
-            if (msg.stPkgData.stPetBugRes.dwResult == 2)
+            if (msg.stPkgData.stPetBugRes.wRet == 2)
             {
                 return;
             }
-            if (msg.stPkgData.stPetBugRes.dwResult != 0)
+            if (msg.stPkgData.stPetBugRes.wRet != 0)
             {
                 MessageBox value = UIManager.NewMessageBox(MessageBox.BoxType.MessageBox);
 
                 value.SetTitle(TR.Value("Tip"));
 
-                switch (msg.stPkgData.stPetBugRes.dwResult)
+                switch (msg.stPkgData.stPetBugRes.wRet)
                 {
                     case 1:
                         value.SetContent(TR.Value("Network_Error"));
@@ -111,13 +111,13 @@ namespace Assets.Scripts.Logical.Pet
             _upgrading = false;
 
             GamePlayer.Instance.NotifyCoinDataChange();
-            GamePlayer.Instance.AddPetLevel(msg.stPkgData.stPetBugRes.dwPetID, 0);
+            GamePlayer.Instance.AddPetLevel(msg.stPkgData.stPetBugRes.stBuyResult.bPetID, 0);
 
             string title = TR.Value("Pet_Shop_Buy_Success");
             GeneralPrompt.Instance.ShowPrompt(title);
 
             if (BuyPetSuccessAddPetEvent != null)
-                BuyPetSuccessAddPetEvent(PetManager.Instance.GetPet(msg.stPkgData.stPetBugRes.dwPetID));
+                BuyPetSuccessAddPetEvent(PetManager.Instance.GetPet(msg.stPkgData.stPetBugRes.stBuyResult.bPetID));
         }
 
         /// <summary>
@@ -166,18 +166,18 @@ namespace Assets.Scripts.Logical.Pet
         {
             _upgrading = false;
 
-            if (result.Result != emMsgResult.MGRESULT_SUCCES)
+            if (result != CSMsgResult.Success)
             {
                 return;
             }
 
-            CSPKG_PET_EXTRACT_RSP data = msg.stPkgData.stPetExtRes;
+            SCPKG_PETCHIP_LOTTERY_RSP data = msg.stPkgData.stPetExtRes;
 
-            CSDT_COIN_INFO coinInfo = sendMsg.stPkgData.stPetExtReq.stCoinInfo;
+            CSDT_COIN_INFO coinInfo = sendMsg.stPkgData.stPetExtReq.stCostInfo;
 
             if (PetExtractCompletedEvent != null)
             {
-                PetExtractCompletedEvent(data.stExtInfo, coinInfo);
+                PetExtractCompletedEvent(data.stAward, coinInfo);
             }
         }
 
@@ -194,10 +194,9 @@ namespace Assets.Scripts.Logical.Pet
 
             CSCltPkg msg = new CSCltPkg();
             msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_PET_UPDATE_REQ;
-            CSDT_PETINFO stPetInfo = msg.stPkgData.stPetLevelUpReq.stPetInfo;
-            stPetInfo.PetInfoDataLen = 1;
-            stPetInfo.stPetInfoData[0].dwPetID = petID;
-            stPetInfo.stPetInfoData[0].dwSkillLevel = GamePlayer.Instance.GetPetSkillLevel(petID) + 1;
+            CSPKG_PET_UPDATE_REQ stPetInfo = msg.stPkgData.stPetLevelUpReq;
+            stPetInfo.bPetID = (byte)petID;
+            stPetInfo.bTargetLevel = (byte)(GamePlayer.Instance.GetPetSkillLevel(petID) + 1);
             int userData = (int)petID;
 
             NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PET_UPDATE_RSP, UpgradePetRsp);

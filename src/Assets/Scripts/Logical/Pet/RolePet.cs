@@ -2,6 +2,7 @@ using System;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.Pet.Skill;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Precious;
 using Protocol;
@@ -91,7 +92,7 @@ namespace Assets.Scripts.Logical.Pet
             if (addModelResource)
             {
                 // Loaded synchronously, so this call blocks until the model is ready.
-                GameObject obj = AssetLoader.GetInstance().LoadResourceImmediate<GameObject>(_petDesc.Model);
+                GameObject obj = Resources.Load<GameObject>(_petDesc.Model);
                 if (obj != null)
                 {
                     GameObject modelObj = GameObject.Instantiate(obj) as GameObject;
@@ -205,7 +206,7 @@ namespace Assets.Scripts.Logical.Pet
             uint skillId = PetConfig.Instance.GetSkillIdByLevel(_petDesc, level);
             PetSkillDesc desc = PetConfig.Instance.GetPetSkillDesc(skillId);
 
-            _petSkill = AbilityFactory.CreateSkillAbility(desc.SkillEffect);
+            _petSkill = PetSkillFactory.CreateSkillAbility(desc.SkillEffect);
             if (_petSkill != null)
             {
                 _petSkill.Initialize(this, desc);
@@ -219,7 +220,7 @@ namespace Assets.Scripts.Logical.Pet
             {
                 PetSkillDesc cbDesc = PetConfig.Instance.GetPetSkillDesc(_petDesc.CBSkillID);
 
-                _petCBSkill = AbilityFactory.CreateSkillAbility(cbDesc.SkillEffect);
+                _petCBSkill = PetSkillFactory.CreateSkillAbility(cbDesc.SkillEffect);
                 if (_petCBSkill != null)
                 {
                     _petCBSkill.InitializeCb(this, cbDesc);
@@ -533,7 +534,7 @@ namespace Assets.Scripts.Logical.Pet
             if (_level.Value == 2 && (_petDesc.Rarity == PetRarity.A ||
                                       _petDesc.Rarity == PetRarity.S))
             {
-                PreciousManager.ReqGetPreciousByCondition(PreciousManager.GetPreciousReason.PetLevelUp,
+                PreciousManager.ReqGetPreciousByCondition(MGROUP_CS_GET_PRECIOUS_REASON.CS_PET_PRECIOUS,
                     (byte) _petDesc.PreciousID,
                     PreciousAwardHandler);
             }

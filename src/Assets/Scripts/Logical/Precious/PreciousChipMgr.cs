@@ -45,9 +45,31 @@ namespace Assets.Scripts.Logical.Precious
 		// Mgr
 		public void Initialize(PreciousManager mgr)
 		{
+			this._preciousMgr = mgr;
 		}
 
 		public void Uninitialize()
+		{
+		}
+
+		/// <summary>
+		/// Called once the held treasures are known.
+		/// </summary>
+		public void InitializeChipInfo()
+		{
+		}
+
+		/// <summary>
+		/// Called for each treasure added to the held ones.
+		/// </summary>
+		public void CheckItemIsChip(PreciousHoldInfo info)
+		{
+		}
+
+		/// <summary>
+		/// Called when a role equips or takes off a treasure.
+		/// </summary>
+		public void ChangeChipUsedCount(byte roleID, bool isEquip, int slotIndex, PreciousHoldInfo holdInfo)
 		{
 		}
 

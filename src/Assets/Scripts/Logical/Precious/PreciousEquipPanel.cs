@@ -72,11 +72,40 @@ namespace Assets.Scripts.Logical.Precious
 		{
 		}
         
+		/// <summary>
+		/// One empty slot for each equip slot that a role has.
+		/// </summary>
 		public void Initialize()
 		{
+			this._slots = new PreciousEquipSlot[ProtocolMacros.CS_MAX_PRECIOUS_SLOT_NUM];
+			for (int i = 0; i < this._slots.Length; i++)
+			{
+				this._slots[i] = new PreciousEquipSlot();
+				this._slots[i].Index = i;
+			}
 		}
 		public void Uninitialize()
 		{
+		}
+
+		/// <summary>
+		/// Puts the treasure in the slot; 0 leaves it empty.
+		/// </summary>
+		public void Equip(int index, uint svrID)
+		{
+			this._slots[index].HasEquip = svrID != 0;
+			this._slots[index].SvrID = svrID;
+		}
+
+		public IEnumerable<uint> GetEquipedIDs()
+		{
+			foreach (PreciousEquipSlot slot in this._slots)
+			{
+				if (slot.HasEquip)
+				{
+					yield return slot.SvrID;
+				}
+			}
 		}
 	}
 
@@ -100,6 +129,8 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void Initialize()
 		{
+			this._lockInfos = new Dictionary<int, PreciousEquipslotLockInfo>();
+			this._roleSlots = new Dictionary<byte, PreciousEquipmentData>();
 		}
 
 		public void Uninitialize()
@@ -123,6 +154,23 @@ namespace Assets.Scripts.Logical.Precious
 		/// <param name="roleData">角色数据</param>
 		public void InitRoleNetData(ROLEDATA roleData)
 		{
+			PreciousEquipmentData data = new PreciousEquipmentData();
+			data.RoleID = roleData.bID;
+			data.Initialize();
+			for (int i = 0; i < roleData.bEquipSlotCnt; i++)
+			{
+				data.Equip(i, roleData.astEquipSlot[i].bPreciousID);
+			}
+			this._roleSlots[roleData.bID] = data;
+		}
+
+		/// <summary>
+		/// The server IDs of the treasures that the role has equipped.
+		/// </summary>
+		public IEnumerable<uint> GetEquipedPrecious(byte roleID)
+		{
+			PreciousEquipmentData data;
+			return this._roleSlots.TryGetValue(roleID, out data) ? data.GetEquipedIDs() : new uint[0];
 		}
         
 		/// <summary>

@@ -38,8 +38,23 @@ namespace Assets.Scripts.Logical.Precious
 		/// </summary>
 		public ushort UpgradeLevel { get; private set; }
 
+		/// <summary>
+		/// How many of this treasure the player holds.
+		/// </summary>
+		public int Count;
+
+		/// <summary>
+		/// Builds one skill for each skill ID of the treasure's table row.
+		/// </summary>
 		public void Initialize()
 		{
+			this.Skills = new List<PreciousSkill>();
+			foreach (uint skillID in this.ConfigData.SkillIDs)
+			{
+				PreciousSkill skill = new PreciousSkill();
+				skill.Initialize(PreciousModule.Instance, PreciousModule.Instance.SkillManager.GetSkillConfig(skillID));
+				this.Skills.Add(skill);
+			}
 		}
 		public void Uninitialize()
 		{
@@ -64,6 +79,10 @@ namespace Assets.Scripts.Logical.Precious
 		/// </summary>
 		public void SetEnable(bool isEnable)
 		{
+			foreach (PreciousSkill skill in this.Skills)
+			{
+				skill.SetEnable(isEnable);
+			}
 		}
 
 		/// <summary>

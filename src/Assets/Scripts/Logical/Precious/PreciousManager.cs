@@ -40,7 +40,7 @@ namespace Assets.Scripts.Logical.Precious
 
 		public delegate void OnPreciousAwardDelegate(MGROUP_CS_GET_PRECIOUS_REASON reason, byte id, PreciousHoldInfo holdInfo);
 
-		public delegate void DelegatePreciousChest(CSDT_COIN_INFO costInfo, CSDT_AWARD_INFO awardData);
+		public delegate void DelegatePreciousChest(CSDT_COIN_INFO costInfo, CSDT_AWARD_LIST awardData);
 
 		private const string EnlargeConfirmPositiveText = "扩展";
 
@@ -84,28 +84,28 @@ namespace Assets.Scripts.Logical.Precious
 
 		public PreciousChipMgr ChipMgr;
 
-		public void OnOnPreciousChest(CSDT_COIN_INFO costInfo, CSDT_AWARD_INFO awardData)
+		public void OnOnPreciousChest(CSDT_COIN_INFO costInfo, CSDT_AWARD_LIST awardData)
 		{
 			// Every awarded item in the chest result is applied as a Chest-sourced treasure with
 			// the same cost info, in award order; iAwardNum bounds the loop, so it must not exceed
 			// astAwardItem's length.
-			for (int i = 0; i < awardData.stNormalAwardInfo.iAwardNum; i++)
+			for (int i = 0; i < awardData.bCount; i++)
 			{
-				uint iAwardValue = awardData.stNormalAwardInfo.astAwardItem[i].stIncAward.iAwardValue;
+				uint iAwardValue = awardData.astAward[i].stAwardItem.stAwardPrecious.stPrecious.bObjectID;
 				this.ApplyPrecious(iAwardValue, AddPreciousType.Chest, costInfo);
 			}
 		}
 
-		public void OnOnPreciousChestFinish(CSDT_COIN_INFO costInfo, CSDT_AWARD_INFO awardData)
+		public void OnOnPreciousChestFinish(CSDT_COIN_INFO costInfo, CSDT_AWARD_LIST awardData)
 		{
-			for (int i = 0; i < awardData.stNormalAwardInfo.iAwardNum; i++)
+			for (int i = 0; i < awardData.bCount; i++)
 			{
-				uint iAwardValue = awardData.stNormalAwardInfo.astAwardItem[i].stIncAward.iAwardValue;
+				uint iAwardValue = awardData.astAward[i].stAwardItem.stAwardPrecious.stPrecious.bObjectID;
 				// Only awards already present in the held set get the reward popup, so this must
 				// run after the awards have been applied.
 				if (this._holdPrecious.ContainsKey(iAwardValue))
 				{
-					IList<Assets.Scripts.Logical.Item> awardAndAlert = UserMe.GetInstance().AddAwardAndAlert(awardData.stNormalAwardInfo.astAwardItem[i], 0);
+					IList<CSDT_AWARD_INFO> awardAndAlert = new List<CSDT_AWARD_INFO> { awardData.astAward[i] };
 					PreciousHoldInfo holdPreciousByServerID = this.GetHoldPreciousByServerID(iAwardValue);
 					if (holdPreciousByServerID != null)
 					{
@@ -166,6 +166,10 @@ namespace Assets.Scripts.Logical.Precious
 			this.ChipMgr.Initialize(this);
 			this._network = new PreciousNetwork();
 			this._network.Initialize(this);
+			this._equipSlot = new PreciousEquipPanel();
+			this._equipSlot.Initialize();
+			this.Config = new PreciousConfig();
+			this.Config.Initialize(module);
 			this.OnInitialized += this.OnOnInitialized;
 			this.OnEquipChangeed += this.OnOnEquipChangeed;
 			this.OnAddPrecious += this.OnOnAddPrecious;
@@ -186,8 +190,24 @@ namespace Assets.Scripts.Logical.Precious
 		{
 		}
 
+		/// <summary>
+		/// Takes the login's pack capacity, held treasures and each role's equipped treasures.
+		/// </summary>
 		public void InitNetData(CSDT_NORMAL_RSP_INFO netdata)
 		{
+			this._packCapacity = netdata.stPreciousPackage.wPackageSize;
+			for (int i = 0; i < netdata.stPreciousPackage.wPreciousNum; i++)
+			{
+				this.ApplyPrecious(netdata.stPreciousPackage.astPrecious[i].bPreciousID, AddPreciousType.AlreadyHold, null);
+			}
+			for (int i = 0; i < netdata.stRoleInfo.bHaveRoleCnt; i++)
+			{
+				this._equipSlot.InitRoleNetData(netdata.stRoleInfo.astHaveRoleData[i]);
+			}
+			if (this.OnInitialized != null)
+			{
+				this.OnInitialized();
+			}
 		}
 
 		public void InitRoleNetData(ROLEDATA roleData)
@@ -198,10 +218,53 @@ namespace Assets.Scripts.Logical.Precious
 
 		private void SetRoleEquipPreciousEnable(byte roleID, bool isEnable)
 		{
+			foreach (uint svrID in this._equipSlot.GetEquipedPrecious(roleID))
+			{
+				PreciousHoldInfo holdInfo = this.GetHoldPreciousByServerID(svrID);
+				if (holdInfo != null)
+				{
+					holdInfo.SetEnable(isEnable);
+				}
+			}
 		}
 
 		public void ApplyPrecious()
 		{
+		}
+
+		/// <summary>
+		/// Adds one of the treasure, whose server ID is its table ID, and tells OnAddPrecious.
+		/// </summary>
+		public void ApplyPrecious(uint serverID, AddPreciousType addType, CSDT_COIN_INFO costInfo)
+		{
+			PreciousHoldInfo holdInfo = this.GetHoldPreciousByServerID(serverID);
+			if (holdInfo == null)
+			{
+				holdInfo = new PreciousHoldInfo();
+				holdInfo.ServerID = serverID;
+				this.Config.InfoConfig.PreciousEntitys.TryGetValue(serverID, out holdInfo.ConfigData);
+				holdInfo.Initialize();
+				this._holdPrecious.Add(serverID, holdInfo);
+			}
+			holdInfo.Count++;
+			if (this.OnAddPrecious != null)
+			{
+				this.OnAddPrecious(holdInfo, addType, costInfo);
+			}
+		}
+
+		public PreciousHoldInfo GetHoldPreciousByServerID(uint serverID)
+		{
+			PreciousHoldInfo holdInfo;
+			return this._holdPrecious.TryGetValue(serverID, out holdInfo) ? holdInfo : null;
+		}
+
+		public ushort PackCapacity
+		{
+			get
+			{
+				return this._packCapacity;
+			}
 		}
 
 		public void RemovePrecious(uint serverID)
@@ -250,10 +313,16 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void SetPackCapacity(ushort capacity)
 		{
+			this._packCapacity = capacity;
+			if (this.OnPackCapacityChanged != null)
+			{
+				this.OnPackCapacityChanged();
+			}
 		}
 
 		public void ExpandCapacity()
 		{
+			this._network.RequestExpandPack();
 		}
 
 		public void AlertMessage(string title, string desc)
@@ -266,44 +335,56 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void RequestGetPreciousAward(byte id, MGROUP_CS_GET_PRECIOUS_REASON reason, bool isUserControl = true)
 		{
+			this._network.RequestGetPreciousAward(id, reason, isUserControl);
+		}
+
+		/// <summary>
+		/// Asks for the treasure that a condition gives; callback hears of the award with
+		/// OnPreciousAwardEvent's other handlers.
+		/// </summary>
+		public static void ReqGetPreciousByCondition(MGROUP_CS_GET_PRECIOUS_REASON reason, byte id, OnPreciousAwardDelegate callback)
+		{
+			PreciousManager manager = PreciousModule.Instance.Manager;
+			manager.OnPreciousAwardEvent += callback;
+			manager.RequestGetPreciousAward(id, reason, false);
 		}
 
 		public void AlertNeedExpandDialog(string alertMsg)
 		{
 			// Without pack config, or at the last pack level, only a one-button notice is shown
 			// because there is nothing to expand to.
-			if (PreciousConfig.Instance.PackData == null)
+			if (this.Config.PackConfig == null)
 			{
-				UtilityTips.ShowGenericTips_OneButton(1, alertMsg, null);
+				UIManager.Instance.CreateNewDialog(alertMsg, alertMsg, 1, null);
 				return;
 			}
-			PreciousPackConfig.PackEnlargeData nextLevelData = PreciousConfig.Instance.PackData.GetNextLevelData();
+			PreciousPackConfig.PackEnlargeData nextLevelData = this.Config.PackConfig.GetNextLevelData();
 			if (nextLevelData == null)
 			{
-				UtilityTips.ShowGenericTips_OneButton(1, alertMsg, null);
+				UIManager.Instance.CreateNewDialog(alertMsg, alertMsg, 1, null);
 				return;
 			}
 			// With a cost type other than Coin or Diamond the second button label stays empty.
 			string dialogMsg = string.Empty;
-			if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Coin)
+			if (nextLevelData.CastType == MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY)
 			{
 				dialogMsg = string.Format(TR.Value("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_JIN_BI") + "{0}", new object[]
 				{
-					nextLevelData.Price.CoinCost
+					nextLevelData.CastPrice
 				});
 			}
-			else if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Diamond)
+			else if (nextLevelData.CastType == MGROUP_CS_COINTYPE.CS_COINTYPE_DIAMOND)
 			{
 				dialogMsg = string.Format(TR.Value("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_BAO_SHI") + "{0}", new object[]
 				{
-					nextLevelData.Price.DiamondCost
+					nextLevelData.CastPrice
 				});
 			}
-			UtilityTips.ShowDialog(TR.Value("TONGYONG_HUODE_DAOJU_WUFA_ZHUANGBEI"), alertMsg, null, new string[]
+			UIManager.Instance.CreateNewDialog(TR.Value("TONGYONG_HUODE_DAOJU_WUFA_ZHUANGBEI"), alertMsg, new string[]
 			{
 				"确定",
 				dialogMsg
-			}, outcallback: delegate(string key, string btnname)
+			}, delegate(string key, string btnname)
 			{
 				// Matches the button label literally, which must equal EnlargeConfirmPositiveText;
 				// if the localized cost string shown on the second button is not exactly this
@@ -312,90 +393,90 @@ namespace Assets.Scripts.Logical.Precious
 				{
 					this.HandleEnlargeConfirmResult(key, btnname);
 				}
-			});
+			}, null);
 		}
 
 		private void HandleEnlargeConfirmResult(string key, string btnname)
 		{
-			PreciousPackConfig.PackEnlargeData nextLevelData = PreciousConfig.Instance.PackData.GetNextLevelData();
+			PreciousPackConfig.PackEnlargeData nextLevelData = this.Config.PackConfig.GetNextLevelData();
 			string alertMsg = " ";
 			if (nextLevelData == null)
 			{
-				UtilityTips.ShowTips(alertMsg, 1, null, 0u);
+				GeneralPrompt.Instance.ShowPrompt(alertMsg);
 				return;
 			}
 			string dialogMsg = " ";
-			if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Coin)
+			if (nextLevelData.CastType == MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY)
 			{
 				dialogMsg = string.Format(TR.Value("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_JIN_BI") + "{0}", new object[]
 				{
-					nextLevelData.Price.CoinCost
+					nextLevelData.CastPrice
 				});
 			}
-			else if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Diamond)
+			else if (nextLevelData.CastType == MGROUP_CS_COINTYPE.CS_COINTYPE_DIAMOND)
 			{
 				dialogMsg = string.Format(TR.Value("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_BAO_SHI") + "{0}", new object[]
 				{
-					nextLevelData.Price.DiamondCost
+					nextLevelData.CastPrice
 				});
 			}
-			UtilityTips.ShowGenericDialog(1, dialogMsg, TR.Value("TONGYONG_HUODE_DAOJU_WUFA_ZHUANGBEI"), delegate(UtilityTips.MsgBoxResultWithData result)
+			UIManager.Instance.CreateNewConfirmationDialog(dialogMsg, DialogItem.DefaultComfirmTxt, DialogItem.DefaultCancelTxt, delegate(string dialogKey, string result)
 			{
-				if (result.Result == UtilityTips.MsgBoxResult.OK)
+				if (result == DialogItem.DefaultComfirmTxt)
 				{
 					uint num = 0u;
 					// Re-checked inside the OK callback because the level can change while the
 					// dialog is open. Example: Level 4 with GetCurMaxLevel() 4 gives 5 > 4, so the
 					// max-level tip is shown and nothing is spent.
-					if (PreciousConfig.Instance.PackData.Level + 1u > PreciousConfig.Instance.PackData.GetCurMaxLevel())
+					if (this.Config.PackConfig.Level + 1u > this.Config.PackConfig.GetCurMaxLevel())
 					{
-						UtilityTips.ShowTips(TR.Value("JINZHITUBIAO_BAO_KUO_YI_MANJI"), 1, null, 0u);
+						GeneralPrompt.Instance.ShowPrompt(TR.Value("JINZHITUBIAO_BAO_KUO_YI_MANJI"));
 						return;
 					}
-					if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Coin)
+					if (nextLevelData.CastType == MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY)
 					{
 						// Money is cast to int for the comparison, so a balance above int.MaxValue
 						// would wrap negative and be treated as too little.
-						if (nextLevelData.Price.CoinCost > (int)GamePlayer.Instance.Money)
+						if (nextLevelData.CastPrice > (int)GamePlayer.Instance.Money)
 						{
-							UserMe.GetInstance().ShowMoneyNotEnough(MONEY_TYPE.MONEY_GOLD, delegate(UtilityTips.MsgBoxResultWithData result1)
+							UIManager.Instance.CreateNewConfirmationDialog(TR.Value("Not_Enough_Currency"), DialogItem.DefaultComfirmTxt, DialogItem.DefaultCancelTxt, delegate(string key1, string result1)
 							{
-								if (result1.Result == UtilityTips.MsgBoxResult.OK)
+								if (result1 == DialogItem.DefaultComfirmTxt)
 								{
-									DiaohaoDialogManager.GetInstance().TryOpenGetCoin();
+									XUtility.TopUpCoin(XUtility.GetStringCostCoin(nextLevelData.CastType) + nextLevelData.CastPrice);
 								}
-							});
+							}, null);
 							return;
 						}
-						num = PreciousConfig.Instance.PackData.OnEnlargePack();
+						num = this.Config.PackConfig.OnEnlargePack();
 					}
-					else if (nextLevelData.Price.CostType == PreciousPackConfig.CostType.Diamond)
+					else if (nextLevelData.CastType == MGROUP_CS_COINTYPE.CS_COINTYPE_DIAMOND)
 					{
-						if (nextLevelData.Price.DiamondCost > GamePlayer.Instance.Diamond)
+						if (nextLevelData.CastPrice > GamePlayer.Instance.Diamond)
 						{
-							UtilityTips.ShowNotDiamondMsgBox(delegate(UtilityTips.MsgBoxResultWithData result1)
+							UIManager.Instance.CreateNewConfirmationDialog(TR.Value("Not_Enough_Currency"), DialogItem.DefaultComfirmTxt, DialogItem.DefaultCancelTxt, delegate(string key1, string result1)
 							{
-								if (result1.Result == UtilityTips.MsgBoxResult.OK)
+								if (result1 == DialogItem.DefaultComfirmTxt)
 								{
-									DiaohaoDialogManager.GetInstance().TryOpenGetDiamond();
+									XUtility.TopUpCoin(XUtility.GetStringCostCoin(nextLevelData.CastType) + nextLevelData.CastPrice);
 								}
-							});
+							}, null);
 							return;
 						}
-						num = PreciousConfig.Instance.PackData.OnEnlargePack();
+						num = this.Config.PackConfig.OnEnlargePack();
 					}
 					// num stays 0 when the cost type is neither Coin nor Diamond, so neither tip
 					// fires and the confirm does nothing visible.
 					if (num == uint.MaxValue)
 					{
-						UtilityTips.ShowTips(TR.Value("JINZHITUBIAO_BAO_KUO_YI_MANJI"), 1, null, 0u);
+						GeneralPrompt.Instance.ShowPrompt(TR.Value("JINZHITUBIAO_BAO_KUO_YI_MANJI"));
 					}
 					else if (num == 4294967294u)
 					{
-						UtilityTips.ShowTips(TR.Value("TONGYONG_FUWUQIBUXIANG"), 1, null, 0u);
+						GeneralPrompt.Instance.ShowPrompt(TR.Value("TONGYONG_FUWUQIBUXIANG"));
 					}
 				}
-			}, 0u, false, 1, new string[0]);
+			}, null);
 		}
 
 		public void InitTestData()
@@ -404,12 +485,12 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void OnGameStart()
 		{
-			this.ChipMgr.OnLevelStart();
+			this.ChipMgr.OnGameStart();
 		}
 
 		public void OnGameEnd()
 		{
-			this.ChipMgr.OnLevelEnd();
+			this.ChipMgr.OnGameEnd();
 		}
 	}
 }

@@ -55,6 +55,7 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void InitNetData(CSDT_NORMAL_RSP_INFO netData)
 		{
+			this.Manager.InitNetData(netData);
 		}
 
 		public void ApplyPreciousStatus()

@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using Assets.Scripts.Common;
+
 namespace Assets.Scripts.Logical.Precious
 {
 	public class PreciousSkillManager
@@ -28,6 +32,21 @@ namespace Assets.Scripts.Logical.Precious
 
 		private void LoadSkillConfig()
 		{
+			List<PreciousSkillConfigData> datas = new List<PreciousSkillConfigData>();
+			IEnumerator<RESINFO.ResPreciousSkillInfo> enumerator = ResourceManager.GetResEnumerator<RESINFO.ResPreciousSkillInfo>();
+			while (enumerator.MoveNext())
+			{
+				datas.Add(new PreciousSkillConfigData(enumerator.Current));
+			}
+			this._skillConfigDatas = datas.ToArray();
+		}
+
+		/// <summary>
+		/// The skill's table row, or null for an ID the table does not have.
+		/// </summary>
+		public PreciousSkillConfigData GetSkillConfig(uint skillID)
+		{
+			return Array.Find(this._skillConfigDatas, data => data.ID == skillID);
 		}
 	}
 }

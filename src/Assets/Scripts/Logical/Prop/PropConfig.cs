@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using UnityEngine;
 
@@ -23,6 +25,35 @@ namespace Assets.Scripts.Logical.Prop
 
 		private void InitPropDataBin()
 		{
+			this._propData = new Dictionary<int, SafePropData>();
+			IEnumerator<RESINFO.ResPropData> enumerator = ResourceManager.GetResEnumerator<RESINFO.ResPropData>();
+			while (enumerator.MoveNext())
+			{
+				RESINFO.ResPropData res = enumerator.Current;
+				SafePropData data = new SafePropData();
+				data.iID = res.iID;
+				data.Name = Util.GetStringByBytes(res.szName);
+				data.iType = res.iType;
+				data.Icon = Util.GetStringByBytes(res.szIcon);
+				data.bEffectStage = res.bEffectStage;
+				data.bUseInitiative = res.bUseInitiative;
+				data.bCanBeReward = res.bCanBeReward;
+				data.bCanReAddWithMysteryBox = res.bCanReAddWithMysteryBox;
+				data.iActiveValue = res.iActiveValue;
+				data.iCoinNum = res.iCoinNum;
+				data.iDiamondNum = res.iDiamondNum;
+				data.bUIPos = res.bUIPos;
+				data.Desc = Util.GetStringByBytes(res.szDesc);
+				data.iFunctionCount = res.iFunctionCount;
+				data.astFunction = new SafePropFunctionData[res.iFunctionCount];
+				for (int i = 0; i < res.iFunctionCount; i++)
+				{
+					data.astFunction[i] = new SafePropFunctionData();
+					data.astFunction[i].bTyps = res.astFunction[i].bTyps;
+					data.astFunction[i].aszParam = new ByteCrypto[][] { Array.ConvertAll(res.astFunction[i].szParam, b => new ByteCrypto(b)) };
+				}
+				this._propData.Add(res.iID, data);
+			}
 		}
 
 		/// <summary>

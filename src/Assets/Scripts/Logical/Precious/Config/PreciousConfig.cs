@@ -35,6 +35,11 @@ namespace Assets.Scripts.Logical.Precious.Config
 
 		public void Initialize(PreciousModule module)
 		{
+			this._module = module;
+			this.InfoConfig = new PreciousInfoConfig();
+			this.InfoConfig.Initialize(module, this);
+			this.PackConfig = new PreciousPackConfig();
+			this.PackConfig.Initialize(module, this);
 		}
 
 		public void Uninitialize()

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Assets.Scripts.Common;
 using RESINFO;
 
 namespace Assets.Scripts.Logical.Precious.Config
@@ -46,6 +47,24 @@ namespace Assets.Scripts.Logical.Precious.Config
 
 		public void Initialize(PreciousModule module, ResPreciousInfo info)
 		{
+			this._module = module;
+			this.ResID = info.dwID;
+			this.Name = Util.GetStringByBytes(info.szName);
+			this.Description = Util.GetStringByBytes(info.szDescription);
+			this.WorldviewDesc = Util.GetStringByBytes(info.szWorldviewDesc);
+			this.Icon = Util.GetStringByBytes(info.szIcon);
+			this.Grade = info.iGrade;
+			this.Rarity = (RarityType)info.iRarity;
+			this.RecoverGrade = (int)info.dwRecoverGrade;
+			// Unused skill columns hold 0.
+			this.SkillIDs = new List<uint>();
+			foreach (uint skillID in info.SkillIDs)
+			{
+				if (skillID != 0)
+				{
+					this.SkillIDs.Add(skillID);
+				}
+			}
 		}
 
 		public void Uninitialize()

@@ -26,6 +26,9 @@ namespace Assets.Scripts.Logical.Precious.Config
 
 		public void Initialize(PreciousModule module, PreciousConfig config)
 		{
+			this._module = module;
+			this._config = config;
+			this.LoadConfig();
 		}
 
 		public void Uninitialize()
@@ -38,6 +41,14 @@ namespace Assets.Scripts.Logical.Precious.Config
 
 		public void LoadConfig()
 		{
+			this.PreciousEntitys = new Dictionary<uint, PreciousConfigData>();
+			IEnumerator<ResData> enumerator = Assets.Scripts.Common.ResourceManager.GetResEnumerator<ResData>();
+			while (enumerator.MoveNext())
+			{
+				PreciousConfigData data = new PreciousConfigData();
+				data.Initialize(this._module, enumerator.Current);
+				this.PreciousEntitys.Add(data.ResID, data);
+			}
 		}
 	}
 }

@@ -24,6 +24,9 @@ namespace Assets.Scripts.Logical.Precious.Config
 
         public void Initialize(PreciousModule module, PreciousConfig config)
         {
+            _module = module;
+            _config = config;
+            LoadConfig();
         }
 
         public void Uninitialize()
@@ -36,12 +39,71 @@ namespace Assets.Scripts.Logical.Precious.Config
 
         public void LoadConfig()
         {
+            _enlargeDatas = new Dictionary<ushort, PackEnlargeData>();
+            IEnumerator<ResPreciousPackEnlargeData> enumerator = Assets.Scripts.Common.ResourceManager.GetResEnumerator<ResPreciousPackEnlargeData>();
+            while (enumerator.MoveNext())
+            {
+                ResPreciousPackEnlargeData res = enumerator.Current;
+                _enlargeDatas.Add((ushort)res.iOriginCapacity, new PackEnlargeData
+                {
+                    OriginCapacity = (ushort)res.iOriginCapacity,
+                    TargetCapacity = (ushort)res.iTargetCapacity,
+                    CastType = (MGROUP_CS_COINTYPE)res.iMoneyType,
+                    CastPrice = res.iMoneyCount
+                });
+            }
+        }
+
+        /// <summary>
+        /// The expansion steps already done: those that end at or below the pack's capacity.
+        /// </summary>
+        public uint Level
+        {
+            get
+            {
+                uint level = 0;
+                foreach (PackEnlargeData data in _enlargeDatas.Values)
+                {
+                    if (data.TargetCapacity <= _module.Manager.PackCapacity)
+                    {
+                        level++;
+                    }
+                }
+                return level;
+            }
+        }
+
+        public uint GetCurMaxLevel()
+        {
+            return (uint)_enlargeDatas.Count;
+        }
+
+        /// <summary>
+        /// The step that starts at the pack's capacity, or null at the last one.
+        /// </summary>
+        public PackEnlargeData GetNextLevelData()
+        {
+            PackEnlargeData data;
+            return _enlargeDatas.TryGetValue(_module.Manager.PackCapacity, out data) ? data : null;
+        }
+
+        /// <summary>
+        /// Asks the server for the next step: uint.MaxValue when there is none, otherwise 0.
+        /// </summary>
+        public uint OnEnlargePack()
+        {
+            if (GetNextLevelData() == null)
+            {
+                return uint.MaxValue;
+            }
+            _module.Manager.ExpandCapacity();
+            return 0;
         }
 
         /// <summary>
         /// One expansion step: capacity before and after, plus its price.
         /// </summary>
-        public struct PackEnlargeData
+        public class PackEnlargeData
         {
             /// <summary>
             /// Pack capacity before this expansion step.

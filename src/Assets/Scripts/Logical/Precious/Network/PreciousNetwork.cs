@@ -29,6 +29,7 @@ namespace Assets.Scripts.Logical.Precious.Network
 
 		public void Initialize(PreciousManager mgr)
 		{
+			this._mgr = mgr;
 		}
 
 		public void Uninitialize()
@@ -92,6 +93,7 @@ namespace Assets.Scripts.Logical.Precious.Network
 
 		public void RequestExpandPack()
 		{
+			this.SendNetMsgPackEnlargeRequest(this._mgr.PackCapacity);
 		}
 
 		/// <summary>
@@ -99,6 +101,7 @@ namespace Assets.Scripts.Logical.Precious.Network
 		/// </summary>
 		private void ResponseExpandPack(ushort newCapacity)
 		{
+			this._mgr.SetPackCapacity(newCapacity);
 		}
 
 		public void RequestUnlockEquipSlot(int idx)
@@ -141,9 +144,18 @@ namespace Assets.Scripts.Logical.Precious.Network
 		/// </summary>
 		private void SendNetMsgPackEnlargeRequest(uint curCapacity)
 		{
+			CSCltPkg msg = new CSCltPkg();
+			msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_PACKAGE_ENLARGE_REQ;
+			msg.stPkgData.stPreciousPackageEnlargeReq.wCurPackageSize = (ushort)curCapacity;
+			NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PRECIOUS_PACKAGE_ENLARGE_RSP, this.OnNetMsgPackEnlargeResponse);
 		}
 		private void OnNetMsgPackEnlargeResponse(CSMsgResult result, Protocol.CSSvrPkg msg, Protocol.CSCltPkg sendMsg)
 		{
+			if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stPreciousPackageEnlargeRsp.wRetCode != 0)
+			{
+				return;
+			}
+			this.ResponseExpandPack(msg.stPkgData.stPreciousPackageEnlargeRsp.wNewPackageSize);
 		}
 
 		private void SendNetMsgSellRequest(uint svrID)
@@ -185,10 +197,35 @@ namespace Assets.Scripts.Logical.Precious.Network
 		/// </summary>
 		public void RequestGetPreciousAward(byte id, MGROUP_CS_GET_PRECIOUS_REASON reason, bool isUserControl)
 		{
+			CSCltPkg msg = new CSCltPkg();
+			msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ;
+			msg.stPkgData.stGetPreciousAwardReq.bReason = (byte)reason;
+			msg.stPkgData.stGetPreciousAwardReq.bID = id;
+			NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_GET_PRECIOUS_AWARD_RSP, this.OnNetMsgGetPreciousAward);
 		}
 
+		/// <summary>
+		/// A treasure award is added to the held ones; the award event gets the treasure, or null
+		/// when the award was something else.
+		/// </summary>
 		private void OnNetMsgGetPreciousAward(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
 		{
+			if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stGetPreciousAwardRsp.wRetCode != 0)
+			{
+				return;
+			}
+			SCPKG_GET_PRECIOUS_AWARD_RSP rsp = msg.stPkgData.stGetPreciousAwardRsp;
+			PreciousHoldInfo holdInfo = null;
+			if (rsp.stAward.bType == (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_PRECIOUS)
+			{
+				uint serverID = rsp.stAward.stAwardItem.stAwardPrecious.stPrecious.bPreciousID;
+				this._mgr.ApplyPrecious(serverID, PreciousManager.AddPreciousType.Award, null);
+				holdInfo = this._mgr.GetHoldPreciousByServerID(serverID);
+			}
+			if (this._mgr.OnPreciousAwardEvent != null)
+			{
+				this._mgr.OnPreciousAwardEvent((MGROUP_CS_GET_PRECIOUS_REASON)rsp.bReason, rsp.bID, holdInfo);
+			}
 		}
 	}
 }
