@@ -17,7 +17,7 @@ namespace RESINFO
         /// </summary>
         public sbyte chRarity;
         public uint dwRecycleMoney;
-        public byte bSort;
+        public int iSort;
         public byte bSkillID;
         public uint dwPreciousID;
         /// <summary>
@@ -46,7 +46,7 @@ namespace RESINFO
             if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bGrade);
             if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt8(ref this.chRarity);
             if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwRecycleMoney);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bSort);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readInt32(ref this.iSort);
             if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bSkillID);
             if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt32(ref this.dwPreciousID);
             if (ret == TdrError.ErrorType.TDR_NO_ERROR) ret = srcBuf.readUInt8(ref this.bCBRoleID);

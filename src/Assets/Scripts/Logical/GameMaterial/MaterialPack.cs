@@ -47,7 +47,7 @@ namespace Assets.Scripts.Logical.GameMaterial
                 var storeItemType = item.StoreItemType;
                 var itemId = item.ItemID;
 
-                if (DataReader<MysteriousShop>.Contains(storeItemType)==true)
+                if (StoreShopRepo.SubPage.MysteriousStore.GetPurchaseMSAInfoByID(storeItemType) != null)
                 {
                     Framework.Event.EventDispatcher.GetInstance().Broadcast<int, SCPKG_BUYMYSTERIOUSSHOPINFO_SINGLE, uint>(EventID.SHOP_ITEM_PURCHASED, (int)matID, StoreShopRepo.SubPage.MysteriousStore.GetPurchaseMSAInfoByID(storeItemType), num);
                 }

@@ -35,7 +35,7 @@ namespace Assets.Scripts.Logical.Pet
             Name = Util.GetStringByBytes(data.szName);
             Grade = data.bGrade;
             Rarity = (PetRarity)data.chRarity;
-            Sort = data.bSort;
+            Sort = data.iSort;
             SkillID = data.bSkillID;
             PreciousID = data.dwPreciousID;
             CBRoleID = data.bCBRoleID;
