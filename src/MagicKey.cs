@@ -1,4 +1,5 @@
 using Assets.Scripts.Logical.Pet;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using UnityEngine;
 
 public class MagicKey : PetSkill

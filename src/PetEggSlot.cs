@@ -1,10 +1,4 @@
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.UI;
-using Common.Utils;
-using GameCommon;
-using GUIX;
-using Assets.Scripts.Common.DownloadResource;
-using Assets.Scripts.Common.ResourceManager;
 using Assets.UIRawResources.Script.Hall.Material;
 using Protocol;
 using UnityEngine;
@@ -89,7 +83,7 @@ public class PetEggSlot : MonoBehaviour
         if (Singleton<PlayerInfoSystem>.Instance.ChargeMon < RESINFO.pet_price[_index])
         {
             // The money coin type is passed as the index to OnClickBuy.
-            Singleton<DiamondMallUIDialog>.GetInstance().OnClickBuy((int)MGROUP_CS_COINTYPE.EMGCoin_MONEY);            
+            Singleton<DiamondMallUIDialog>.GetInstance().OnClickBuy((int)MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY);            
             return;
         }
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Protocol;
 
@@ -26,10 +27,32 @@ namespace Assets.UIRawResources.Script.Hall.Friend
         private RESINFO.ResFriendRelayParamConfig[] _friendRelayParamConfig;
 
         /// <summary>
+        /// The lowest player level that may join a friend's run.
+        /// </summary>
+        public int RelayUseablePlayerLevel
+        {
+            get { return _friendRelayParamConfig[0].bRelayUseablePlayerLevel; }
+        }
+
+        /// <summary>
         /// Load fills the three tables; they hold nothing until it is called.
         /// </summary>
         public void Load()
         {
+            _friendRelayConfig = ReadTable<RESINFO.ResFriendRelayConfig>();
+            _friendRelayInviteAward = ReadTable<RESINFO.ResFriendRelayInviteAward>();
+            _friendRelayParamConfig = ReadTable<RESINFO.ResFriendRelayParamConfig>();
+        }
+
+        private static T[] ReadTable<T>() where T : RESINFO.tsf4g_csharp_interface, new()
+        {
+            List<T> rows = new List<T>();
+            IEnumerator<T> enumerator = ResourceManager.GetResEnumerator<T>();
+            while (enumerator.MoveNext())
+            {
+                rows.Add(enumerator.Current);
+            }
+            return rows.ToArray();
         }
     }
 }

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Logical.Player;
 using Assets.UIRawResources.Script.Genral;
-using Assets.UIRawResources.Script.GuideSys;
-using ClientServiceLib.Utility;
 
 
 namespace Assets.UIRawResources.Script.Hall.RoleInfo
@@ -169,8 +167,8 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 			{
                 PreciousBagSlot.PreciousBagSlotData data = new PreciousBagSlot.PreciousBagSlotData
                 {
-                    Id = i,
-                    IsUnlock = true,
+                    ID = (uint)i,
+                    IsLocked = false,
                     IsShowUnlock = false,
                     IsOperationed = false
                 };
