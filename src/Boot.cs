@@ -5,7 +5,9 @@ using Assets.Scripts.Framework.Settings;
 using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
+using Assets.Scripts.Logical.GameMaterial;
 using Assets.Scripts.Logical.Online;
+using Assets.Scripts.Logical.Pet;
 using Protocol;
 using UnityEngine;
 
@@ -69,6 +71,8 @@ public class Boot : MonoSingleton<Boot>
         RootStateMachine = new StateMachine();
         NetworkModule.Instance.Initialize();
         OnlineModule.Instance.Initialize();
+        PetConfig.Instance.Initialzie();
+        GameMain.Instance.Initialize();
         Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
         FriendImageManager.Instance.Initialize();
         CollisionManager.GetInstance();

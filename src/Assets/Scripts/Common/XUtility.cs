@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Assets.Scripts.Logical.Player;
-using Assets.UIRawResources.Script.Genral;
 using Protocol;
 using RESINFO;
 
@@ -11,7 +9,7 @@ namespace Assets.Scripts.Common
     /// Pet numbers and the currency check in front of the pet shop's requests. Prices come from the
     /// first row of the pet purchase table.
     /// </summary>
-    public static class XUtility
+    public static partial class XUtility
     {
         /// <summary>
         /// The pet every player has from the start; the login data's current pet is 1 by default.
@@ -86,33 +84,6 @@ namespace Assets.Scripts.Common
         }
 
         /// <summary>
-        /// With enough of the coin, asks the question under confirmKey (when confirm is set) and runs
-        /// onEnough on yes; without, opens a box whose button runs onTopUp.
-        /// </summary>
-        public static void CheckObtainPet(MGROUP_CS_COINTYPE coinType, uint cost, Action onEnough,
-            DialogItem.OnButtonClick onTopUp, string confirmKey, string title, bool confirm)
-        {
-            if (GetCoin(coinType) < cost)
-            {
-                MessageBox lack = UIManager.Instance.CreateNewDialog("Not_Enough_Currency",
-                    TR.Value("Not_Enough_Currency"), 1, onTopUp);
-                lack.SetTitle(title);
-                return;
-            }
-
-            if (!confirm)
-            {
-                onEnough();
-                return;
-            }
-
-            SelectionMessageBox mb = (SelectionMessageBox)UIManager.NewMessageBox(MessageBox.BoxType.Selection);
-            mb.SetTitle(title);
-            mb.SetContent(TR.Value(confirmKey, cost, GetStringCostCoin(coinType)));
-            mb.OnYesDelegate = onEnough;
-        }
-
-        /// <summary>
         /// The coin's name as the text table gives it.
         /// </summary>
         public static string GetStringCostCoin(MGROUP_CS_COINTYPE coinType)
@@ -126,24 +97,6 @@ namespace Assets.Scripts.Common
         public static void TopUpCoin(string need)
         {
             UIManager.Instance.CreateNewDialog("TopUpCoin", TR.Value("TopUpCoin", need), 1, null);
-        }
-
-        private static uint GetCoin(MGROUP_CS_COINTYPE coinType)
-        {
-            GamePlayer player = GamePlayer.Instance;
-            switch (coinType)
-            {
-                case MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY:
-                    return (uint)player.Money;
-                case MGROUP_CS_COINTYPE.CS_COINTYPE_DIAMOND:
-                    return (uint)player.Diamond;
-                case MGROUP_CS_COINTYPE.CS_COINTYPE_HEART:
-                    return (uint)player.Heart;
-                case MGROUP_CS_COINTYPE.CS_COINTYPE_PETCHIP:
-                    return (uint)player.PetChip;
-                default:
-                    return 0;
-            }
         }
     }
 }

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Resource;
 using Protocol;
-using Resource;
 
 namespace Assets.Scripts.Logical.Pet
 {
