@@ -69,8 +69,8 @@ namespace Game.Tests
             reply.stPkgData.stMaterialComposeRsp.bConsumeMaterialNum = 3;
             reply.stPkgData.stMaterialComposeRsp.bTargetMaterialID = 2;
             GameServer.Instance.Push(reply);
-            GameServer.Instance.Unanswered.Clear();
             GameHost.Frames(2);
+            GameServer.Instance.Unanswered.Clear();
             Assert.Equal("1x3>2x1", composed);
             Assert.Equal(new[] { "1:0>5", "2:0>1" }, changes.Skip(3));
 
