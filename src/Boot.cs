@@ -8,6 +8,7 @@ using Assets.Scripts.Logical.GameModule.LevelEntity;
 using Assets.Scripts.Logical.GameMaterial;
 using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Precious;
 using Protocol;
 using UnityEngine;
 
@@ -73,6 +74,8 @@ public class Boot : MonoSingleton<Boot>
         OnlineModule.Instance.Initialize();
         PetConfig.Instance.Initialzie();
         GameMain.Instance.Initialize();
+        PetManager.Instance.AddOnePet(XUtility.FreePetID, 0);
+        PreciousModule.Instance.Initialize();
         Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
         FriendImageManager.Instance.Initialize();
         CollisionManager.GetInstance();

@@ -91,7 +91,7 @@ namespace Assets.Scripts.Logical.Precious
 			// astAwardItem's length.
 			for (int i = 0; i < awardData.bCount; i++)
 			{
-				uint iAwardValue = awardData.astAward[i].stAwardItem.stAwardPrecious.stPrecious.bObjectID;
+				uint iAwardValue = awardData.astAward[i].stAwardItem.stAwardPrecious.stPrecious.bPreciousID;
 				this.ApplyPrecious(iAwardValue, AddPreciousType.Chest, costInfo);
 			}
 		}
@@ -100,7 +100,7 @@ namespace Assets.Scripts.Logical.Precious
 		{
 			for (int i = 0; i < awardData.bCount; i++)
 			{
-				uint iAwardValue = awardData.astAward[i].stAwardItem.stAwardPrecious.stPrecious.bObjectID;
+				uint iAwardValue = awardData.astAward[i].stAwardItem.stAwardPrecious.stPrecious.bPreciousID;
 				// Only awards already present in the held set get the reward popup, so this must
 				// run after the awards have been applied.
 				if (this._holdPrecious.ContainsKey(iAwardValue))

@@ -1,0 +1,188 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.Online;
+using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Player;
+using Protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The owned pets, the selection and the pet shop, with the login's pet data handed on as the
+    /// login reply hands it.
+    /// </summary>
+    public class PetRosterTests
+    {
+        static void Connect()
+        {
+            GameHost.Boot();
+            NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
+            GameHost.Frames(2);
+        }
+
+        static CSCltPkg LastRequest(MGROUP_CS_MSGID msgID)
+        {
+            return GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)msgID);
+        }
+
+        static GameObject Child(Transform parent, string name)
+        {
+            GameObject go = new GameObject(name);
+            go.transform.parent = parent;
+            return go;
+        }
+
+        /// <summary>
+        /// The UI root with the toast panel, as the hall's UI prefab lays it out.
+        /// </summary>
+        static void UIRoot()
+        {
+            if (UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME) != null)
+                return;
+            Transform ui = Child(UnityHelper.GetTheOnlyTrans(), GameObjectPool.UI_NAME).transform;
+            GameObject cameraGo = Child(ui, "Camera");
+            cameraGo.AddComponent<Camera>().depth = 5;
+            cameraGo.AddComponent<UICamera>();
+            UIWidget screen = Child(cameraGo.transform, "Screen").AddComponent<UIWidget>();
+            screen.width = 1600;
+            screen.height = 1000;
+            GameObject bg = Child(Child(ui, "ToastPanel").transform, "Bg");
+            bg.AddComponent<UISprite>();
+            TweenAlpha bgFade = bg.AddComponent<TweenAlpha>();
+            bgFade.from = 0f;
+            bgFade.to = 1f;
+            GameObject label = Child(bg.transform, "Label");
+            label.AddComponent<UILabel>();
+            TweenAlpha labelFade = label.AddComponent<TweenAlpha>();
+            labelFade.from = 0f;
+            labelFade.to = 1f;
+            Child(Child(ui, "LoadingMask").transform, "PromptGround").transform.parent.gameObject.SetActive(false);
+        }
+
+        static void LoginWithPets(params byte[] petIDs)
+        {
+            CSDT_PETINFO info = new CSDT_PETINFO();
+            info.bPetCnt = (byte)petIDs.Length;
+            for (int i = 0; i < petIDs.Length; i++)
+            {
+                info.astPetData[i] = new CSDT_PETDATA { bID = petIDs[i] };
+            }
+            GamePlayer.Instance.SwitchInfo = new CSDT_GAMESWITCH_INFO();
+            PetManager.Instance.Initialize(info, GamePlayer.Instance.SwitchInfo);
+        }
+
+        [Fact]
+        public void LoginBuildsThePetsAndSelectionAsksTheShopOrTheServer()
+        {
+            Connect();
+            LoginWithPets(2);
+            Assert.NotNull(PetManager.Instance.GetPet(2));
+            Assert.True(GamePlayer.Instance.ExistPet(2));
+
+            // The free pet is the selected one, so choosing it again sends nothing.
+            int requests = GameServer.Instance.Requests.Count;
+            PetManager.Instance.SelectPetReq(XUtility.FreePetID);
+            Assert.Equal(requests, GameServer.Instance.Requests.Count);
+
+            PetManager.Instance.SelectPetReq(3);
+            SelectionMessageBox box = (SelectionMessageBox)UIManager.Instance.FindDialog(MessageBox.BoxType.Selection.ToString());
+            Assert.Equal("Pet_Not_Owned", box.Content);
+            Assert.NotNull(box.OnYesDelegate);
+            Assert.Equal(requests, GameServer.Instance.Requests.Count);
+
+            uint selected = 0;
+            PetManager.DelegateSelectPet onSelect = id => selected = id;
+            PetManager.Instance.SelectPetEvent += onSelect;
+            PetManager.Instance.SelectPetReq(2);
+            Assert.Equal(2, LastRequest(MGROUP_CS_MSGID.CSMSG_PET_SELECT_REQ).stPkgData.stPetSelectReq.bPetID);
+            GameHost.Frames(2);
+            PetManager.Instance.SelectPetEvent -= onSelect;
+            Assert.Equal(2u, selected);
+        }
+
+        [Fact]
+        public void PetModelLoadsAndTheSecondLevelAsksForTheTreasure()
+        {
+            Connect();
+            LoginWithPets(2);
+            GameHost.Frames(2);
+            RolePet owl = PetManager.Instance.GetPet(2);
+            Assert.Contains(Object.FindObjectsOfType<Transform>(), t => t.name == "pet_002(Clone)");
+
+            // Only the second level of a Gold or Diamond pet asks for its treasure.
+            int requests = GameServer.Instance.Requests.Count;
+            owl.Level = 1;
+            owl.TryRequestGetPreciousAward();
+            Assert.Equal(requests, GameServer.Instance.Requests.Count);
+
+            uint awardedPet = 0;
+            owl.PetMaxLevelPreciousAwardEvent += id => awardedPet = id;
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ);
+            owl.Level = 2;
+            owl.TryRequestGetPreciousAward();
+            CSCltPkg request = LastRequest(MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ);
+            Assert.Equal(2, request.stPkgData.stGetPreciousAwardReq.bID);
+            Assert.Equal((byte)MGROUP_CS_GET_PRECIOUS_REASON.CS_PET_PRECIOUS, request.stPkgData.stGetPreciousAwardReq.bReason);
+            CSSvrPkg reply = new CSSvrPkg();
+            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_GET_PRECIOUS_AWARD_RSP;
+            reply.stHead.wCltSeq = request.stHead.wCltSeq;
+            reply.stPkgData.stGetPreciousAwardRsp.bID = 2;
+            reply.stPkgData.stGetPreciousAwardRsp.stAward = new CSDT_AWARD_INFO { bType = (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_PRECIOUS };
+            reply.stPkgData.stGetPreciousAwardRsp.stAward.stAwardItem.stAwardPrecious.stPrecious.bPreciousID = 2;
+            GameServer.Instance.Push(reply);
+            GameHost.Frames(2);
+            GameServer.Instance.Unanswered.Clear();
+            Assert.Equal(2u, awardedPet);
+        }
+
+        [Fact]
+        public void PetShopChecksTheCoinsAndEachReplyReachesItsHandler()
+        {
+            Connect();
+            UIRoot();
+            LoginWithPets(2);
+
+            // The primary egg costs nothing, so the question is asked and yes sends the request.
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_PET_BUY_REQ);
+            RolePet bought = null;
+            bool boughtEvent = false;
+            PetShop.OnBuyPetSuccess onBought = pet => { boughtEvent = true; bought = pet; };
+            PetShop.Instance.BuyPetSuccessAddPetEvent += onBought;
+            PetShop.Instance.BuyPetReq(PetShop.PetBuyType.PrimaryPetEgg);
+            ((SelectionMessageBox)UIManager.Instance.FindDialog(MessageBox.BoxType.Selection.ToString())).OnYesDelegate();
+            CSCltPkg buy = LastRequest(MGROUP_CS_MSGID.CSMSG_PET_BUY_REQ);
+            Assert.Equal((byte)PetShop.PetBuyType.PrimaryPetEgg, buy.stPkgData.stPetBugReq.bBuyType);
+            CSSvrPkg reply = new CSSvrPkg();
+            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_PET_BUY_RSP;
+            reply.stHead.wCltSeq = buy.stHead.wCltSeq;
+            reply.stPkgData.stPetBugRes.stBuyResult = new CSDT_PET_GET_RESULT { bPetID = 3 };
+            GameServer.Instance.Push(reply);
+            GameHost.Frames(2);
+            GameServer.Instance.Unanswered.Clear();
+            PetShop.Instance.BuyPetSuccessAddPetEvent -= onBought;
+            Assert.True(boughtEvent);
+            Assert.Null(bought);
+            Assert.True(GamePlayer.Instance.ExistPet(3));
+
+            // The medium egg costs more money than the player has: the top-up box, no request.
+            int requests = GameServer.Instance.Requests.Count;
+            PetShop.Instance.BuyPetReq(PetShop.PetBuyType.MeduimPetEgg);
+            Assert.NotNull(UIManager.Instance.FindDialog("Not_Enough_Currency").ClickDeleg);
+            UIManager.Instance.RemoveDialog("Not_Enough_Currency");
+            PetShop.Instance.ExtractPetReq();
+            Assert.NotNull(UIManager.Instance.FindDialog("Not_Enough_Currency"));
+            Assert.Equal(requests, GameServer.Instance.Requests.Count);
+
+            // The upgrade asks for the next level and waits behind the progress box.
+            PetShop.Instance.UpgradePetReq(1);
+            CSPKG_PET_UPDATE_REQ upgrade = LastRequest(MGROUP_CS_MSGID.CSMSG_PET_UPDATE_REQ).stPkgData.stPetLevelUpReq;
+            Assert.Equal(1, upgrade.bPetID);
+            Assert.Equal(GamePlayer.Instance.GetPetSkillLevel(1) + 1, upgrade.bTargetLevel);
+            Assert.NotNull(UIManager.Instance.FindDialog(UIManager.PreMsgBoxKey));
+            GameHost.Frames(2);
+            Assert.Null(UIManager.Instance.FindDialog(UIManager.PreMsgBoxKey));
+        }
+    }
+}
