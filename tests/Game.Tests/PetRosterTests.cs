@@ -89,7 +89,8 @@ namespace Game.Tests
             PetManager.Instance.SelectPetReq(3);
             SelectionMessageBox box = (SelectionMessageBox)UIManager.Instance.FindDialog(MessageBox.BoxType.Selection.ToString());
             Assert.Equal("Pet_Not_Owned", box.Content);
-            Assert.NotNull(box.OnYesDelegate);
+            box.OnYesDelegate();
+            Assert.Equal(SwitchPanelPresentor.ShowingPanelType.PetShop, UIManager.swpManager.SentPanel);
             Assert.Equal(requests, GameServer.Instance.Requests.Count);
 
             uint selected = 0;

@@ -13,6 +13,11 @@ namespace Assets.Scripts.Common
     {
         public const string PreMsgBoxKey = "PreMsgBox";
 
+        /// <summary>
+        /// Holds the hall panel that was asked for last.
+        /// </summary>
+        public static readonly SwitchPanelPresentor swpManager = new SwitchPanelPresentor();
+
         private readonly Dictionary<string, MessageBox> _dialogs = new Dictionary<string, MessageBox>();
         private readonly List<string> _dialogOrder = new List<string>();
 

@@ -4,7 +4,6 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Player;
-using Assets.UIRawResources.Script.Hall.State;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Pet
@@ -222,7 +221,7 @@ namespace Assets.Scripts.Logical.Pet
             GamePlayer.Instance.AddPetLevel(petID, 1);
             PetDataRefreshTime = DateTime.Now;
 
-            HallUIScene.Instance.HallStateMachine.ChangeState(HallPetState.StateName);
+            UIManager.swpManager.SendPanel(SwitchPanelPresentor.ShowingPanelType.PetShop);
             PetShop.Instance.UpgradePetReq(petID);
         }
 
@@ -279,7 +278,7 @@ namespace Assets.Scripts.Logical.Pet
                     mb.OnYesDelegate = () =>
                     {
                         UIManager.HidePreMsgBox();
-                        HallUIScene.Instance.HallStateMachine.ChangeState(HallPetState.StateName);
+                        UIManager.swpManager.SendPanel(SwitchPanelPresentor.ShowingPanelType.PetShop);
                     };
 
                     UIManager.ShowPreMsgBox();
