@@ -1,8 +1,6 @@
 using System.Collections;
-using Assets.Scripts.Logical.GameModule.FunctionModule;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Player.Ability;
-using Assets.Scripts.Logical.Player.RoleProperty;
 using Assets.Scripts.UI;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Assets.Scripts.Common;
 using UnityEngine;
 using Assets.Scripts.Logical.ComSkill;
-using Assets.UIRawResources.Script.Hall.NewGuide;
 
 /// <summary>
 /// Skill item bag. A selection is reported through ItemSelectedDeleg with that item's data.

@@ -1,16 +1,7 @@
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.GameModule.FunctionModule;
-using Assets.Scripts.Logical.FSM;
-using Assets.Scripts.Logical.GameModule.LevelEntityAction;
-using Assets.Scripts.Logical.GameModule.LevelEntityMove;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Player.Ability;
-using Assets.Scripts.Logical.Player.RoleBase;
-using Assets.Scripts.Logical.Player.RoleEvent;
-using Assets.Scripts.Logical.Player.RoleProperty;
-using Assets.Scripts.Utility;
-using Assets.Scripts.Logical.GameModule.ItemModule;
 using UnityEngine;
 using Assets.Scripts.UI;
 

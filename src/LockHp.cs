@@ -3,7 +3,6 @@ using Assets.Scripts.Logical.Player;
 using Assets.Scripts.UI;
 using UnityEngine;
 using System.Collections;
-using Assets.Scripts.UI.Unity_UI.QrEntryStage;
 
 /// <summary>
 /// A pet skill holding effect handles for a devil book, a flying object, a skill effect, a blood

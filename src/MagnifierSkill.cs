@@ -4,7 +4,6 @@ using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.GameModule.LevelCamera;
 using Assets.Scripts.Logical.Pet;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Player.RoleEvent;
 using Assets.Scripts.UI;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.Utils;
 using UnityEngine;
 using Assets.Scripts.Logical.Score;
 

@@ -1,7 +1,5 @@
-using Assets.Scripts.Goods;
 using Assets.Scripts.Logical.Pet;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Player.RoleEvent;
 using UnityEngine;
 
 public class SlowDownVitCostSkill : PetSkill

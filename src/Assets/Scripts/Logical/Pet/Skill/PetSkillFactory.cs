@@ -17,6 +17,9 @@ namespace Assets.Scripts.Logical.Pet.Skill
                 case SkillEffect.Revive:
                     type = typeof(ReviveSkill);
                     break;
+                case SkillEffect.SlowDownVitCost:
+                    type = typeof(SlowDownVitCostSkill);
+                    break;
                 case SkillEffect.ExtraEarn:
                     type = typeof(ExtraScoreSkill);
                     break;
@@ -29,8 +32,14 @@ namespace Assets.Scripts.Logical.Pet.Skill
                 case SkillEffect.MagicKey:
                     type = typeof(MagicKey);
                     break;
+                case SkillEffect.LockHp:
+                    type = typeof(LockHp);
+                    break;
                 case SkillEffect.BigHorn:
                     type = typeof(RandomVoiceSkill);
+                    break;
+                case SkillEffect.Magnifier:
+                    type = typeof(MagnifierSkill);
                     break;
                 default:
                     return null;
