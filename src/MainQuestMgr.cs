@@ -7,7 +7,6 @@ using Assets.Scripts.Logical.Tutorial;
 using Assets.Scripts.UI.Page;
 using Assets.UIRawResources.Script.Genral;
 using Protocol;
-using RESINFO = Common.ResData.RESINFO;
 
 public class MainQuestMgr
 {
@@ -45,18 +44,32 @@ public class MainQuestMgr
 
 	private void TriggerQuestFinish(MainQuestEntity quest)
 	{
+		if (QuestFinishDelg != null)
+		{
+			QuestFinishDelg(quest);
+		}
 	}
 
 	private void TriggerQuestProgressUpdate(MainQuestEntity quest)
 	{
+		if (QuestProgressUpdateDelg != null)
+		{
+			QuestProgressUpdateDelg(quest);
+		}
 	}
 
 	private void OnOnQuestGetEvent(MainQuestEntity quest)
 	{
+		if (QuestGetDelg != null)
+		{
+			QuestGetDelg(quest);
+		}
 	}
 
 	public void Initialize(QuestData questData, QuestNetwork network)
 	{
+		_questData = questData;
+		_network = network;
 	}
 
 	public void Uninitialize()
@@ -73,6 +86,12 @@ public class MainQuestMgr
 
 	public void InitializeData(CSDT_QUEST_DATA stMainQuest)
 	{
+		SetCurQuestData(stMainQuest.dwID, stMainQuest.stCondData, stMainQuest.bStatus == (byte)MGROUP_QUEST_STATUS.QUSET_STATUS_DONE, false);
+	}
+
+	public void UninitializeData()
+	{
+		ClearQuest();
 	}
 
 	public void RefreshDataBySyncFromSvr(CSDT_QUEST_DATA stMainQuest)
@@ -81,10 +100,29 @@ public class MainQuestMgr
 
 	public void SetCurQuestData(uint questID, CSDT_CONDITION_ITEM condData, bool hasDeliver, bool isNewGet)
 	{
+		ClearQuest();
+		RESINFO.ResMainQuestInfo questInfo = _questData.GetMainQuestInfo(questID);
+		if (questInfo == null)
+		{
+			return;
+		}
+		_curMainQuest = new MainQuestEntity();
+		_curMainQuest.QuestFinishDelg = HandleQuestFinishDelegate;
+		_curMainQuest.QuestProgressUpdateDelg = HandleProgressUpdateDelegate;
+		_curMainQuest.Initialize(questInfo, condData, hasDeliver);
+		if (isNewGet)
+		{
+			OnOnQuestGetEvent(_curMainQuest);
+		}
 	}
 
 	private void ClearQuest()
 	{
+		if (_curMainQuest != null)
+		{
+			_curMainQuest.Uninitialize();
+			_curMainQuest = null;
+		}
 	}
 
 	public void DeliverCurrentQuest(CSDT_AWARD_LIST awardList)
@@ -93,10 +131,12 @@ public class MainQuestMgr
 
 	private void HandleQuestFinishDelegate(MainQuestEntity quest)
 	{
+		TriggerQuestFinish(quest);
 	}
 
 	private void HandleProgressUpdateDelegate(MainQuestEntity quest)
 	{
+		TriggerQuestProgressUpdate(quest);
 	}
 
 	public void ExcuteGotoFunc(uint gotoFuncID)

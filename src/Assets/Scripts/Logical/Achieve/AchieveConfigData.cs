@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Assets.Scripts.Framework.Loader;
 using Assets.Scripts.Logical.Condition;
-using Assets.Scripts.Protocol;
+using Protocol;
 using RESINFO;
 
 namespace Assets.Scripts.Logical.Achieve

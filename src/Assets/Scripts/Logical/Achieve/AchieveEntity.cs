@@ -1,7 +1,7 @@
 using Assets.Scripts.Framework.LogicalLogRpt;
 using Assets.Scripts.GameSystem.Condition;
 using Assets.Scripts.Logical.Condition;
-using Assets.Scripts.Protocol;
+using Protocol;
 using RESINFO;
 
 namespace Assets.Scripts.Logical.Achieve
@@ -42,6 +42,12 @@ namespace Assets.Scripts.Logical.Achieve
         /// </summary>
         public bool HasDeliver { private set; get; }
 
+        public AchieveEntity(AchieveConfigData configData)
+        {
+            ConfigData = configData;
+            ID = configData.ID;
+        }
+
         public void Initialize(AchieveConfigData achieveInfo, byte level, CSDT_CONDITION_ITEM stCond)
         {
         }
@@ -56,6 +62,13 @@ namespace Assets.Scripts.Logical.Achieve
         /// <param name="stCond"></param>
         public void CreateCondition(byte level, CSDT_CONDITION_ITEM stCond)
         {
+            Condition = ConditionBuilder.BuildConditionFromServer(stCond);
+            AchieveLevelData levelData;
+            if (ConfigData.Levels.TryGetValue(level, out levelData))
+            {
+                Condition.TotalProgress = levelData.ConditionParam;
+            }
+            Condition.Activate(OnConditionUpdate, OnConditionFinish);
         }
 
         /// <summary>
@@ -68,10 +81,18 @@ namespace Assets.Scripts.Logical.Achieve
 
         private void OnConditionFinish()
         {
+            if (OnFinish != null)
+            {
+                OnFinish(this);
+            }
         }
 
         private void OnConditionUpdate()
         {
+            if (OnUpdate != null)
+            {
+                OnUpdate(this);
+            }
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Common.Language;
-using Assets.Scripts.Common.Util;
 using Assets.Scripts.Framework.Config;
 using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Framework.NetWorkModule;
@@ -123,14 +122,13 @@ namespace Assets.Scripts.Logical.Achieve
 
                 // These handlers are added on every call, so reusing an entity stacks another copy
                 // of each one. OnAchieveFinish removes only one copy each time it fires.
-                achieveEntity.OnAchieveFinishEvent += this.OnAchieveFinish;
-                achieveEntity.OnAchieveUpdateEvent += this.OnAchieveUpdate;
+                achieveEntity.OnFinish += this.OnAchieveFinish;
+                achieveEntity.OnUpdate += this.OnAchieveUpdate;
                 achieveEntity.Level = level;
 
                 // The quest is always replaced, even on a reused entity. Progress held by the old
                 // Quest object is discarded.
-                achieveEntity.Quest = new Assets.Scripts.Logical.Quest.Quest(configData.ID);
-                achieveEntity.Quest.CreateCondition(stCond);
+                achieveEntity.CreateCondition(level, stCond);
             }
         }
 
@@ -139,7 +137,7 @@ namespace Assets.Scripts.Logical.Achieve
         /// </summary>
         private void OnAchieveFinish(AchieveEntity achieve)
         {
-            achieve.OnAchieveFinishEvent -= this.OnAchieveFinish;
+            achieve.OnFinish -= this.OnAchieveFinish;
             this.OnOnAchieveFinishEvent(achieve, achieve.Level);
         }
 

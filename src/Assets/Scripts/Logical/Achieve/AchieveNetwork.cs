@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.Util;
 using Assets.Scripts.Framework.Config;
 using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Framework.NetWorkModule;

@@ -1,7 +1,6 @@
 using FastBuf;
 using LitJson;
 using Assets.Scripts.Common;
-using Assets.Scripts.Common.Util;
 using Assets.Scripts.Framework.Config;
 using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Framework.NetWorkModule;

@@ -144,7 +144,7 @@ namespace Assets.Scripts.Logical.Activity
 					this._currentProgress = this._totalProgress;
 					// Runs on every set once the total is reached. Removing a handler that is
 					// already gone does nothing.
-					this._condition.OnConditionFinish -= this.OnConditionFinish;
+					this._condition.ConditionFinishDelg -= this.OnConditionFinish;
 				}
 				if (this.ConditionUpdateDelg != null)
 				{

@@ -54,6 +54,15 @@ namespace Assets.Scripts.Logical.Condition
         {
         }
 
+        /// <summary>
+        /// Starts reporting progress and the finish to the given handlers.
+        /// </summary>
+        public void Activate(OnConditionUpdate onUpdate, OnConditionFinish onFinish)
+        {
+            ConditionUpdateDelg = onUpdate;
+            ConditionFinishDelg = onFinish;
+        }
+
         private void OnProgressChange()
         {
         }

@@ -26,18 +26,31 @@ namespace Assets.Scripts.Logical.Quest
 
 		private void TriggerQuestFinish(Quest quest)
 		{
+			if (QuestFinishDelg != null)
+			{
+				QuestFinishDelg(quest);
+			}
 		}
 
 		private void TriggerQuestProgressUpdate(Quest quest)
 		{
+			if (QuestProgressUpdateDelg != null)
+			{
+				QuestProgressUpdateDelg(quest);
+			}
 		}
 
 		private void OnOnQuestUpdateEvent()
 		{
+			if (QuestUpdateDelg != null)
+			{
+				QuestUpdateDelg();
+			}
 		}
 
 		public override void Initialize(QuestData questData, QuestNetwork network)
 		{
+			base.Initialize(questData, network);
 		}
 
 		public override void Uninitialize()
@@ -46,6 +59,17 @@ namespace Assets.Scripts.Logical.Quest
 
 		public void InitializeData(CSDT_DAILYQUEST_INFO stDailyQuestInfo)
 		{
+			for (int i = 0; i < stDailyQuestInfo.bCount; i++)
+			{
+				CSDT_QUEST_DATA questData = stDailyQuestInfo.astQuestList[i];
+				AddOneDailyQuest(questData.dwID, questData.stCondData, questData.bStatus == (byte)MGROUP_QUEST_STATUS.QUSET_STATUS_DONE, false);
+			}
+			OnOnQuestUpdateEvent();
+		}
+
+		public void UninitializeData()
+		{
+			ClearQuest();
 		}
 
 		public void RefreshDataBySyncFromSvr(CSDT_DAILYQUEST_INFO stDailyQuestInfo)
@@ -66,6 +90,15 @@ namespace Assets.Scripts.Logical.Quest
 
 		private void AddOneDailyQuest(uint questID, CSDT_CONDITION_ITEM condData, bool hasDeliver, bool update = true)
 		{
+			Quest quest = new Quest();
+			quest.Initialize(QuestData.GetQuestInfo(questID), condData, hasDeliver);
+			quest.QuestFinishDelg = TriggerQuestFinish;
+			quest.QuestProgressUpdateDelg = TriggerQuestProgressUpdate;
+			Quests[questID] = quest;
+			if (update)
+			{
+				OnOnQuestUpdateEvent();
+			}
 		}
 
 		private void OnNetMsgDailyQuestRefreshNotify(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)

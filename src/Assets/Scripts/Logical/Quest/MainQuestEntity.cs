@@ -1,8 +1,6 @@
-using Assets.Scripts.Common.ExpressionParser;
+using Assets.Scripts.Common;
 using Assets.Scripts.Logical.Condition;
-using Common.ExpressionParser;
 using Protocol;
-using RESINFO = Common.ResData.RESINFO;
 
 namespace Assets.Scripts.Logical.Quest
 {
@@ -198,14 +196,36 @@ namespace Assets.Scripts.Logical.Quest
 
 		public void Initialize(RESINFO.ResMainQuestInfo questInfo, CSDT_CONDITION_ITEM condData, bool hasDeliver)
 		{
+			ID = questInfo.wSeqID;
+			Name = Util.GetStringByBytes(questInfo.szQuestName);
+			ConfigCondDesc = Util.GetStringByBytes(questInfo.szQuestDesc);
+			RuleDesc = Util.GetStringByBytes(questInfo.szRuleDesc);
+			GoToFuncID = questInfo.dwGetDialogGotoBtnAction;
+			MainGotoFuncID = questInfo.dwMainGotoBtnAction;
+			StartGuideID = questInfo.bStartGuideID;
+			EndGuideID = questInfo.bEndGuideID;
+			NeedOpenDialogOnGet = questInfo.bOpenDialogOnGet != 0;
+			AutoDeliver = questInfo.bIsAutoDeliver != 0;
+			Awards = questInfo.astAward;
+			HasDeliver = hasDeliver;
+			_conditions = ConditionBuilder.BuildConditionFromServer(condData);
+			_conditions.Activate(HandleConditionUpdate, HandleConditionFinish);
 		}
 
 		private void HandleConditionUpdate()
 		{
+			if (QuestProgressUpdateDelg != null)
+			{
+				QuestProgressUpdateDelg(this);
+			}
 		}
 
 		private void HandleConditionFinish()
 		{
+			if (QuestFinishDelg != null)
+			{
+				QuestFinishDelg(this);
+			}
 		}
 
 		public void Uninitialize()

@@ -32,19 +32,19 @@ namespace Assets.Scripts.Logical.Quest
         public delegate void OnQuestProgressUpdate(Quest quest);
         public OnQuestProgressUpdate QuestProgressUpdateDelg;
 
-        public void Initialize(ResQuestInfo questInfo, Protocol.CSDT_CONDITION_ITEM condData)
+        public void Initialize(ResQuestInfo questInfo, Protocol.CSDT_CONDITION_ITEM condData, bool hasDeliver)
         {
             // 初始化
-            ID = questInfo.ID;
-            Name = questInfo.Name;
-            Desc = questInfo.DescCavnas;
-            Award = questInfo.Award;
+            ID = (uint) questInfo.iQuestID;
+            Name = Util.GetStringByBytes(questInfo.szQuestName);
+            Desc = Util.GetStringByBytes(questInfo.szQuestDesc);
+            Award = questInfo.stAward;
             // A quest counts as delivered only when its state byte equals CAMPAIGN_ESTABLISH.
             // Every other state reads as not delivered.
-            HasDeliver = condData.bState == (byte) Protocol.CAMPAIGN_STATUE.CAMPAIGN_ESTABLISH;
+            HasDeliver = hasDeliver;
             // The server stores the pool type one-based, so 1 maps to the first DailyQuestType
             // value. A raw 0 would cast to -1, which is outside the enum.
-            QuestPoolType = (DailyQuestType) (condData.iParam[(int) ConditionParamIndex.Check_QuestSummary_QuestPoolType] - 1);
+            QuestPoolType = (DailyQuestType) (questInfo.bDailyQuestType - 1);
             // The condition is built and activated only after the ID, texts, award and pool type
             // are set, so its callbacks always see a fully populated quest.
             _conditions = Condition.ConditionBuilder.BuildConditionFromServer(condData);

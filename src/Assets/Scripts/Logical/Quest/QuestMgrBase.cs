@@ -16,11 +16,13 @@ namespace Assets.Scripts.Logical.Quest
 
         public QuestMgrBase()
         {
+            Quests = new Dictionary<uint, Quest>();
         }
 
         public virtual void Initialize(QuestData questData, QuestNetwork network)
         {
-            
+            QuestData = questData;
+            Network = network;
         }
 
         public virtual void Uninitialize()
@@ -34,6 +36,11 @@ namespace Assets.Scripts.Logical.Quest
 
         protected void ClearQuest()
         {
+            foreach (Quest quest in Quests.Values)
+            {
+                quest.Uninitialize();
+            }
+            Quests.Clear();
         }
     }
 }

@@ -11,6 +11,14 @@ namespace Assets.Scripts.Logical.Quest
         public readonly MainQuestMgr MainQuestMgr;
         private QuestNetwork _network;
 
+        public QuestModule()
+        {
+            _questData = new QuestData();
+            DailyQuestMgr = new DailyQuestMgr();
+            MainQuestMgr = new MainQuestMgr();
+            _network = new QuestNetwork();
+        }
+
         /// <summary>
         /// The shared data is initialized before either manager, because both managers receive it.
         /// Main quests are set up before daily ones.
@@ -35,8 +43,8 @@ namespace Assets.Scripts.Logical.Quest
 
         public void InitializeData(CSDT_QUEST_INFO stQuestInfo)
         {
-            MainQuestMgr.InitializeData(stQuestInfo);
-            DailyQuestMgr.InitializeData(stQuestInfo);
+            MainQuestMgr.InitializeData(stQuestInfo.stMainQuest);
+            DailyQuestMgr.InitializeData(stQuestInfo.stDailyQuest);
         }
 
         /// <summary>

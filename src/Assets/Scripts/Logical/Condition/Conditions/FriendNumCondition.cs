@@ -1,4 +1,3 @@
-using Assets.Scripts.Logical.Sns;
 namespace Assets.Scripts.Logical.Condition.Conditions
 {
 	public class FriendNumCondition : Condition

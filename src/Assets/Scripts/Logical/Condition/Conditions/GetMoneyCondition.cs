@@ -1,5 +1,4 @@
 using Assets.Scripts.Logical.GameModule.LevelEntity;
-using Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction.TriggerCallback.ConditionAction;
 using RESINFO;
 namespace Assets.Scripts.Logical.Condition.Conditions
 {

@@ -1,6 +1,5 @@
 using Protocol;
 using Assets.Scripts.Logical.ComSkill;
-using Assets.Scripts.Logical.Contest;
 using UnityEngine;
 using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Logical.Condition;

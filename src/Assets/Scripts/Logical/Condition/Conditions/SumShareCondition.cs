@@ -1,4 +1,3 @@
-using Assets.Scripts.Logical.Statistics;
 using Protocol;
 namespace Assets.Scripts.Logical.Condition.Conditions
 {

@@ -1,0 +1,10 @@
+namespace Assets.Scripts.Logical.Condition
+{
+    /// <summary>
+    /// When a condition takes its progress.
+    /// </summary>
+    public enum ConditionUpdateType
+    {
+        AfterScore
+    }
+}
