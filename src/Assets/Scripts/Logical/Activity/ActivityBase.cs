@@ -48,6 +48,10 @@ namespace Assets.Scripts.Logical.Activity
 
 		public virtual void Initialize(CSDT_ACTIVITY activityInfo)
 		{
+			this.ID = (int)activityInfo.dwID;
+			this.IsNew = activityInfo.bIsNew != 0;
+			this.IsHot = activityInfo.bIsHot != 0;
+			this.CreatCondition(activityInfo);
 		}
 
 		public virtual void UpdateInfo(CSDT_ACTIVITY activityInfo)
@@ -156,7 +160,7 @@ namespace Assets.Scripts.Logical.Activity
 		public delegate void OnActivityConditionUpdate(int id);
 	}
 
-	public class ActivityConfiger
+	public partial class ActivityConfiger
 	{
 		private readonly System.Collections.Generic.Dictionary<int, RESINFO.ResActivityInfo> _activityInfos;
 
@@ -181,7 +185,7 @@ namespace Assets.Scripts.Logical.Activity
 		}
 	}
 
-	public class ActivityModule : Singleton<ActivityModule>
+	public partial class ActivityModule : Singleton<ActivityModule>
 	{
 		private ActivityConfiger _activityConfiger;
 
