@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.Common.Language;
 using Assets.Scripts.Framework.Config;
 using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Framework.NetWorkModule;
@@ -177,7 +176,7 @@ namespace Assets.Scripts.Logical.Achieve
                     // shown list.
                     if (award.astItem_1[i].bType == 2)
                     {
-                        LogHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
+                        DebugHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
                         item = GlobalDelegate.HandleAward(paramPair);
                         list.Add(item);
                     }
@@ -185,7 +184,7 @@ namespace Assets.Scripts.Logical.Achieve
                     {
                         if (award.astItem_1[i].bType == 1)
                         {
-                            LogHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
+                            DebugHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
                             item = GlobalDelegate.HandleAward(paramPair);
                             list.Add(item);
                         }
@@ -193,7 +192,7 @@ namespace Assets.Scripts.Logical.Achieve
                         {
                             if (award.astItem_1[i].bType == 3)
                             {
-                                LogHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
+                                DebugHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
                                 item = GlobalDelegate.HandleAward(paramPair);
                                 list.Add(item);
                             }
