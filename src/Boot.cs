@@ -1,7 +1,12 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+using Assets.Scripts.Logical.Achieve;
+using Assets.Scripts.Logical.ActiveValue;
+using Assets.Scripts.Logical.Activity;
+using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Online;
+using Assets.Scripts.Logical.Quest;
 using Protocol;
 using UnityEngine;
 
@@ -65,6 +70,11 @@ public class Boot : MonoSingleton<Boot>
         RootStateMachine = new StateMachine();
         NetworkModule.Instance.Initialize();
         OnlineModule.Instance.Initialize();
+        QuestModule.Instance.Initialize();
+        AchieveModule.Instance.Initialize();
+        ActiveValueModule.Instance.Initialize();
+        LuckyAwardProcessor.Instance.AwardConfig.Load();
+        ActivityModule.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 

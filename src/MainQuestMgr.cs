@@ -3,8 +3,6 @@ using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Guide;
 using Assets.Scripts.Logical.Quest;
-using Assets.Scripts.Logical.Tutorial;
-using Assets.Scripts.UI.Page;
 using Assets.UIRawResources.Script.Genral;
 using Protocol;
 

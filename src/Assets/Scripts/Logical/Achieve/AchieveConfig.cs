@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Framework.Loader;
 using Assets.Scripts.Framework.Settings;
-using Assets.Scripts.GameSystem.Condition;
 using Assets.Scripts.Logical.Condition;
 using RESINFO;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Framework.Loader;
 using Assets.Scripts.Logical.Condition;
 using Protocol;
 using RESINFO;

@@ -1,5 +1,3 @@
-using Assets.Scripts.Framework.LogicalLogRpt;
-using Assets.Scripts.GameSystem.Condition;
 using Assets.Scripts.Logical.Condition;
 using Protocol;
 using RESINFO;
@@ -77,6 +75,12 @@ namespace Assets.Scripts.Logical.Achieve
         /// <param name="newLevel"></param>
         public void ChangeLevel(byte newLevel)
         {
+            Level = newLevel;
+            AchieveLevelData levelData;
+            if (Condition != null && ConfigData.Levels.TryGetValue(newLevel, out levelData))
+            {
+                Condition.TotalProgress = levelData.ConditionParam;
+            }
         }
 
         private void OnConditionFinish()

@@ -8,11 +8,9 @@ using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Condition;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.Mall;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Quest;
 using Protocol;
-using ResData;
 using Assets.Scripts.GameSystem;
 using UnityEngine;
 
@@ -82,13 +80,13 @@ namespace Assets.Scripts.Logical.Achieve
             // 20 is cut off at 20.
             for (int i = 0; i < 20; i++)
             {
-                if (i < (int)stAchievementInfo.wAchievementNum)
+                if (i < (int)stAchievementInfo.bCnt)
                 {
                     // A null config (an ID unknown to achieveDatabin) is skipped inside AddEntity.
                     this.AddEntity(
-                        this.Config.GetAchieveConfigData(stAchievementInfo.astAchievementDetail[i].bAchievementID),
-                        stAchievementInfo.astAchievementDetail[i].bReachLevel,
-                        stAchievementInfo.astAchievementDetail[i].stCond);
+                        this.Config.GetAchieveConfigData(stAchievementInfo.astAchievementInfo[i].bID),
+                        stAchievementInfo.astAchievementInfo[i].bLevel,
+                        stAchievementInfo.astAchievementInfo[i].stCondData);
                 }
             }
 
@@ -150,49 +148,50 @@ namespace Assets.Scripts.Logical.Achieve
             {
                 AchieveEntity achieveEntity = this.AchieveEntitys[achieveID];
                 RESACHIEVEDATA resAchieveData = GameDataMgr.Instance.achieveDatabin.GetResAchieveData((int)achieveID, (int)level);
-                PlayerKernel.Instance.FinishAchieveEntity(achieveEntity, level, award.szPetPackName);
+                achieveEntity.ChangeLevel(level);
                 List<AwardProcessor.AwardData> list = new List<AwardProcessor.AwardData>();
                 GlobalDelegate.AwardItemIdentifier identifier = new GlobalDelegate.AwardItemIdentifier();
                 ParamPair<AwardProcessor.AwardData, GlobalDelegate.AwardItemIdentifier> paramPair = default(ParamPair<AwardProcessor.AwardData, GlobalDelegate.AwardItemIdentifier>);
                 AwardProcessor.AwardData item = default(AwardProcessor.AwardData);
                 // szItem_0 is the item count. Every item takes its name and icon from the same
                 // resAchieveData row; only the value and type change per item.
-                for (int i = 0; i < (int)award.szItem_0; i++)
+                CSDT_AWARD_INFO[] items = { award };
+                for (int i = 0; i < items.Length; i++)
                 {
                     paramPair.First.Name = resAchieveData.AwardName;
-                    paramPair.First.Num = award.astItem_1[i].iValue;
+                    paramPair.First.Num = AwardProcessor.GetAwardNum(items[i]);
                     // A value of 0 marks the item as delivered by mail instead of granted
                     // directly.
-                    paramPair.First.IsSendByMail = award.astItem_1[i].iValue == 0;
+                    paramPair.First.IsSendByMail = AwardProcessor.GetAwardNum(items[i]) == 0;
 
                     identifier.ItemId = (uint)resAchieveData.AwardID;
                     KillMonsterQuest.ChangeItemID(ref identifier);
                     paramPair.First.Icon = GlobalDelegate.MakeAwardItemIconPath(identifier.Type, identifier.SubType, identifier.ItemId);
-                    paramPair.First.AwardType = (MGROUP_CS_AWARD_TYPE)award.astItem_1[i].bType;
+                    paramPair.First.AwardType = (MGROUP_CS_AWARD_TYPE)items[i].bType;
                     paramPair.Second = identifier;
 
 
                     // Types 1, 2 and 3 are handled the same way. Any other type is left out of the
                     // shown list.
-                    if (award.astItem_1[i].bType == 2)
+                    if (items[i].bType == 2)
                     {
-                        DebugHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
+                        DebugHelper.Log(resAchieveData.AwardName + AwardProcessor.GetAwardNum(items[i]).ToString());
                         item = GlobalDelegate.HandleAward(paramPair);
                         list.Add(item);
                     }
                     else
                     {
-                        if (award.astItem_1[i].bType == 1)
+                        if (items[i].bType == 1)
                         {
-                            DebugHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
+                            DebugHelper.Log(resAchieveData.AwardName + AwardProcessor.GetAwardNum(items[i]).ToString());
                             item = GlobalDelegate.HandleAward(paramPair);
                             list.Add(item);
                         }
                         else
                         {
-                            if (award.astItem_1[i].bType == 3)
+                            if (items[i].bType == 3)
                             {
-                                DebugHelper.Log(resAchieveData.AwardName + award.astItem_1[i].iValue.ToString());
+                                DebugHelper.Log(resAchieveData.AwardName + AwardProcessor.GetAwardNum(items[i]).ToString());
                                 item = GlobalDelegate.HandleAward(paramPair);
                                 list.Add(item);
                             }
@@ -217,7 +216,7 @@ namespace Assets.Scripts.Logical.Achieve
         public void WantFinishAchieve(byte id)
         {
             CapsuleData capsuleDataById = GameDataMgr.Instance.capsuleDatabin.GetDataById(
-                PlayerKernel.Instance.WaitFinishAchieveReward[(int)id]);
+                id);
             if (capsuleDataById == null)
             {
                 this._network.RequestAchieveFinish(id, 1);

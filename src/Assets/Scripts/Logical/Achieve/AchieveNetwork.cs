@@ -2,7 +2,6 @@ using Assets.Scripts.Framework.Config;
 using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Condition;
-using Assets.Scripts.Logical.Mall;
 using Assets.Scripts.Logical.Player;
 using Protocol;
 
@@ -24,8 +23,8 @@ namespace Assets.Scripts.Logical.Achieve
 			pkg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ;
 			// Sends a finish request and registers a response listener. The listener is removed
 			// only on a response that is not a retry.
-			pkg.stPkgData.stAchievementFinish.ucAchievementID = achieveID;
-			pkg.stPkgData.stAchievementFinish.ucLevel = level;
+			pkg.stPkgData.stAchievementFinish.bAchieveID = achieveID;
+			pkg.stPkgData.stAchievementFinish.bAchieveLevel = level;
 			// The listener is added on every request, so repeated requests before a response add
 			// more copies.
 			NetworkModule.Instance.AddListener((uint)MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP, this.OnResponseAchieveFinish);
@@ -38,18 +37,18 @@ namespace Assets.Scripts.Logical.Achieve
 		private void OnResponseAchieveFinish(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
 		{
 			// Responses for a different achievement than the one requested are ignored.
-			if (sendMsg.stPkgData.stAchievementFinish.ucAchievementID == msg.stPkgData.stAchievementFinishRsp.ucAchievementID)
+			if (sendMsg.stPkgData.stAchievementFinish.bAchieveID == msg.stPkgData.stAchievementFinishRsp.bAchieveID)
 			{
 				// A result of -1 triggers WantFinishAchieve again. The listener stays registered,
 				// and there is no limit on retries.
-				if (msg.stPkgData.stAchievementFinishRsp.iResult == -1)
+				if ((short)msg.stPkgData.stAchievementFinishRsp.wRetCode == -1)
 				{
-					AchieveModule.Instance.WantFinishAchieve(sendMsg.stPkgData.stAchievementFinish.ucAchievementID);
+					AchieveModule.Instance.WantFinishAchieve(sendMsg.stPkgData.stAchievementFinish.bAchieveID);
 				}
 				else
 				{
 					NetworkModule.Instance.RemoveListener((uint)MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP, this.OnResponseAchieveFinish);
-					AchieveModule.Instance.AchieveFinish(msg.stPkgData.stAchievementFinishRsp.ucAchievementID, msg.stPkgData.stAchievementFinishRsp.ucNewLevel, msg.stPkgData.stAchievementFinishRsp.stItem);
+					AchieveModule.Instance.AchieveFinish(msg.stPkgData.stAchievementFinishRsp.bAchieveID, msg.stPkgData.stAchievementFinishRsp.bCurAchieveLevel, msg.stPkgData.stAchievementFinishRsp.stAward);
 					GameDataMgr.Svr3CltPetInfoDic.Clear();
 				}
 			}

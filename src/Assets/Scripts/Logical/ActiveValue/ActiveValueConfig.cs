@@ -1,7 +1,5 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Config;
-using ResData;
-using ResCsv;
 using System.Collections.Generic;
 
 namespace Assets.Scripts.Logical.ActiveValue
@@ -42,12 +40,13 @@ namespace Assets.Scripts.Logical.ActiveValue
 			// Fixed size of 32. More than 32 rows would overflow the array.
 			_getWayInfos = new RESINFO.ResActiveValueGetWayInfo[32];
 			uint index = 0u;
+			IEnumerator<RESINFO.ResActiveValueGetWayInfo> rows = ResourceManager.GetResEnumerator<RESINFO.ResActiveValueGetWayInfo>();
 			// The loop is bounded by the length of the DefaultPath string, not by the row count.
 			// Rows are keyed as DefaultPath plus a 1-based index, and the loop stops at the first
 			// missing row.
-			while (ResActiveValueGetWayInfoTable.DefaultPath.Length > index)
+			while (rows.MoveNext())
 			{
-				var resActiveValueGetWayInfo = DataManager<ResActiveValueGetWayInfoTable>.Instance.GetTemplateByPath(ResActiveValueGetWayInfoTable.DefaultPath + (index + 1).ToString());
+				var resActiveValueGetWayInfo = rows.Current;
 
 				if (resActiveValueGetWayInfo == null)
 				{
@@ -61,9 +60,14 @@ namespace Assets.Scripts.Logical.ActiveValue
 		private void LoadGlobalInfo()
 		{
 			// Only the single entry at index 1 is loaded. It supplies the whole GlobalInfos array.
-			var data = DataManager<ResActiveValueGlobalInfoTable>.Instance.GetTemplateByPath(ResActiveValueGlobalInfoTable.DefaultPath + 1);
+			var data = new List<RESINFO.ResActiveValueGlobalInfo>();
+			IEnumerator<RESINFO.ResActiveValueGlobalInfo> rows = ResourceManager.GetResEnumerator<RESINFO.ResActiveValueGlobalInfo>();
+			while (rows.MoveNext())
+			{
+				data.Add(rows.Current);
+			}
 
-			_globalInfos = data;
+			_globalInfos = data.ToArray();
 		}
 
         private void LoadLotteryAwardInfo()

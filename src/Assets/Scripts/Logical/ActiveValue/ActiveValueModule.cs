@@ -7,12 +7,8 @@ using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.Player;
 using Protocol;
 using UnityEngine;
-using ResData;
-using ResCsv;
 using Assets.UIRawResources.Script.Hall;
-using Assets.UIRawResources.Script.Common;
 using Assets.Scripts.UI;
-using FastBuf;
 using Assets.Scripts.GameSystem;
 using Assets.Scripts.UI.FriendInvite;
 
@@ -95,9 +91,9 @@ namespace Assets.Scripts.Logical.ActiveValue
 
 		public void InitActivityDataBySvr(CSDT_NORMAL_RSP_INFO accountData)
 		{
-			this._activeValueNum = accountData.iActiveValue;
+			this._activeValueNum = accountData.stActiveValue.wActiveValue;
 			// The claimed-box count is read from slot 9 of the account's item package list.
-			this._awardedNum = accountData.stItem.szPkgName_1_65433[9].iValue;
+			this._awardedNum = accountData.stActiveValue.bAwardedCnt;
 		}
 
 		private void HandleFriendShareFinish(bool isInviteFriend, bool isSuccess)
@@ -106,11 +102,11 @@ namespace Assets.Scripts.Logical.ActiveValue
 			{
 				// Global info 7 and 9 give the values for inviting a friend and for copying the
 				// invite link.
-				AddActiveValueLog(MGROUP_CS_ACTION_TYPE.MGROUP_ACTION_INVITE_FRIEND, ActiveValueModule.Instance._config.GlobalInfos[7].Value);
+				AddActiveValueLog(MGROUP_CS_ACTION_TYPE.CS_ACTION_INVITE_FRIEND, ActiveValueModule.Instance._config.GlobalInfos[7].wDailyLimit);
 			}
 			else
 			{
-				AddActiveValueLog(MGROUP_CS_ACTION_TYPE.MGROUP_ACTION_COPY_INVITE_LINK, ActiveValueModule.Instance._config.GlobalInfos[9].Value);
+				AddActiveValueLog(MGROUP_CS_ACTION_TYPE.CS_ACTION_SHARE, ActiveValueModule.Instance._config.GlobalInfos[9].wDailyLimit);
 			}
 		}
 
@@ -136,7 +132,7 @@ namespace Assets.Scripts.Logical.ActiveValue
 
 		public void RefreshDataBySyncFromSvr(CSDT_ACTIVEVALUE_INFO stActiveValue)
 		{
-			this._activeValueNum = stActiveValue.iActiveValue;
+			this._activeValueNum = stActiveValue.wActiveValue;
 		}
 
 		public void RefreshDataBySyncFromSvr(SCPKG_ACTIVEVALUE_RESET_NTF stResetInfo)
@@ -176,24 +172,25 @@ namespace Assets.Scripts.Logical.ActiveValue
 
 			// With szItem_0 of 3, items 0 and 1 are shown and item 2 is the lucky award. A count
 			// of 0 gives index -1 on the line that reads the last item.
-			for (int i = 0; i < (int)award.szItem_0 - 1; i++)
+			CSDT_AWARD_INFO[] items = { award };
+			for (int i = 0; i < items.Length - 1; i++)
 			{
 				// szId_1_50 selects the lottery config row. Item i's name and ID come from that
 				// row's entry i.
-				paramPair.First.Name = _config._lotteryAwardInfos[award.szId_1_50]._awardLists[i].AwardName;
-				paramPair.First.Num = award.astItem_1[i].iValue;
-				paramPair.First.IsSendByMail = award.astItem_1[i].iValue == 0;
-				identifier.ItemId = (uint)_config._lotteryAwardInfos[award.szId_1_50]._awardLists[i].AwardID;
+				paramPair.First.Name = ((MGROUP_CS_AWARD_TYPE)items[i].bType).ToString();
+				paramPair.First.Num = AwardProcessor.GetAwardNum(items[i]);
+				paramPair.First.IsSendByMail = AwardProcessor.GetAwardNum(items[i]) == 0;
+				identifier.ItemId = AwardProcessor.GetAwardItemID(items[i]);
 				KillMonsterQuest.ChangeItemID(ref identifier);
 				paramPair.First.Icon = GlobalDelegate.MakeAwardItemIconPath(identifier.Type, identifier.SubType, identifier.ItemId);
-				paramPair.First.AwardType = (MGROUP_CS_AWARD_TYPE)award.astItem_1[i].bType;
+				paramPair.First.AwardType = (MGROUP_CS_AWARD_TYPE)items[i].bType;
 				paramPair.Second = identifier;
 				value = GlobalDelegate.HandleAward(paramPair);
 				list.Add(value);
 			}
-			var indexValue = PlayerKernel.Instance.FinishLuckyAwardProcessor(award.szItem_0 - 1, award.astItem_1[award.szItem_0 - 1].iValue);
+			this.OnOnLottery(new CSPackageUIData(items[items.Length - 1]).NewPresentList[0], list);
 			CSPackageUIData packageData = new CSPackageUIData();
-			packageData.ResultType = MGROUP_CS_GET_RESULT.MGROUP_ACHIEVE_FINISHED;
+			packageData.ResultType = MGROUP_CS_GET_RESULT.CS_GET_RESULT_SUCESS;
 			packageData.NewPresentList = new List<AwardProcessor.AwardData>(list);
 			GlobalDelegate.HandleGetPresent(packageData);
 
@@ -201,7 +198,6 @@ namespace Assets.Scripts.Logical.ActiveValue
 			// The rare-box action report and the finish event wait until the get-dialog is closed.
 			GlobalDelegate.ShowGetController(list, delegate
 			{
-				_network.AddActiveValue(MGROUP_CS_ACTION_TYPE.MGROUP_ACTION_GAIN_RARE_BOX);
 				this.OnOnLotteryFinish(value, list);
 			});
 		}

@@ -1,5 +1,3 @@
-using FastBuf;
-using LitJson;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Config;
 using Assets.Scripts.Framework.Evt;
@@ -8,10 +6,7 @@ using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.Player;
 using Protocol;
 using UnityEngine;
-using ResCsv;
-using ResData;
 using Assets.Scripts.UI;
-using Assets.UIRawResources.Script.Common;
 using Assets.UIRawResources.BGPathUtility;
 
 namespace Assets.Scripts.Logical.ActiveValue
@@ -75,7 +70,7 @@ namespace Assets.Scripts.Logical.ActiveValue
 
 		private void OnAwardResponse(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
 		{
-			this._module.OnLottoryResult(msg.stPkgData.stActiveValueBoxAwardRsp.stItem);
+			this._module.OnLottoryResult(msg.stPkgData.stActiveValueBoxAwardRsp.stAward);
 		}
 
 		private void OnNotifyActiveValueAdd(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
@@ -83,7 +78,7 @@ namespace Assets.Scripts.Logical.ActiveValue
 			// Packages with a nonzero error number are ignored.
 			if (0 == msg.dwErrno)
 			{
-				ActiveValueModule.Instance.ChangeAvtiveValue(msg.stPkgData.stActiveValueAwardRsp.bActionType, msg.stPkgData.stActiveValueAwardRsp.iValue);
+				ActiveValueModule.Instance.ChangeAvtiveValue(msg.stPkgData.stActiveValueAwardRsp.bActionType, msg.stPkgData.stActiveValueAwardRsp.wAddValue);
 			}
 		}
 

@@ -8,10 +8,7 @@ using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.UI;
 using UnityEngine;
-using Assets.UIRawResources.Script.Common;
 using Assets.UIRawResources.BGPathUtility;
-using ResCsv;
-using ResData;
 
 namespace Assets.Scripts.Logical.Activity
 {
@@ -223,13 +220,13 @@ namespace Assets.Scripts.Logical.Activity
 			{
 				return;
 			}
-			int questIndex = (int)(sendMsg.stPkgData.stGetQuestActivityAwardReq.ucItemID - 1);
-			GlobalUI.QuestAwardItem questAwardItem = (GlobalUI.QuestAwardItem)DataManager<CSPackageUIDataContainer2<MGROUP_CS_QUEST_TYPE>>.Instance.GetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN);
+			int questIndex = (int)(sendMsg.stPkgData.stGetQuestActivityAwardReq.bQuestID - 1);
+			GlobalUI.QuestAwardItem questAwardItem = (GlobalUI.QuestAwardItem)Singleton<CSPackageUIDataContainer2<MGROUP_CS_QUEST_TYPE>>.Instance.GetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN);
 			if (questAwardItem.PresentItemIndex != byte.MaxValue)
 			{
 				// EndReqGameServerData is called twice in both branches.
-				Singleton<GameBuilder>.GetInstance().EndReqGameServerData();
-				Singleton<GameBuilder>.GetInstance().EndReqGameServerData();
+				UIManager.HidePreMsgBox();
+				UIManager.HidePreMsgBox();
 				if (this._quests != null && this._quests.Count > questIndex)
 				{
 					this._quests[questIndex].ApplyStatisticsData();
@@ -242,16 +239,16 @@ namespace Assets.Scripts.Logical.Activity
 					if (!returnValue.flag && returnValue.value == 16)
 					{
 						CSPackageUIData packageData = new CSPackageUIData(rspData.stAward);
-						DataManager<CSPackageUIDataContainer2<MGROUP_CS_QUEST_TYPE>>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, packageData);
-						DataManager<GlobalUI.QuestAwardItem>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, questAwardItem);
+						Singleton<CSPackageUIDataContainer2<MGROUP_CS_QUEST_TYPE>>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, packageData);
+						Singleton<GlobalUI.QuestAwardItem>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, questAwardItem);
 					}
 				}
 			}
 			else if (questAwardItem.PresentItem.Length > 0)
 			{
 				CSPackageUIData packageData2 = new CSPackageUIData(rspData.stAward);
-				Singleton<GameBuilder>.GetInstance().EndReqGameServerData();
-				Singleton<GameBuilder>.GetInstance().EndReqGameServerData();
+				UIManager.HidePreMsgBox();
+				UIManager.HidePreMsgBox();
 				if (this._quests != null && this._quests.Count > questIndex)
 				{
 					this._quests[questIndex].ApplyStatisticsData();
@@ -262,8 +259,8 @@ namespace Assets.Scripts.Logical.Activity
 				{
 					// When the quest index is out of range, the award and item are stored for
 					// later instead of applied now.
-					DataManager<CSPackageUIDataContainer2<MGROUP_CS_QUEST_TYPE>>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, packageData2);
-					DataManager<GlobalUI.QuestAwardItem>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, questAwardItem);
+					Singleton<CSPackageUIDataContainer2<MGROUP_CS_QUEST_TYPE>>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, packageData2);
+					Singleton<GlobalUI.QuestAwardItem>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, questAwardItem);
 				}
 			}
 		}

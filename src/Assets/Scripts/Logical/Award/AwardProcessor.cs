@@ -1,25 +1,17 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.Common.Language;
 using Assets.Scripts.Framework.Config;
 using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Logical.ActiveValue;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.Mall;
 using Assets.Scripts.Logical.Pet;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.Logical.Property;
 using Assets.Scripts.UI;
-using LitJson;
 using Protocol;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Assets.UIRawResources.Script.Common;
 using Assets.UIRawResources.Script.Hall;
-using Assets.UIRawResources.Script.Hall.Pet;
-using ResCsv;
-using ResData;
 
 namespace Assets.Scripts.Logical.Award
 {
@@ -47,21 +39,21 @@ namespace Assets.Scripts.Logical.Award
         /// shows unlock tips when the action name maps to a valid tips ID. It always saves
         /// persistence at the end.
         /// </summary>
-        public void ProcessAward(CSDT_AWARD_LIST awardList)
+        public void ProcessAward(CSDT_AWARD_LIST awardList, string actionTypeName = "")
         {
             List<AwardData> list = new List<AwardData>();
             AlertMessage alertMessage = new AlertMessage();
             PresentItemData presentItemData = new PresentItemData();
             GlobalDelegate.AwardItemIdentifier identifier = new GlobalDelegate.AwardItemIdentifier();
             ParamPair<AwardData, GlobalDelegate.AwardItemIdentifier> paramPair = default(ParamPair<AwardData, GlobalDelegate.AwardItemIdentifier>);
-            for (int i = 0; i < (int)awardList.byItemNum; i++)
+            for (int i = 0; i < (int)awardList.bCount; i++)
             {
-                CSDT_AWARD_INFO awardInfo = awardList.stItemData[i];
-                paramPair.First.Name = Util.GetStringByBytes(awardInfo.szName);
-                paramPair.First.Num = awardInfo.iValue;
+                CSDT_AWARD_INFO awardInfo = awardList.astAward[i];
+                paramPair.First.Name = ((MGROUP_CS_AWARD_TYPE)awardInfo.bType).ToString();
+                paramPair.First.Num = GetAwardNum(awardInfo);
                 // An item value of 0 is shown as sent by mail.
-                paramPair.First.IsSendByMail = (awardInfo.iValue == 0);
-                identifier.ItemId = (uint)awardInfo.dwGoodsID;
+                paramPair.First.IsSendByMail = (GetAwardNum(awardInfo) == 0);
+                identifier.ItemId = GetAwardItemID(awardInfo);
                 KillMonsterQuest.ChangeItemID(ref identifier);
                 paramPair.First.Icon = GlobalDelegate.MakeAwardItemIconPath(identifier.Type, identifier.SubType, identifier.ItemId);
                 paramPair.First.AwardType = (MGROUP_CS_AWARD_TYPE)awardInfo.bType;
@@ -74,14 +66,14 @@ namespace Assets.Scripts.Logical.Award
             {
                 MessageManager.Instance.AddMessage(alertMessage);
             }
-            if (awardList.szActionTypeName != string.Empty)
+            if (actionTypeName != string.Empty)
             {
-                ushort tipsId = PlayerKernel.Instance.FetchTips(awardList.szActionTypeName);
+                ushort tipsId = Singleton<GlobalInfoSelector>.Instance.FetchTips(actionTypeName);
                 if (tipsId != GlobalInfoSelector.InvalidTipsId)
                 {
-                    uint itemCount = DataManager<GlobalInfoSelector>.GetInstance().GetItemCount(tipsId);
-                    presentItemData.ContainItem(tipsId, awardList.szActionTypeName, itemCount, list);
-                    DataManager<TipsProxy>.Instance.SetPresentItemTipConfigAsDirty();
+                    uint itemCount = Singleton<GlobalInfoSelector>.GetInstance().GetItemCount(tipsId);
+                    presentItemData.ContainItem(tipsId, actionTypeName, itemCount, list);
+                    Singleton<TipsProxy>.Instance.SetPresentItemTipConfigAsDirty();
                     string npcName = string.Empty;
                     string npcDesc = string.Empty;
                     string tipTitle = string.Empty;

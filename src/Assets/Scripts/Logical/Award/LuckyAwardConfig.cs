@@ -1,14 +1,10 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.Mall;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.UI;
-using FastBuf;
 using Protocol;
 using UnityEngine;
-using ResCsv;
-using ResData;
 using System.Collections.Generic;
 
 

@@ -3,11 +3,8 @@ using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.ActiveValue;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.Mall;
 using Assets.Scripts.Logical.Player;
 using Protocol;
-using ResCsv;
-using ResData;
 using UnityEngine;
 
 namespace Assets.Scripts.Logical.Award
@@ -22,7 +19,7 @@ namespace Assets.Scripts.Logical.Award
         /// </summary>
         public void RequestGetLuckyAward(RESINFO.LuckyAwardType type, uint luckyAwardID)
         {
-            if (type == RESINFO.LuckyAwardType.TYPE_AWARD_GET)
+            if (type == RESINFO.LuckyAwardType.MaterialuckyAward)
             {
                 CSCltPkg msg = new CSCltPkg();
                 msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_LUCKY_AWARD_REQ;
@@ -40,14 +37,14 @@ namespace Assets.Scripts.Logical.Award
                     {
                         return;
                     }
-                    LuckyAwardProcessor.Instance.RequestGetLuckyAward(RESINFO.LuckyAwardType.TYPE_AWARD_GET, awardId);
+                    LuckyAwardProcessor.Instance.RequestGetLuckyAward(RESINFO.LuckyAwardType.MaterialuckyAward, awardId);
                 });
             }
             else
             {
                 // luckyAwardID is used directly as an array index. It must be below the row count,
                 // and the row must be loaded.
-                ActiveValueModule.Instance.WantLottoryBox(AwardConfig._luckAwardConfiger[luckyAwardID].AwardSecondaryTableIndex);
+                ActiveValueModule.Instance.WantLottoryBox((int)AwardConfig._luckAwardConfiger[luckyAwardID].astLuckyAward[0].dwID);
             }
         }
 

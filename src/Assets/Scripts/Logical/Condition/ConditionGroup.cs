@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using Protocol;
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.Character;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Framework.Utils;
-using Assets.Scripts.Logical.Character.Config;
 using Assets.Scripts.Logical.Condition.Conditions;
 using Assets.Scripts.Logical.ComSkill;
 

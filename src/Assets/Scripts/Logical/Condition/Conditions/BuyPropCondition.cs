@@ -1,7 +1,5 @@
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Framework.Utils;
 using Assets.Scripts.Logical.Condition;
 using Assets.Scripts.Logical.Precious;
 using Protocol;

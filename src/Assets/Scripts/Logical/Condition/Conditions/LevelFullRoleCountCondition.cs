@@ -1,5 +1,3 @@
-using Assets.Scripts.Common.Utils;
-using Assets.Scripts.Logical.Character.Config;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework;
 

@@ -1,7 +1,6 @@
 using Protocol;
 using Assets.Scripts.Logical.ComSkill;
 using UnityEngine;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Logical.Condition;
 using Assets.Scripts.Logical.Precious;
 using Assets.Scripts.Framework;

@@ -1,7 +1,6 @@
 using Protocol;
 
 using Assets.Scripts.Logical.Condition;
-using Assets.Scripts.Common.Utils;
 
 namespace Assets.Scripts.Logical.Condition.Conditions
 {

@@ -2,7 +2,6 @@ using Assets.Scripts.Framework.NetWorkModule;
 using Protocol;
 
 using Assets.Scripts.Framework;
-using Assets.Scripts.Common.Utils;
 
 namespace Assets.Scripts.Logical.Condition.Conditions
 {

@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.NetWorkModule;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Logical.Item;
 namespace Assets.Scripts.Logical.Condition.Conditions
 {
 	public class UsePropCondition : Condition
