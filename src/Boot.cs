@@ -70,6 +70,7 @@ public class Boot : MonoSingleton<Boot>
         RootStateMachine = new StateMachine();
         NetworkModule.Instance.Initialize();
         OnlineModule.Instance.Initialize();
+        Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
         QuestModule.Instance.Initialize();
         AchieveModule.Instance.Initialize();
         ActiveValueModule.Instance.Initialize();

@@ -1,7 +1,4 @@
-using Assets.Scripts.Common.ResourceManager;
-using Assets.Scripts.Logical.GameModule.GameControl;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
-using Assets.Scripts.Sound;
 using uSequencer;
 using UnityEngine;
 
