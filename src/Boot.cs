@@ -1,10 +1,14 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+<<<<<<< HEAD
 using Assets.Scripts.Logical.Achieve;
 using Assets.Scripts.Logical.ActiveValue;
 using Assets.Scripts.Logical.Activity;
 using Assets.Scripts.Logical.Award;
+=======
+using Assets.Scripts.Logical.Friend;
+>>>>>>> main
 using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Quest;
 using Protocol;
@@ -71,6 +75,7 @@ public class Boot : MonoSingleton<Boot>
         NetworkModule.Instance.Initialize();
         OnlineModule.Instance.Initialize();
         Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
+        FriendImageManager.Instance.Initialize();
         QuestModule.Instance.Initialize();
         AchieveModule.Instance.Initialize();
         ActiveValueModule.Instance.Initialize();
