@@ -1,14 +1,11 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
-<<<<<<< HEAD
 using Assets.Scripts.Logical.Achieve;
 using Assets.Scripts.Logical.ActiveValue;
 using Assets.Scripts.Logical.Activity;
 using Assets.Scripts.Logical.Award;
-=======
 using Assets.Scripts.Logical.Friend;
->>>>>>> main
 using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Quest;
 using Protocol;
