@@ -11,7 +11,8 @@ using Assets.Scripts.Logical.Condition.Conditions;
 using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Quest;
 using Assets.Scripts.UI;
-using Assets.Scripts.UI.FriendInvite;
+using Assets.Scripts.Framework.Event;
+using Assets.Scripts.GameSystem;
 using Protocol;
 using UnityEngine;
 using Xunit;
@@ -122,7 +123,7 @@ namespace Game.Tests
 
             int reports = Requests(MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_ADD_REQ).Count;
             for (int i = 0; i < 12; i++)
-                InviteHelper.FriendShareFinish(true, true);
+                EventDispatcher.GetInstance().Broadcast<bool, bool>(EventID.FRIEND_SHARE_FINISH, true, true);
             GameHost.Frames(30);
             Assert.Equal(reports + 10, Requests(MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_ADD_REQ).Count);
 

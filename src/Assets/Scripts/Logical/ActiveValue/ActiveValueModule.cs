@@ -10,7 +10,6 @@ using UnityEngine;
 using Assets.UIRawResources.Script.Hall;
 using Assets.Scripts.UI;
 using Assets.Scripts.GameSystem;
-using Assets.Scripts.UI.FriendInvite;
 
 namespace Assets.Scripts.Logical.ActiveValue
 {
@@ -86,7 +85,7 @@ namespace Assets.Scripts.Logical.ActiveValue
 			};
 
 			_activeValueLogCache = new Dictionary<MGROUP_CS_ACTION_TYPE, int>();
-			InviteHelper.OnFriendShareFinish += new InviteHelper.DelegateFriendShareFinish(this.HandleFriendShareFinish);
+			Framework.Event.EventDispatcher.GetInstance().AddEvent(EventID.FRIEND_SHARE_FINISH, new Action<bool, bool>(this.HandleFriendShareFinish));
 		}
 
 		public void InitActivityDataBySvr(CSDT_NORMAL_RSP_INFO accountData)
@@ -127,7 +126,7 @@ namespace Assets.Scripts.Logical.ActiveValue
 				this._config = null;
 			}
 
-			InviteHelper.OnFriendShareFinish -= new InviteHelper.DelegateFriendShareFinish(this.HandleFriendShareFinish);
+			Framework.Event.EventDispatcher.GetInstance().RemoveEvent(EventID.FRIEND_SHARE_FINISH, new Action<bool, bool>(this.HandleFriendShareFinish));
 		}
 
 		public void RefreshDataBySyncFromSvr(CSDT_ACTIVEVALUE_INFO stActiveValue)
