@@ -85,6 +85,11 @@ public class AlicePlayerController : MonoBehaviour
 		VerticalRoad
 	}
 
+	/// <summary>
+	/// The controller created last.
+	/// </summary>
+	public static AlicePlayerController mInstance;
+
 	private PlayerBehaviorControllerFactory _behaviorControllerFactory;
 
 	private List<PlayerBehaviorController> _behaviorControllers;
@@ -344,6 +349,12 @@ public class AlicePlayerController : MonoBehaviour
 
 	private void Awake()
 	{
+		mInstance = this;
+		this._capsuleCollider = base.GetComponent<CapsuleCollider>();
+		this._animation = base.GetComponentInChildren<DAnimationController>();
+		this._characterMotionEffect = new CharacterMotionEffect(base.gameObject, base.transform.Find("Model/Root/Footing").gameObject);
+		this._behaviorControllers = new List<PlayerBehaviorController>();
+		this.ControllerData = new AlicePlayerControllerData();
 	}
 
 	private void Start()
@@ -473,6 +484,8 @@ public class AlicePlayerController : MonoBehaviour
 
 	private void SelectNearestPoint(List<ContactPoint> collisionInfo, out Vector3 contactPoint, out Vector3 contactNormal)
 	{
+		contactPoint = Vector3.zero;
+		contactNormal = Vector3.zero;
 	}
 
 	private void EnableControlCommand()

@@ -1,4 +1,5 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.Framework.CustomCollisionModule;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
 using Assets.Scripts.Logical.Achieve;
@@ -6,6 +7,8 @@ using Assets.Scripts.Logical.ActiveValue;
 using Assets.Scripts.Logical.Activity;
 using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Friend;
+using Assets.Scripts.Logical.GameModule;
+using Assets.Scripts.Logical.GameModule.LevelEntity;
 using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Quest;
 using Protocol;
@@ -73,6 +76,10 @@ public class Boot : MonoSingleton<Boot>
         OnlineModule.Instance.Initialize();
         Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
         FriendImageManager.Instance.Initialize();
+        CollisionManager.GetInstance();
+        GlobalSystemConfig.GetInstance();
+        GameLevelModule.GetInstance().Initialize();
+        LevelEntityManager.Instance.Initialize();
         QuestModule.Instance.Initialize();
         AchieveModule.Instance.Initialize();
         ActiveValueModule.Instance.Initialize();
