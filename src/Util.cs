@@ -1,3 +1,5 @@
+using System;
+using System.Text;
 using UnityEngine;
 
 public static class Util
@@ -11,5 +13,16 @@ public static class Util
         root.gameObject.layer = layer;
         foreach (Transform child in root)
             ChangeLayerRecursively(child, layerName);
+    }
+
+    /// <summary>
+    /// The UTF-8 text of a zero-terminated byte buffer, as the tables and the protocol hold it.
+    /// </summary>
+    public static string GetStringByBytes(byte[] bytes)
+    {
+        if (bytes == null)
+            return string.Empty;
+        int length = Array.IndexOf(bytes, (byte)0);
+        return Encoding.UTF8.GetString(bytes, 0, length < 0 ? bytes.Length : length);
     }
 }

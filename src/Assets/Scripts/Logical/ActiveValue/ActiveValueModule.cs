@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
+using Assets.Scripts.Framework.Settings;
 using Assets.Scripts.Framework.Evt;
 using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.GameModule;
@@ -75,7 +76,7 @@ namespace Assets.Scripts.Logical.ActiveValue
 			{
 				// The scheduler is created on every scenario load while the setting is on. Each
 				// load adds another scheduled callback.
-				if ((bool)DataManager<SettingManager>.GetInstance().GetCommonSettingByIndex((int)CommonSetting.AllowActiveValue))
+				if ((bool)MonoSingleton<SettingManager>.GetInstance().GetCommonSettingByIndex((int)CommonSetting.AllowActiveValue))
 				{
 					TimerManager.SetTimeOut(1, delegate
 					{

@@ -1,4 +1,3 @@
-using Assets.Scripts.Common;
 using Assets.Scripts.Logical.Condition;
 using Protocol;
 
