@@ -1,7 +1,6 @@
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Condition;
-using Assets.Scripts.Logical.Precious;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Condition.Conditions

@@ -1,5 +1,4 @@
 using Assets.Scripts.Logical.Award;
-using Assets.Scripts.Logical.Precious;
 using Protocol;
 namespace Assets.Scripts.Logical.Condition.Conditions
 {
