@@ -86,7 +86,7 @@ namespace Assets.Scripts.Logical.Guide
         #region 任务
         public DelegateTaskUIVisibleChange OnTaskUIVisibleChange = null;
         public bool IsTaskUIVisible = false;
-        public RESINFO.QuestType TaskUIType = RESINFO.QuestType.QUEST_TYPE_NEW_MANUAL_COLUMN_BEGIN;
+        public RESINFO.QuestType TaskUIType = RESINFO.QuestType.GrowQuest;
         #endregion
 
         #region 过关采集

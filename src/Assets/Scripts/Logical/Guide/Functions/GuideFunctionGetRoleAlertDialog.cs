@@ -37,7 +37,7 @@ namespace Assets.Scripts.Logical.Guide.Functions
                     // callback is never called.
                     if (item != null)
                     {
-                        ControllerManager.PublishEvent(EventTopicID.RequestTakeRoleAward_Info, uiroleCulture.transform, roleID);
+                        EventDispatcher.GetInstance().Broadcast(EventTopicID.RequestTakeRoleAward_Info, uiroleCulture.transform, roleID);
                         // The message and callback wait 0.25 seconds after the award request.
                         DelegateVoidVoid_Ext1<byte, DelegateVoidVoid>.AddTimerDelegate(delegate (byte param)
                         {
