@@ -10,7 +10,6 @@ using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
 using Assets.Scripts.Logical.Online;
-using Assets.Scripts.Logical.Quest;
 using Protocol;
 using UnityEngine;
 
@@ -84,7 +83,6 @@ public class Boot : MonoSingleton<Boot>
         GameLevelModule.Instance.OnGameStart += FriendMonsterFunctionControl.Instance.OnGameStart;
         GameLevelModule.Instance.OnGameEnd += FriendMonsterFunctionControl.Instance.OnGameEnd;
         GameLevelModule.Instance.OnGameLevelChangedEvent += FriendMonsterFunctionControl.Instance.OnGameLevelChanged;
-        QuestModule.Instance.Initialize();
         AchieveModule.Instance.Initialize();
         ActiveValueModule.Instance.Initialize();
         LuckyAwardProcessor.Instance.AwardConfig.Load();
