@@ -2,6 +2,10 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Framework.CustomCollisionModule;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+using Assets.Scripts.Logical.Achieve;
+using Assets.Scripts.Logical.ActiveValue;
+using Assets.Scripts.Logical.Activity;
+using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
@@ -86,6 +90,10 @@ public class Boot : MonoSingleton<Boot>
         GameLevelModule.Instance.OnGameStart += FriendMonsterFunctionControl.Instance.OnGameStart;
         GameLevelModule.Instance.OnGameEnd += FriendMonsterFunctionControl.Instance.OnGameEnd;
         GameLevelModule.Instance.OnGameLevelChangedEvent += FriendMonsterFunctionControl.Instance.OnGameLevelChanged;
+        AchieveModule.Instance.Initialize();
+        ActiveValueModule.Instance.Initialize();
+        LuckyAwardProcessor.Instance.AwardConfig.Load();
+        ActivityModule.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 

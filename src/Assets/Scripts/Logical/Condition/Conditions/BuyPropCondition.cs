@@ -1,10 +1,6 @@
-using Assets.Scripts.Common.BintypeReader;
-using Assets.Scripts.Common.Utils;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.Framework.Utils;
 using Assets.Scripts.Logical.Condition;
-using Assets.Scripts.Logical.Precious;
 using Protocol;
 
 namespace Assets.Scripts.Logical.Condition.Conditions
