@@ -1,3 +1,4 @@
+using System.Linq;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Online;
@@ -103,6 +104,11 @@ namespace Game.Tests
             Assert.Equal(2u, selected);
         }
 
+        static int HallModels()
+        {
+            return Object.FindObjectsOfType<Transform>().Count(t => t.name == "pet_003_hall(Clone)");
+        }
+
         [Fact]
         public void PetModelLoadsAndTheSecondLevelAsksForTheTreasure()
         {
@@ -111,6 +117,17 @@ namespace Game.Tests
             GameHost.Frames(2);
             RolePet owl = PetManager.Instance.GetPet(2);
             Assert.Contains(Object.FindObjectsOfType<Transform>(), t => t.name == "pet_002(Clone)");
+
+            // A pet with a lobby model shows it in the hall, drops it on leaving and shows it again.
+            int hallModels = HallModels();
+            RolePet dragon = new RolePet();
+            dragon.Create(3, true, 0);
+            Assert.Equal(hallModels + 1, HallModels());
+            dragon.UnloadHallResources();
+            Assert.Equal(hallModels, HallModels());
+            dragon.StartHallControl(new GameObject("HallPetPlace").transform);
+            Assert.Equal(hallModels + 1, HallModels());
+            dragon.Destroy();
 
             // Only the second level of a Gold or Diamond pet asks for its treasure.
             int requests = GameServer.Instance.Requests.Count;
