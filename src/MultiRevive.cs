@@ -1,13 +1,10 @@
 using System.Collections;
 using System.Collections.Generic;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Logical.GameModule.FunctionModule;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Player.Ability;
-using Assets.Scripts.Logical.Player.RoleDeathControl;
-using Assets.Scripts.Logical.Player.RoleEvent;
-using Assets.Scripts.Logical.Player.RoleProperty;
-using Assets.Scripts.Utility;
+using static Assets.Scripts.Logical.Player.RoleDeathControl;
+using static Assets.Scripts.Logical.Player.RoleEvent;
 using UnityEngine;
 using EventType = Assets.Scripts.Logical.Player.RoleEvent.EventType;
 
