@@ -2,10 +2,17 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Framework.CustomCollisionModule;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Settings;
+using Assets.Scripts.Logical.Achieve;
+using Assets.Scripts.Logical.ActiveValue;
+using Assets.Scripts.Logical.Activity;
+using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
+using Assets.Scripts.Logical.GameMaterial;
 using Assets.Scripts.Logical.Online;
+using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Precious;
 using Protocol;
 using UnityEngine;
 
@@ -69,6 +76,10 @@ public class Boot : MonoSingleton<Boot>
         RootStateMachine = new StateMachine();
         NetworkModule.Instance.Initialize();
         OnlineModule.Instance.Initialize();
+        PetConfig.Instance.Initialzie();
+        GameMain.Instance.Initialize();
+        PetManager.Instance.AddOnePet(XUtility.FreePetID, 0);
+        PreciousModule.Instance.Initialize();
         Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
         FriendImageManager.Instance.Initialize();
         CollisionManager.GetInstance();
@@ -79,6 +90,10 @@ public class Boot : MonoSingleton<Boot>
         GameLevelModule.Instance.OnGameStart += FriendMonsterFunctionControl.Instance.OnGameStart;
         GameLevelModule.Instance.OnGameEnd += FriendMonsterFunctionControl.Instance.OnGameEnd;
         GameLevelModule.Instance.OnGameLevelChangedEvent += FriendMonsterFunctionControl.Instance.OnGameLevelChanged;
+        AchieveModule.Instance.Initialize();
+        ActiveValueModule.Instance.Initialize();
+        LuckyAwardProcessor.Instance.AwardConfig.Load();
+        ActivityModule.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 

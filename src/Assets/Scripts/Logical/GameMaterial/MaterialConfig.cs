@@ -23,5 +23,13 @@ namespace Assets.Scripts.Logical.GameMaterial
             }
             _materialConfiger = rows.ToArray();
         }
+
+        /// <summary>
+        /// The table row of the material, or null when the table has none.
+        /// </summary>
+        public RESINFO.ResMaterial GetMaterialConfig(byte id)
+        {
+            return System.Array.Find(_materialConfiger, res => res.bID == id);
+        }
     }
 }

@@ -3,6 +3,7 @@ using UnityEngine;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Animation;
 using Assets.Scripts.Logical.Pet.Controller;
+using Assets.Scripts.Logical.Player;
 
 namespace Assets.Scripts.Logical.Pet
 {
@@ -68,12 +69,12 @@ namespace Assets.Scripts.Logical.Pet
         {
             if (string.IsNullOrEmpty(_pet._petDesc.HallModel))
             {
-                ResourceLoader.LoaderResourceAsync(_pet._petDesc.Model, ResourceLoader.Type.None, _pet.OnLoadCompleted);
+                ResourceLoader.Load(_pet._petDesc.Model, ResourceLoader.Type.Perfabs, _pet.OnLoadCompleted);
                 return;
             }
             if (WaitForReleaseResources())
             {
-                GameObject obj = AssetLoader.GetInstance().LoadResourceImmediate<GameObject>(_pet._petDesc.HallModel);
+                GameObject obj = Resources.Load<GameObject>(_pet._petDesc.HallModel);
 
                 if (_pet._petObject != null)
                 {
@@ -111,7 +112,7 @@ namespace Assets.Scripts.Logical.Pet
             }
             GameObject.DestroyImmediate(_pet._petObject);
             _pet._petObject = null;
-            Comfunc.DestroyUnusedResouces(); 
+            Resources.UnloadUnusedAssets(); 
         }
 
         /// <summary>
@@ -120,7 +121,7 @@ namespace Assets.Scripts.Logical.Pet
         /// </summary>
         private void Initialize2GamePlay(object userData)
         {
-            Vector3 revivePosition = PlayingState.LeadRolePosition;
+            Vector3 revivePosition = GamePlayer.Instance.CurrentRole.RoleTransform.position;
             if (userData is GamePlayEnterData)
             {
                 GamePlayEnterData enterData = userData as GamePlayEnterData;
@@ -148,7 +149,7 @@ namespace Assets.Scripts.Logical.Pet
                 }
 
             }
-            _pet.Master = PlayingState.LeadRole.GameObject;
+            _pet.Master = GamePlayer.Instance.CurrentRole.RoleObject;
         }
 
         private void GamePlay2PauseGamePlay(object userData)
@@ -202,7 +203,7 @@ namespace Assets.Scripts.Logical.Pet
         /// </summary>
         private bool WaitForReleaseResources()
         {
-            ResourceLoader.CancelAllRequest();
+            ResourceLoader.GetInstance().StopAllCoroutines();
 
             AssetLoader.GetInstance().UnLoadAL(EntityManager.entityAssetList);
             AssetLoader.GetInstance().UnLoadAL(LevelManager.levelConfigAssetList);
@@ -224,6 +225,36 @@ namespace Assets.Scripts.Logical.Pet
 
         #endregion
 
+        /// <summary>
+        /// Sent with EnterGamePlay: the role to follow and, for a revive, where to carry it and whom
+        /// to tell.
+        /// </summary>
+        public class GamePlayEnterData
+        {
+            public Role Master;
+            public Vector3 Position;
+            public bool IsRevive;
+            public Vector3 RevivePosition;
+            public bool ReviveOrGrab;
+            public FlyPetController.OnReviveToHighest ReviveToHighestCallback;
+            public FlyPetController.OnReviveCompleted ReviveCompletedCallback;
+        }
+
+        /// <summary>
+        /// Sent with EnterHall: the lobby node that holds the pet.
+        /// </summary>
+        public class HallEnterData
+        {
+            public Transform MasterTransform;
+        }
+
+        /// <summary>
+        /// Sent with ResumeGamePlay: where the flying pet is put at once.
+        /// </summary>
+        public class HolderPosition
+        {
+            public Vector3 Position;
+        }
     }
 
 }

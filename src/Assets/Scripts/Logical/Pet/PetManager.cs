@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.Player;
 using Protocol;
 
@@ -51,7 +50,7 @@ namespace Assets.Scripts.Logical.Pet
                 return;
 
             if (_petList != null)
-                _petList.Clear();
+                Clear();
 
             // A copy of the local levels, made so they can be merged back after the server list
             // replaces them.
@@ -62,18 +61,18 @@ namespace Assets.Scripts.Logical.Pet
             }
             GamePlayer.Instance.PetLevelData.Clear();
 
-            for (int i = 0; i < petInfo.PetInfoDataLen; ++i)
+            for (int i = 0; i < petInfo.bPetCnt; ++i)
             {
-                CSDT_PETINFO_INFO petData = petInfo.stPetInfoData[i];
-                GamePlayer.Instance.PetLevelData.Add(petData.dwPetID, petData.dwSkillLevel);
-                if (petData.dwPetID != XUtility.FreePetID)
+                CSDT_PETDATA petData = petInfo.astPetData[i];
+                GamePlayer.Instance.PetLevelData.Add(petData.bID, petData.bLevel);
+                if (petData.bID != XUtility.FreePetID)
                 {
                     // The free pet is not added here, so _currentPet is set only if the free pet
                     // is already in _petList. Otherwise SetAvaliable below is called on null.
-                    AddOnePet(petData.dwPetID, 0);
-                    if (petLevelDict.ContainsKey(petData.dwPetID))
+                    AddOnePet(petData.bID, 0);
+                    if (petLevelDict.ContainsKey(petData.bID))
                     {
-                        petLevelDict.Remove(petData.dwPetID);
+                        petLevelDict.Remove(petData.bID);
                     }    
                 }
             }
@@ -236,7 +235,7 @@ namespace Assets.Scripts.Logical.Pet
                 AddOnePet(petID, 0);
                 if (_petSwitch != null)
                 {
-                    ActivatePet((int)_petSwitch.stPetAbilityData.dwPetID);
+                    ActivatePet((int)_currentPet.ID);
                 }
 
                 if (AcquirePetEvent != null)
@@ -259,7 +258,7 @@ namespace Assets.Scripts.Logical.Pet
                     _petSwitch = GamePlayer.Instance.SwitchInfo;
                 }
             
-                if (_petSwitch.stPetAbilityData.dwPetID == petID)
+                if (_currentPet.ID == petID)
                 {
                     return;
                 }
@@ -293,22 +292,12 @@ namespace Assets.Scripts.Logical.Pet
                     return;
                 }
 
-                SCPKG_GameSwitch_REQ switchReqest = msg.stPkgData.stSCPkgGameSwitchReq;
-
-                PkgSCDT_SWITCH_INFO kPkInfo = switchReqest.stSwitchInfo.OnePkgInfo[0];
-                kPkInfo.stPkgData.stCsSwitchInfo = _petSwitch;
-                // This writes through the shared switch object, so the cached _petSwitch changes
-                // before the server replies.
-                kPkInfo.stPkgData.stCsSwitchInfo.stPetAbilityData.dwPetID = petID;
-
-                switchReqest.stSwitchInfo.PkgInfoLen = 1;
-                switchReqest.stSwitchInfo.udwItemCount = 1;
-                switchReqest.dwReason = 0;
+                CSPKG_PET_SELECT_REQ switchReqest = msg.stPkgData.stPetSelectReq;
+                switchReqest.bPetID = (byte)petID;
 
                 int userData = (int)petID;
 
-                // The pet ID is passed as user data so the success handler knows which pet was
-                // chosen.
+                // The success handler reads the chosen pet from the request that it answers.
                 NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PET_SELECT_RSP, SelectPetRsp);
             }
         }
@@ -316,12 +305,12 @@ namespace Assets.Scripts.Logical.Pet
         private void SelectPetRsp(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
             UIManager.HidePreMsgBox();
-            if (result.Result != emMsgResult.MGRESULT_SUCCES)
+            if (result != CSMsgResult.Success)
             {
                 return;
             }
 
-            SelectPet((uint)result.UserData);
+            SelectPet(sendMsg.stPkgData.stPetSelectReq.bPetID);
         }
 
 
@@ -369,13 +358,18 @@ namespace Assets.Scripts.Logical.Pet
                 rolePet.InitializeSkills();
             }
 
-            ActivatePet((int)stSwitchInfo.stPetAbilityData.dwPetID);
+            ActivatePet((int)_currentPet.ID);
         }
 
         public void RaiseGetNewPetEvent(uint petId)
         {
             if (GetNewPetEvent != null)
                 GetNewPetEvent(petId);
+        }
+
+        public RolePet GetPet(uint petId)
+        {
+            return _petList.Find(pet => pet.ID == petId);
         }
     }
 }

@@ -2,11 +2,10 @@ using System;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.Framework.NetWorkModule;
-using Assets.Scripts.GameLogic;
+using Assets.Scripts.Logical.Pet.Skill;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Precious;
 using Protocol;
-using Protocol.Types;
 using UnityEngine;
 
 
@@ -93,7 +92,7 @@ namespace Assets.Scripts.Logical.Pet
             if (addModelResource)
             {
                 // Loaded synchronously, so this call blocks until the model is ready.
-                GameObject obj = AssetLoader.GetInstance().LoadResourceImmediate<GameObject>(_petDesc.Model);
+                GameObject obj = Resources.Load<GameObject>(_petDesc.Model);
                 if (obj != null)
                 {
                     GameObject modelObj = GameObject.Instantiate(obj) as GameObject;
@@ -207,7 +206,7 @@ namespace Assets.Scripts.Logical.Pet
             uint skillId = PetConfig.Instance.GetSkillIdByLevel(_petDesc, level);
             PetSkillDesc desc = PetConfig.Instance.GetPetSkillDesc(skillId);
 
-            _petSkill = AbilityFactory.CreateSkillAbility(desc.SkillEffect);
+            _petSkill = PetSkillFactory.CreateSkillAbility(desc.SkillEffect);
             if (_petSkill != null)
             {
                 _petSkill.Initialize(this, desc);
@@ -216,12 +215,12 @@ namespace Assets.Scripts.Logical.Pet
 
             // The combo skill exists only for Gold or Diamond rarity with a non-zero CBSkillID,
             // and it always starts disabled.
-            if ((_petDesc.Rarity == PetRarity.PetRarity_Gold || _petDesc.Rarity == PetRarity.PetRarity_Diamond) &&
+            if ((_petDesc.Rarity == PetRarity.A || _petDesc.Rarity == PetRarity.S) &&
                 _petDesc.CBSkillID != 0u)
             {
                 PetSkillDesc cbDesc = PetConfig.Instance.GetPetSkillDesc(_petDesc.CBSkillID);
 
-                _petCBSkill = AbilityFactory.CreateSkillAbility(cbDesc.SkillEffect);
+                _petCBSkill = PetSkillFactory.CreateSkillAbility(cbDesc.SkillEffect);
                 if (_petCBSkill != null)
                 {
                     _petCBSkill.InitializeCb(this, cbDesc);
@@ -307,11 +306,11 @@ namespace Assets.Scripts.Logical.Pet
             if (string.IsNullOrEmpty(_petDesc.HallModel))
             {
                 // The loaded model goes under _petObject, not under _petGamePlayObject.
-                ResourceLoader.LoaderResourceAsync(_petDesc.Model, ResourceLoader.Type.None, OnLoadCompleted);
+                ResourceLoader.Load(_petDesc.Model, ResourceLoader.Type.Perfabs, OnLoadCompleted);
             }
             else
             {
-                ResourceLoader.LoaderResourceAsync(_petDesc.Model, ResourceLoader.Type.None,
+                ResourceLoader.Load(_petDesc.Model, ResourceLoader.Type.Perfabs,
                     OnLoadGamePlayResourceCompleted);	
             }
         }
@@ -479,9 +478,9 @@ namespace Assets.Scripts.Logical.Pet
             _reachCallback = null;
         }
 
-        public void ApplyDynamicData(CSDT_PETINFO petInfo)
+        public void ApplyDynamicData(CSDT_PETDATA petInfo)
         {
-            Level = petInfo.stPetGrowInfo.dwPetLevel;
+            Level = petInfo.bLevel;
         }
 
 
@@ -532,10 +531,10 @@ namespace Assets.Scripts.Logical.Pet
         {
             // Requests the award only when the level is exactly 2 and the rarity is Gold or
             // Diamond.
-            if (_level.Value == 2 && (_petDesc.Rarity == PetRarity.PetRarity_Gold ||
-                                      _petDesc.Rarity == PetRarity.PetRarity_Diamond))
+            if (_level.Value == 2 && (_petDesc.Rarity == PetRarity.A ||
+                                      _petDesc.Rarity == PetRarity.S))
             {
-                PreciousManager.ReqGetPreciousByCondition(PreciousManager.GetPreciousReason.PetLevelUp,
+                PreciousManager.ReqGetPreciousByCondition(MGROUP_CS_GET_PRECIOUS_REASON.CS_PET_PRECIOUS,
                     (byte) _petDesc.PreciousID,
                     PreciousAwardHandler);
             }

@@ -1,13 +1,7 @@
 using RESINFO;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Framework.EventSystem;
-using Assets.Scripts.Logical.Entity;
-using Assets.Scripts.Logical.GameModule.GameBuffModule;
-using Assets.Scripts.Logical.GameModule.GameBuffModule.BuffComponents;
-using Assets.Scripts.Logical.LogicSystem.MyOtherPlayer;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.UI.CommonUI;
 
 namespace Assets.Scripts.Logical.Precious
 {
@@ -37,16 +31,38 @@ namespace Assets.Scripts.Logical.Precious
 		/// </summary>
 		public void SetSelfHoldInfo(PreciousHoldInfo holdInfo)
 		{
+			this.SelfHoldInfo = holdInfo;
 		}
 		
 		public void SetPreciousModule(PreciousModule module)
 		{
+			this.Module = module;
 		}
         
 		/// <summary>
 		/// The single place to switch the function on or off.
 		/// </summary>
 		public void SetEnable(bool isEnable)
+		{
+			this._isEnable = isEnable;
+			this.OnEnable(isEnable);
+		}
+
+		/// <summary>
+		/// Applies the function to the role while it is switched on.
+		/// </summary>
+		public void HandleFunction(Role curRole)
+		{
+			if (this._isEnable)
+			{
+				this.ApplyStatus(curRole);
+			}
+		}
+
+		/// <summary>
+		/// Override for functions that keep state between two applications.
+		/// </summary>
+		public virtual void Reset()
 		{
 		}
 

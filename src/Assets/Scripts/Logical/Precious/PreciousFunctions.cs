@@ -3,14 +3,8 @@ using RESINFO;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logical.Precious.Network;
-using Assets.Scripts.Framework.EventSystem;
 using UnityEngine;
-using Assets.Scripts.Logical.Entity;
-using Assets.Scripts.Logical.GameModule.GameBuffModule;
-using Assets.Scripts.Logical.GameModule.GameBuffModule.BuffComponents;
-using Assets.Scripts.Logical.GamePlay;
-using Assets.Scripts.Logical.GamePlay.GameControllers;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
+using static Assets.Scripts.Logical.GameModule.GameLevelModule;
 using Assets.Scripts.Logical.Player;
 
 namespace Assets.Scripts.Logical.Precious
@@ -400,6 +394,7 @@ namespace Assets.Scripts.Logical.Precious
 
 		public override void SetData(PreciousFunctionData data)
 		{
+			this._heartRecoverTimeReduce = (float)data.Param1 / 10000f;
 		}
 
 		/// <summary>
@@ -407,6 +402,8 @@ namespace Assets.Scripts.Logical.Precious
 		/// </summary>
 		public override void OnEnable(bool isEnable)
 		{
+			float reduce = this._heartRecoverTimeReduce;
+			this.Module.ApplyStatus.HeartRecoverTimeReduce += isEnable ? reduce : -reduce;
 		}
 	}
 

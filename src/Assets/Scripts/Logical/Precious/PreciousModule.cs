@@ -1,8 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Logical.Guide;
-using Assets.Scripts.Logical.Tutorial;
-using Assets.Scripts.UI.Page;
 using Assets.UIRawResources.Script.Genral;
 using Protocol;
 
@@ -44,6 +42,11 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void Initialize()
 		{
+			this.ApplyStatus = new PreciousApplyStatus();
+			this.SkillManager = new PreciousSkillManager();
+			this.SkillManager.Initialize(this);
+			this.Manager = new PreciousManager();
+			this.Manager.Initialize(this);
 		}
 
 		public void Uninitialize()
@@ -52,6 +55,7 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void InitNetData(CSDT_NORMAL_RSP_INFO netData)
 		{
+			this.Manager.InitNetData(netData);
 		}
 
 		public void ApplyPreciousStatus()

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.GameSystem;
 using Protocol;
-using ProtoTable;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
-using Assets.Scripts.Logical.GameModule.GameTreasureModule;
 
 namespace Assets.Scripts.Logical.Precious.Config
 {
@@ -38,6 +35,11 @@ namespace Assets.Scripts.Logical.Precious.Config
 
 		public void Initialize(PreciousModule module)
 		{
+			this._module = module;
+			this.InfoConfig = new PreciousInfoConfig();
+			this.InfoConfig.Initialize(module, this);
+			this.PackConfig = new PreciousPackConfig();
+			this.PackConfig.Initialize(module, this);
 		}
 
 		public void Uninitialize()

@@ -1,17 +1,10 @@
 using Assets.Scripts.Framework.NetWorkModule;
 using Protocol;
-using ProtocolUnRealed;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
-using Assets.Scripts.Framework.EventSystem;
 using Assets.Scripts.GameSystem;
-using Assets.Scripts.Logical.GameModule.GameLevelModule;
 using Assets.Scripts.Logical.Player;
-using Assets.Scripts.UI.Common;
-using Assets.Scripts.UI.CommonUI;
-using Assets.Scripts.UI.ServerSceneUI;
 using Assets.Scripts.Logical.Condition;
-using Assets.Scripts.Logical.ConditionData;
 
 namespace Assets.Scripts.Logical.Precious.Network
 {
@@ -36,6 +29,7 @@ namespace Assets.Scripts.Logical.Precious.Network
 
 		public void Initialize(PreciousManager mgr)
 		{
+			this._mgr = mgr;
 		}
 
 		public void Uninitialize()
@@ -99,6 +93,7 @@ namespace Assets.Scripts.Logical.Precious.Network
 
 		public void RequestExpandPack()
 		{
+			this.SendNetMsgPackEnlargeRequest(this._mgr.PackCapacity);
 		}
 
 		/// <summary>
@@ -106,6 +101,7 @@ namespace Assets.Scripts.Logical.Precious.Network
 		/// </summary>
 		private void ResponseExpandPack(ushort newCapacity)
 		{
+			this._mgr.SetPackCapacity(newCapacity);
 		}
 
 		public void RequestUnlockEquipSlot(int idx)
@@ -148,9 +144,18 @@ namespace Assets.Scripts.Logical.Precious.Network
 		/// </summary>
 		private void SendNetMsgPackEnlargeRequest(uint curCapacity)
 		{
+			CSCltPkg msg = new CSCltPkg();
+			msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_PACKAGE_ENLARGE_REQ;
+			msg.stPkgData.stPreciousPackageEnlargeReq.wCurPackageSize = (ushort)curCapacity;
+			NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PRECIOUS_PACKAGE_ENLARGE_RSP, this.OnNetMsgPackEnlargeResponse);
 		}
 		private void OnNetMsgPackEnlargeResponse(CSMsgResult result, Protocol.CSSvrPkg msg, Protocol.CSCltPkg sendMsg)
 		{
+			if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stPreciousPackageEnlargeRsp.wRetCode != 0)
+			{
+				return;
+			}
+			this.ResponseExpandPack(msg.stPkgData.stPreciousPackageEnlargeRsp.wNewPackageSize);
 		}
 
 		private void SendNetMsgSellRequest(uint svrID)
@@ -192,10 +197,35 @@ namespace Assets.Scripts.Logical.Precious.Network
 		/// </summary>
 		public void RequestGetPreciousAward(byte id, MGROUP_CS_GET_PRECIOUS_REASON reason, bool isUserControl)
 		{
+			CSCltPkg msg = new CSCltPkg();
+			msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ;
+			msg.stPkgData.stGetPreciousAwardReq.bReason = (byte)reason;
+			msg.stPkgData.stGetPreciousAwardReq.bID = id;
+			NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_GET_PRECIOUS_AWARD_RSP, this.OnNetMsgGetPreciousAward);
 		}
 
+		/// <summary>
+		/// A treasure award is added to the held ones; the award event gets the treasure, or null
+		/// when the award was something else.
+		/// </summary>
 		private void OnNetMsgGetPreciousAward(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
 		{
+			if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stGetPreciousAwardRsp.wRetCode != 0)
+			{
+				return;
+			}
+			SCPKG_GET_PRECIOUS_AWARD_RSP rsp = msg.stPkgData.stGetPreciousAwardRsp;
+			PreciousHoldInfo holdInfo = null;
+			if (rsp.stAward.bType == (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_PRECIOUS)
+			{
+				uint serverID = rsp.stAward.stAwardItem.stAwardPrecious.stPrecious.bPreciousID;
+				this._mgr.ApplyPrecious(serverID, PreciousManager.AddPreciousType.Award, null);
+				holdInfo = this._mgr.GetHoldPreciousByServerID(serverID);
+			}
+			if (this._mgr.OnPreciousAwardEvent != null)
+			{
+				this._mgr.OnPreciousAwardEvent((MGROUP_CS_GET_PRECIOUS_REASON)rsp.bReason, rsp.bID, holdInfo);
+			}
 		}
 	}
 }
