@@ -118,7 +118,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
                 {
                     // Reads _currentShowPet, so UpdateData must have set a pet before the use
                     // button is pressed.
-                    this._useNowDeleg(_currentShowPet.Id);
+                    this._useNowDeleg(_currentShowPet.ID);
                 }
             }
         }

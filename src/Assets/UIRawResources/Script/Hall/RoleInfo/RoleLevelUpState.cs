@@ -93,7 +93,7 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
             data.ID = (int)roleId;
             // The roleId cast to int is the one passed on; _currentRoleId is only used for the
             // reset above.
-            RoleState.RoleMachine.ChangeState(RoleLevelUpState.StateName, data);
+            RoleState.RoleStateMachine.ChangeState(RoleLevelUpState.StateName, data);
         }
 
         private void HandleRoleLevelUp( uint id)
