@@ -81,6 +81,7 @@ public class Boot : MonoSingleton<Boot>
         PetManager.Instance.AddOnePet(XUtility.FreePetID, 0);
         PreciousModule.Instance.Initialize();
         Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
+        Assets.UIRawResources.Script.Hall.Friend.FriendRelayConfig.Instance.Load();
         FriendImageManager.Instance.Initialize();
         CollisionManager.GetInstance();
         GlobalSystemConfig.GetInstance();

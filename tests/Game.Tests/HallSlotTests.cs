@@ -171,5 +171,39 @@ namespace Game.Tests
             Assert.True(items.transform.Find("FriendInfo34").gameObject.activeSelf);
             Assert.False(items.transform.Find("FriendInfo35").gameObject.activeSelf);
         }
+    
+        [Fact]
+        public void HeartsBarForwardsItsClickAndFliesASpentHeart()
+        {
+            GameHost.Boot();
+            var prefab = (GameObject)Resources.Load("UI/Hall/Heartbar");
+            if (prefab.transform.Find("HeartIcon") == null)
+            {
+                Child(prefab, "HeartIcon").AddComponent<UISprite>().transform.localPosition = new Vector3(10, 20, 0);
+                Child(prefab, "HeartPs").AddComponent<ParticleSystem>();
+            }
+            var topBar = new GameObject("TopBar");
+            var hearts = new HallHeartImpl();
+            hearts.Initialize(topBar.transform);
+            Transform bar = topBar.transform.GetChild(0);
+            Assert.Equal(-2f, bar.localPosition.z);
+
+            int clicks = 0, used = 0;
+            hearts.HeartbarClickEvent += () => clicks++;
+            hearts.HeartUsedDeleg = () => used++;
+            // The relay table lets a player of any level join a friend's run.
+            UIEventListener.Get(bar.gameObject).onClick(bar.gameObject);
+            Assert.Equal(1, clicks);
+
+            hearts.PlayUseHeart(new Vector3(300, 40, 7));
+            var flying = Object.FindObjectOfType<Assets.Scripts.GameLogic.SendHeartTween>();
+            Assert.Equal(new Vector3(300, 40, -2), flying.to);
+            GameHost.Frames(20);
+            Assert.Equal(1, used);
+            Assert.Null(Object.FindObjectOfType<Assets.Scripts.GameLogic.SendHeartTween>());
+
+            hearts.SetVisible(false);
+            Assert.False(bar.gameObject.activeSelf);
+        }
     }
 }
