@@ -35,6 +35,10 @@ public class SendHeartExplain : MonoBehaviour
 
     private void HandleFristSendDialogClick(GameObject go)
     {
+        if (FristSendFinish != null)
+        {
+            FristSendFinish(_rankData);
+        }
     }
 
     /// <summary>
