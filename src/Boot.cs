@@ -10,9 +10,11 @@ using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.GameModule.LevelEntity;
 using Assets.Scripts.Logical.GameMaterial;
+using Assets.Scripts.Logical.Guide;
 using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Pet;
 using Assets.Scripts.Logical.Precious;
+using Assets.Scripts.Logical.Quest;
 using Protocol;
 using UnityEngine;
 
@@ -94,6 +96,9 @@ public class Boot : MonoSingleton<Boot>
         ActiveValueModule.Instance.Initialize();
         LuckyAwardProcessor.Instance.AwardConfig.Load();
         ActivityModule.Instance.Initialize();
+        GuideModule.Instance.Initialize();
+        QuestModule.Instance.Initialize();
+        FriendModule.Instance.Initialize();
         _isInitializeModuleCompleted = true;
     }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-#if FRIEND_MODULE_IN_BUILD
 using System.Text;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Event;
@@ -14,7 +13,6 @@ using Assets.Scripts.Logical.Player;
 using PlatformPlugin;
 using Protocol;
 using RESINFO;
-#endif
 using Assets.Scripts.Common.LoadModule;
 using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.Rank;
@@ -81,9 +79,6 @@ namespace Game.Tests
             Assert.Equal(0, model.LastRankIndex);
         }
 
-#if FRIEND_MODULE_IN_BUILD
-        // Jobs 3 and 4: FriendModule and FriendDetailInfoManager wait on GamePlayer (README, Left out);
-        // these run once they are in the build and Boot initialises FriendModule.
         static GameObject Child(Transform parent, string name)
         {
             var go = new GameObject(name);
@@ -191,6 +186,5 @@ namespace Game.Tests
             Assert.Equal(TR.Value("net_pkg_timeout_with_reconnect"), warning.Content);
             Assert.Equal(2, warning.Buttons.Length);
         }
-#endif
     }
 }

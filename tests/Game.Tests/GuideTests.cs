@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Reflection;
-#if GUIDE_MODULE_IN_BUILD
 using Assets.Scripts.Framework.Event;
 using Assets.Scripts.Logical.ControlFlow;
 using Assets.Scripts.Logical.ControlFlow.CFCondition;
@@ -8,7 +7,6 @@ using Assets.Scripts.Logical.ControlFlow.CFFunction;
 using Assets.Scripts.Logical.ControlFlow.CFFunction.Functions;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;
-#endif
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Guide;
@@ -98,11 +96,6 @@ namespace Game.Tests
             Assert.Null(UIManager.Instance.FindDialog(PayCtrlTopic.TopicID));
         }
 
-#if GUIDE_MODULE_IN_BUILD
-        // Jobs 1, 3, 4 (NPC notice, local hint), 5 (role level-up) and 6: GuideModule and the control flow
-        // engine wait on Role, the local hint on GamePlayer, the role level-up step on a one-argument
-        // EventDispatcher.Broadcast (README, Left out); these run once they are in the build and Boot
-        // initialises GuideModule.
         /// <summary>
         /// A condition that the test finishes, as a game event would.
         /// </summary>
@@ -298,6 +291,5 @@ namespace Game.Tests
             Assert.Null(texture.mainTexture);
             Assert.Equal(new[] { 0, 1 }, stepChanges);
         }
-#endif
     }
 }

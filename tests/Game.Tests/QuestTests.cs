@@ -121,6 +121,8 @@ namespace Game.Tests
             ActiveValueModule.Instance.ChangeAvtiveValue((byte)MGROUP_CS_ACTION_TYPE.CS_ACTION_SEND_HEART, 50);
             Assert.Equal(120, Field<int>(ActiveValueModule.Instance, "_activeValueNum"));
 
+            // A friend share of another test may have been counted already.
+            Field<Dictionary<MGROUP_CS_ACTION_TYPE, int>>(ActiveValueModule.Instance, "_activeValueLogCache").Clear();
             int reports = Requests(MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_ADD_REQ).Count;
             for (int i = 0; i < 12; i++)
                 EventDispatcher.GetInstance().Broadcast<bool, bool>(EventID.FRIEND_SHARE_FINISH, true, true);
@@ -178,9 +180,6 @@ namespace Game.Tests
             GameHost.Frames(2);
         }
 
-#if QUEST_MODULE_IN_BUILD
-        // Job 4: QuestModule waits on MainQuestMgr, whose guide entity waits on Role (README, Left out);
-        // this runs once they are in the build and Boot initialises QuestModule.
         [Fact]
         public void LoginQuestDataReachesTheMainAndDailyQuestManagersWithTheirConditions()
         {
@@ -208,7 +207,6 @@ namespace Game.Tests
             Assert.True(quests[102].HasDeliver);
             Assert.IsType<ContinueLoginCondition>(Field<Condition>(quests[102], "_conditions"));
         }
-#endif
 
         [Fact]
         public void ConditionActivitySetsItsAwardFlagWhenFiveQuestsAreDoneAndTakesTheAwardReply()

@@ -56,6 +56,22 @@ namespace Assets.Scripts.Framework.Event
             }
         }
 
+        public void Broadcast<T1>(object id, T1 arg1)
+        {
+            foreach (Delegate handler in Handlers(id))
+            {
+                Action<T1> action = handler as Action<T1>;
+                if (action != null)
+                {
+                    action(arg1);
+                }
+                else
+                {
+                    handler.DynamicInvoke(arg1);
+                }
+            }
+        }
+
         public void Broadcast<T1, T2>(object id, T1 arg1, T2 arg2)
         {
             foreach (Delegate handler in Handlers(id))

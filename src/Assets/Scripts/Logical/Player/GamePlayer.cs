@@ -352,6 +352,11 @@ namespace Assets.Scripts.Logical.Player
 
         public void SetLevel(int level)
         {
+            Level = level;
+            if (OnLevelChange != null)
+            {
+                OnLevelChange();
+            }
         }
 
         public void RefreshLevelBar()

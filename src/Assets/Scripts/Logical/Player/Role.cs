@@ -766,6 +766,22 @@ namespace Assets.Scripts.Logical.Player
 		{
 		}
 
+		public Animation Animation
+		{
+			get
+			{
+				return this.roleObject.GetComponent<Animation>();
+			}
+		}
+
+		/// <summary>
+		/// The stand-in animation plays one state at a time, so either mode stops the others.
+		/// </summary>
+		public void SetAnimationState(string name, PlayMode mode)
+		{
+			this.Animation.Play(name);
+		}
+
 		public void OnTimer()
 		{
 		}
