@@ -1,6 +1,8 @@
 using System.Text;
 using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.GameMaterial;
 using Assets.Scripts.Logical.Online;
+using Assets.Scripts.Logical.Pet;
 using PlatformPlugin;
 using Protocol;
 using Xunit;
@@ -19,9 +21,30 @@ namespace Game.Tests
         {
             GameHost.Boot();
             NetworkModule.Instance.Login = false;
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
             OnlineModule.Instance.Login(WgPlatform.Platform.QqPlatid);
             GameHost.Frames(5);
+            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
+
+            // The reply carries the account: main quest 1, the owl pet (2) and five of material 1.
+            CSSvrPkg reply = new CSSvrPkg();
+            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_ACCOUNT_LOGIN_RSP;
+            reply.stHead.wCltSeq = LastLoginRequest().stHead.wCltSeq;
+            CSDT_NORMAL_RSP_INFO account = reply.stPkgData.stAccountLoginRsp.stRspContent.stNormalRsp;
+            account.stQuestInfo.stMainQuest.dwID = 1;
+            account.stQuestInfo.stMainQuest.stCondData.bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_PASS_THROUGHLEVEL;
+            account.stPetInfo.bPetCnt = 1;
+            account.stPetInfo.astPetData[0].bID = 2;
+            account.stMaterialPackage.bNum = 1;
+            account.stMaterialPackage.astMaterial = new[] { new CSDT_MATERIAL { bID = 1, dwCount = 5 } };
+            GameServer.Instance.Push(reply);
+            GameHost.Frames(2);
             Assert.True(NetworkModule.Instance.Login);
+            Assert.NotNull(PetManager.Instance.GetPet(2));
+            string change = null;
+            GameMain.Instance.Material.OnMaterialNumChange = (id, src, dst) => change = id + ":" + src + ">" + dst;
+            GameMain.Instance.Material.AddMaterial(1, 1);
+            Assert.Equal("1:5>6", change);
             CSPKG_ACCOUNT_LOGIN_REQ request = LastLoginRequest().stPkgData.stAccountLoginReq;
             Assert.Equal(GamePluginManager.OpenID, Encoding.UTF8.GetString(request.stClientInfo.szOpenId).TrimEnd('\0'));
             Assert.Equal((byte)WgPlatform.Platform.QqPlatid, request.stClientInfo.bPlatID);

@@ -3,6 +3,15 @@ using System.Runtime.CompilerServices;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Framework.Version;
+using Assets.Scripts.Logical.Achieve;
+using Assets.Scripts.Logical.ActiveValue;
+using Assets.Scripts.Logical.Activity;
+using Assets.Scripts.Logical.GameMaterial;
+using Assets.Scripts.Logical.Guide;
+using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Player;
+using Assets.Scripts.Logical.Precious;
+using Assets.Scripts.Logical.Quest;
 using Protocol;
 using UnityEngine;
 namespace Assets.Scripts.Logical.Online
@@ -355,6 +364,15 @@ namespace Assets.Scripts.Logical.Online
 				return;
 			}
 			_accountData = rsp.stRspContent.stNormalRsp;
+			GamePlayer.Instance.SwitchInfo = _accountData.stGameSwitchInfo;
+			PetManager.Instance.Initialize(_accountData.stPetInfo, _accountData.stGameSwitchInfo);
+			GameMain.Instance.Material.Initialize(_accountData.stMaterialPackage);
+			PreciousModule.Instance.InitNetData(_accountData);
+			GuideModule.Instance.InitNetData(_accountData);
+			QuestModule.Instance.RefreshDataBySyncFromSvr(_accountData.stQuestInfo);
+			AchieveModule.Instance.RefreshDataBySyncFromSvr(_accountData.stAchievementInfo);
+			ActiveValueModule.Instance.InitActivityDataBySvr(_accountData);
+			ActivityModule.Instance.RefreshDataBySyncFromSvr(_accountData.stActivityList);
 			NetworkModule.Instance.Login = true;
 		}
 
