@@ -1,3 +1,5 @@
+using System.Reflection;
+using Assets.Scripts.Framework.NetWorkModule;
 using UnityEngine;
 using Xunit;
 
@@ -20,6 +22,16 @@ namespace Game.Tests
                 new GameObject("Boot").AddComponent<global::Boot>();
             }
             Frames(3);
+            // A serial message that an earlier test left unanswered holds the queue until it times out.
+            for (int i = 0; i < 600 && SerialMessageInFlight(); i++)
+                EngineLoop.RunFrame();
+        }
+
+        static bool SerialMessageInFlight()
+        {
+            const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+            object queue = typeof(NetworkModule).GetField("_serialMsgQueue", Private).GetValue(NetworkModule.Instance);
+            return (bool)typeof(CSMsgQueue).GetField("_isWaitingMsg", Private).GetValue(queue);
         }
 
         public static void Frames(int count)
