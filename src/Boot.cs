@@ -90,6 +90,8 @@ public class Boot : MonoSingleton<Boot>
         GameLevelModule.Instance.OnGameStart += FriendMonsterFunctionControl.Instance.OnGameStart;
         GameLevelModule.Instance.OnGameEnd += FriendMonsterFunctionControl.Instance.OnGameEnd;
         GameLevelModule.Instance.OnGameLevelChangedEvent += FriendMonsterFunctionControl.Instance.OnGameLevelChanged;
+        GameLevelModule.Instance.OnGameStart += PreciousModule.Instance.OnGameStart;
+        GameLevelModule.Instance.OnGameEnd += PreciousModule.Instance.OnGameEnd;
         AchieveModule.Instance.Initialize();
         ActiveValueModule.Instance.Initialize();
         LuckyAwardProcessor.Instance.AwardConfig.Load();

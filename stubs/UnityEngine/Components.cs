@@ -132,6 +132,12 @@ namespace UnityEngine
             return true;
         }
 
+        // Playing one state stops the others, whichever mode is given.
+        public bool Play(string animation, PlayMode mode)
+        {
+            return Play(animation);
+        }
+
         public void Stop()
         {
             _playing = null;

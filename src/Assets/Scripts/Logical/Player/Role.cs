@@ -410,6 +410,22 @@ namespace Assets.Scripts.Logical.Player
 			}
 		}
 
+		/// <summary>
+		/// The animation of the role's model.
+		/// </summary>
+		public Animation Animation
+		{
+			get
+			{
+				return this.roleObject.GetComponentInChildren<Animation>();
+			}
+		}
+
+		public void SetAnimationState(string name, PlayMode mode)
+		{
+			this.Animation.Play(name, mode);
+		}
+
 		public Transform RoleTransform
 		{
 			get
