@@ -410,22 +410,6 @@ namespace Assets.Scripts.Logical.Player
 			}
 		}
 
-		/// <summary>
-		/// The animation of the role's model.
-		/// </summary>
-		public Animation Animation
-		{
-			get
-			{
-				return this.roleObject.GetComponentInChildren<Animation>();
-			}
-		}
-
-		public void SetAnimationState(string name, PlayMode mode)
-		{
-			this.Animation.Play(name, mode);
-		}
-
 		public Transform RoleTransform
 		{
 			get
@@ -780,6 +764,22 @@ namespace Assets.Scripts.Logical.Player
 
 		public void RefreshAttributeByLevel()
 		{
+		}
+
+		public Animation Animation
+		{
+			get
+			{
+				return this.roleObject.GetComponent<Animation>();
+			}
+		}
+
+		/// <summary>
+		/// The stand-in animation plays one state at a time, so either mode stops the others.
+		/// </summary>
+		public void SetAnimationState(string name, PlayMode mode)
+		{
+			this.Animation.Play(name);
 		}
 
 		public void OnTimer()
