@@ -92,6 +92,10 @@ public class Boot : MonoSingleton<Boot>
         GameLevelModule.Instance.OnGameStart += FriendMonsterFunctionControl.Instance.OnGameStart;
         GameLevelModule.Instance.OnGameEnd += FriendMonsterFunctionControl.Instance.OnGameEnd;
         GameLevelModule.Instance.OnGameLevelChangedEvent += FriendMonsterFunctionControl.Instance.OnGameLevelChanged;
+        FriendSurpassLogic.Instance.Initialize();
+        GameLevelModule.Instance.OnGameStart += FriendSurpassLogic.Instance.OnGameStart;
+        GameLevelModule.Instance.OnGameEnd += FriendSurpassLogic.Instance.OnGameEnd;
+        GameLevelModule.Instance.OnGameLevelChangedEvent += FriendSurpassLogic.Instance.OnGameLevelChanged;
         AchieveModule.Instance.Initialize();
         ActiveValueModule.Instance.Initialize();
         LuckyAwardProcessor.Instance.AwardConfig.Load();

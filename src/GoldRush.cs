@@ -10,6 +10,9 @@ public class GoldRush
         public string OpenId;
         public string NickName;
         public uint BestStageScore;
+        public uint Rank;
+        public uint NewScore;
+        public uint OldScore;
     }
 
     public readonly List<Score> Scores = new List<Score>();

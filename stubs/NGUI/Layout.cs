@@ -4,6 +4,7 @@ using UnityEngine;
 public class UIPanel : MonoBehaviour
 {
     public int depth;
+    public float alpha = 1f;
 
     public Transform cachedTransform
     {
@@ -13,6 +14,16 @@ public class UIPanel : MonoBehaviour
     public GameObject cachedGameObject
     {
         get { return gameObject; }
+    }
+
+    public void ThisUIFadeInBySort()
+    {
+        alpha = 1f;
+    }
+
+    public void ThisUIFadeOutBySort()
+    {
+        alpha = 0f;
     }
 }
 

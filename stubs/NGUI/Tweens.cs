@@ -76,6 +76,12 @@ public abstract class UITweener : MonoBehaviour
         }
     }
 
+    public void SampleToStart()
+    {
+        mFactor = 0f;
+        Sample(0f);
+    }
+
     protected abstract void Sample(float factor);
 }
 

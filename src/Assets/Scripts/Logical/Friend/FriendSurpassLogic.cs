@@ -19,6 +19,10 @@ namespace Assets.Scripts.Logical.Friend
 
         private Texture2D _currentFriendIconTexture = null;
         private bool _changeFriendIcomProcessing = false;
+        private bool _hasSetFriendIcon;
+        private UITexture _image;
+        private UIPanel uiManager;
+        private UITweener imageAnimation;
 
         /// <summary>
         /// OnGameStart reads this value, so the level change must arrive before the game starts.

@@ -1,0 +1,9 @@
+/// <summary>
+/// The run's score effects.
+/// </summary>
+public class ScoreEffectManagerDataMgr
+{
+    public void BroadcastScoreEffectManager()
+    {
+    }
+}
