@@ -15,6 +15,7 @@ using Protocol;
 using RESINFO;
 using Assets.Scripts.Common.LoadModule;
 using Assets.Scripts.Logical.Friend;
+using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.Rank;
 using UnityEngine;
 using Xunit;
@@ -185,6 +186,48 @@ namespace Game.Tests
             MessageBox warning = UIManager.Instance.FindDialog("NetCommFromSvrWarning");
             Assert.Equal(TR.Value("net_pkg_timeout_with_reconnect"), warning.Content);
             Assert.Equal(2, warning.Buttons.Length);
+        }
+        [Fact]
+        public void SurpassingAFriendInABonusLevelSetsTheGapAndSwapsTheIcon()
+        {
+            GameHost.Boot();
+            string run = Guid.NewGuid().ToString("N");
+            Texture2D avatar = null;
+            FriendImageManager.Instance.RequestDownloadFriendImage(run + "b", AvatarUrl(run + "b"), (uin, image) => avatar = image);
+            GameHost.Frames(1);
+            LogicDataCenter.goldRushDataManager.FriendList.Clear();
+            LogicDataCenter.goldRushDataManager.FriendList.Add(new GoldRush.Score { OpenId = run + "a", Rank = 3, NewScore = 5000 });
+            GodRushDamageListManager gaps = LogicDataCenter.godRushDamageListManager;
+            UITexture icon = GameObject.Find("FriendSurpassIcon").GetComponent<UITexture>();
+            GameLevelModule levels = GameLevelModule.Instance;
+
+            // A common level: the points update reaches no surpass logic.
+            levels.DestroyLevel();
+            levels.CreateCommonLevel(1, false);
+            levels.CreateLevel((uint)GameLevelModule.LevelType.CommonBonusTime);
+            levels.ChangeLevel(GameLevelModule.LevelType.Common);
+            levels.StartLevel(null, null);
+            LogicDataCenter.gameModeManager.MainFriendSurpass = new GoldRush.Score { OpenId = run + "a", Rank = 3, NewScore = 5000, OldScore = 5000 };
+            LogicDataCenter.scoreManagerDataMgr.Score = 3200;
+            gaps.SetRelReachScoreRank(0);
+            if (Image.OnSetPointsSuccess != null)
+                Image.OnSetPointsSuccess();
+            Assert.Equal(0, gaps.RelReachScoreRank);
+            levels.EndLevel();
+
+            // A bonus level: the same friend is 1800 ahead; then a new target is passed and its icon shows.
+            levels.ChangeLevel(GameLevelModule.LevelType.CommonBonusTime);
+            levels.StartLevel(null, null);
+            Image.OnSetPointsSuccess();
+            Assert.Equal(1800, gaps.RelReachScoreRank);
+
+            LogicDataCenter.gameModeManager.MainFriendSurpass = new GoldRush.Score { OpenId = run + "b", Rank = 4, NewScore = 6000, OldScore = 6000 };
+            LogicDataCenter.scoreManagerDataMgr.Score = 5200;
+            Image.OnSetPointsSuccess();
+            Assert.Equal(200, gaps.RelReachScoreRank);
+            Assert.NotNull(avatar);
+            Assert.Same(avatar, icon.mainTexture);
+            levels.EndLevel();
         }
     }
 }

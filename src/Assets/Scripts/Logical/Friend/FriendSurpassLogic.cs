@@ -20,9 +20,9 @@ namespace Assets.Scripts.Logical.Friend
         private Texture2D _currentFriendIconTexture = null;
         private bool _changeFriendIcomProcessing = false;
         private bool _hasSetFriendIcon;
-        private UITexture _image;
-        private UIPanel uiManager;
-        private UITweener imageAnimation;
+        private UITexture _image = new GameObject("FriendSurpassIcon").AddComponent<UITexture>();
+        private UIPanel uiManager = new GameObject("FriendSurpassPanel").AddComponent<UIPanel>();
+        private UITweener imageAnimation = new GameObject("FriendSurpassIconAnimation").AddComponent<TweenAlpha>();
 
         /// <summary>
         /// OnGameStart reads this value, so the level change must arrive before the game starts.
