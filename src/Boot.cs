@@ -95,6 +95,10 @@ public class Boot : MonoSingleton<Boot>
         GameLevelModule.Instance.OnGameLevelChangedEvent += FriendMonsterFunctionControl.Instance.OnGameLevelChanged;
         GameLevelModule.Instance.OnGameStart += PreciousModule.Instance.OnGameStart;
         GameLevelModule.Instance.OnGameEnd += PreciousModule.Instance.OnGameEnd;
+        FriendSurpassLogic.Instance.Initialize();
+        GameLevelModule.Instance.OnGameStart += FriendSurpassLogic.Instance.OnGameStart;
+        GameLevelModule.Instance.OnGameEnd += FriendSurpassLogic.Instance.OnGameEnd;
+        GameLevelModule.Instance.OnGameLevelChangedEvent += FriendSurpassLogic.Instance.OnGameLevelChanged;
         AchieveModule.Instance.Initialize();
         ActiveValueModule.Instance.Initialize();
         LuckyAwardProcessor.Instance.AwardConfig.Load();
