@@ -106,15 +106,25 @@ namespace Game.Tests
             var queue = HallDialogQueue.Instance;
             var shown = new List<string>();
             int showingChanges = 0;
+            int allFinished = 0;
+            var finishes = new List<Assets.Scripts.Common.FunctionQueue.DelegateVoidVoid>();
             queue.OnShowingChange += () => showingChanges++;
-            queue.AddDialog(1, finish => shown.Add("star"));
-            queue.AddDialog(5, finish => shown.Add("avatar"), HallDialogQueue.FuncCallSceneType.HallState);
+            queue.OnAllDialogFinish += () => allFinished++;
+            queue.AddDialog(1, finish => { shown.Add("star"); finishes.Add(finish); });
+            queue.AddDialog(5, finish => { shown.Add("avatar"); finishes.Add(finish); }, HallDialogQueue.FuncCallSceneType.HallState);
             Assert.Empty(shown);
 
             queue.Start();
             Assert.Equal(new[] { "avatar" }, shown);
             Assert.True(queue.IsShowingDialog);
             Assert.Equal(1, showingChanges);
+
+            finishes[0]();
+            Assert.Equal(new[] { "avatar", "star" }, shown);
+            Assert.Equal(0, allFinished);
+            finishes[1]();
+            Assert.Equal(1, allFinished);
+            Assert.False(queue.IsShowingDialog);
         }
 
         [Fact]

@@ -30,6 +30,11 @@ namespace Assets.Scripts.Common.FunctionQueue
         private DelegateVoidVoid _onAllFinish;
 
         /// <summary>
+        /// Called each time a begun function reports it is done, for owners that begin functions themselves.
+        /// </summary>
+        public DelegateVoidVoid OnFunctionFinished;
+
+        /// <summary>
         /// True while functions wait to begin.
         /// </summary>
         public bool HaveFunction
@@ -92,6 +97,10 @@ namespace Assets.Scripts.Common.FunctionQueue
 
         private void OnFunctionFinish()
         {
+            if (OnFunctionFinished != null)
+            {
+                OnFunctionFinished();
+            }
             if (_started)
             {
                 Next();

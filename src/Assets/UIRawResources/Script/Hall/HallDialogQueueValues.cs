@@ -15,6 +15,7 @@ namespace Assets.UIRawResources.Script.Hall
         private void InitValues()
         {
             _funcQueue = new FunctionQueue();
+            _funcQueue.OnFunctionFinished = HandleDialogShowFinish;
             _isStart = false;
             IsShowingDialog = false;
             _curCallSceneType = FuncCallSceneType.OnlyInHallMainView;
