@@ -18,6 +18,11 @@ namespace Assets.Scripts.Common
         /// </summary>
         public static readonly SwitchPanelPresentor swpManager = new SwitchPanelPresentor();
 
+        /// <summary>
+        /// The stack popup dialogs open on, top last.
+        /// </summary>
+        public static readonly List<PopupDialog> DefaultStorage = new List<PopupDialog>();
+
         private readonly Dictionary<string, MessageBox> _dialogs = new Dictionary<string, MessageBox>();
         private readonly List<string> _dialogOrder = new List<string>();
 
@@ -47,6 +52,19 @@ namespace Assets.Scripts.Common
         public string CurrentPanelKey
         {
             get { return _dialogOrder.Count > 0 ? _dialogOrder[_dialogOrder.Count - 1] : null; }
+        }
+
+        public static T CreateDialog<T>() where T : PopupDialog, new()
+        {
+            return new T();
+        }
+
+        /// <summary>
+        /// The popup dialog just below the top of DefaultStorage, or null.
+        /// </summary>
+        public PopupDialog PeekPre()
+        {
+            return DefaultStorage.Count > 1 ? DefaultStorage[DefaultStorage.Count - 2] : null;
         }
 
         public MessageBox CreateNewDialog(string key, string content, int btnCount, DialogItem.OnButtonClick onClick)

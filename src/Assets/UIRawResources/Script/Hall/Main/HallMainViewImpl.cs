@@ -213,7 +213,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
                 }
             }
 
-            RoleSelectorDialog dialog = DialogManager.CreateDialog<RoleSelectorDialog>();
+            RoleSelectorDialog dialog = UIManager.CreateDialog<RoleSelectorDialog>();
             if (dialog != null)
             {
                 dialog.Initialize(RoleSelectorModeType.OnlyPrecious);
@@ -232,7 +232,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
 
 							if(stateManager != null)
 							{
-							    LevelMode pre = DialogManager.Instance.PeekPre().Mode;
+							    LevelMode pre = UIManager.Instance.PeekPre().Mode;
 								stateManager.ChangeState(MGROUP_CS_LEVEL_MODEL.MGROUP_CS_LEVEL_MODEL_SPECIAL, obj, pre.LevelMode);
 							}
 						}
@@ -243,7 +243,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
                 {
                     Singleton<RoleHandler>.GetInstance().HandleUseRolesRequest();
                 });
-                dialog.Open(DialogManager.DefaultStorage);
+                dialog.Open(UIManager.DefaultStorage);
             }
         }
 

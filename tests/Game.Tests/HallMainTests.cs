@@ -1,0 +1,68 @@
+using Assets.Scripts.Common;
+using Assets.Scripts.UI.RolePlayerDisplay;
+using Assets.UIRawResources.Script.Hall.Main;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The hall main screen.
+    /// </summary>
+    public class HallMainTests
+    {
+        static void Click(GameObject button)
+        {
+            UIEventListener.Get(button).onClick(button);
+        }
+
+        [Fact]
+        public void HallMainShowsTheActivityBadgeAndRoutesItsButtons()
+        {
+            GameHost.Boot();
+            var view = HallMainViewImpl.Instance;
+            view.ActivityEvent = new GameObject("ActivityEvent").transform;
+            view.ActivityNewEventIcon = new GameObject("RedDot");
+            view.ActivityNumRoot = new GameObject("ActivityNum").transform;
+            view.ActivityNumRoot.gameObject.AddComponent<TweenPosition>();
+            view.ZeroInComeNotice = new GameObject("ZeroInCome");
+            view.ThroughModeButton = new GameObject("Challenge").transform;
+            view.Initialize();
+
+            // Finished activities show the counter and the red dot; none hides both.
+            view.SetActivityFinishNum(2);
+            Assert.True(view.ActivityNumRoot.gameObject.activeSelf);
+            Assert.True(view.ActivityNewEventIcon.activeSelf);
+            view.SetActivityFinishNum(0);
+            Assert.False(view.ActivityNumRoot.gameObject.activeSelf);
+            Assert.False(view.ActivityNewEventIcon.activeSelf);
+
+            int asked = 0;
+            view.ActivityEventDeleg = () => asked++;
+            Click(view.ActivityEvent.gameObject);
+            Assert.Equal(1, asked);
+
+            // The challenge button opens the role selector for precious roles on top of the dialog stack.
+            Click(view.ThroughModeButton.gameObject);
+            var dialog = Assert.IsType<RoleSelectorDialog>(UIManager.DefaultStorage[UIManager.DefaultStorage.Count - 1]);
+            Assert.Equal(RoleSelectorModeType.OnlyPrecious, dialog.ModeType);
+
+            // No income: the tap opens the diamond top-up panel.
+            var prefab = (GameObject)Resources.Load("UI/Mall/DiamondMallPanel");
+            if (prefab.transform.Find("MallPanel") == null)
+            {
+                var mall = new GameObject("MallPanel");
+                mall.transform.parent = prefab.transform;
+                for (int i = 0; i < 3; i++)
+                    new GameObject("Slot" + i).AddComponent<MallPanelSlot>().transform.parent = mall.transform;
+                new GameObject("CloseButton").transform.parent = prefab.transform;
+            }
+            DiamondMallUIDialog.Instance.Initialize();
+            Click(view.ZeroInComeNotice);
+            var shown = Object.FindObjectsOfType<MallPanelSlot>()[0].transform.parent;
+            Assert.True(shown.parent.gameObject.activeSelf);
+            Assert.Equal(0f, shown.localPosition.y);
+            Object.DestroyImmediate(shown.parent.gameObject);
+        }
+    }
+}
