@@ -87,7 +87,7 @@ public class MultiRevive : RoleAbilityAction
         // Waits one frame before updating the skill counter slot.
         yield return null;
         // Shows the remaining revive count in the active skill slot.
-        GameUIManager.GetInstance().PushSkillCounter(GameConstant.ActiveSkillSlotIdx, GameConstant.AvatarMultiReviveResName, 2, _multiReviveCount.Value);
+        Assets.Scripts.Common.UIManager.GetInstance().PushSkillCounter(GameConstant.ActiveSkillSlotIdx, GameConstant.AvatarMultiReviveResName, 2, _multiReviveCount.Value);
     }
 
     public override void Pause()

@@ -22,6 +22,11 @@ namespace Assets.Scripts.Common
         private readonly List<string> _dialogOrder = new List<string>();
 
         /// <summary>
+        /// The counter on each skill slot of the run's skill bar: its icon, its style and its number.
+        /// </summary>
+        public readonly Dictionary<int, (string Icon, int Style, int Count)> SkillCounters = new Dictionary<int, (string Icon, int Style, int Count)>();
+
+        /// <summary>
         /// The enabled UI camera that draws on top, or null.
         /// </summary>
         public UICamera MaxDepthCamera
@@ -111,6 +116,11 @@ namespace Assets.Scripts.Common
         /// <summary>
         /// Opens an empty box of the type, keyed by the type's name, for the caller to fill.
         /// </summary>
+        public void PushSkillCounter(int slot, string icon, int style, int count)
+        {
+            SkillCounters[slot] = (icon, style, count);
+        }
+
         public static MessageBox NewMessageBox(MessageBox.BoxType type)
         {
             MessageBox box = type == MessageBox.BoxType.Selection ? new SelectionMessageBox() : new MessageBox();

@@ -14,7 +14,8 @@ namespace Assets.Scripts.Logical.Player
 		{
 			KillMonster,
 			Hurt,
-			Collection
+			Collection,
+			RoleSkillReviveEvent
 		}
 
 		/// <summary>
@@ -24,6 +25,13 @@ namespace Assets.Scripts.Logical.Player
 		public delegate void RoleEventDelegate(RoleEvent.EventType e, object o, ref bool handled);
 
 		private RoleEvent.RoleEventDelegate _eventDelegate;
+
+		private static RoleEvent _instance;
+
+		/// <summary>
+		/// Typed handlers by event, in the order they were added.
+		/// </summary>
+		private readonly System.Collections.Generic.Dictionary<RoleEvent.EventType, Delegate> _handlers = new System.Collections.Generic.Dictionary<RoleEvent.EventType, Delegate>();
 
 		public RoleEvent()
 		{
@@ -44,6 +52,26 @@ namespace Assets.Scripts.Logical.Player
 			{
 				this._eventDelegate = (RoleEvent.RoleEventDelegate)Delegate.Remove(this._eventDelegate, value);
 			}
+		}
+
+		public static RoleEvent GetInstance()
+		{
+			return _instance ?? (_instance = new RoleEvent());
+		}
+
+		/// <summary>
+		/// Drops the handlers the event has, so the one added next is the highest.
+		/// </summary>
+		public void FetchRoleEvent(RoleEvent.EventType e)
+		{
+			_handlers.Remove(e);
+		}
+
+		public void AddEventHandler<T>(RoleEvent.EventType e, Action<T> handler)
+		{
+			Delegate current;
+			_handlers.TryGetValue(e, out current);
+			_handlers[e] = Delegate.Combine(current, handler);
 		}
 
 		public void AddEvent(RoleEvent.RoleEventDelegate d)
