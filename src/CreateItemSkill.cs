@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Layout;
 using Assets.Scripts.Logical.Pet;
 using Assets.Scripts.Logical.Player;
-using Resource;
 using UnityEngine;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 
@@ -70,11 +68,11 @@ public class CreateItemSkill : PetSkill
             // still read it.
             LevelEntityAuxData.LargeCopy(ref _largeEntity, _toBeReplaceEntity.mapID, _toBeReplaceEntity.entityID);
             
-            if (_toBeReplaceEntity.entity != null)
+            if (_toBeReplaceEntity.EntityCpt != null)
             {
-                _toBeReplaceEntity.entity.DropAllItem();
+                _toBeReplaceEntity.EntityCpt.DropAllItem();
                 
-                GameObject obj = _toBeReplaceEntity.entity.gameObject;
+                GameObject obj = _toBeReplaceEntity.EntityCpt.gameObject;
                 LevelEntityAuxData.RemoveRuntimeEntity(_toBeReplaceEntity.row,
                                                        _toBeReplaceEntity.line,
                                                        _toBeReplaceEntity.entityInstanceID,

@@ -1,5 +1,4 @@
 using Assets.Scripts.Logical.Pet;
-using Resource;
 using UnityEngine;
 using Assets.Scripts.Logical.CBSkill;
 
@@ -18,7 +17,7 @@ public class CreateItemSkill2 : CreateItemSkill
         base.Initialize(pet, desc);
 
         // cbskill
-        if (desc.SkillEffect == SkillEffect.ItemChange)
+        if (desc.SkillEffect == SkillEffect.CreateLevelItem2)
         {
             ReplaceRunningEffectSkill();                
         }

@@ -104,6 +104,27 @@ public class Entity : MonoBehaviour
     public Vector3 Position { set { transform.position = value; } }
 
     /// <summary>
+    /// The map and the map's entity that this entity was placed from.
+    /// </summary>
+    public int mapId;
+    public int entityId;
+
+    /// <summary>
+    /// The entity's size relative to its model, which a pet copies when it replaces the entity.
+    /// </summary>
+    public float GetScroeSizeScale()
+    {
+        return transform.localScale.x;
+    }
+
+    /// <summary>
+    /// Entities here carry no items, so nothing drops.
+    /// </summary>
+    public void DropAllItem()
+    {
+    }
+
+    /// <summary>
     /// 使用/显示物体的时候需要的动作
     /// 而且提出显示区域的跨越距离
     /// </summary>

@@ -102,6 +102,29 @@ public partial class FlyPetController : PetController
     private Vector3 _revivePosition;
 
     /// <summary>
+    /// The pet's scale when it is not casting; a skill matches it to the entity it replaced.
+    /// </summary>
+    public float OriginalScaling = 1f;
+
+    public void ChangeMaster(Assets.Scripts.Logical.Player.Role newMaster)
+    {
+        Master = newMaster;
+    }
+
+    /// <summary>
+    /// Lets the pet float after its master on its own.
+    /// </summary>
+    public void AutoRun()
+    {
+        _petState = PetState.Floating;
+    }
+
+    public void NoControl()
+    {
+        _petState = PetState.OutControl;
+    }
+
+    /// <summary>
     /// Takes the master to the revive position on the next frame: reviving (not grabbing) first
     /// tells ReviveToHighestEvent, and ReviveCompletedEvent follows on arrival.
     /// </summary>

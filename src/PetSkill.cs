@@ -36,6 +36,17 @@ public abstract class PetSkill : MonoBehaviour
     protected RolePet Pet { get; private set; }
     
     protected PetSkillDesc SkillDesc { get; private set; }
+
+    /// <summary>
+    /// The pet's object in play, set by Initialize.
+    /// </summary>
+    protected GameObject _petObject;
+
+    protected int Parameter1 { get { return SkillDesc.Parameter1; } }
+
+    protected int Parameter2 { get { return SkillDesc.Parameter2; } }
+
+    protected int Parameter3 { get { return SkillDesc.Parameter3; } }
     
     private bool _enable;
     /// <summary>
@@ -73,6 +84,7 @@ public abstract class PetSkill : MonoBehaviour
     {
         Pet = pet;
 		SkillDesc = desc;
+        _petObject = pet._petObject;
     }
 
     /// <summary>

@@ -14,6 +14,12 @@ namespace Assets.Scripts.Logical.Pet.Skill
             System.Type type;
             switch (effect)
             {
+                case SkillEffect.CreateLevelItem:
+                    type = typeof(CreateItemSkill);
+                    break;
+                case SkillEffect.CreateLevelItem2:
+                    type = typeof(CreateItemSkill2);
+                    break;
                 case SkillEffect.Revive:
                     type = typeof(ReviveSkill);
                     break;
