@@ -1,19 +1,12 @@
-using Assets.Scripts.Common.Cryptography;
 using Assets.Scripts.Common.Security.BaseDataTypes;
-using Assets.Scripts.Logical.FSM;
-using Assets.Scripts.Logical.GameModule.FunctionModule;
 using Assets.Scripts.Logical.Player.Ability;
-using Assets.Scripts.Logical.Player.RoleEvent;
-using Assets.Scripts.Logical.Player.RoleProperty;
 using Assets.Scripts.UI;
-using Assets.Scripts.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Random = UnityEngine.Random;
 using Assets.Scripts.Framework;
-using Assets.Scripts.Logical.GameModule.LevelEntityAction;
 
 public class Doppelganger : RoleAbilityAction
 {
@@ -95,7 +88,7 @@ public class Doppelganger : RoleAbilityAction
         // Get monster's current position
         _monsterList =
             GameObject.FindGameObjectsWithTag("MonsterTag").ToList().Select(e => e.GetComponent<LevelEntityAuxData.LevelEntityAuxNodeData>()).ToList().FindAll(
-                (e) => (e.m_eMonsterType != LevelEntityAuxData.LevelEntityAuxNodeData.EMonsterType.Mount) && !e.gameObject.name.Contains("Boss"));
+                (e) => (e.m_eMonsterType != LevelEntityAuxData.LevelEntityAuxNodeData.EMonsterType.Mount) && !e.Go.name.Contains("Boss"));
     }
 
     public override void Stop(bool clearResource)

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Assets.Scripts.Logical.GameModule.FunctionModule;
 using UnityEngine;
-using Assets.Scripts.Logical.GameModule.LevelEntityAction;
 
 public class DoppelgangerKiller : MonoBehaviour
 {

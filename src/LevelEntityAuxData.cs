@@ -28,6 +28,17 @@ public class LevelEntityAuxData : MonoBehaviour
         public int entityInstanceID;
         public bool vertical;
 
+        public enum EMonsterType
+        {
+            None,
+            Mount,
+        }
+
+        /// <summary>
+        /// Mount for a monster that the player can ride; the doppelganger leaves those alone.
+        /// </summary>
+        public EMonsterType m_eMonsterType;
+
         /// <summary>
         /// Set while a pet replaces the entity.
         /// </summary>

@@ -52,6 +52,11 @@ namespace Game.Tests
             create2.Uninitialize();
 
             new MultiRevive().Start();
+
+            // The doppelganger lists the level's monsters when it starts; none are up yet.
+            var doppelganger = new Doppelganger();
+            doppelganger.Start();
+            Assert.Empty(Field<System.Collections.Generic.List<LevelEntityAuxData.LevelEntityAuxNodeData>>(doppelganger, "_monsterList"));
             GameHost.Frames(2);
         }
     }
