@@ -1,5 +1,6 @@
 using System.Reflection;
 using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.Online;
 using UnityEngine;
 using Xunit;
 
@@ -32,6 +33,16 @@ namespace Game.Tests
             const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
             object queue = typeof(NetworkModule).GetField("_serialMsgQueue", Private).GetValue(NetworkModule.Instance);
             return (bool)typeof(CSMsgQueue).GetField("_isWaitingMsg", Private).GetValue(queue);
+        }
+
+        /// <summary>
+        /// Boots and connects to the game-server stand-in at the configured address.
+        /// </summary>
+        public static void Connect()
+        {
+            Boot();
+            NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
+            Frames(2);
         }
 
         public static void Frames(int count)

@@ -23,17 +23,10 @@ namespace Game.Tests
             return msg;
         }
 
-        static void Connect()
-        {
-            GameHost.Boot();
-            NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
-            GameHost.Frames(2);
-        }
-
         [Fact]
         public void ReplyReachesTheHandlerOnALaterFrameAndErrorsAndTimeoutsTheirOwnBranch()
         {
-            Connect();
+            GameHost.Connect();
             CSCltPkg request = Request(MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ);
             request.stPkgData.stAchievementFinish.bAchieveID = 7;
             NetworkModule.Instance.RealSendCSMsg(request, (uint)MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP, Handler);
@@ -60,7 +53,7 @@ namespace Game.Tests
         [Fact]
         public void SerialMessagesGoOneAtATimeAndTheOneInFlightIsResentAfterReLogin()
         {
-            Connect();
+            GameHost.Connect();
             NetworkModule.Instance.RealSendCSMsg(Request(MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ), (uint)MGROUP_CS_MSGID.SCMSG_ACCOUNT_LOGIN_RSP, null);
             GameHost.Frames(1);
             List<CSCltPkg> requests = GameServer.Instance.Requests;

@@ -16,13 +16,6 @@ namespace Game.Tests
     /// </summary>
     public class PetRosterTests
     {
-        static void Connect()
-        {
-            GameHost.Boot();
-            NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
-            GameHost.Frames(2);
-        }
-
         static CSCltPkg LastRequest(MGROUP_CS_MSGID msgID)
         {
             return GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)msgID);
@@ -77,7 +70,7 @@ namespace Game.Tests
         [Fact]
         public void LoginBuildsThePetsAndSelectionAsksTheShopOrTheServer()
         {
-            Connect();
+            GameHost.Connect();
             LoginWithPets(2);
             Assert.NotNull(PetManager.Instance.GetPet(2));
             Assert.True(GamePlayer.Instance.ExistPet(2));
@@ -112,7 +105,7 @@ namespace Game.Tests
         [Fact]
         public void PetModelLoadsAndTheSecondLevelAsksForTheTreasure()
         {
-            Connect();
+            GameHost.Connect();
             LoginWithPets(2);
             GameHost.Frames(2);
             RolePet owl = PetManager.Instance.GetPet(2);
@@ -158,7 +151,7 @@ namespace Game.Tests
         [Fact]
         public void PetShopChecksTheCoinsAndEachReplyReachesItsHandler()
         {
-            Connect();
+            GameHost.Connect();
             UIRoot();
             LoginWithPets(2);
 

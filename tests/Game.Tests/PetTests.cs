@@ -16,13 +16,6 @@ namespace Game.Tests
     /// </summary>
     public class PetTests
     {
-        static void Connect()
-        {
-            GameHost.Boot();
-            NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
-            GameHost.Frames(2);
-        }
-
         static CSCltPkg LastRequest(MGROUP_CS_MSGID msgID)
         {
             return GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)msgID);
@@ -42,7 +35,7 @@ namespace Game.Tests
         [Fact]
         public void MaterialBagFillsFromLoginAndComposesAndBuys()
         {
-            Connect();
+            GameHost.Connect();
             MaterialPack pack = GameMain.Instance.Material;
             List<string> changes = new List<string>();
             pack.OnMaterialNumChange = (id, src, dst) => changes.Add(id + ":" + src + ">" + dst);

@@ -15,13 +15,6 @@ namespace Game.Tests
     /// </summary>
     public class PreciousTests
     {
-        static void Connect()
-        {
-            GameHost.Boot();
-            NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
-            GameHost.Frames(2);
-        }
-
         [Fact]
         public void TreasureFunctionsComeFromTheFactoryAndApplyThroughTheSkill()
         {
@@ -43,7 +36,7 @@ namespace Game.Tests
         [Fact]
         public void ChestEquipRoleDataAndPackExpansion()
         {
-            Connect();
+            GameHost.Connect();
             PreciousModule module = PreciousModule.Instance;
             PreciousManager manager = module.Manager;
 

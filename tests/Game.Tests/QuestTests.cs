@@ -25,13 +25,6 @@ namespace Game.Tests
     /// </summary>
     public class QuestTests
     {
-        static void Connect()
-        {
-            GameHost.Boot();
-            NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
-            GameHost.Frames(2);
-        }
-
         static T Field<T>(object owner, string name)
         {
             for (System.Type type = owner.GetType(); type != null; type = type.BaseType)
@@ -77,7 +70,7 @@ namespace Game.Tests
         [Fact]
         public void AchievementsComeFromLoginAndAClaimIsRetriedOnMinusOneThenFinished()
         {
-            Connect();
+            GameHost.Connect();
             ACHIEVEMENTINFO info = new ACHIEVEMENTINFO();
             info.bCnt = 1;
             info.astAchievementInfo[0].bID = 1;
@@ -114,7 +107,7 @@ namespace Game.Tests
         [Fact]
         public void ActiveValueCapsAtTheLimitReportsEachActionTenTimesAndTheBoxReplyReachesTheLottery()
         {
-            Connect();
+            GameHost.Connect();
             CSDT_NORMAL_RSP_INFO account = new CSDT_NORMAL_RSP_INFO();
             account.stActiveValue.wActiveValue = 100;
             ActiveValueModule.Instance.InitActivityDataBySvr(account);
@@ -148,7 +141,7 @@ namespace Game.Tests
         [Fact]
         public void AwardListsAreShownAndLuckyAwardsAreRequestedRetriedOrSentToTheBox()
         {
-            Connect();
+            GameHost.Connect();
             CSDT_AWARD_LIST list = new CSDT_AWARD_LIST();
             list.bCount = 2;
             list.astAward[0].bType = (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_PROP;
