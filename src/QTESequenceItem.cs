@@ -1,4 +1,3 @@
-using Assets.Scripts.Sound;
 using uSequencer;
 using UnityEngine;
 
