@@ -20,6 +20,8 @@ using Assets.Scripts.Logical.Rank;
 using UnityEngine;
 using Xunit;
 
+using static Game.Tests.GameHost;
+
 namespace Game.Tests
 {
     public class FriendTests
@@ -78,41 +80,6 @@ namespace Game.Tests
             model.Reset();
             Assert.Equal(0, model.FristRankIndex);
             Assert.Equal(0, model.LastRankIndex);
-        }
-
-        static GameObject Child(Transform parent, string name)
-        {
-            var go = new GameObject(name);
-            go.transform.parent = parent;
-            return go;
-        }
-
-        // The UI root as the UI prefab lays it out (the hall tests build the same): a UI camera over
-        // a screen 1000 high, the toast panel and the loading mask.
-        static void UIRoot()
-        {
-            if (UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME) != null)
-                return;
-            Transform ui = Child(UnityHelper.GetTheOnlyTrans(), GameObjectPool.UI_NAME).transform;
-            var cameraGo = Child(ui, "Camera");
-            cameraGo.AddComponent<Camera>().depth = 5;
-            cameraGo.AddComponent<UICamera>();
-            var screen = Child(cameraGo.transform, "Screen").AddComponent<UIWidget>();
-            screen.width = 1600;
-            screen.height = 1000;
-            var bg = Child(Child(ui, "ToastPanel").transform, "Bg");
-            bg.AddComponent<UISprite>();
-            var bgFade = bg.AddComponent<TweenAlpha>();
-            bgFade.from = 0f;
-            bgFade.to = 1f;
-            var label = Child(bg.transform, "Label");
-            label.AddComponent<UILabel>();
-            var labelFade = label.AddComponent<TweenAlpha>();
-            labelFade.from = 0f;
-            labelFade.to = 1f;
-            var mask = Child(ui, "LoadingMask");
-            Child(mask.transform, "PromptGround");
-            mask.SetActive(false);
         }
 
         [Fact]

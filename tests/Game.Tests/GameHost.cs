@@ -1,4 +1,5 @@
 using System.Reflection;
+using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Online;
 using UnityEngine;
@@ -43,6 +44,45 @@ namespace Game.Tests
             Boot();
             NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
             Frames(2);
+        }
+
+        public static GameObject Child(Transform parent, string name)
+        {
+            var go = new GameObject(name);
+            go.transform.parent = parent;
+            return go;
+        }
+
+        /// <summary>
+        /// The UI root as the UI prefab lays it out: a UI camera over a screen 1000 high, the toast
+        /// panel and the loading mask.
+        /// </summary>
+        public static Transform UIRoot()
+        {
+            Transform ui = UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME);
+            if (ui != null)
+                return ui;
+            ui = Child(UnityHelper.GetTheOnlyTrans(), GameObjectPool.UI_NAME).transform;
+            var cameraGo = Child(ui, "Camera");
+            cameraGo.AddComponent<Camera>().depth = 5;
+            cameraGo.AddComponent<UICamera>();
+            var screen = Child(cameraGo.transform, "Screen").AddComponent<UIWidget>();
+            screen.width = 1600;
+            screen.height = 1000;
+            var bg = Child(Child(ui, "ToastPanel").transform, "Bg");
+            bg.AddComponent<UISprite>();
+            var bgFade = bg.AddComponent<TweenAlpha>();
+            bgFade.from = 0f;
+            bgFade.to = 1f;
+            var label = Child(bg.transform, "Label");
+            label.AddComponent<UILabel>();
+            var labelFade = label.AddComponent<TweenAlpha>();
+            labelFade.from = 0f;
+            labelFade.to = 1f;
+            var mask = Child(ui, "LoadingMask");
+            Child(mask.transform, "PromptGround");
+            mask.SetActive(false);
+            return ui;
         }
 
         public static void Frames(int count)

@@ -6,6 +6,8 @@ using Assets.UIRawResources.Script.Hall;
 using UnityEngine;
 using Xunit;
 
+using static Game.Tests.GameHost;
+
 namespace Game.Tests
 {
     /// <summary>
@@ -13,46 +15,10 @@ namespace Game.Tests
     /// </summary>
     public class HallGeneralTests
     {
-        static GameObject Child(Transform parent, string name)
-        {
-            var go = new GameObject(name);
-            go.transform.parent = parent;
-            return go;
-        }
-
         /// <summary>
         /// The UI root as the hall's UI prefab lays it out: a UI camera over a screen 1000 high, the
         /// toast panel and the loading mask.
         /// </summary>
-        static Transform UIRoot()
-        {
-            Transform ui = UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME);
-            if (ui != null)
-                return ui;
-            ui = Child(UnityHelper.GetTheOnlyTrans(), GameObjectPool.UI_NAME).transform;
-            var cameraGo = Child(ui, "Camera");
-            cameraGo.AddComponent<Camera>().depth = 5;
-            cameraGo.AddComponent<UICamera>();
-            var screen = Child(cameraGo.transform, "Screen").AddComponent<UIWidget>();
-            screen.width = 1600;
-            screen.height = 1000;
-            var toast = Child(ui, "ToastPanel");
-            var bg = Child(toast.transform, "Bg");
-            bg.AddComponent<UISprite>();
-            var bgFade = bg.AddComponent<TweenAlpha>();
-            bgFade.from = 0f;
-            bgFade.to = 1f;
-            var label = Child(bg.transform, "Label");
-            label.AddComponent<UILabel>();
-            var labelFade = label.AddComponent<TweenAlpha>();
-            labelFade.from = 0f;
-            labelFade.to = 1f;
-            var mask = Child(ui, "LoadingMask");
-            Child(mask.transform, "PromptGround");
-            mask.SetActive(false);
-            return ui;
-        }
-
         [Fact]
         public void ToastShowsTheTextAndFadesSeventyPercentDown()
         {

@@ -2,6 +2,8 @@ using Assets.UIRawResources.Script.Hall.Pet;
 using UnityEngine;
 using Xunit;
 
+using static Game.Tests.GameHost;
+
 namespace Game.Tests
 {
     /// <summary>
@@ -9,13 +11,6 @@ namespace Game.Tests
     /// </summary>
     public class HallPetTests
     {
-        static GameObject Child(Transform parent, string name)
-        {
-            var go = new GameObject(name);
-            go.transform.parent = parent;
-            return go;
-        }
-
         [Fact]
         public void HatchMovieShowsTheEggAndItsEffectForEachOfFourEggs()
         {

@@ -3,6 +3,8 @@ using Assets.UIRawResources.Script.Hall.Pet;
 using UnityEngine;
 using Xunit;
 
+using static Game.Tests.GameHost;
+
 namespace Game.Tests
 {
     /// <summary>
@@ -10,13 +12,6 @@ namespace Game.Tests
     /// </summary>
     public class HallShopDialogTests
     {
-        static GameObject Child(Transform parent, string name)
-        {
-            var go = new GameObject(name);
-            go.transform.parent = parent;
-            return go;
-        }
-
         [Fact]
         public void MaterialBuyDialogCountsAndPricesFromTheMaterialTable()
         {

@@ -1,6 +1,8 @@
 using UnityEngine;
 using Xunit;
 
+using static Game.Tests.GameHost;
+
 namespace Game.Tests
 {
     /// <summary>
@@ -8,13 +10,6 @@ namespace Game.Tests
     /// </summary>
     public class HallShopTests
     {
-        static GameObject Child(Transform parent, string name)
-        {
-            var go = new GameObject(name);
-            go.transform.parent = parent;
-            return go;
-        }
-
         [Fact]
         public void DiamondMallBindsOneBuyHandlerPerDiamondOffer()
         {

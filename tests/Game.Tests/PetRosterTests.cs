@@ -8,6 +8,8 @@ using Protocol;
 using UnityEngine;
 using Xunit;
 
+using static Game.Tests.GameHost;
+
 namespace Game.Tests
 {
     /// <summary>
@@ -21,40 +23,9 @@ namespace Game.Tests
             return GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)msgID);
         }
 
-        static GameObject Child(Transform parent, string name)
-        {
-            GameObject go = new GameObject(name);
-            go.transform.parent = parent;
-            return go;
-        }
-
         /// <summary>
         /// The UI root with the toast panel, as the hall's UI prefab lays it out.
         /// </summary>
-        static void UIRoot()
-        {
-            if (UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME) != null)
-                return;
-            Transform ui = Child(UnityHelper.GetTheOnlyTrans(), GameObjectPool.UI_NAME).transform;
-            GameObject cameraGo = Child(ui, "Camera");
-            cameraGo.AddComponent<Camera>().depth = 5;
-            cameraGo.AddComponent<UICamera>();
-            UIWidget screen = Child(cameraGo.transform, "Screen").AddComponent<UIWidget>();
-            screen.width = 1600;
-            screen.height = 1000;
-            GameObject bg = Child(Child(ui, "ToastPanel").transform, "Bg");
-            bg.AddComponent<UISprite>();
-            TweenAlpha bgFade = bg.AddComponent<TweenAlpha>();
-            bgFade.from = 0f;
-            bgFade.to = 1f;
-            GameObject label = Child(bg.transform, "Label");
-            label.AddComponent<UILabel>();
-            TweenAlpha labelFade = label.AddComponent<TweenAlpha>();
-            labelFade.from = 0f;
-            labelFade.to = 1f;
-            Child(Child(ui, "LoadingMask").transform, "PromptGround").transform.parent.gameObject.SetActive(false);
-        }
-
         static void LoginWithPets(params byte[] petIDs)
         {
             CSDT_PETINFO info = new CSDT_PETINFO();
