@@ -12,6 +12,7 @@ using Assets.Scripts.Logical.GameModule.LevelEntity;
 using Assets.Scripts.Logical.GameMaterial;
 using Assets.Scripts.Logical.Guide;
 using Assets.Scripts.Logical.Online;
+using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Pet;
 using Assets.Scripts.Logical.Precious;
 using Assets.Scripts.Logical.Quest;
@@ -80,6 +81,7 @@ public class Boot : MonoSingleton<Boot>
         OnlineModule.Instance.Initialize();
         PetConfig.Instance.Initialzie();
         GameMain.Instance.Initialize();
+        GamePlayer.Instance.Initialize();
         PetManager.Instance.AddOnePet(XUtility.FreePetID, 0);
         PreciousModule.Instance.Initialize();
         Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();

@@ -19,6 +19,10 @@ public class PreciousOutputsPanel : Assets.Scripts.Common.Singleton<PreciousOutp
 
     private void Initliaze()
     {
+        OutputsPanel = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Precious/PreciousOutputsPanel"))).transform;
+        _slotGrid = OutputsPanel.Find("SlotGrid").GetComponent<UIGrid>();
+        _getButton = OutputsPanel.Find("GetButton").gameObject;
+        UIEventListener.Get(_getButton).onClick = HandleGetButtonClick;
     }
 
     private void UnInitliaze()
@@ -27,10 +31,31 @@ public class PreciousOutputsPanel : Assets.Scripts.Common.Singleton<PreciousOutp
 
     private void HandleGetButtonClick(GameObject go)
     {
+        OutputsPanel.gameObject.SetActive(false);
+        if (_closeCallback != null)
+        {
+            _closeCallback();
+        }
     }
 
     public void OpenPreciousOutputsPanel(List<PreciousOutputsService.PreciousOutputData> dataList, 
         DelegateVoidVoid closeCallback)
     {
+        if (OutputsPanel == null)
+        {
+            Initliaze();
+        }
+        _closeCallback = closeCallback;
+        // One slot of the panel per output; slots past the outputs are hidden.
+        PreciousOutputsSlot[] slots = _slotGrid.GetComponentsInChildren<PreciousOutputsSlot>(true);
+        for (int i = 0; i < slots.Length; i++)
+        {
+            slots[i].gameObject.SetActive(i < dataList.Count);
+            if (i < dataList.Count)
+            {
+                slots[i].SetData(dataList[i]);
+            }
+        }
+        OutputsPanel.gameObject.SetActive(true);
     }
 }

@@ -23,5 +23,9 @@ public class PreciousOutputsService
 
     public void DoOutputsGetbtnClick()
     {
+        if (PreciousOutputsGetEvent != null)
+        {
+            PreciousOutputsGetEvent();
+        }
     }
 }

@@ -14,5 +14,9 @@ public class PreciousOutputsSlot : MonoBehaviour
     /// </summary>
     public void SetData(PreciousOutputsService.PreciousOutputData data)
     {
+        PreciousSlot.SetData(data.SlotData);
+        NameLabel.text = data.DescStr;
+        AwardNumlabel.text = data.AwardNum.ToString();
+        UIAtlasMgr.Instance.InjectTexture(AwardIcon, data.AwardIconPath);
     }
 }

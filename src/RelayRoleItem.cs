@@ -41,8 +41,8 @@ public class RelayRoleItem : MonoBehaviour {
     public void InitDataByRole(Role role) {
         // The card keeps BaseId, not the per-instance id, so the id it reports and stores is a
         // base id.
-        _roleId = (uint )role.BaseId;
-        string picName = ItemUtility.GetBigImagePath(_roleId);
+        _roleId = (uint )role.ID;
+        string picName = role.BodyIcon;
         UIAtlasMgr.Instance.InjectTexture(RoleTexture, picName);
 
         RoleNameLabel.text = role.Name;
@@ -50,20 +50,20 @@ public class RelayRoleItem : MonoBehaviour {
         RoleLvlItem.SetLabelValue(role.Level.ToString());
         // Level slider is Level / (MaxLevel * 100). For example, level 50 with MaxLevel 10 gives
         // 50 / 1000 = 0.05.
-        RoleLvlItem.SetSliderValue(role.Level/(role.MaxLevel * 100.0f));
+        RoleLvlItem.SetSliderValue(role.Level/(Protocol.ProtocolMacros.CS_ROLE_MAX_LEVEL * 100.0f));
 
         RoleAbilityItem.SetLabelValue(role.NeedCost().ToString());
         // Cost slider scales against GetResRoleMaxLevel() * 10000. A cost of 20000 with a result
         // of 4 gives 0.5.
-        RoleAbilityItem.SetSliderValue(role.NeedCost()/(Function.Instance.GetResRoleMaxLevel()*10000.0f));
+        RoleAbilityItem.SetSliderValue(role.NeedCost()/(Protocol.ProtocolMacros.CS_ROLE_MAX_LEVEL*10000.0f));
 
         RoleAbilityItem2.SetLabelValue(role.NeedCoin().ToString());
         // Coin slider uses a fixed scale of 1,000,000, so 250000 coins shows 0.25.
         RoleAbilityItem2.SetSliderValue(role.NeedCoin() / 1000000.0f);
 
-        RoleLifeItem.SetLabelValue(role.AttLife.ToString());
+        RoleLifeItem.SetLabelValue(role.MaxEnerge.ToString());
         // Life slider uses a fixed scale of 15000, so 7500 life shows 0.5.
-        RoleLifeItem.SetSliderValue(role.AttLife/15000.0f);
+        RoleLifeItem.SetSliderValue(role.MaxEnerge/15000.0f);
 
         // Every card starts unselected and hidden; the caller decides which card to show and
         // select.

@@ -1,4 +1,5 @@
 using Assets.Scripts.Logical.Player;
+using Assets.Scripts.Logical.Precious;
 using UnityEngine;
 
 /// <summary>
@@ -64,27 +65,26 @@ public class RoleAwardItem : MonoBehaviour {
 
             _curUpgradeId = upgradeData.UpgradeItemId;
             IconTexture.gameObject.SetActive(true);
-            var itemBaseInfoCfg = Globals.Instance.TabCfgMgr.GetItemCfg(upgradeData.UpgradeItemId);
+            var itemBaseInfoCfg = PlayerConfig.Instance.GetRoleAbility((byte)upgradeData.UpgradeItemId, 1);
             // Current ability uses a blue tint (0, 163, 255). Ability gain uses a pink tint (255,
             // 1, 155). Name and description share the tint.
             if (showCurrAbility)
             {
-                NameLabel.text = itemBaseInfoCfg.Name+"（当前能力）";
+                NameLabel.text = Util.GetStringByBytes(itemBaseInfoCfg.szName)+"（当前能力）";
                 NameLabel.color = new Color(0 / 255.0f, 163 / 255.0f, 255 / 255.0f);
                 DescLabel.color = new Color(0 / 255.0f, 163 / 255.0f, 255 / 255.0f);
             }
             else
             {
-                NameLabel.text = itemBaseInfoCfg.Name + "（能力提升）";
+                NameLabel.text = Util.GetStringByBytes(itemBaseInfoCfg.szName) + "（能力提升）";
                 NameLabel.color = new Color(255 / 255.0f, 1 / 255.0f, 155 / 255.0f);
                 DescLabel.color = new Color(255 / 255.0f, 1 / 255.0f, 155 / 255.0f);
             }
 
             // The description takes two lookups: item Desclist to a restabel value, then that
             // value to the keyword's Desclist text.
-            var desclistkey = Globals.Instance.TabCfgMgr.GetRestabelCfg(itemBaseInfoCfg.Desclist).Value;
-            DescLabel.text = Globals.Instance.TabCfgMgr.GetMonKeyWord(desclistkey).Desclist;
-            UIAtlasMgr.Instance.InjectTexture(IconTexture, itemBaseInfoCfg.Icon);
+            DescLabel.text = Util.GetStringByBytes(itemBaseInfoCfg.szDesc);
+            UIAtlasMgr.Instance.InjectTexture(IconTexture, Util.GetStringByBytes(itemBaseInfoCfg.szIcon));
         }
         else
         {
@@ -97,7 +97,7 @@ public class RoleAwardItem : MonoBehaviour {
             PreciousSlot.LoadPreciousInfoByTemplate(upgradeData.UpgradeItemId);
             // The unlock marker is turned off for every precious reward shown here.
             PreciousSlot.IsShowUnlock = false;
-            var itemBaseInfoCfg = Globals.Instance.TabCfgMgr.GetItemCfg(upgradeData.UpgradeItemId);
+            var itemBaseInfoCfg = PreciousModule.Instance.Manager.Config.InfoConfig.PreciousEntitys[(uint)upgradeData.UpgradeItemId];
             if (showCurrAbility)
             {
                 NameLabel.text = itemBaseInfoCfg.Name + "（当前能力）";
@@ -115,13 +115,13 @@ public class RoleAwardItem : MonoBehaviour {
                 DescLabel.color = new Color(255 / 255.0f, 1 / 255.0f, 155 / 255.0f);
 
                 StateRoot.SetActive(true);
-                var itemInfo = Globals.Instance.Player.PackageSys.GetPrecious((int)upgradeData.UpgradeItemId);
+                var itemInfo = PreciousModule.Instance.Manager.GetHoldPreciousByServerID((uint)upgradeData.UpgradeItemId);
                 // An unowned item shows CannotGot. An owned item at or above MaxLvl shows
                 // StateGot; one below it shows CannotGot. GetButton stays hidden in every case.
                 if (itemInfo != null)
                 {
                     //超过最大等级
-                    if (itemInfo.lvl >= itemInfo.MaxLvl)
+                    if (itemInfo.UpgradeLevel >= itemInfo.ConfigData.MaxLevel)
                     {
                         GetButton.SetActive(false);
                         StateGot.SetActive(true);
@@ -145,8 +145,7 @@ public class RoleAwardItem : MonoBehaviour {
                 }
             }
 
-            var desclistkey = Globals.Instance.TabCfgMgr.GetRestabelCfg(itemBaseInfoCfg.Desclist).Value;
-            DescLabel.text = Globals.Instance.TabCfgMgr.GetMonKeyWord(desclistkey).Desclist;
+            DescLabel.text = itemBaseInfoCfg.Description;
             // IconTexture was hidden above, so this texture is not visible until a plain-item call
             // shows it again.
             UIAtlasMgr.Instance.InjectTexture(IconTexture, itemBaseInfoCfg.Icon);
@@ -160,7 +159,7 @@ public class RoleAwardItem : MonoBehaviour {
     public void SetLevelData(RESINFO.ResRoleAbilityData abilityData)
     {
         UIAtlasMgr.Instance.InjectTexture(IconTexture, "Drop_boe");
-        NameLabel.text = abilityData.Name + "（强化左右殿堂船体）";
-        DescLabel.text = abilityData.Desc;
+        NameLabel.text = Util.GetStringByBytes(abilityData.szName) + "（强化左右殿堂船体）";
+        DescLabel.text = Util.GetStringByBytes(abilityData.szDesc);
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Assets.Scripts.Common;
 using UnityEngine;
 
 public class RoleLevelUpRoot : MonoBehaviour {

@@ -58,6 +58,18 @@ public class RoleUpgradeRoot : MonoBehaviour
         /// Called when the player claims an award item.
         /// </summary>
         public UIEventListener.VoidDelegate GetAwardCallback;
+        /// <summary>
+        /// Item the upgrade awards: a role ability below 100000, a treasure from 100000.
+        /// </summary>
+        public int UpgradeItemId;
+
+        /// <summary>
+        /// Data that shows nothing.
+        /// </summary>
+        public static RoleUpgradeData ClearData()
+        {
+            return new RoleUpgradeData();
+        }
     }
     #endregion
     #region 成员变量
@@ -104,14 +116,14 @@ public class RoleUpgradeRoot : MonoBehaviour
     {
         // Read the key before the switch so the same guide step that the id names is the one
         // invoked.
-        uint tKey = GuideHelperUiActive.getInstance().NoDependKey;
-        switch (GuideHelperUiActive.getInstance().NoDependId)
+        uint tKey = GuideHelperUiActive.GetInstance().NoDependKey;
+        switch (GuideHelperUiActive.GetInstance().NoDependId)
         {
             // Leaving this panel finishes guide steps 601 and 602, so the guide advances once the
             // panel is destroyed.
             case 601://领取角色卡奖励
             case 602://回到大厅
-                GuideHelperUiActive.getInstance().Invoke(tKey);
+                GuideHelperUiActive.GetInstance().Invoke(tKey);
                 break;
         }
     }
@@ -126,6 +138,14 @@ public class RoleUpgradeRoot : MonoBehaviour
     private void AutoUpdateSliderValue()
     {
 
+    }
+
+    /// <summary>
+    /// Shows or hides the note under the next-level award.
+    /// </summary>
+    public void SetBtnLableActive(bool isActive)
+    {
+        _nextUpgradeItemNoteLabel.gameObject.SetActive(isActive);
     }
 
     public void SetVisible(bool isVisible)

@@ -49,6 +49,8 @@ namespace Protocol
         public SCPKG_PRECIOUS_PACKAGE_ENLARGE_RSP stPreciousPackageEnlargeRsp = new SCPKG_PRECIOUS_PACKAGE_ENLARGE_RSP();
         public CSPKG_GET_PRECIOUS_AWARD_REQ stGetPreciousAwardReq = new CSPKG_GET_PRECIOUS_AWARD_REQ();
         public SCPKG_GET_PRECIOUS_AWARD_RSP stGetPreciousAwardRsp = new SCPKG_GET_PRECIOUS_AWARD_RSP();
+        public CSPKG_ROLE_SELECT_REQ stRoleSelectReq = new CSPKG_ROLE_SELECT_REQ();
+        public SCPKG_ROLE_SELECT_RSP stRoleSelectRsp = new SCPKG_ROLE_SELECT_RSP();
 
         /// <summary>
         /// The member that msgID selects, or null for an ID with no body here.
@@ -87,6 +89,8 @@ namespace Protocol
                 case MGROUP_CS_MSGID.SCMSG_PRECIOUS_PACKAGE_ENLARGE_RSP: return this.stPreciousPackageEnlargeRsp;
                 case MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ: return this.stGetPreciousAwardReq;
                 case MGROUP_CS_MSGID.SCMSG_GET_PRECIOUS_AWARD_RSP: return this.stGetPreciousAwardRsp;
+                case MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ: return this.stRoleSelectReq;
+                case MGROUP_CS_MSGID.SCMSG_ROLE_SELECT_RSP: return this.stRoleSelectRsp;
                 default: return null;
             }
         }

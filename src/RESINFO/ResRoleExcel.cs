@@ -88,6 +88,14 @@ namespace RESINFO
         public ushort wAttackScoreExtraAdd;        //攻击得分
         public ushort wLevelUpAttackScoreUpgrade;    //角色每升级攻击分数的提升
 
+        /// <summary>
+        /// The role's price as the role screen writes it: coins, then diamonds.
+        /// </summary>
+        public string CurrencyTxt
+        {
+            get { return Assets.Scripts.Common.TR.Value("RoleCurrency", this.dwMoneyGetCost, this.dwDiamondGetCost); }
+        }
+
         public TdrError.ErrorType construct()
         {
             for (int i = 0; i < this.astUnLockCondition.Length; i++)

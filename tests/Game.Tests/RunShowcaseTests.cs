@@ -59,7 +59,6 @@ namespace Game.Tests
             GameHost.Frames(1);
         }
 
-#if ROLE_CAMERA_IN_BUILD
         [Fact]
         public void RoleCameraPlaysTheShowClipAndReturnsToTheHall()
         {
@@ -85,6 +84,5 @@ namespace Game.Tests
             Object.Destroy(camera);
             GameHost.Frames(1);
         }
-#endif
     }
 }

@@ -34,6 +34,14 @@ namespace Assets.Scripts.Logical.Player
             set { _relayRoleID = (byte)value; }
         }
 
+        /// <summary>
+        /// The owned role with the ID, or null.
+        /// </summary>
+        public Role GetRole(uint roleId)
+        {
+            return _roles.Find(role => role.ID == roleId);
+        }
+
         public bool ExistPet(uint petId)
         {
             return PetLevelData.ContainsKey(petId);

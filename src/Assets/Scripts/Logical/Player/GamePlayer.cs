@@ -232,6 +232,7 @@ namespace Assets.Scripts.Logical.Player
 
         public void Initialize()
         {
+            PlayerNetwork = new GamePlayerNetwork();
         }
 
         public void Uninitialize()
@@ -399,6 +400,8 @@ namespace Assets.Scripts.Logical.Player
         /// </summary>
         public void SelectRole(uint roleId, OnSelectRoleResult selectRoleCallback = null)
         {
+            _selectRoleCallback = selectRoleCallback;
+            PlayerNetwork.RequestSelectRole(roleId);
         }
 
         public void OnRoleSelected(bool success, byte roleid)

@@ -67,7 +67,10 @@ namespace Assets.Scripts.Logical.Player
         /// </summary>
         public void RequestSelectRole(uint roleId)
         {
-            
+            CSCltPkg pkg = new CSCltPkg();
+            pkg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ;
+            pkg.stPkgData.stRoleSelectReq.bRoleID = (byte)roleId;
+            NetworkModule.GetInstance().SendSerialMsg(pkg, (uint)MGROUP_CS_MSGID.SCMSG_ROLE_SELECT_RSP, this.OnSelectRoleRsp);
         }
 
         private void OnSelectRoleRsp(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Assets.Scripts.Common;
 
 namespace Assets.Scripts.Logical.Player
@@ -27,5 +28,37 @@ namespace Assets.Scripts.Logical.Player
         private RESINFO.ResRoleUpdateInfo[] _roleUpgradeCost;
         private RESINFO.ResRoleEvolveInfo[] _roleEvolveInfo;
 	    private RESINFO.ResChgVitSpeed[] _chgVitConfig;
+
+		/// <summary>
+		/// The role's row of the role table, or null.
+		/// </summary>
+		public RESINFO.ResRole GetResRole(uint id)
+		{
+			IEnumerator<RESINFO.ResRole> rows = ResourceManager.GetResEnumerator<RESINFO.ResRole>();
+			while (rows.MoveNext())
+			{
+				if (rows.Current.bID == id)
+				{
+					return rows.Current;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The ability's row at that level, or null.
+		/// </summary>
+		public RESINFO.ResRoleAbilityData GetRoleAbility(byte id, byte level)
+		{
+			IEnumerator<RESINFO.ResRoleAbilityData> rows = ResourceManager.GetResEnumerator<RESINFO.ResRoleAbilityData>();
+			while (rows.MoveNext())
+			{
+				if (rows.Current.bID == id && rows.Current.bLevel == level)
+				{
+					return rows.Current;
+				}
+			}
+			return null;
+		}
 	}
 }

@@ -569,6 +569,15 @@ namespace Assets.Scripts.Logical.Player
 		/// </summary>
 		public void Create(byte id, byte level, byte sort, byte rarity, Role.PresentType presentType, bool createHallModel)
 		{
+			this._resRole = PlayerConfig.Instance.GetResRole(id);
+			this.ID = id;
+			this.Name = Util.GetStringByBytes(this._resRole.szName);
+			this.Icon = Util.GetStringByBytes(this._resRole.szIcon);
+			this.Level = level;
+			this.Sort = sort;
+			this.Rarity = rarity;
+			this.RolePresentType = presentType;
+			this.RoleAbilities = new List<RoleAbility>();
 		}
 
 		/// <summary>
@@ -580,6 +589,14 @@ namespace Assets.Scripts.Logical.Player
 
 		public void UpdateRoleAbility(byte id, byte level, bool updateChangeFlag = false)
 		{
+			RoleAbility ability = this.roleAbilities.Find(a => a.AbilityData.bID == id);
+			if (ability == null)
+			{
+				ability = new RoleAbility();
+				this.roleAbilities.Add(ability);
+			}
+			ability.Initialize(this, PlayerConfig.Instance.GetRoleAbility(id, level));
+			this.isAbilityChanged |= updateChangeFlag;
 		}
 
 		public void InitRoleByNetData(byte level, Role.PresentType presentType, bool hasGetPreciousAward)
@@ -784,6 +801,38 @@ namespace Assets.Scripts.Logical.Player
 
 		public void OnTimer()
 		{
+		}
+
+		/// <summary>
+		/// The role's table row, from Create.
+		/// </summary>
+		private RESINFO.ResRole _resRole;
+
+		/// <summary>
+		/// Full energy: the table's starting HP and its gain for each level past the first.
+		/// </summary>
+		public int MaxEnerge
+		{
+			get
+			{
+				return this._resRole.wInitHp + (this.Level - 1) * this._resRole.wLevelUpHpUpgrade;
+			}
+		}
+
+		/// <summary>
+		/// Diamonds the role costs to buy.
+		/// </summary>
+		public uint NeedCost()
+		{
+			return this._resRole.dwDiamondGetCost;
+		}
+
+		/// <summary>
+		/// Coins the role costs to buy.
+		/// </summary>
+		public uint NeedCoin()
+		{
+			return this._resRole.dwMoneyGetCost;
 		}
 	}
 }

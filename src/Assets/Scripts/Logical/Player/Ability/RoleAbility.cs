@@ -30,6 +30,7 @@ namespace Assets.Scripts.Logical.Player.Ability
         /// </summary>
         public void Initialize(Role owner, RESINFO.ResRoleAbilityData initData)
         {
+            AbilityData = initData;
         }
 
         public void Destroy(Role owner)

@@ -860,6 +860,8 @@ public class PreciousBagSlot : MonoBehaviour
 
     public void SetData(PreciousBagSlotData slotData)
     {
+        _curBagSlotData = slotData;
+        UpdateUIShow();
     }
 
     public void SetData(PreciousState state)
@@ -880,6 +882,37 @@ public class PreciousBagSlot : MonoBehaviour
 
     private void UpdateUIShow()
     {
+    }
+
+    /// <summary>
+    /// Whether the slot marks the treasure as still to be unlocked.
+    /// </summary>
+    public bool IsShowUnlock
+    {
+        get { return _curBagSlotData.IsShowUnlock; }
+        set { _curBagSlotData.IsShowUnlock = value; }
+    }
+
+    /// <summary>
+    /// Whether the slot marks the treasure as upgradable.
+    /// </summary>
+    public bool IsShowUpgrade { get; set; }
+
+    /// <summary>
+    /// Shows the treasure of this table id, held or not.
+    /// </summary>
+    public void LoadPreciousInfoByTemplate(int templateId)
+    {
+        Assets.Scripts.Logical.Precious.PreciousManager manager = Assets.Scripts.Logical.Precious.PreciousModule.Instance.Manager;
+        Assets.Scripts.Logical.Precious.Config.PreciousConfigData config = manager.Config.InfoConfig.PreciousEntitys[(uint)templateId];
+        _curBagSlotData.ResID = config.ResID;
+        _curBagSlotData.Name = config.Name;
+        _curBagSlotData.IconName = config.Icon;
+        _curBagSlotData.Desc = config.Description;
+        _curBagSlotData.WorldviewDesc = config.WorldviewDesc;
+        _curBagSlotData.RarityType = config.Rarity;
+        _curBagSlotData.IsHave = manager.GetHoldPreciousByServerID(config.ResID) != null;
+        UpdateUIShow();
     }
 
     public delegate void OnBagSlotClick(PreciousBagSlot slot);

@@ -62,14 +62,14 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
             {
                 // Any button other than level-up sends a modify request for
                 // MainData.CurrentShowRoleID, not for data.RoleId.
-                Globals.Instance.RoleDataHelper.RequestModifyRole(GamePlayer.Instance.CurrentShowRoleID);
+                GamePlayer.Instance.SelectRole(GamePlayer.Instance.CurrentShowRoleID);
             }
             else
             {
                 // InfoSwopLevel is called without a null check. It must be assigned before the
                 // level-up button can fire.
                 InfoSwopLevel();//切换到升级状态
-                GuideSys.Instance.FinishCurStep();
+                Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.OnOnRoleLevelUpUIVisibleChange(true, (byte)GamePlayer.Instance.CurrentShowRoleID);
             }
         }
 
@@ -108,9 +108,9 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
             _role = role;
             UpdateCurRoleInfoData(roleData, role);
             // Order matters: UpdateCurRoleInfoData fills _curInfoData before SetData reads it.
-            MainPanel.SetData(_curInfoData, _role.BaseId);
+            MainPanel.SetData(_curInfoData, _role.ID);
             // BaseId is cast to byte, so ids above 255 wrap.
-            RefreshRoleSelect((byte)_role.BaseId);
+            RefreshRoleSelect((byte)_role.ID);
         }
 
 		public void Refresh()
@@ -150,8 +150,8 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
         {
             if (itemcpt != null)
             {
-                RESINFO.ResRole roleData = Globals.Instance.RoleDataHelper.GetResRole(GamePlayer.Instance.CurrentShowRoleID);
-                Role role = Globals.Instance.Player.SystemData.GetRole(GamePlayer.Instance.CurrentShowRoleID);
+                RESINFO.ResRole roleData = PlayerConfig.Instance.GetResRole(GamePlayer.Instance.CurrentShowRoleID);
+                Role role = GamePlayer.Instance.GetRole(GamePlayer.Instance.CurrentShowRoleID);
                 MainPanel.SetVisible(true);
             }
         }
@@ -177,25 +177,25 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
 			_curInfoData.RoleName = role.Name;
 			// RoleId comes from role.Id, while the panel is given role.BaseId.
-			_curInfoData.RoleId = (int)role.Id;
+			_curInfoData.RoleId = (int)role.ID;
             _curInfoData.RoleEnergy = role.MaxEnerge;
 
 			//技能1
-			RESINFO.ResSkill skillData = Globals.Instance.TabCfgMgr.GetSkillCfg(role.Skill1.CfgId);
+			RESINFO.ResRoleAbilityData skillData = role.RoleAbilities[0].AbilityData;
 
 			// The skill icon path is a fixed folder prefix plus the config's Pic name.
-			_curInfoData.Skill1Icon = "Assets/Data/Russian/Character/Skill/" + skillData.Pic;
-			_curInfoData.Skill1Name = skillData.Name;
-			_curInfoData.Skill1Id = skillData.Id;
+			_curInfoData.Skill1Icon = "Assets/Data/Russian/Character/Skill/" + Util.GetStringByBytes(skillData.szIcon);
+			_curInfoData.Skill1Name = Util.GetStringByBytes(skillData.szName);
+			_curInfoData.Skill1Id = skillData.bID;
 			// The star list is created empty with capacity 5; nothing is added to it here.
 			_curInfoData.Skill1StarDatas = new List<bool>(5);
 
 			//技能2
-			skillData = Globals.Instance.TabCfgMgr.GetSkillCfg(role.Skill2.CfgId);
+			skillData = role.RoleAbilities[1].AbilityData;
 
-			_curInfoData.Skill2Icon = "Assets/Data/Russian/Character/Skill/" + skillData.Pic;
-			_curInfoData.Skill2Name = skillData.Name;
-			_curInfoData.Skill2Id = skillData.Id;
+			_curInfoData.Skill2Icon = "Assets/Data/Russian/Character/Skill/" + Util.GetStringByBytes(skillData.szIcon);
+			_curInfoData.Skill2Name = Util.GetStringByBytes(skillData.szName);
+			_curInfoData.Skill2Id = skillData.bID;
 			_curInfoData.Skill2StarDatas = new List<bool>(5);
 
             // The unlock text comes straight from the role config.

@@ -1,0 +1,157 @@
+using System.Collections.Generic;
+using Assets.Scripts.Common;
+using Assets.Scripts.Logical.Player;
+using Assets.UIRawResources.Script.Hall.RoleInfo;
+using Protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The hall's role info and level-up screens, and the treasure outputs panel.
+    /// </summary>
+    public class HallRoleTests
+    {
+        static GameObject Child(GameObject parent, string name)
+        {
+            return GameHost.Child(parent.transform, name);
+        }
+
+        static GameObject SkillItem(GameObject parent, string name)
+        {
+            GameObject item = Child(parent, name);
+            item.SetActive(false);
+            Child(item, "Icon").AddComponent<UITexture>();
+            Child(item, "NameLabel").AddComponent<UILabel>();
+            item.AddComponent<RoleSkillItem>();
+            item.SetActive(true);
+            return item;
+        }
+
+        [Fact]
+        public void RoleInfoShowsTheRoleAndItsLevelUpButtonOpensTheLevelUpPanel()
+        {
+            GameHost.Connect();
+            // The role as the account brings it: role 2 at level 3 with its two abilities.
+            Role role = new Role();
+            role.Create(2, 3, 2, 2, Role.PresentType.Own, false);
+            role.UpdateRoleAbility(1, 1);
+            role.UpdateRoleAbility(2, 1);
+            GamePlayer.Instance.CurrentShowRoleID = 2;
+
+            // The role info panel as its prefab lays it out.
+            GameObject root = new GameObject("RoleInfoPanel");
+            root.SetActive(false);
+            RoleInfoPanel panel = root.AddComponent<RoleInfoPanel>();
+            panel.TitleRoot = Child(root, "Title").transform;
+            Child(panel.TitleRoot.gameObject, "NameLabel").AddComponent<UILabel>();
+            panel.EnergyNumLabel = Child(root, "Energy").AddComponent<UILabel>();
+            panel.SkillItem1 = SkillItem(root, "Skill1").transform;
+            panel.SkillItem2 = SkillItem(root, "Skill2").transform;
+            panel.PreciousGrid = Child(root, "PreciousGrid").AddComponent<UIGrid>();
+            for (int i = 0; i < 3; i++)
+                Child(panel.PreciousGrid.gameObject, "Slot" + i).AddComponent<PreciousEquipItem>();
+            panel.UnLockInfoRoot = Child(root, "UnLockInfo").transform;
+            Child(panel.UnLockInfoRoot.gameObject, "Label").AddComponent<UILabel>();
+            panel.RoleLevelUpBtn = Child(root, "LevelUpButton").transform;
+            root.SetActive(true);
+
+            RoleInfoPanelImpl impl = new RoleInfoPanelImpl { MainPanel = panel };
+            impl.Initialize();
+            impl.SetRoleData(PlayerConfig.Instance.GetResRole(2), role);
+
+            Assert.Equal("小红帽", panel.TitleRoot.Find("NameLabel").GetComponent<UILabel>().text);
+            Assert.Equal("144", panel.EnergyNumLabel.text);
+            Assert.Equal("冲刺", panel.SkillItem1.Find("NameLabel").GetComponent<UILabel>().text);
+            Assert.Equal("护盾", panel.SkillItem2.Find("NameLabel").GetComponent<UILabel>().text);
+            PreciousEquipItem[] slots = panel.PreciousGrid.GetComponentsInChildren<PreciousEquipItem>(true);
+            Assert.True(slots[0].gameObject.activeSelf && slots[1].gameObject.activeSelf);
+            Assert.Equal(1, slots[1].UserData);
+            Assert.False(slots[2].gameObject.activeSelf);
+            Assert.Equal("30000金币或300钻石解锁", panel.UnLockInfoRoot.GetComponentInChildren<UILabel>().text);
+
+            // The level-up button switches to the level-up panel, which shows its level-up part.
+            GameObject levelUpRoot = new GameObject("RoleLevelUpPanel");
+            RoleLevelUpPanel levelUpPanel = levelUpRoot.AddComponent<RoleLevelUpPanel>();
+            levelUpPanel.AvatarColliderRoot = Child(levelUpRoot, "AvatarCollider");
+            GameObject levelUpPart = Child(levelUpRoot, "LevelUpRoot");
+            levelUpPart.SetActive(false);
+            levelUpPanel.LevelUpRoot = levelUpPart.AddComponent<RoleLevelUpRoot>();
+            levelUpPanel.UpgradeRoot = Child(levelUpRoot, "UpgradeRoot").AddComponent<RoleUpgradeRoot>();
+            RoleLevelUpPanelImpl levelUp = new RoleLevelUpPanelImpl { LevelUpPanel = levelUpPanel };
+            bool guideHeard = false;
+            Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.OnRoleLevelUpUIVisibleChange = (visible, id) => guideHeard = visible && id == 2;
+            impl.InfoSwopLevel = levelUp.ShowLevelUpPanel;
+            UIEventListener.Get(panel.RoleLevelUpBtn.gameObject).onClick(panel.RoleLevelUpBtn.gameObject);
+            Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.OnRoleLevelUpUIVisibleChange = null;
+            Assert.True(levelUpPart.activeSelf);
+            Assert.True(levelUpPanel.AvatarColliderRoot.activeSelf);
+            Assert.Equal(-9999f, levelUpPanel.UpgradeRoot.transform.localPosition.z);
+            Assert.True(guideHeard);
+
+            // Any other button asks the server to make the shown role the player's role.
+            RoleInfoPanel.RoleInfoData data = default(RoleInfoPanel.RoleInfoData);
+            data.BtnType = RoleInfoPanel.RoleInfoBtnType.CoinBuyType;
+            int sent = GameServer.Instance.Requests.Count;
+            typeof(RoleInfoPanel).GetField("_curInfoData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(panel, data);
+            UIEventListener.Get(panel.RoleLevelUpBtn.gameObject).onClick(panel.RoleLevelUpBtn.gameObject);
+            CSCltPkg request = GameServer.Instance.Requests[sent];
+            Assert.Equal((ushort)MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ, request.stHead.wMsgID);
+            Assert.Equal(2, request.stPkgData.stRoleSelectReq.bRoleID);
+
+            impl.Uninitialize();
+            Object.Destroy(root);
+            Object.Destroy(levelUpRoot);
+            GameHost.Frames(2);
+        }
+
+        [Fact]
+        public void TreasureOutputsPanelListsTheOutputsAndItsGetButtonCloses()
+        {
+            GameHost.Boot();
+            // The outputs panel prefab: a grid of three output slots and the get button.
+            var prefab = (GameObject)Resources.Load("UI/Precious/PreciousOutputsPanel");
+            if (prefab.transform.Find("SlotGrid") == null)
+            {
+                GameObject grid = Child(prefab, "SlotGrid");
+                grid.AddComponent<UIGrid>();
+                for (int i = 0; i < 3; i++)
+                {
+                    PreciousOutputsSlot slot = Child(grid, "Slot" + i).AddComponent<PreciousOutputsSlot>();
+                    slot.AwardIcon = Child(slot.gameObject, "AwardIcon").AddComponent<UITexture>();
+                    slot.AwardNumlabel = Child(slot.gameObject, "AwardNum").AddComponent<UILabel>();
+                    slot.NameLabel = Child(slot.gameObject, "Name").AddComponent<UILabel>();
+                    slot.PreciousSlot = Child(slot.gameObject, "Precious").AddComponent<PreciousBagSlot>();
+                }
+                Child(prefab, "GetButton");
+            }
+
+            var outputs = new List<PreciousOutputsService.PreciousOutputData>
+            {
+                new PreciousOutputsService.PreciousOutputData { DescStr = "金币", AwardNum = 500, AwardIconPath = "Icon/Coin" },
+                new PreciousOutputsService.PreciousOutputData { DescStr = "钻石", AwardNum = 3, AwardIconPath = "Icon/Diamond" },
+            };
+            int closed = 0;
+            PreciousOutputsPanel.Instance.OpenPreciousOutputsPanel(outputs, () => closed++);
+            Transform panel = PreciousOutputsPanel.Instance.OutputsPanel;
+            PreciousOutputsSlot[] slots = panel.GetComponentsInChildren<PreciousOutputsSlot>(true);
+            Assert.True(panel.gameObject.activeSelf);
+            Assert.Equal("钻石", slots[1].NameLabel.text);
+            Assert.Equal("500", slots[0].AwardNumlabel.text);
+            Assert.False(slots[2].gameObject.activeSelf);
+
+            GameObject get = panel.Find("GetButton").gameObject;
+            UIEventListener.Get(get).onClick(get);
+            Assert.False(panel.gameObject.activeSelf);
+            Assert.Equal(1, closed);
+
+            // The service passes the get button's tap on to whoever listens.
+            var service = new PreciousOutputsService();
+            int heard = 0;
+            service.PreciousOutputsGetEvent += () => heard++;
+            service.DoOutputsGetbtnClick();
+            Assert.Equal(1, heard);
+        }
+    }
+}
