@@ -1,4 +1,5 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.Logical.Player;
 using Assets.UIRawResources.Script.Hall.Material;
 using Protocol;
 using UnityEngine;
@@ -80,7 +81,7 @@ public class PetEggSlot : MonoBehaviour
     private void HandleHatchButtonClick(UnityEngine.GameObject go)
     {
         //先判断用户钻石是否足够
-        if (Singleton<PlayerInfoSystem>.Instance.ChargeMon < RESINFO.pet_price[_index])
+        if (GamePlayer.Instance.Diamond < XUtility.PetEggPrices[_index])
         {
             // The money coin type is passed as the index to OnClickBuy.
             Singleton<DiamondMallUIDialog>.GetInstance().OnClickBuy((int)MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY);            
@@ -95,7 +96,7 @@ public class PetEggSlot : MonoBehaviour
         else
         {            
             _hasHatchButtonClicked = true;
-            MaterialUIImpl.Instance().ShowPetChipInfo(true);
+            MaterialUIImpl.Instance.ShowPetChipInfo(true);
         }
     }
 

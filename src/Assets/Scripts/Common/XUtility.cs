@@ -70,6 +70,14 @@ namespace Assets.Scripts.Common
             get { return PetPurchase.dwHighGradePetCost; }
         }
 
+        /// <summary>
+        /// The egg prices by hatch slot: primary, medium, advance.
+        /// </summary>
+        public static uint[] PetEggPrices
+        {
+            get { return new[] { PrimaryPetPurchaseCost, MeduimPetPurchaseCost, AdvancePetPurchaseCost }; }
+        }
+
         public static uint ExtractPetCost
         {
             get { return PetPurchase.dwChipCount; }

@@ -292,6 +292,21 @@ namespace Assets.Scripts.Logical.GameMaterial
         }
 
         /// <summary>
+        /// How many of the material the player holds; 0 when the pack has none.
+        /// </summary>
+        public uint GetOwnedMaterial(uint id)
+        {
+            foreach (var item in _materials)
+            {
+                if (id == item.Key.ID)
+                {
+                    return item.Value;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
         /// The pack's material with the id, or a new one read from the table when the pack has none.
         /// </summary>
         public GameMaterial GetMaterial(byte id)
