@@ -31,12 +31,20 @@ public class PetEggSlot : MonoBehaviour
 
     private void Awake()
     {
+        _hatchButton = transform.Find("HatchButton").gameObject;
+        _costLabel = transform.Find("CostLabel").GetComponent<UILabel>();
     }
 
     #region Public Function
 
     public void UpdateData(int index, bool hasEvent)
     {
+        _index = index;
+        _costLabel.text = XUtility.PetEggPrices[index].ToString();
+        if (hasEvent)
+        {
+            UIEventListener.Get(_hatchButton).onClick = HandleHatchButtonClick;
+        }
     }
 
     public void PlayIdleMovie()
