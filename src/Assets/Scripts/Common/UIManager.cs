@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.IO;
+using Assets.Scripts.UI;
 using Assets.UIRawResources.Script.Genral;
+using RESINFO;
 using UnityEngine;
 
 namespace Assets.Scripts.Common
@@ -25,6 +28,8 @@ namespace Assets.Scripts.Common
 
         private readonly Dictionary<string, MessageBox> _dialogs = new Dictionary<string, MessageBox>();
         private readonly List<string> _dialogOrder = new List<string>();
+        private readonly Dictionary<SceneType, MonoBehaviour> _scenes = new Dictionary<SceneType, MonoBehaviour>();
+        private readonly List<GameObject> _forms = new List<GameObject>();
 
         /// <summary>
         /// The counter on each skill slot of the run's skill bar: its icon, its style and its number.
@@ -153,6 +158,75 @@ namespace Assets.Scripts.Common
         public static void HidePreMsgBox()
         {
             Instance.RemoveDialog(PreMsgBoxKey);
+        }
+
+        /// <summary>
+        /// Keeps a loaded scene's root under its type.
+        /// </summary>
+        public void AddScene(SceneType type, MonoBehaviour scene)
+        {
+            _scenes[type] = scene;
+        }
+
+        /// <summary>
+        /// The scene root kept under the type, or null.
+        /// </summary>
+        public MonoBehaviour GetScene(SceneType type)
+        {
+            MonoBehaviour scene;
+            return _scenes.TryGetValue(type, out scene) ? scene : null;
+        }
+
+        /// <summary>
+        /// Opens the message box with the text of the id, keyed by the id, and closes it after the
+        /// seconds. Nothing here lays a modal layer under a box, so isModal changes nothing.
+        /// </summary>
+        public void OpenMsgBox(uint textID, bool isModal, float seconds)
+        {
+            string key = textID.ToString();
+            MessageBox box = Open(new MessageBox(), key, null, TR.Value((int)textID), null);
+            TimerManager.SetTimeOut(seconds, () =>
+            {
+                if (FindDialog(key) == box)
+                {
+                    RemoveDialog(key);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Instantiates the form prefab at the config's path (loaded without its extension) and puts
+        /// the form script T on it. With AddToStack_CloseOther the forms shown before are destroyed.
+        /// </summary>
+        public T ShowForm<T>(RESUIShowConfig config) where T : MonoBehaviour
+        {
+            if (config.stackType == FormStackType.AddToStack_CloseOther)
+            {
+                foreach (GameObject shown in _forms)
+                {
+                    Object.Destroy(shown);
+                }
+                _forms.Clear();
+            }
+            GameObject form = (GameObject)Object.Instantiate(GameObjectPool.Instance.Require(Path.ChangeExtension(config.formPath, null)));
+            _forms.Add(form);
+            return form.AddComponent<T>();
+        }
+
+        /// <summary>
+        /// The first shown form that has a T, or null.
+        /// </summary>
+        public T GetForm<T>() where T : Component
+        {
+            foreach (GameObject form in _forms)
+            {
+                T found = form.GetComponent<T>();
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         private MessageBox Open(MessageBox dialog, string key, string title, string content, string[] buttons)

@@ -1,6 +1,7 @@
 using Assets.Scripts.UI;
 using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
+using Assets.Scripts.Framework.Event;
 using Assets.Scripts.GameLogic;
 using Assets.Scripts.Logical.ControlFlow.CFFunction;
 using UnityEngine;
