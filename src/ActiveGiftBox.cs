@@ -23,7 +23,9 @@ public class ActiveGiftBox : MonoBehaviour
 
     void Awake()
     {
-
+        _awardNumLabel = GetComponentInChildren<UILabel>(true);
+        _boxTexture = GetComponentInChildren<UITexture>(true);
+        UIEventListener.Get(gameObject).onClick = HandleExtractGift;
     }
     void OnDestroy()
     {
@@ -50,10 +52,13 @@ public class ActiveGiftBox : MonoBehaviour
     /// <param name="num"></param>
     public void SetData(string icon, int num)
     {
-
+        _awardNum = num;
+        _awardNumLabel.text = num.ToString();
+        UIAtlasMgr.Instance.InjectTexture(_boxTexture, icon);
     }
     void HandleExtractGift(GameObject go)
     {
-
+        if (ExtractGiftBoxDeleg != null)
+            ExtractGiftBoxDeleg(_index);
     }
 }

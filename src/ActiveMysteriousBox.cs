@@ -37,6 +37,13 @@ public class ActiveMysteriousBox : MonoBehaviour
     #endregion
     void Awake()
     {
+        ActiveGiftBox[] boxes = GetComponentsInChildren<ActiveGiftBox>(true);
+        for (int i = 0; i < _giftBoxs.Length; ++i)
+        {
+            _giftBoxs[i] = boxes[i];
+            _giftBoxs[i].SetIndex(i);
+            _giftBoxs[i].ExtractGiftBoxDeleg = HandleExtractGift;
+        }
     }
 
     /// <summary>
@@ -52,6 +59,12 @@ public class ActiveMysteriousBox : MonoBehaviour
     /// <param name="index"></param>
     void HandleExtractGift(int index)
     {
+        if (_selected)
+            return;
+        _selected = true;
+        _selectedIndex = index;
+        if (OnBoxChoose != null)
+            OnBoxChoose(index);
     }
     /// <summary>
     /// 设置显示或隐藏
@@ -82,6 +95,13 @@ public class ActiveMysteriousBox : MonoBehaviour
     /// <param name="other"></param>
     public void ShowExtractResult(AwardProcessor.AwardData getted, List<AwardProcessor.AwardData> other)
     {
+        // The chosen box shows the award got; the others show the rest in order.
+        RefreshActiveGiftBox(_giftBoxs[_selectedIndex], getted);
+        for (int i = 0, j = 0; i < _giftBoxs.Length && j < other.Count; ++i)
+        {
+            if (i != _selectedIndex)
+                RefreshActiveGiftBox(_giftBoxs[i], other[j++]);
+        }
     }
 
     /// <summary>
@@ -103,76 +123,26 @@ public class ActiveMysteriousBox : MonoBehaviour
     /// <param name="award"></param>
     void RefreshActiveGiftBox(ActiveGiftBox box, AwardProcessor.AwardData award)
     {
-        // Table row for the award. Only cases 18 and 19 read it.
-        ActiveDaily_award_data activeAward = DataReader<ActiveDaily_award_data>.Get(award.Id);
-        switch (award.CoinType)
+        switch ((int)award.AwardType)
         {
-            case (int)MGROUP_CS_COINTYPE.MCOIN:
-            case (int)MGROUP_CS_COINTYPE.SCOIN:
-            case (int)MGROUP_CS_COINTYPE.RCOIN:
-            case (int)MGROUP_CS_COINTYPE.ECOIN:
-            case (int)MGROUP_CS_COINTYPE.GUILDCONTRIBUTION:
-            case (int)MGROUP_CS_COINTYPE.WARRIORREBORN:
-            case (int)MGROUP_CS_COINTYPE.FUSIONCOIN:
+            case (int)MGROUP_CS_AWARD_TYPE.CS_AWARD_MONEY:
+            case (int)MGROUP_CS_AWARD_TYPE.CS_AWARD_DIAMOND:
                 {
                     // The coin amount is truncated to int for display.
-                    box.SetData(award.Coin_data.IconPath, (int)award.CoinNum);
+                    box.SetData(award.Icon, award.Num);
                 }
                 break;
-            case (int)MGROUP_CS_COINTYPE.PRECIOUS:
+            case (int)MGROUP_CS_AWARD_TYPE.CS_AWARD_PRECIOUS:
                 {
-                    PreciousInfo preciousInfo = award.Precious;
                     // A precious item always counts as one.
-                    box.SetData(preciousInfo.IconPath, 1);
-                }
-                break;
-            case (int)MGROUP_CS_COINTYPE.GEM:
-                {
-                    GemInfo gemInfo = award.Gem;
-                    SGemData gemData = award.Gem_data;
-                    int num = 1;
-
-                    box.SetData(gemData.Icon, num);
+                    box.SetData(award.Icon, 1);
                 }
                 break;
             // These types do not touch the box, so it keeps whatever it showed before.
-            case (int)MGROUP_CS_COINTYPE.SOUL:
-                {
-
-                }
-                break;
-            case (int)MGROUP_CS_COINTYPE.DESTINY:
-                {
-
-                }
-                break;
-            case (int)MGROUP_CS_COINTYPE.HERO:
+            case (int)MGROUP_CS_AWARD_TYPE.CS_AWARD_ROLE:
                 break;
 
-            case (int)MGROUP_CS_COINTYPE.ITEM:
-                break;
-            case (int)MGROUP_CS_COINTYPE.HorseSkin:
-                break;
-            case (int)MGROUP_CS_COINTYPE.ExpRepair:
-                break;
-            case (int)MGROUP_CS_COINTYPE.HorseExp:
-                break;
-
-            // 18 and 19 are raw coin type values handled apart from the named members.
-            case 18:
-                {
-                    // Shows the table picture and bag item 1004's name. The count comes from
-                    // AwardPara, for example 3.0 gives 3.
-                    ToastTailDialog.ItemData itemData = new ToastTailDialog.ItemData(activeAward.AwardPic + ".assetbundle", ModelManager.Instance.Get_bagData_x_SBagItemData(1004).Name);
-                    box.SetData(itemData.IconPath,  Mathf.RoundToInt(activeAward.AwardPara) );
-                }
-                break;
-
-            case 19:
-                {
-                    // Fixed icon path. The count is AwardPara rounded to the nearest integer.
-                    box.SetData("WholeIcon/pvp.assetbundle", Mathf.RoundToInt(activeAward.AwardPara));
-                }
+            case (int)MGROUP_CS_AWARD_TYPE.CS_AWARD_PROP:
                 break;
         }
     }

@@ -37,7 +37,7 @@ public class ActivityCenterSlot : MonoBehaviour
 
     void Awake()
     {
-
+        _numRoot = GetComponentInChildren<GeneralTipsBubble>(true);
     }
     void HandleLookBtnClick(GameObject go)
     {
@@ -63,6 +63,9 @@ public class ActivityCenterSlot : MonoBehaviour
     /// <param name="num"></param>
     public void SetFinishNum(uint num)
     {
+        _finishNum = num;
+        if (_numRoot != null)
+            _numRoot.SetData((int)num);
     }
     /// <summary>
     /// 设置图标

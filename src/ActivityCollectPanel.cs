@@ -3,6 +3,7 @@ using Protocol;
 using Assets.UIRawResources.Script.Core;
 using Assets.Scripts.Logical;
 using Assets.UIRawResources.Script.Genral;
+using Assets.Scripts.Common;
 
 public class ActivityCollectPanel : MonoBehaviour
 {
@@ -105,7 +106,7 @@ public class ActivityCollectPanel : MonoBehaviour
         switch (type)
         {
             //优先从静态数据中读取资源路径，默认较慢的http资源服务器
-            case MGROUP_CS_AWARD_TYPE.MONEY:
+            case MGROUP_CS_AWARD_TYPE.CS_AWARD_MONEY:
                 mIconPath = GameParamManager.Get_award_icon_path((int)type);
                 if (mIconPath == null)
                 {
@@ -120,7 +121,7 @@ public class ActivityCollectPanel : MonoBehaviour
                     mPicType = UIYunDownLoadMgr.PicType.__COUNT;
                 }
                 break;
-            case MGROUP_CS_AWARD_TYPE.ACTIVE:
+            case MGROUP_CS_AWARD_TYPE.CS_AWARD_HEART:
                 mIconPath = GameParamManager.Get_award_icon_path((int)type);
                 if (mIconPath == null)
                 {
@@ -134,66 +135,18 @@ public class ActivityCollectPanel : MonoBehaviour
                     mPicType = UIYunDownLoadMgr.PicType.__COUNT;
                 }
                 break;
-            case MGROUP_CS_AWARD_TYPE.PHYSICAL:
-                mIconPath = GameParamManager.Get_award_icon_path((int)type);
-                if (mIconPath == null)
-                {
-                    mIconPath = icon;
-                    mIconType = UIYunDownLoadMgr.YUNDOWNLOAD;
-                    mPicType = UIYunDownLoadMgr.PicType.WHOLETABLET;
-                }
-                else
-                {
-                    mIconType = UIYunDownLoadMgr.ASSETBUNDLE;
-                    mPicType = UIYunDownLoadMgr.PicType.__COUNT;
-                }
-                break;
-            case MGROUP_CS_AWARD_TYPE.HERO:
+            case MGROUP_CS_AWARD_TYPE.CS_AWARD_ROLE:
                 mIconPath = icon + ".assetbundle";
                 mIconType = UIYunDownLoadMgr.ICON;
                 mPicType = UIYunDownLoadMgr.PicType.ICONPIC;
                 break;
-            case MGROUP_CS_AWARD_TYPE.PRECIOUS:
+            case MGROUP_CS_AWARD_TYPE.CS_AWARD_PRECIOUS:
                 mIconPath = icon + ".assetbundle";
                 mIconType = UIYunDownLoadMgr.ICON;
                 mPicType = UIYunDownLoadMgr.PicType.ICONPIC;
                 break;
 
-            case MGROUP_CS_AWARD_TYPE.ITEM:
-                mIconPath = icon + ".assetbundle";
-                mIconType = UIYunDownLoadMgr.ICON;
-                mPicType = UIYunDownLoadMgr.PicType.ICONPIC;
-                break;
-
-            case MGROUP_CS_AWARD_TYPE.GEM:
-                mIconPath = icon + ".assetbundle";
-                mIconType = UIYunDownLoadMgr.ICON;
-                mPicType = UIYunDownLoadMgr.PicType.ICONPIC;
-                break;
-
-            case MGROUP_CS_AWARD_TYPE.SOUL:
-                mIconPath = icon + ".assetbundle";
-                mIconType = UIYunDownLoadMgr.ICON;
-                mPicType = UIYunDownLoadMgr.PicType.ICONPIC;
-                break;
-
-            case MGROUP_CS_AWARD_TYPE.DESTINY:
-                mIconPath = icon + ".assetbundle";
-                mIconType = UIYunDownLoadMgr.ICON;
-                mPicType = UIYunDownLoadMgr.PicType.ICONPIC;
-                break;
-
-            case MGROUP_CS_AWARD_TYPE.HorseSkin:
-                mIconPath = icon + ".assetbundle";
-                mIconType = UIYunDownLoadMgr.ICON;
-                mPicType = UIYunDownLoadMgr.PicType.ICONPIC;
-                break;
-            case MGROUP_CS_AWARD_TYPE.ExpRepair:
-                mIconPath = icon + ".assetbundle";
-                mIconType = UIYunDownLoadMgr.ICON;
-                mPicType = UIYunDownLoadMgr.PicType.ICONPIC;
-                break;
-            case MGROUP_CS_AWARD_TYPE.HorseExp:
+            case MGROUP_CS_AWARD_TYPE.CS_AWARD_PROP:
                 mIconPath = icon + ".assetbundle";
                 mIconType = UIYunDownLoadMgr.ICON;
                 mPicType = UIYunDownLoadMgr.PicType.ICONPIC;

@@ -1,4 +1,6 @@
+using System.Collections;
 using System.Collections.Generic;
+using Assets.UIRawResources.Script.Core;
 using UnityEngine;
 
 namespace Assets.Scripts.Common
@@ -76,6 +78,35 @@ namespace Assets.Scripts.Common
                 yMax = Mathf.Max(yMax, p.y + widget.height / 2f);
             }
             return new Rect(xMin, yMin, xMax - xMin, yMax - yMin);
+        }
+
+        /// <summary>
+        /// A YUNDOWNLOAD picture is fetched from its address on the picture server; any other ships
+        /// with the game and is loaded as SetAssetBundleTexture does.
+        /// </summary>
+        public static void SetYunDownLoadTexture(UITexture texture, string path, int iconType, UIYunDownLoadMgr.PicType picType)
+        {
+            if (iconType == UIYunDownLoadMgr.YUNDOWNLOAD)
+                ResourceLoader.GetInstance().StartCoroutine(DownloadTexture(texture, path));
+            else
+                SetAssetBundleTexture(texture, path);
+        }
+
+        /// <summary>
+        /// The texture of a bundle that ships with the game ("Icon/3.assetbundle" is Icon/3).
+        /// </summary>
+        public static void SetAssetBundleTexture(UITexture texture, string path)
+        {
+            UIAtlasMgr.Instance.InjectTexture(texture, path.Replace(".assetbundle", ""));
+        }
+
+        private static IEnumerator DownloadTexture(UITexture texture, string url)
+        {
+            WWW www = new WWW(url);
+            while (!www.isDone)
+                yield return null;
+            if (www.error == null)
+                texture.mainTexture = www.texture;
         }
     }
 }

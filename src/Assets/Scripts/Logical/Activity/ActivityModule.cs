@@ -42,6 +42,16 @@ namespace Assets.Scripts.Logical.Activity
 			}
 		}
 
+		/// <summary>
+		/// The activity with this ID, or null when the server sent none.
+		/// </summary>
+		public ActivityBase GetActivity(int id)
+		{
+			ActivityBase activity;
+			this._activitys.TryGetValue(id, out activity);
+			return activity;
+		}
+
 		private static ActivityBase CreateActivity(MGROUP_CS_ACTIVITY_TYPE type)
 		{
 			switch (type)
