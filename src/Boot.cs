@@ -108,6 +108,7 @@ public class Boot : MonoSingleton<Boot>
         GuideModule.Instance.Initialize();
         QuestModule.Instance.Initialize();
         FriendModule.Instance.Initialize();
+        HallUIScene.Instance.InitHallUIScene();
         _isInitializeModuleCompleted = true;
     }
 

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
+using Assets.Scripts.Framework;
+using Assets.Scripts.Framework.Event;
 using Assets.Scripts.Logical.Player;
 using Assets.UIRawResources.Script.Hall.RoleInfo;
 using Protocol;
@@ -104,6 +106,18 @@ namespace Game.Tests
             Object.Destroy(root);
             Object.Destroy(levelUpRoot);
             GameHost.Frames(2);
+        }
+
+        [Fact]
+        public void TheHallStartsFromBootOnItsMainView()
+        {
+            GameHost.Boot();
+            Assert.NotNull(HallUIScene.Instance.HallStateMachine);
+            // The main view, on entering, listens for the hall view's pet choice.
+            var handlers = (Dictionary<object, List<System.Delegate>>)typeof(EventDispatcher)
+                .GetField("_handlers", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .GetValue(EventDispatcher.Instance);
+            Assert.Single(handlers[(int)Instance.GET_HALL_VIEW]);
         }
 
         [Fact]
