@@ -1,11 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Layout;
 using Assets.Scripts.Framework.Animation;
 using Assets.Scripts.Logical.Pet;
 using Assets.Scripts.Logical.Player;
-using Resource;
 using UnityEngine;
 using Assets.Scripts.Common.Security.BaseDataTypes;
 
@@ -77,11 +75,11 @@ public class DestroyMonsterSkill : PetSkill
 
     private void KillingAllMonster()
     {
-        KillOneTypeMonster(GamePlayer.Instance.CurrentRole.RoleTransform.position, RESINFO.EntityType.Monster);
+        KillOneTypeMonster(GamePlayer.Instance.CurrentRole.RoleTransform.position, RESINFO.EntityType.NormalMonster);
         KillOneTypeMonster(GamePlayer.Instance.CurrentRole.RoleTransform.position, RESINFO.EntityType.Placement);
-        KillOneTypeMonster(GamePlayer.Instance.CurrentRole.RoleTransform.position, RESINFO.EntityType.Trap);
+        KillOneTypeMonster(GamePlayer.Instance.CurrentRole.RoleTransform.position, RESINFO.EntityType.DamgeItem);
         EffectManager.PlayEffect(_skillEffectHandle, _killRange, GamePlayer.Instance.CurrentRole.RoleTransform.position);
-        CoroutineManager.StartCoroutine(PlayDeadAnimationOnKillAll());
+        CoroutineProxy.GetInstance().StartCoroutine(PlayDeadAnimationOnKillAll());
     }
 
     IEnumerator PlayDeadAnimationOnKillAll()
@@ -100,7 +98,7 @@ public class DestroyMonsterSkill : PetSkill
             GamePlayer.Instance.CurrentRole.ID,
             PieceManager.PieceType.PTBomb, 1);
         DAnimationController animator = obj.GetComponent<DAnimationController>();
-        animator.Play(DCharacterState.AniBomb);
+        animator.ForceToNode(DCharacterState.AniBomb, 0f);
     }
 
     private void KillOneTypeMonster(Vector3 rolePosition, RESINFO.EntityType eType)
@@ -111,23 +109,23 @@ public class DestroyMonsterSkill : PetSkill
                 eType,
                 false))
         {
-            var entity = node.entity;
+            var entity = node.EntityCpt;
 
             if (entity == null)
             {
                 continue;
             }
 
-            switch (entity.GetEntityType())
+            switch (entity.EtyType)
             {
-                case RESINFO.EntityType.Monster:
+                case RESINFO.EntityType.NormalMonster:
                     FrameIdContainer boss = LevelManager.BossContainer;
                     // Bosses are skipped.
                     bool isBoss = (boss != null && boss.IsTarget(node.entityInstanceID));
                     if (!isBoss)
                     {
                         MonsterController controller =
-                            node.entity.GetComponentInChildren<MonsterController>();
+                            node.EntityCpt.GetComponentInChildren<MonsterController>();
                         if (controller != null)
                         {
                             // Adds hatred equal to the monster's current HP.
@@ -147,7 +145,7 @@ public class DestroyMonsterSkill : PetSkill
                         }
                     }
                     break;
-                case RESINFO.EntityType.Trap:
+                case RESINFO.EntityType.DamgeItem:
                     BoomController trapController = entity.GetComponent<BoomController>();
                     if (trapController != null)
                     {

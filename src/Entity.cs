@@ -188,6 +188,23 @@ public class Entity : MonoBehaviour
         return null;
     }
 
+    /// <summary>
+    /// Alive while the entity holds its node in the level.
+    /// </summary>
+    public bool IsAlive()
+    {
+        return _auxNode != null;
+    }
+
+    /// <summary>
+    /// Takes the entity out of the level at once; the killer is the role it died to.
+    /// </summary>
+    public void ForceKill(Role killer)
+    {
+        LevelEntityAuxData.RemoveRuntimeEntity(_auxNode.row, _auxNode.line, _auxNode.entityInstanceID, LevelEntityAuxData.RemoveEntityType.RET_DESTROY);
+        _auxNode = null;
+    }
+
     public void SetModelScaling(float scale)
     {
 

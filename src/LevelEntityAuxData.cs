@@ -139,6 +139,27 @@ public class LevelEntityAuxData : MonoBehaviour
     }
 
     /// <summary>
+    /// The level's nodes within range of the position.
+    /// </summary>
+    public static System.Collections.Generic.List<LevelEntityAuxNodeData> NodesInRange(Vector3 position, float range)
+    {
+        return RuntimeNodes.FindAll(n =>
+        {
+            Vector3 offset = n.Tf.position - position;
+            return Vector3.Dot(offset, offset) <= range * range;
+        });
+    }
+
+    /// <summary>
+    /// The level's nodes of the entity type within range of the position; nodes that a pet is
+    /// replacing only with includeReplacing. The list is a copy, so the caller may remove nodes.
+    /// </summary>
+    public static System.Collections.Generic.List<LevelEntityAuxNodeData> IterateNodesInRange(Vector3 position, float range, RESINFO.EntityType type, bool includeReplacing)
+    {
+        return NodesInRange(position, range).FindAll(n => n.EntityCpt.EtyType == type && (includeReplacing || !n.replacing));
+    }
+
+    /// <summary>
     /// Placement data of a friend monster: the friend it shows.
     /// </summary>
     public class FriendMonsterData

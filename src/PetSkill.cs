@@ -47,6 +47,11 @@ public abstract class PetSkill : MonoBehaviour
     protected int Parameter2 { get { return SkillDesc.Parameter2; } }
 
     protected int Parameter3 { get { return SkillDesc.Parameter3; } }
+
+    /// <summary>
+    /// The skill table has three number parameters; a fourth comes as its first text parameter.
+    /// </summary>
+    protected int Parameter4 { get { return int.Parse(SkillDesc.strParam1); } }
     
     private bool _enable;
     /// <summary>

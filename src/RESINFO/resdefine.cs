@@ -116,6 +116,7 @@ namespace RESINFO
 		MonsterHotAirBalloon	= 26,
 		MonsterLightning	= 27,
 		MonsterGoldenPig	= 28,
+		Placement	= 29,		//a placed object of the level, such as one that blows up
 	};
 
 	/// <summary>

@@ -29,5 +29,10 @@ namespace Assets.Scripts.Common
         {
             return float.Parse(GetSkillParamString(id, index), System.Globalization.CultureInfo.InvariantCulture);
         }
+
+        public static uint GetSkillParamUint(int id, int index)
+        {
+            return uint.Parse(GetSkillParamString(id, index));
+        }
     }
 }

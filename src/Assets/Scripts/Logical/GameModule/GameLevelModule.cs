@@ -172,8 +172,15 @@ namespace Assets.Scripts.Logical.GameModule
         {
         }
 
+        /// <summary>
+        /// While a level runs, the trigger zone watches the player.
+        /// </summary>
         private void Update()
         {
+            if (CurrentLevel != null)
+            {
+                LevelManager.TriggerZone2.Update();
+            }
         }
 
         private void LateUpdate()

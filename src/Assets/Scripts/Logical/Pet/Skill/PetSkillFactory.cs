@@ -23,6 +23,9 @@ namespace Assets.Scripts.Logical.Pet.Skill
                 case SkillEffect.Revive:
                     type = typeof(ReviveSkill);
                     break;
+                case SkillEffect.DestroyMonster:
+                    type = typeof(DestroyMonsterSkill);
+                    break;
                 case SkillEffect.SlowDownVitCost:
                     type = typeof(SlowDownVitCostSkill);
                     break;

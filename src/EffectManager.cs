@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays effects by handle: the effect's model, Effect/<handle>, at a position and sized to its
+/// range.
+/// </summary>
+public static class EffectManager
+{
+    public static void PlayEffect(uint handle, float range, Vector3 position)
+    {
+        GameObject effect = (GameObject)Object.Instantiate(Resources.Load("Effect/" + handle, typeof(GameObject)));
+        effect.transform.position = position;
+        effect.transform.localScale = Vector3.one * range;
+    }
+}
