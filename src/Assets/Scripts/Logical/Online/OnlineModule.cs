@@ -365,6 +365,7 @@ namespace Assets.Scripts.Logical.Online
 			}
 			_accountData = rsp.stRspContent.stNormalRsp;
 			GamePlayer.Instance.SwitchInfo = _accountData.stGameSwitchInfo;
+			GamePlayer.Instance.Create(_accountData);
 			PetManager.Instance.Initialize(_accountData.stPetInfo, _accountData.stGameSwitchInfo);
 			GameMain.Instance.Material.Initialize(_accountData.stMaterialPackage);
 			PreciousModule.Instance.InitNetData(_accountData);

@@ -254,6 +254,7 @@ namespace Assets.Scripts.Logical.Player
         /// </summary>
         public void Create(CSDT_NORMAL_RSP_INFO data)
         {
+            InitRolesBySvrData(data.stRoleInfo);
         }
 
         private void OnPlayerInitOK()
@@ -267,6 +268,19 @@ namespace Assets.Scripts.Logical.Player
 
         private void InitRolesBySvrData(CSDT_ROLEINFO stRoleInfo)
         {
+            _curRoleID = stRoleInfo.bCurRoleID;
+            _roles = new List<Role>();
+            for (int i = 0; i < stRoleInfo.bHaveRoleCnt; i++)
+            {
+                ROLEDATA roleData = stRoleInfo.astHaveRoleData[i];
+                Role role = new Role();
+                role.Create(roleData.bID, roleData.bLevel, 0, roleData.bRarity, Role.PresentType.Own, false);
+                _roles.Add(role);
+                if (roleData.bID == _curRoleID)
+                {
+                    CurrentRole = role;
+                }
+            }
         }
 
         public void Destroy()

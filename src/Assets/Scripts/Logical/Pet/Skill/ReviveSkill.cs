@@ -21,6 +21,10 @@ namespace Assets.Scripts.Logical.Pet.Skill
 
 	    public override void Initialize(RolePet pet, PetSkillDesc desc)
         {
+            base.Initialize(pet, desc);
+
+            // The pet flies: its controller carries the role to the revive position.
+            _petObject.AddComponent<FlyPetController>().ChangeMaster(GamePlayer.Instance.CurrentRole);
 	    }
 
         public override void Uninitialize()

@@ -1,0 +1,170 @@
+using System.Linq;
+using System.Reflection;
+using Assets.Scripts.Framework.Animation;
+using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.GameModule;
+using Assets.Scripts.Logical.Online;
+using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Pet.Skill;
+using Assets.Scripts.Logical.Player;
+using PlatformPlugin;
+using Protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The pet in a run: its states and its destroy-monster skill, with the current role from the
+    /// login reply.
+    /// </summary>
+    public class RunPetTests
+    {
+        /// <summary>
+        /// Logs in with role 1 as the current role and gives the role the runner as its object, as
+        /// Role.LoadModel will once it is filled.
+        /// </summary>
+        static Role LoginAndRun(string runnerName)
+        {
+            GameHost.Boot();
+            NetworkModule.Instance.Login = false;
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
+            OnlineModule.Instance.Login(WgPlatform.Platform.QqPlatid);
+            GameHost.Frames(5);
+            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
+            CSSvrPkg reply = new CSSvrPkg();
+            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_ACCOUNT_LOGIN_RSP;
+            reply.stHead.wCltSeq = GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ).stHead.wCltSeq;
+            CSDT_ROLEINFO roles = reply.stPkgData.stAccountLoginRsp.stRspContent.stNormalRsp.stRoleInfo;
+            roles.bCurRoleID = 3;
+            roles.bHaveRoleCnt = 2;
+            roles.astHaveRoleData[0].bID = 1;
+            roles.astHaveRoleData[1].bID = 3;
+            GameServer.Instance.Push(reply);
+            GameHost.Frames(2);
+            Role role = GamePlayer.Instance.CurrentRole;
+            Assert.NotNull(role);
+
+            GameObject runner = RunPlayerTests.MakeRunner(runnerName).gameObject;
+            typeof(Role).GetField("roleObject", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(role, runner);
+            typeof(Role).GetField("roleTransform", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(role, runner.transform);
+            return role;
+        }
+
+        static bool Shown(RolePet pet)
+        {
+            return ((GameObject)typeof(RolePet).GetField("_petGamePlayObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pet)).activeSelf;
+        }
+
+        [Fact]
+        public void PetFollowsTheRolePausesAndCarriesItToTheRevivePosition()
+        {
+            Role role = LoginAndRun("PetRunner");
+            RolePet pet = new RolePet();
+            pet.Create(2, false, 1);
+            pet.UnloadHallResources();
+            pet.StartGameControl(role, Vector3.zero);
+            Assert.Same(role.RoleObject, pet.Master);
+
+            // A bonus stage and the role's death hide the pet; leaving the bonus shows it again.
+            pet.EnterBonus();
+            Assert.False(Shown(pet));
+            pet.LeaveBonus();
+            Assert.True(Shown(pet));
+            pet.Dead();
+            Assert.False(Shown(pet));
+            pet.LeaveBonus();
+
+            // Out of play, the skill's fly pet takes the role to the revive position.
+            pet.InitializeSkills();
+            pet.Unload();
+            bool highest = false, completed = false;
+            pet.Revive(new Vector3(7, 4, 0), () => highest = true, () => completed = true, true);
+            GameHost.Frames(2);
+            Assert.True(highest);
+            Assert.True(completed);
+            Assert.Equal(new Vector3(7, 4, 0), role.RoleTransform.position);
+            pet.Destroy();
+            Object.Destroy(role.RoleObject);
+            GameHost.Frames(1);
+        }
+
+        /// <summary>
+        /// A level entity of the type at the position, as the level places it.
+        /// </summary>
+        static Entity Place(RESINFO.EntityType type, float x, float y)
+        {
+            int id = LevelEntityAuxData.AddRuntimeEntity(new Vector3(x, y, 0), 1, 900, 0, 0, false, -1);
+            Entity entity = Object.FindObjectsOfType<Entity>().First(e => e.AuxNode != null && e.AuxNode.entityInstanceID == id);
+            entity.EtyType = type;
+            return entity;
+        }
+
+        [Fact]
+        public void DestroyMonsterSkillKillsWhatIsInRangeAndDropsABomb()
+        {
+            Role role = LoginAndRun("SkillRunner");
+            role.RoleTransform.position = new Vector3(-10, 0, 0);
+            GameLevelModule.Instance.DestroyLevel();
+            GameLevelModule.Instance.CreateCommonLevel(1, false);
+            GameObject piecePrefab = (GameObject)Resources.Load("Model/Piece/PTBomb", typeof(GameObject));
+            if (piecePrefab.GetComponent<DAnimationController>() == null)
+                piecePrefab.AddComponent<DAnimationController>().NodeManager[DCharacterState.AniBomb] = new DStateNode(DCharacterState.AniBomb);
+
+            Entity monster = Place(RESINFO.EntityType.NormalMonster, 2, 0);
+            monster.gameObject.AddComponent<MonsterController>()._hp = 5;
+            Entity boss = Place(RESINFO.EntityType.NormalMonster, 1, 0);
+            boss.gameObject.AddComponent<MonsterController>()._hp = 5;
+            LevelManager.BossContainer = new FrameIdContainer { boss.AuxNode.entityInstanceID };
+            Entity farMonster = Place(RESINFO.EntityType.NormalMonster, 20, 0);
+            farMonster.gameObject.AddComponent<MonsterController>()._hp = 5;
+            Entity barrel = Place(RESINFO.EntityType.Placement, 4, 0);
+            barrel.gameObject.AddComponent<BoomController>();
+            Entity crate = Place(RESINFO.EntityType.Placement, 4, 1);
+            Entity trap = Place(RESINFO.EntityType.DamgeItem, 5, 0);
+            trap.gameObject.AddComponent<BoomController>();
+            Entity farTrap = Place(RESINFO.EntityType.DamgeItem, 30, 0);
+            farTrap.gameObject.AddComponent<BoomController>();
+
+            // Level 1: kill range 6 and trigger range 3 (parameters 4 and 5), effect 501 (parameter 6).
+            var row = new RESINFO.ResPetSkill { iType = (int)SkillEffect.DestroyMonster, iBaseNumParam1 = 4, iBaseNumParam2 = 2, iBaseNumParam3 = 5 };
+            row.szParam1[0] = (byte)'6';
+            RolePet pet = new RolePet();
+            pet.Create(2, false, 1);
+            PetSkill skill = PetSkillFactory.CreateSkillAbility(SkillEffect.DestroyMonster);
+            skill.Initialize(pet, new PetSkillDesc(row));
+            skill.SkillUpgraded(1);
+            skill.Enable = true;
+
+            // Nothing is within the trigger range until the role runs up to the monsters.
+            GameHost.Frames(2);
+            Assert.True(monster.IsAlive());
+            role.RoleTransform.position = Vector3.zero;
+            GameHost.Frames(1);
+            Assert.False(monster.IsAlive());
+            Assert.False(barrel.IsAlive());
+            Assert.False(trap.IsAlive());
+            Assert.True(boss.IsAlive());
+            Assert.True(crate.IsAlive());
+            Assert.True(farMonster.IsAlive());
+            Assert.True(farTrap.IsAlive());
+            Assert.Contains(Object.FindObjectsOfType<Transform>(), t => t.name == "501(Clone)" && t.localScale == new Vector3(6, 6, 6));
+
+            // About a third of a second later the pet drops a bomb piece that plays its bomb node.
+            Assert.DoesNotContain(Object.FindObjectsOfType<DAnimationController>(), a => a.name.StartsWith("PTBomb_"));
+            GameHost.Frames((int)(0.33f / Time.Step) + 2);
+            DAnimationController bomb = Object.FindObjectsOfType<DAnimationController>().Single(a => a.name.StartsWith("PTBomb_"));
+            Assert.Equal(DCharacterState.AniBomb, bomb.CurrentNode.Name);
+
+            skill.Enable = false;
+            LevelManager.BossContainer = null;
+            GameLevelModule.Instance.DestroyLevel();
+            foreach (Entity e in new[] { boss, crate, farMonster, farTrap })
+                e.ForceKill(role);
+            Object.Destroy(bomb.gameObject);
+            Object.Destroy(role.RoleObject);
+            pet.Destroy();
+            GameHost.Frames(1);
+        }
+    }
+}
