@@ -291,5 +291,43 @@ namespace Game.Tests
             Assert.Null(texture.mainTexture);
             Assert.Equal(new[] { 0, 1 }, stepChanges);
         }
+
+        [Fact]
+        public void TableStepRunsItsFunctionAndFinishesWhenItsConditionHolds()
+        {
+            ConnectHoldingGuideReports();
+            // The guide module as the boot leaves it, whatever guides earlier tests finished.
+            GuideModule guide = GuideModule.Instance;
+            guide.Uninitialize();
+            guide.Initialize();
+            List<byte> selected = new List<byte>();
+            System.Action<byte> onSelect = id => selected.Add(id);
+            EventDispatcher.GetInstance().AddEvent(EventTopicID.SelectRole, onSelect);
+            int reports = GuideReports().Count;
+
+            // Guides 1 and 2 finish as they start; guide 4 waits for guide 2.
+            guide.InitSystemGuide();
+            GameHost.Frames(1);
+            AnswerGuideReport(1, 0);
+            GameHost.Frames(1);
+            Assert.Empty(selected);
+            AnswerGuideReport(2, 0);
+
+            // Guide 4's step runs GotoRoleLevelUpUI and waits for role 4's level-up screen to open.
+            Assert.Equal(new byte[] { 4 }, selected);
+            guide.EventDispatcher.OnOnRoleLevelUpUIVisibleChange(true, 2);
+            GameHost.Frames(1);
+            Assert.Equal(reports + 2, GuideReports().Count);
+            guide.EventDispatcher.OnOnRoleLevelUpUIVisibleChange(true, 4);
+            GameHost.Frames(1);
+            Assert.Equal(4, GuideReports()[reports + 2].stPkgData.stNewerGuideReq.stGuideData.stSystemGuide.wFlag);
+            AnswerGuideReport(4, 0);
+            Assert.True(guide.IsSystemGuideFinish(4));
+
+            EventDispatcher.GetInstance().RemoveEvent(EventTopicID.SelectRole, onSelect);
+            GameServer.Instance.Unanswered.Clear();
+            guide.Uninitialize();
+            guide.Initialize();
+        }
     }
 }

@@ -1,5 +1,7 @@
 using Assets.Scripts.Logical.ControlFlow;
 using Assets.Scripts.Logical.ControlFlow.ControlFlowConfigItem;
+using Assets.Scripts.Logical.Guide.Conditions;
+using Assets.Scripts.Logical.Guide.Functions;
 using RESINFO;
 using System.Collections.Generic;
 
@@ -131,12 +133,27 @@ namespace Assets.Scripts.Logical.Guide
 			if (_stepInfos == null)
 				return;
 
-			// GuideFunctionFactory and GuideConditionFactory map no types yet, so a step built from
-			// the table runs no function and finishes as soon as it starts.
+			// Type 0 (NoneFunction, NoneCondition) marks an unused slot of the row.
 			for (int i = 0; i < _stepInfos.Count; ++i)
 			{
+				ResNewbieGuideStepInfo info = _stepInfos[i];
 				ControlFlowStep step = new ControlFlowStep();
 				step.Initialize();
+				foreach (ResControlFlowFunctionData function in info.astFunctions)
+				{
+					if (function.bType != (byte)GuideFunctionType.NoneFunction)
+					{
+						GuideFunctionParam param = new GuideFunctionParam { Type = (GuideFunctionType)function.bType, Param1 = function.iParam1, Param2 = function.iParam2, Param3 = function.iParam3, Param4 = function.iParam4 };
+						step.AddFunction(GuideFunctionFactory.CreateFunction(param.Type, param));
+					}
+				}
+				foreach (ResControlFlowConditionData condition in info.astConditions)
+				{
+					if (condition.bType != (byte)GuideConditionType.NoneCondition)
+						step.AddCondition(GuideConditionFactory.CreateCondition((GuideConditionType)condition.bType, condition));
+				}
+				if (info.stFailCondition.bType != (byte)GuideConditionType.NoneCondition)
+					step.AddFailCondition(GuideConditionFactory.CreateCondition((GuideConditionType)info.stFailCondition.bType, info.stFailCondition));
 				_controlFlow.AddControlStep(step);
 				_steps.Add(step);
 			}
