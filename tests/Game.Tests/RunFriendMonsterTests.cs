@@ -8,13 +8,6 @@ namespace Game.Tests
 {
     public class RunFriendMonsterTests
     {
-        /// <summary>
-        /// The friend that a level node hands to the friend monster placed on it.
-        /// </summary>
-        class FriendNodeData : FriendData, IEntityNodeDataComponent
-        {
-        }
-
         static void AddWidget<T>(Transform model, string name) where T : Component
         {
             GameObject go = new GameObject(name);
@@ -65,7 +58,7 @@ namespace Game.Tests
                 EntityCpt = entity,
                 EntityComponentCpt = render,
                 PD = new LevelEntityAuxData.FriendMonsterData { Account = "friend-1", Nickname = "Bob", HeadImg = "friend-1" },
-                NodeData = new FriendNodeData { UId = "friend-1", dwNtype = (uint)SiNType.gameFriend },
+                NodeData = new FriendData { UId = "friend-1", dwNtype = (uint)SiNType.gameFriend },
             };
             entity.Use(10, 20);
             entity.SetEntityVisible();
