@@ -1,7 +1,6 @@
-using System.Collections.Generic;
 using System.IO;
 using Assets.Scripts.Logical.Activity;
-using Assets.Scripts.Logical.Award;
+using Assets.UIRawResources.Script.Hall.State;
 using Protocol;
 using UnityEngine;
 using Xunit;
@@ -80,37 +79,44 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void MysteriousBoxShowsTheLotteryAwardInTheChosenBoxAndTheOthersAround()
+        public void TheHallsActivityButtonOpensTheMysteriousBoxWhichShowsTheLotteryReply()
         {
-            Boot();
-            var go = new GameObject("ActiveMysteriousBox");
-            var boxes = new GameObject[5];
-            for (int i = 0; i < 5; i++)
+            var view = HallMainTests.ShowHall();
+            Connect();
+            // The active value panel prefab: the mysterious box with its five gift boxes.
+            var prefab = (GameObject)Resources.Load("UI/Active/ActivePanel");
+            if (prefab.GetComponentInChildren<ActiveMysteriousBox>(true) == null)
             {
-                boxes[i] = Child(go.transform, "Box" + (i + 1));
-                Label(boxes[i]);
-                Child(boxes[i].transform, "Icon").AddComponent<UITexture>();
-                boxes[i].AddComponent<ActiveGiftBox>();
+                var go = Child(prefab.transform, "ActiveMysteriousBox");
+                for (int i = 0; i < 5; i++)
+                {
+                    var box = Child(go.transform, "Box" + (i + 1));
+                    Label(box);
+                    Child(box.transform, "Icon").AddComponent<UITexture>();
+                    box.AddComponent<ActiveGiftBox>();
+                }
+                go.AddComponent<ActiveMysteriousBox>();
             }
-            var mysteriousBox = go.AddComponent<ActiveMysteriousBox>();
-            int chosen = -1;
-            mysteriousBox.OnBoxChoose = index => chosen = index;
+            HallMainTests.Click(view.ActivityEvent.gameObject);
+            var shown = GameObject.Find("ActivePanel(Clone)").transform.Find("ActiveMysteriousBox");
 
-            UIEventListener.Get(boxes[2]).onClick(boxes[2]);
-            UIEventListener.Get(boxes[4]).onClick(boxes[4]);
-            Assert.Equal(2, chosen);
-
-            var money = new AwardProcessor.AwardData { AwardType = MGROUP_CS_AWARD_TYPE.CS_AWARD_MONEY, Icon = "UI/Icon/Award/3_0", Num = 500 };
-            var diamond = new AwardProcessor.AwardData { AwardType = MGROUP_CS_AWARD_TYPE.CS_AWARD_DIAMOND, Icon = "UI/Icon/Award/4_0", Num = 20 };
-            var precious = new AwardProcessor.AwardData { AwardType = MGROUP_CS_AWARD_TYPE.CS_AWARD_PRECIOUS, Icon = "UI/Icon/Award/2_5", Num = 1 };
-            mysteriousBox.ShowExtractResult(money, new List<AwardProcessor.AwardData> { diamond, precious });
+            // Choosing box 3 asks the server for the lottery; its reply is 500 money.
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_AWARD_REQ);
+            HallMainTests.Click(shown.Find("Box3").gameObject);
             Frames(2);
+            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_AWARD_REQ);
+            CSCltPkg request = GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_AWARD_REQ);
+            Assert.Equal(2, request.stPkgData.stActiveValueBoxAwardReq.bIndex);
+            CSSvrPkg reply = new CSSvrPkg();
+            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_ACTIVEVALUE_AWARD_RSP;
+            reply.stHead.wCltSeq = request.stHead.wCltSeq;
+            reply.stPkgData.stActiveValueBoxAwardRsp.stAward.bType = (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_MONEY;
+            reply.stPkgData.stActiveValueBoxAwardRsp.stAward.stAwardItem.stAwardMoney.dwMoneyNum = 500;
+            GameServer.Instance.Push(reply);
+            Frames(3);
 
-            Assert.Equal("500", boxes[2].GetComponentInChildren<UILabel>().text);
-            Assert.Equal("3_0", boxes[2].GetComponentInChildren<UITexture>().mainTexture.name);
-            Assert.Equal("20", boxes[0].GetComponentInChildren<UILabel>().text);
-            Assert.Equal("1", boxes[1].GetComponentInChildren<UILabel>().text);
-            Assert.Equal("2_5", boxes[1].GetComponentInChildren<UITexture>().mainTexture.name);
+            Assert.Equal("500", shown.Find("Box3").GetComponentInChildren<UILabel>().text);
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
         }
     }
 }

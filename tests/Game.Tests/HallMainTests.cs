@@ -11,23 +11,34 @@ namespace Game.Tests
     /// </summary>
     public class HallMainTests
     {
-        static void Click(GameObject button)
+        internal static void Click(GameObject button)
         {
             UIEventListener.Get(button).onClick(button);
         }
 
-        [Fact]
-        public void HallMainShowsTheActivityBadgeAndRoutesItsButtons()
+        /// <summary>
+        /// Boots and binds the hall's main view to its parts, as the hall's UI prefab would lay them out.
+        /// </summary>
+        internal static HallMainViewImpl ShowHall()
         {
             GameHost.Boot();
             var view = HallMainViewImpl.Instance;
-            view.ActivityEvent = new GameObject("ActivityEvent").transform;
+            view.ParentRoot = new GameObject("HallMainView").transform;
+            GameHost.Child(view.ParentRoot, "SettingButton").AddComponent<UIButton>();
+            view.ActivityEvent = GameHost.Child(view.ParentRoot, "ActivityEvent").transform;
             view.ActivityNewEventIcon = new GameObject("RedDot");
             view.ActivityNumRoot = new GameObject("ActivityNum").transform;
             view.ActivityNumRoot.gameObject.AddComponent<TweenPosition>();
             view.ZeroInComeNotice = new GameObject("ZeroInCome");
             view.ThroughModeButton = new GameObject("Challenge").transform;
             view.Initialize();
+            return view;
+        }
+
+        [Fact]
+        public void HallMainShowsTheActivityBadgeAndRoutesItsButtons()
+        {
+            var view = ShowHall();
 
             // Finished activities show the counter and the red dot; none hides both.
             view.SetActivityFinishNum(2);
@@ -36,11 +47,6 @@ namespace Game.Tests
             view.SetActivityFinishNum(0);
             Assert.False(view.ActivityNumRoot.gameObject.activeSelf);
             Assert.False(view.ActivityNewEventIcon.activeSelf);
-
-            int asked = 0;
-            view.ActivityEventDeleg = () => asked++;
-            Click(view.ActivityEvent.gameObject);
-            Assert.Equal(1, asked);
 
             // The challenge button opens the role selector for precious roles on top of the dialog stack.
             Click(view.ThroughModeButton.gameObject);

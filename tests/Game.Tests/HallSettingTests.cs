@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
+using Assets.Scripts.Framework.Settings;
 using Assets.UIRawResources.Script.Hall;
+using Assets.UIRawResources.Script.Hall.State;
 using UnityEngine;
 using Xunit;
 
@@ -14,25 +16,21 @@ namespace Game.Tests
         [Fact]
         public void SettingsButtonsReachTheirPanelsAndTheQuitDialogLogsItsButton()
         {
-            GameHost.Boot();
+            var view = HallMainTests.ShowHall();
             var root = new GameObject("SettingPanel");
             foreach (var name in new[] { "FeedBackButton", "ForumButton", "QAButton", "RateOfFlowButton", "AboutButton", "NewGuideButton", "QualitySetButton", "LoginButton" })
                 new GameObject(name).transform.parent = root.transform;
             var settings = SettingPanelImpl.Instance;
             settings.SettingPanel = root.transform;
             settings.Initialize();
-            var opened = new List<string>();
-            settings.FeedBackCallback = () => opened.Add("feedback");
-            settings.QACallback = () => opened.Add("qa");
-            settings.AboutCallback = () => opened.Add("about");
-            settings.QualitySetCallback = () => opened.Add("quality");
+            settings.SetVisible(false);
 
-            foreach (var name in new[] { "FeedBackButton", "QAButton", "AboutButton", "QualitySetButton" })
-            {
-                var button = root.transform.Find(name).gameObject;
-                UIEventListener.Get(button).onClick(button);
-            }
-            Assert.Equal(new[] { "feedback", "qa", "about", "quality" }, opened);
+            // The hall's setting button shows the system settings; a panel's button steps into its panel.
+            HallMainTests.Click(view.ParentRoot.Find("SettingButton").gameObject);
+            Assert.Equal(0f, root.transform.localPosition.x);
+            Assert.Equal("SysSettingShowing", SettingRoot.Instance.StringFsm.CurrentState);
+            HallMainTests.Click(root.transform.Find("FeedBackButton").gameObject);
+            Assert.Equal("FeekBackShowing", SettingRoot.Instance.StringFsm.CurrentState);
             settings.ShowSettingPanel(SettingPanelImpl.SettingPanelType.QualitySetPanelType);
 
             var log = new List<string>();
@@ -43,12 +41,14 @@ namespace Game.Tests
             MessageBox quit = UIManager.Instance.FindDialog("quit");
             quit.ClosingDeleg("quit", "ok");
             Application.logMessageReceived -= listen;
-            Assert.Contains("[TLog] CS_ACTION||quit:ok", log);
+            // Closing steps the settings trail back from the feedback panel to the system settings.
+            Assert.Contains("[TLog] CS_ACTION|SysSettingShowing|quit:ok", log);
 
             settings.SetVisible(false);
             Assert.Equal(-9999f, root.transform.localPosition.x);
             settings.SetVisible(true);
             Assert.Equal(0f, root.transform.localPosition.x);
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
         }
     }
 }

@@ -63,6 +63,8 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
 
         public void Initialize(Transform root)
         {
+            SettingButton = root.Find("SettingButton").GetComponent<UIButton>();
+            UIEventListener.Get(SettingButton.gameObject).onClick = HandleSettingButtonClick;
         }
 
         public void UnInitialize()
@@ -88,6 +90,10 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
 
         private void HandleSettingButtonClick(GameObject go)
         {
+            if (SettingBtnClickDeleg != null)
+            {
+                SettingBtnClickDeleg();
+            }
         }
 
         private void HandleInviteButtonClick(GameObject go)

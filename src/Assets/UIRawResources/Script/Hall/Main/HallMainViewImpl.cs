@@ -36,7 +36,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
         public Transform ParentRoot;
         private UnityEngine.Transform _rightRoot;
         public RankUIImpl RankPanel;
-        public LeftBottomBtnsFace LeftBottomBtns;
+        public LeftBottomBtnsFace LeftBottomBtns = new LeftBottomBtnsFace();
         public Transform PetParent;
         public Transform AvatarCollider;
         public GameObject ZeroInComeNotice;
@@ -88,6 +88,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
             UIEventListener.Get(ActivityEvent.gameObject).onClick = HandleActivityEventClick;
             UIEventListener.Get(ZeroInComeNotice).onClick = HandleZeroInComeClick;
             UIEventListener.Get(ThroughModeButton.gameObject).onClick = HandleThroughButtonClick;
+            LeftBottomBtns.Initialize(ParentRoot);
         }
 
         /// <summary>

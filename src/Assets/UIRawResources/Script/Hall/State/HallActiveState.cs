@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
+using Assets.Scripts.Logical.ActiveValue;
 using Assets.Scripts.Logical.Award;
 using Protocol;
 using UnityEngine;
@@ -33,10 +34,16 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateEnter(object usrData)
         {
+            _parentRoot = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Active/ActivePanel"))).transform;
+            _mysteriousBox = _parentRoot.GetComponentInChildren<ActiveMysteriousBox>(true);
+            _mysteriousBox.OnBoxChoose = HandleChooseBox;
+            ActiveValueModule.Instance.OnLottery += HandleActiveLotteryResult;
         }
 
         public void OnStateLeave()
         {
+            ActiveValueModule.Instance.OnLottery -= HandleActiveLotteryResult;
+            Object.Destroy(_parentRoot.gameObject);
         }
 
         public void OnStateOverride()
@@ -57,6 +64,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         private void HandleChooseBox(int index)
         {
+            ActiveValueModule.Instance.WantLottoryBox(index);
         }
 
         /// <summary>
@@ -89,6 +97,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         /// </summary>
         private void HandleActiveLotteryResult(AwardProcessor.AwardData getted, List<AwardProcessor.AwardData> other)
         {
+            _mysteriousBox.ShowExtractResult(getted, other);
         }
     }
 }

@@ -1,6 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Logical.Award;
+using Assets.UIRawResources.Script.Hall.Main;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.State
@@ -13,6 +14,8 @@ namespace Assets.UIRawResources.Script.Hall.State
         public const string StateName = "HallMainViewState";
         public void InitializeState()
         {
+            HallMainViewImpl.Instance.ActivityEventDeleg = HandleActivityEventClick;
+            HallMainViewImpl.Instance.LeftBottomBtns.SettingBtnClickDeleg = HandleSettingBtnClick;
         }
 
         public void UninitializeState()
@@ -54,10 +57,12 @@ namespace Assets.UIRawResources.Script.Hall.State
         }
         private void HandleSettingBtnClick()
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallSettingState.StateName);
         }
 
         private void HandleActivityEventClick()
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallActiveState.StateName);
         }
 
         /// <summary>
