@@ -39,6 +39,16 @@ public class MallUIImpl
     /// </summary>
     public void Initialize()
     {
+        _mallPanel = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Mall/MallPanel"))).transform.Find("MallPanel");
+        _slotList = new List<MallPanelSlot>(_mallPanel.GetComponentsInChildren<MallPanelSlot>(true));
+        _tabButton1 = _mallPanel.Find("TabButton1").gameObject;
+        _tabButton2 = _mallPanel.Find("TabButton2").gameObject;
+        _tabButton3 = _mallPanel.Find("TabButton3").gameObject;
+        _tabButton4 = _mallPanel.Find("TabButton4").gameObject;
+        UIEventListener.Get(_tabButton1).onClick = OnTabSelectedChange;
+        UIEventListener.Get(_tabButton2).onClick = OnTabSelectedChange;
+        UIEventListener.Get(_tabButton3).onClick = OnTabSelectedChange;
+        UIEventListener.Get(_tabButton4).onClick = OnTabSelectedChange;
         SetData(PayManager.Instance.Config.PayCommonInfo);
         SetDiamondData(PayManager.Instance.Config.PayDiamondInfo);
         OnTabSelectedChange(_tabButton4);
@@ -109,6 +119,19 @@ public class MallUIImpl
         if (data == null)
         {
             return;
+        }
+
+        // As in the diamond mall: each slot's buy button goes to OnClickBuy with its offer's index.
+        if (data.Count == _slotList.Count)
+        {
+            for (int i = 0; i < data.Count; i++)
+            {
+                int j = i;
+                _slotList[i].BuyDeleg = delegate
+                                        {
+                                            OnClickBuy(j);
+                                        };
+            }
         }
     }
 

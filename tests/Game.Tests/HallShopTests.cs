@@ -38,5 +38,45 @@ namespace Game.Tests
             UIEventListener.Get(panel.Find("CloseButton").gameObject).onClick(null);
             Assert.False(panel.gameObject.activeSelf);
         }
+
+        [Fact]
+        public void MallStartsOnTheHeartTabShowsEachCoinsTabsAndBindsEachOffer()
+        {
+            GameHost.Boot();
+            // The mall prefab: four tab buttons and three offer slots (the pay table ships three offers).
+            var prefab = (GameObject)Resources.Load("UI/Mall/MallPanel");
+            if (prefab.transform.Find("MallPanel") == null)
+            {
+                var mall = Child(prefab.transform, "MallPanel");
+                for (int i = 1; i <= 4; i++)
+                    Child(mall.transform, "TabButton" + i);
+                for (int i = 0; i < 3; i++)
+                    Child(mall.transform, "Slot" + i).AddComponent<MallPanelSlot>();
+            }
+            var impl = new MallUIImpl();
+            impl.Initialize();
+            var panel = GameObject.Find("MallPanel(Clone)").transform.Find("MallPanel");
+            System.Func<string> shownTabs = () =>
+            {
+                string tabs = "";
+                for (int i = 1; i <= 4; i++)
+                    if (panel.Find("TabButton" + i).gameObject.activeSelf)
+                        tabs += i;
+                return tabs;
+            };
+            Assert.Equal("4", shownTabs());
+            foreach (var slot in panel.GetComponentsInChildren<MallPanelSlot>(true))
+                Assert.NotNull(slot.BuyDeleg);
+
+            impl.ShowBuyUI(Protocol.MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY);
+            Assert.Equal("23", shownTabs());
+            var moneyTab = panel.Find("TabButton3").gameObject;
+            UIEventListener.Get(moneyTab).onClick(moneyTab);
+            Assert.Equal("23", shownTabs());
+            impl.ShowBuyUI(Protocol.MGROUP_CS_COINTYPE.CS_COINTYPE_DIAMOND);
+            Assert.Equal("1", shownTabs());
+            impl.HandleBackBtnClick();
+            Assert.False(panel.parent.gameObject.activeSelf);
+        }
     }
 }
