@@ -24,7 +24,7 @@ namespace Game.Tests
         /// Logs in with role 1 as the current role and gives the role the runner as its object, as
         /// Role.LoadModel will once it is filled.
         /// </summary>
-        static Role LoginAndRun(string runnerName)
+        static Role LoginAndRun()
         {
             GameHost.Boot();
             NetworkModule.Instance.Login = false;
@@ -45,9 +45,13 @@ namespace Game.Tests
             Role role = GamePlayer.Instance.CurrentRole;
             Assert.NotNull(role);
 
-            GameObject runner = RunPlayerTests.MakeRunner(runnerName).gameObject;
-            typeof(Role).GetField("roleObject", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(role, runner);
-            typeof(Role).GetField("roleTransform", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(role, runner.transform);
+            // The run loads the role's model; its prefab does not ship, so the placeholder gets the runner's parts.
+            GameObject prefab = (GameObject)Resources.Load("Model/Role/3");
+            if (prefab.GetComponent<AlicePlayerController>() == null)
+                RunPlayerTests.MakeRunner(prefab);
+            role.LoadModel();
+            GameHost.Frames(1);
+            Assert.Same(AlicePlayerController.mInstance, role.RoleObject.GetComponent<AlicePlayerController>());
             return role;
         }
 
@@ -59,7 +63,7 @@ namespace Game.Tests
         [Fact]
         public void PetFollowsTheRolePausesAndCarriesItToTheRevivePosition()
         {
-            Role role = LoginAndRun("PetRunner");
+            Role role = LoginAndRun();
             RolePet pet = new RolePet();
             pet.Create(2, false, 1);
             pet.UnloadHallResources();
@@ -103,7 +107,7 @@ namespace Game.Tests
         [Fact]
         public void DestroyMonsterSkillKillsWhatIsInRangeAndDropsABomb()
         {
-            Role role = LoginAndRun("SkillRunner");
+            Role role = LoginAndRun();
             role.RoleTransform.position = new Vector3(-10, 0, 0);
             GameLevelModule.Instance.DestroyLevel();
             GameLevelModule.Instance.CreateCommonLevel(1, false);

@@ -16,7 +16,14 @@ namespace Game.Tests
         /// </summary>
         internal static AlicePlayerController MakeRunner(string name)
         {
-            GameObject player = new GameObject(name);
+            return MakeRunner(new GameObject(name));
+        }
+
+        /// <summary>
+        /// Gives the object the runner's parts, as the role's model prefab has them.
+        /// </summary>
+        internal static AlicePlayerController MakeRunner(GameObject player)
+        {
             Transform root = Child(player.transform, "Model/Root");
             Child(root, "Footing");
             Child(root, Spine + "/Bip001 Spine1/Bip001 Spine2/Bip001 Neck/Bip001 L Clavicle/Bip001 L UpperArm/Bip001 L Forearm/Bip001 L Hand/AttachPoints/Hang");

@@ -571,6 +571,7 @@ namespace Assets.Scripts.Logical.Player
 		{
 			this._resRole = PlayerConfig.Instance.GetResRole(id);
 			this.ID = id;
+			this._modelResourceName = "Model/Role/" + id;
 			this.Name = Util.GetStringByBytes(this._resRole.szName);
 			this.Icon = Util.GetStringByBytes(this._resRole.szIcon);
 			this.Level = level;
@@ -609,6 +610,7 @@ namespace Assets.Scripts.Logical.Player
 
 		public void LoadModel()
 		{
+			ResourceLoader.Load(this._modelResourceName, ResourceLoader.Type.Perfabs, this.OnLoadCompleted);
 		}
 
 		public void LoadHallModel(bool immediate = false)
@@ -645,6 +647,8 @@ namespace Assets.Scripts.Logical.Player
 
 		protected void OnLoadCompleted(ResourceLoader.Type type, string resourceName, object o)
 		{
+			this.RoleObject = (GameObject)UnityEngine.Object.Instantiate((GameObject)o);
+			this.RoleTransform = this.RoleObject.transform;
 		}
 
 		public void Load()
