@@ -16,6 +16,8 @@ public class PetExtractSlot : MonoBehaviour
 
     private void Awake()
     {
+        _hatchButton = transform.Find("HatchButton").gameObject;
+        UIEventListener.Get(_hatchButton).onClick = HandleEnterHatch;
     }
 
     public void SetVisible(bool isVisible)

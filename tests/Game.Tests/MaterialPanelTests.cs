@@ -1,5 +1,6 @@
 using System.Reflection;
 using Assets.Scripts.Logical.Player;
+using Assets.UIRawResources.Script.Hall.State;
 using UnityEngine;
 using Xunit;
 
@@ -8,48 +9,68 @@ using static Game.Tests.GameHost;
 namespace Game.Tests
 {
     /// <summary>
-    /// The pet egg slot of the hatch screen.
+    /// The hatch screen's egg slots, reached from the pet screen.
     /// </summary>
     public class MaterialPanelTests
     {
-        static PetEggSlot EggSlot(int index)
-        {
-            // One egg of the hatch panel prefab: its hatch button and price label.
-            var go = new GameObject("PetEggSlot" + index);
-            Child(go.transform, "HatchButton");
-            Child(go.transform, "CostLabel").AddComponent<UILabel>();
-            var slot = go.AddComponent<PetEggSlot>();
-            slot.UpdateData(index, true);
-            return slot;
-        }
-
         static bool Hatching(PetEggSlot slot)
         {
             return (bool)typeof(PetEggSlot).GetField("_hasHatchButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(slot);
         }
 
+        static void Tap(Transform button)
+        {
+            UIEventListener.Get(button.gameObject).onClick(button.gameObject);
+        }
+
         [Fact]
-        public void HatchTapGoesToTheTopUpBuyWhenDiamondsAreShortAndIsTakenOnceWhenEnough()
+        public void ThePetScreensHatchEntryShowsTheEggPricesAndAnEggTapChecksTheDiamonds()
         {
             GameHost.Boot();
+            // The pet list prefab with its hatch entry, and the hatch panel prefab with two eggs.
+            var list = (GameObject)Resources.Load("UI/Pet/PetListPanel");
+            if (list.GetComponentInChildren<PetExtractSlot>(true) == null)
+            {
+                var entry = Child(list.transform, "PetExtractSlot");
+                Child(entry.transform, "HatchButton");
+                entry.AddComponent<PetExtractSlot>();
+            }
+            var extract = (GameObject)Resources.Load("UI/Pet/PetExtractPanel");
+            if (extract.transform.Find("BoxGrid") == null)
+            {
+                Child(extract.transform, "BookButton");
+                var eggs = Child(extract.transform, "BoxGrid");
+                for (int i = 0; i < 2; i++)
+                {
+                    var egg = Child(eggs.transform, "PetEggSlot" + i);
+                    Child(egg.transform, "HatchButton");
+                    Child(egg.transform, "CostLabel").AddComponent<UILabel>();
+                    egg.AddComponent<PetEggSlot>();
+                }
+            }
+
+            // The pet screen's hatch entry opens the hatch screen.
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallPetState.StateName);
+            var listShown = GameObject.Find("PetListPanel(Clone)").transform;
+            Tap(listShown.Find("PetExtractSlot/HatchButton"));
+            var grid = GameObject.Find("PetExtractPanel(Clone)").transform.Find("BoxGrid");
+            var primary = grid.Find("PetEggSlot0").GetComponent<PetEggSlot>();
+            var medium = grid.Find("PetEggSlot1").GetComponent<PetEggSlot>();
+
             // The shipped pet purchase table: the primary egg is free, the medium one costs 3000.
-            var medium = EggSlot(1);
-            var primary = EggSlot(0);
             Assert.Equal("3000", medium.transform.Find("CostLabel").GetComponent<UILabel>().text);
             Assert.Equal("0", primary.transform.Find("CostLabel").GetComponent<UILabel>().text);
             Assert.Equal(0, GamePlayer.Instance.Diamond);
 
             // Too few diamonds: the tap goes to the diamond mall's top-up buy and the hatch is not taken.
-            var mediumButton = medium.transform.Find("HatchButton").gameObject;
-            UIEventListener.Get(mediumButton).onClick(mediumButton);
+            Tap(medium.transform.Find("HatchButton"));
             Assert.False(Hatching(medium));
-
-            var primaryButton = primary.transform.Find("HatchButton").gameObject;
-            UIEventListener.Get(primaryButton).onClick(primaryButton);
+            Tap(primary.transform.Find("HatchButton"));
             Assert.True(Hatching(primary));
 
-            Object.DestroyImmediate(medium.gameObject);
-            Object.DestroyImmediate(primary.gameObject);
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            Object.DestroyImmediate(listShown.gameObject);
+            Object.DestroyImmediate(grid.parent.gameObject);
         }
     }
 }

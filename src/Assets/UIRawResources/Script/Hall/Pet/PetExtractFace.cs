@@ -60,6 +60,10 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void RefreshEggDiamond()
         {
+            for (int i = 0; i < _eggSlots.Length; i++)
+            {
+                _eggSlots[i].UpdateData(i, true);
+            }
         }
 
         private void HandleBookButtonClick(UnityEngine.GameObject go)

@@ -72,6 +72,9 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void OnStateEnter(object usrData = null)
         {
+            _extractFace = new PetExtractFace();
+            _extractFace.Initialize();
+            _extractFace.RefreshEggDiamond();
         }
 
         public void OnStateLeave()

@@ -33,6 +33,9 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void Initialize()
         {
+            PetOptionPanel = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Pet/PetListPanel"))).transform;
+            _petExtractSlot = PetOptionPanel.GetComponentInChildren<PetExtractSlot>(true);
+            _petExtractSlot.EnterHatchDeleg = HandleHatchButtonClick;
         }
 
         public void UnInitialize()
@@ -93,6 +96,10 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         private void HandleHatchButtonClick()
         {
+            if (HatchDeleg != null)
+            {
+                HatchDeleg();
+            }
         }
 
         public delegate void OnBookClick();
@@ -289,6 +296,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         private void HandleHatchPanelOpen()
         {
+            PetStateMachine.ChangeState(PetExtractState.StateName);
         }
 
         private void HandleLevelBackToList()
@@ -325,6 +333,9 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void OnStateEnter(object usrData = null)
         {
+            _listFace = new PetListFace();
+            _listFace.HatchDeleg = HandleHatchPanelOpen;
+            _listFace.Initialize();
         }
 
         public void OnStateLeave()

@@ -39,6 +39,9 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void InitializeState()
         {
+            _petStateMachine = new StateMachine();
+            _petStateMachine.RegisterState(PetListState.StateName, _petListState = new PetListState { PetParentState = this, PetStateMachine = _petStateMachine });
+            _petStateMachine.RegisterState(PetExtractState.StateName, _petExtractState = new PetExtractState { PetParentState = this, PetStateMachine = _petStateMachine });
         }
 
         public void UninitializeState()
@@ -47,6 +50,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateEnter(object usrData)
         {
+            _petStateMachine.ChangeState(PetListState.StateName);
         }
 
         public void OnStateLeave()
