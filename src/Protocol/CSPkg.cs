@@ -51,6 +51,8 @@ namespace Protocol
         public SCPKG_GET_PRECIOUS_AWARD_RSP stGetPreciousAwardRsp = new SCPKG_GET_PRECIOUS_AWARD_RSP();
         public CSPKG_ROLE_SELECT_REQ stRoleSelectReq = new CSPKG_ROLE_SELECT_REQ();
         public SCPKG_ROLE_SELECT_RSP stRoleSelectRsp = new SCPKG_ROLE_SELECT_RSP();
+        public CSPKG_LEVEL_START_REQ stLevelStartReq = new CSPKG_LEVEL_START_REQ();
+        public SCPKG_LEVEL_START_RSP stLevelStartRsp = new SCPKG_LEVEL_START_RSP();
 
         /// <summary>
         /// The member that msgID selects, or null for an ID with no body here.
@@ -91,6 +93,8 @@ namespace Protocol
                 case MGROUP_CS_MSGID.SCMSG_GET_PRECIOUS_AWARD_RSP: return this.stGetPreciousAwardRsp;
                 case MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ: return this.stRoleSelectReq;
                 case MGROUP_CS_MSGID.SCMSG_ROLE_SELECT_RSP: return this.stRoleSelectRsp;
+                case MGROUP_CS_MSGID.CSMSG_LEVEL_START_REQ: return this.stLevelStartReq;
+                case MGROUP_CS_MSGID.SCMSG_LEVEL_START_RSP: return this.stLevelStartRsp;
                 default: return null;
             }
         }

@@ -2,6 +2,9 @@ using System.Reflection;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Online;
+using Assets.Scripts.Logical.Player;
+using PlatformPlugin;
+using Protocol;
 using UnityEngine;
 using Xunit;
 
@@ -44,6 +47,32 @@ namespace Game.Tests
             Boot();
             NetworkModule.Instance.ConnectGameServer(new LoginConfig().GameServerAddresses[0], null);
             Frames(2);
+        }
+
+        /// <summary>
+        /// Boots and logs in with roles 1 and 3, 3 the current one, which it returns.
+        /// </summary>
+        public static Role Login()
+        {
+            Boot();
+            NetworkModule.Instance.Login = false;
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
+            OnlineModule.Instance.Login(WgPlatform.Platform.QqPlatid);
+            Frames(5);
+            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
+            CSSvrPkg reply = new CSSvrPkg();
+            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_ACCOUNT_LOGIN_RSP;
+            reply.stHead.wCltSeq = GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ).stHead.wCltSeq;
+            CSDT_ROLEINFO roles = reply.stPkgData.stAccountLoginRsp.stRspContent.stNormalRsp.stRoleInfo;
+            roles.bCurRoleID = 3;
+            roles.bHaveRoleCnt = 2;
+            roles.astHaveRoleData[0].bID = 1;
+            roles.astHaveRoleData[1].bID = 3;
+            GameServer.Instance.Push(reply);
+            Frames(2);
+            Role role = GamePlayer.Instance.CurrentRole;
+            Assert.NotNull(role);
+            return role;
         }
 
         public static GameObject Child(Transform parent, string name)

@@ -31,6 +31,7 @@ namespace Game.Tests
             view.ActivityNumRoot.gameObject.AddComponent<TweenPosition>();
             view.ZeroInComeNotice = new GameObject("ZeroInCome");
             view.ThroughModeButton = new GameObject("Challenge").transform;
+            view.ClassicModeButton = new GameObject("Classic").transform;
             view.Initialize();
             return view;
         }

@@ -1,14 +1,10 @@
 using System.Linq;
 using System.Reflection;
 using Assets.Scripts.Framework.Animation;
-using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.GameModule;
-using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Pet;
 using Assets.Scripts.Logical.Pet.Skill;
 using Assets.Scripts.Logical.Player;
-using PlatformPlugin;
-using Protocol;
 using UnityEngine;
 using Xunit;
 
@@ -21,29 +17,11 @@ namespace Game.Tests
     public class RunPetTests
     {
         /// <summary>
-        /// Logs in with role 1 as the current role and gives the role the runner as its object, as
-        /// Role.LoadModel will once it is filled.
+        /// Logs in and gives the role the runner as its object, as Role.LoadModel does at a run's start.
         /// </summary>
         static Role LoginAndRun()
         {
-            GameHost.Boot();
-            NetworkModule.Instance.Login = false;
-            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
-            OnlineModule.Instance.Login(WgPlatform.Platform.QqPlatid);
-            GameHost.Frames(5);
-            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
-            CSSvrPkg reply = new CSSvrPkg();
-            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_ACCOUNT_LOGIN_RSP;
-            reply.stHead.wCltSeq = GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ).stHead.wCltSeq;
-            CSDT_ROLEINFO roles = reply.stPkgData.stAccountLoginRsp.stRspContent.stNormalRsp.stRoleInfo;
-            roles.bCurRoleID = 3;
-            roles.bHaveRoleCnt = 2;
-            roles.astHaveRoleData[0].bID = 1;
-            roles.astHaveRoleData[1].bID = 3;
-            GameServer.Instance.Push(reply);
-            GameHost.Frames(2);
-            Role role = GamePlayer.Instance.CurrentRole;
-            Assert.NotNull(role);
+            Role role = GameHost.Login();
 
             // The run loads the role's model; its prefab does not ship, so the placeholder gets the runner's parts.
             GameObject prefab = (GameObject)Resources.Load("Model/Role/3");

@@ -290,10 +290,15 @@ namespace Assets.Scripts.Logical.Player
         //for game
         public void ReqStartGame(MGROUP_CS_LEVEL_MODEL gameModel)
         {
+            PlayerNetwork.ReqStartGame(gameModel);
         }
 
+        /// <summary>
+        /// The server has agreed to the start: the role's model for the run is loaded.
+        /// </summary>
         public void OnPrepareGame()
         {
+            LoadModelForGame();
         }
 
         public void OnGameStart()
@@ -306,6 +311,7 @@ namespace Assets.Scripts.Logical.Player
 
         public void LoadModelForGame()
         {
+            CurrentRole.LoadModel();
         }
 
         public void UnloadModelForGame()

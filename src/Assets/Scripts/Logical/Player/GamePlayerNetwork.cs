@@ -88,13 +88,22 @@ namespace Assets.Scripts.Logical.Player
             
         }
 
-        public void ReqStartGame()
+        public void ReqStartGame(MGROUP_CS_LEVEL_MODEL gameModel)
         {
-            
+            CSCltPkg pkg = new CSCltPkg();
+            pkg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_LEVEL_START_REQ;
+            pkg.stPkgData.stLevelStartReq.bLevelModel = (byte)gameModel;
+            NetworkModule.GetInstance().SendSerialMsg(pkg, (uint)MGROUP_CS_MSGID.SCMSG_LEVEL_START_RSP, this.OnStartGameResponse);
         }
 
         public void OnStartGameResponse(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
+            if (result != CSMsgResult.Success)
+            {
+                return;
+            }
+
+            GamePlayer.Instance.OnPrepareGame();
         }
 
         /// <summary>

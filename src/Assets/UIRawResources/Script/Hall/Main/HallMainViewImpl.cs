@@ -88,6 +88,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
             UIEventListener.Get(ActivityEvent.gameObject).onClick = HandleActivityEventClick;
             UIEventListener.Get(ZeroInComeNotice).onClick = HandleZeroInComeClick;
             UIEventListener.Get(ThroughModeButton.gameObject).onClick = HandleThroughButtonClick;
+            UIEventListener.Get(ClassicModeButton.gameObject).onClick = HandleClassicButtonClick;
             LeftBottomBtns.Initialize(ParentRoot);
         }
 
@@ -250,6 +251,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
 
         private void HandleClassicButtonClick(GameObject go)
         {
+            SelectMode(MGROUP_CS_LEVEL_MODEL.CS_CLASSICAL_LEVEL_MODEL);
         }
 
         private void HandleTabSelected(GameObject go)

@@ -1,6 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Logical.Award;
+using Assets.Scripts.Logical.Player;
 using Assets.UIRawResources.Script.Hall.Main;
 using UnityEngine;
 
@@ -16,6 +17,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         {
             HallMainViewImpl.Instance.ActivityEventDeleg = HandleActivityEventClick;
             HallMainViewImpl.Instance.LeftBottomBtns.SettingBtnClickDeleg = HandleSettingBtnClick;
+            HallMainViewImpl.Instance.SelectMode = OnSelectMode;
         }
 
         public void UninitializeState()
@@ -70,6 +72,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         /// </summary>
         public void OnSelectMode(Protocol.MGROUP_CS_LEVEL_MODEL mode)
         {
+            GamePlayer.Instance.ReqStartGame(mode);
         }
     }
 }
