@@ -1,6 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.UI.RolePlayerDisplay;
 using Assets.UIRawResources.Script.Hall.Main;
+using Assets.UIRawResources.Script.Hall.State;
 using UnityEngine;
 using Xunit;
 
@@ -14,6 +15,15 @@ namespace Game.Tests
         internal static void Click(GameObject button)
         {
             UIEventListener.Get(button).onClick(button);
+        }
+
+        /// <summary>
+        /// The hall's current screen.
+        /// </summary>
+        internal static IState Screen()
+        {
+            return (IState)typeof(StateMachine).GetField("_current", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .GetValue(HallUIScene.Instance.HallStateMachine);
         }
 
         /// <summary>
@@ -31,6 +41,8 @@ namespace Game.Tests
             view.ActivityNumRoot.gameObject.AddComponent<TweenPosition>();
             view.ZeroInComeNotice = new GameObject("ZeroInCome");
             view.ThroughModeButton = new GameObject("Challenge").transform;
+            foreach (var name in new[] { "RoleButton", "PetButton", "PreciousButton" })
+                GameHost.Child(view.ParentRoot, name);
             view.Initialize();
             return view;
         }
@@ -69,6 +81,11 @@ namespace Game.Tests
             Assert.True(shown.parent.gameObject.activeSelf);
             Assert.Equal(0f, shown.localPosition.y);
             Object.DestroyImmediate(shown.parent.gameObject);
+
+            // The treasure button opens the treasure screen.
+            Click(view.ParentRoot.Find("PreciousButton").gameObject);
+            Assert.IsType<HallPreciousState>(Screen());
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
         }
     }
 }

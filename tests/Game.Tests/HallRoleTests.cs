@@ -4,6 +4,7 @@ using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.Event;
 using Assets.Scripts.Logical.Player;
 using Assets.UIRawResources.Script.Hall.RoleInfo;
+using Assets.UIRawResources.Script.Hall.State;
 using Protocol;
 using UnityEngine;
 using Xunit;
@@ -34,35 +35,50 @@ namespace Game.Tests
         [Fact]
         public void RoleInfoShowsTheRoleAndItsLevelUpButtonOpensTheLevelUpPanel()
         {
+            var view = HallMainTests.ShowHall();
             GameHost.Connect();
-            // The role as the account brings it: role 2 at level 3 with its two abilities.
-            Role role = new Role();
-            role.Create(2, 3, 2, 2, Role.PresentType.Own, false);
+            // The account brings role 2 at level 3 with its two abilities.
+            CSDT_NORMAL_RSP_INFO login = new CSDT_NORMAL_RSP_INFO();
+            login.stRoleInfo.bCurRoleID = 2;
+            login.stRoleInfo.bHaveRoleCnt = 1;
+            login.stRoleInfo.astHaveRoleData[0].bID = 2;
+            login.stRoleInfo.astHaveRoleData[0].bLevel = 3;
+            login.stRoleInfo.astHaveRoleData[0].bRarity = 2;
+            GamePlayer.Instance.Create(login);
+            Role role = GamePlayer.Instance.GetRole(2);
             role.UpdateRoleAbility(1, 1);
             role.UpdateRoleAbility(2, 1);
             GamePlayer.Instance.CurrentShowRoleID = 2;
 
-            // The role info panel as its prefab lays it out.
-            GameObject root = new GameObject("RoleInfoPanel");
-            root.SetActive(false);
-            RoleInfoPanel panel = root.AddComponent<RoleInfoPanel>();
-            panel.TitleRoot = Child(root, "Title").transform;
-            Child(panel.TitleRoot.gameObject, "NameLabel").AddComponent<UILabel>();
-            panel.EnergyNumLabel = Child(root, "Energy").AddComponent<UILabel>();
-            panel.SkillItem1 = SkillItem(root, "Skill1").transform;
-            panel.SkillItem2 = SkillItem(root, "Skill2").transform;
-            panel.PreciousGrid = Child(root, "PreciousGrid").AddComponent<UIGrid>();
-            for (int i = 0; i < 3; i++)
-                Child(panel.PreciousGrid.gameObject, "Slot" + i).AddComponent<PreciousEquipItem>();
-            panel.UnLockInfoRoot = Child(root, "UnLockInfo").transform;
-            Child(panel.UnLockInfoRoot.gameObject, "Label").AddComponent<UILabel>();
-            panel.RoleLevelUpBtn = Child(root, "LevelUpButton").transform;
-            root.SetActive(true);
+            // The role info panel and the level-up panel as their prefabs lay them out.
+            GameObject root = (GameObject)Resources.Load("UI/Role/RoleInfoPanel");
+            GameObject levelUpRoot = (GameObject)Resources.Load("UI/Role/RoleLevelUpPanel");
+            if (root.GetComponent<RoleInfoPanel>() == null)
+            {
+                RoleInfoPanel prefab = root.AddComponent<RoleInfoPanel>();
+                prefab.TitleRoot = Child(root, "Title").transform;
+                Child(prefab.TitleRoot.gameObject, "NameLabel").AddComponent<UILabel>();
+                prefab.EnergyNumLabel = Child(root, "Energy").AddComponent<UILabel>();
+                prefab.SkillItem1 = SkillItem(root, "Skill1").transform;
+                prefab.SkillItem2 = SkillItem(root, "Skill2").transform;
+                prefab.PreciousGrid = Child(root, "PreciousGrid").AddComponent<UIGrid>();
+                for (int i = 0; i < 3; i++)
+                    Child(prefab.PreciousGrid.gameObject, "Slot" + i).AddComponent<PreciousEquipItem>();
+                prefab.UnLockInfoRoot = Child(root, "UnLockInfo").transform;
+                Child(prefab.UnLockInfoRoot.gameObject, "Label").AddComponent<UILabel>();
+                prefab.RoleLevelUpBtn = Child(root, "LevelUpButton").transform;
 
-            RoleInfoPanelImpl impl = new RoleInfoPanelImpl { MainPanel = panel };
-            impl.Initialize();
-            impl.SetRoleData(PlayerConfig.Instance.GetResRole(2), role);
+                RoleLevelUpPanel levelUpPrefab = levelUpRoot.AddComponent<RoleLevelUpPanel>();
+                levelUpPrefab.AvatarColliderRoot = Child(levelUpRoot, "AvatarCollider");
+                GameObject part = Child(levelUpRoot, "LevelUpRoot");
+                part.SetActive(false);
+                levelUpPrefab.LevelUpRoot = part.AddComponent<RoleLevelUpRoot>();
+                levelUpPrefab.UpgradeRoot = Child(levelUpRoot, "UpgradeRoot").AddComponent<RoleUpgradeRoot>();
+            }
 
+            // The hall's role button opens the role screen on the shown role's info.
+            HallMainTests.Click(view.ParentRoot.Find("RoleButton").gameObject);
+            RoleInfoPanel panel = GameObject.Find("RoleInfoPanel(Clone)").GetComponent<RoleInfoPanel>();
             Assert.Equal("小红帽", panel.TitleRoot.Find("NameLabel").GetComponent<UILabel>().text);
             Assert.Equal("144", panel.EnergyNumLabel.text);
             Assert.Equal("冲刺", panel.SkillItem1.Find("NameLabel").GetComponent<UILabel>().text);
@@ -73,21 +89,13 @@ namespace Game.Tests
             Assert.False(slots[2].gameObject.activeSelf);
             Assert.Equal("30000金币或300钻石解锁", panel.UnLockInfoRoot.GetComponentInChildren<UILabel>().text);
 
-            // The level-up button switches to the level-up panel, which shows its level-up part.
-            GameObject levelUpRoot = new GameObject("RoleLevelUpPanel");
-            RoleLevelUpPanel levelUpPanel = levelUpRoot.AddComponent<RoleLevelUpPanel>();
-            levelUpPanel.AvatarColliderRoot = Child(levelUpRoot, "AvatarCollider");
-            GameObject levelUpPart = Child(levelUpRoot, "LevelUpRoot");
-            levelUpPart.SetActive(false);
-            levelUpPanel.LevelUpRoot = levelUpPart.AddComponent<RoleLevelUpRoot>();
-            levelUpPanel.UpgradeRoot = Child(levelUpRoot, "UpgradeRoot").AddComponent<RoleUpgradeRoot>();
-            RoleLevelUpPanelImpl levelUp = new RoleLevelUpPanelImpl { LevelUpPanel = levelUpPanel };
+            // The level-up button switches to the level-up screen, which shows its level-up part.
             bool guideHeard = false;
             Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.OnRoleLevelUpUIVisibleChange = (visible, id) => guideHeard = visible && id == 2;
-            impl.InfoSwopLevel = levelUp.ShowLevelUpPanel;
             UIEventListener.Get(panel.RoleLevelUpBtn.gameObject).onClick(panel.RoleLevelUpBtn.gameObject);
             Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.OnRoleLevelUpUIVisibleChange = null;
-            Assert.True(levelUpPart.activeSelf);
+            RoleLevelUpPanel levelUpPanel = GameObject.Find("RoleLevelUpPanel(Clone)").GetComponent<RoleLevelUpPanel>();
+            Assert.True(levelUpPanel.LevelUpRoot.gameObject.activeSelf);
             Assert.True(levelUpPanel.AvatarColliderRoot.activeSelf);
             Assert.Equal(-9999f, levelUpPanel.UpgradeRoot.transform.localPosition.z);
             Assert.True(guideHeard);
@@ -102,9 +110,9 @@ namespace Game.Tests
             Assert.Equal((ushort)MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ, request.stHead.wMsgID);
             Assert.Equal(2, request.stPkgData.stRoleSelectReq.bRoleID);
 
-            impl.Uninitialize();
-            Object.Destroy(root);
-            Object.Destroy(levelUpRoot);
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            Object.Destroy(panel.gameObject);
+            Object.Destroy(levelUpPanel.gameObject);
             GameHost.Frames(2);
         }
 

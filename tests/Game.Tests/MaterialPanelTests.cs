@@ -26,7 +26,7 @@ namespace Game.Tests
         [Fact]
         public void ThePetScreensHatchEntryShowsTheEggPricesAndAnEggTapChecksTheDiamonds()
         {
-            GameHost.Boot();
+            var view = HallMainTests.ShowHall();
             // The pet list prefab with its hatch entry, and the hatch panel prefab with two eggs.
             var list = (GameObject)Resources.Load("UI/Pet/PetListPanel");
             if (list.GetComponentInChildren<PetExtractSlot>(true) == null)
@@ -49,8 +49,8 @@ namespace Game.Tests
                 }
             }
 
-            // The pet screen's hatch entry opens the hatch screen.
-            HallUIScene.Instance.HallStateMachine.ChangeState(HallPetState.StateName);
+            // The hall's pet button opens the pet screen; its hatch entry opens the hatch screen.
+            HallMainTests.Click(view.ParentRoot.Find("PetButton").gameObject);
             var listShown = GameObject.Find("PetListPanel(Clone)").transform;
             Tap(listShown.Find("PetExtractSlot/HatchButton"));
             var grid = GameObject.Find("PetExtractPanel(Clone)").transform.Find("BoxGrid");

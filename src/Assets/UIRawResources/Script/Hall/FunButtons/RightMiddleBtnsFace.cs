@@ -1,6 +1,7 @@
 using UnityEngine;
 using Protocol;
 using Assets.UIRawResources.Script.Hall.Pet;
+using Assets.UIRawResources.Script.Hall.State;
 
 namespace Assets.UIRawResources.Script.Hall.FunButtons
 {
@@ -45,6 +46,12 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
 
         public void Initialize(Transform root)
         {
+            _preciousButton = root.Find("PreciousButton");
+            _roleButton = root.Find("RoleButton");
+            _petButton = root.Find("PetButton");
+            UIEventListener.Get(_preciousButton.gameObject).onClick = HandlePreciousButtonClicked;
+            UIEventListener.Get(_roleButton.gameObject).onClick = HandleRoleButtonClicked;
+            UIEventListener.Get(_petButton.gameObject).onClick = HandlePetButtonClicked;
         }
 
         public void SetVisible(bool isVisible)
@@ -68,6 +75,7 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
 
         private void HandlePreciousButtonClicked(GameObject go)
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallPreciousState.StateName);
         }
 
         /// <summary>
@@ -79,10 +87,12 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
 
         public void HandleRoleButtonClicked(GameObject go)
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallRoleState.StateName);
         }
 
         public void HandlePetButtonClicked(GameObject go)
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallPetState.StateName);
         }
 
         public void UnInitialize()

@@ -89,6 +89,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
             UIEventListener.Get(ZeroInComeNotice).onClick = HandleZeroInComeClick;
             UIEventListener.Get(ThroughModeButton.gameObject).onClick = HandleThroughButtonClick;
             LeftBottomBtns.Initialize(ParentRoot);
+            new RightMiddleBtnsFace().Initialize(ParentRoot);
         }
 
         /// <summary>

@@ -60,7 +60,8 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
 		public void SetRoleData(RESINFO.ResRole roleCfg, Role role)
 		{
-
+			_roleCfg = roleCfg;
+			_role = role;
 		}
 
 		private void HandleRoleMaxLevelAwardGetted()

@@ -1,6 +1,8 @@
 using Assets.Scripts.Common                     ;
+using Assets.Scripts.Logical.Player             ;
 using Assets.UIRawResources.Script.Genral       ;
 using Assets.UIRawResources.Script.Hall.State   ;
+using UnityEngine                               ;
 
 namespace Assets.UIRawResources.Script.Hall.RoleInfo
 {
@@ -44,8 +46,10 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
         public void OnStateEnter(object usrData)
 		{
-
-
+			LevelUpStateData data = (LevelUpStateData)usrData;
+			LevelUpImpl.LevelUpPanel = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Role/RoleLevelUpPanel"))).GetComponent<RoleLevelUpPanel>();
+			LevelUpImpl.SetRoleData(PlayerConfig.Instance.GetResRole((uint)data.ID), GamePlayer.Instance.GetRole((uint)data.ID));
+			LevelUpImpl.ShowLevelUpPanel();
 		}
 
         public void OnStateLeave()

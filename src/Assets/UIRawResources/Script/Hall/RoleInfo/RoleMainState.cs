@@ -30,7 +30,10 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
 		public void OnStateEnter(object usrData)
 		{
-
+			InfoPanelImpl.MainPanel = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Role/RoleInfoPanel"))).GetComponent<RoleInfoPanel>();
+			InfoPanelImpl.Initialize();
+			InfoPanelImpl.InfoSwopLevel = HandleInfoSwopLevel;
+			HandleShowRoleInfo(GamePlayer.Instance.CurrentShowRoleID, true);
         }
 
 
@@ -59,6 +62,9 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
         private void HandleInfoSwopLevel()
         {
+            RoleLevelUpState.LevelUpStateData data = new RoleLevelUpState.LevelUpStateData();
+            data.ID = CurrentShowRoleId;
+            RoleState.RoleStateMachine.ChangeState(RoleLevelUpState.StateName, data);
         }
 
         private void HandleWantSelectRole(byte roleId)
@@ -80,7 +86,7 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
 		private void Refresh()
 		{
-
+			InfoPanelImpl.SetRoleData(PlayerConfig.Instance.GetResRole(CurrentShowRoleId), GamePlayer.Instance.GetRole(CurrentShowRoleId));
 		}
 
         private void HandleStartFingerDragEvent()
@@ -94,6 +100,7 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
 	    public void SetCurRoleID(byte roleID)
 	    {
+	        CurrentShowRoleId = roleID;
 	    }
 	}
 

@@ -1,5 +1,6 @@
 namespace Assets.UIRawResources.Script.Hall.State
 {
+    using RoleInfo;
     using Scripts.Common;
 
     /// <summary>
@@ -22,6 +23,9 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void InitializeState()
         {
+            RoleStateMachine = new StateMachine();
+            RoleStateMachine.RegisterState(RoleMainState.StateName, _mainState = new RoleMainState { RoleState = this, InfoPanelImpl = new RoleInfoPanelImpl() });
+            RoleStateMachine.RegisterState(RoleLevelUpState.StateName, _roleLevelUpState = new RoleLevelUpState { RoleState = this, LevelUpImpl = new RoleLevelUpPanelImpl() });
         }
 
         public void UninitializeState()
@@ -30,6 +34,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateEnter(object usrData)
         {
+            RoleStateMachine.ChangeState(RoleMainState.StateName);
         }
 
         public void OnStateLeave()
