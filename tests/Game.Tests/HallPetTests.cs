@@ -11,6 +11,66 @@ namespace Game.Tests
     /// </summary>
     public class HallPetTests
     {
+        /// <summary>
+        /// The pet list prefab with its hatch entry, book button and a pet slot, and the hatch panel
+        /// prefab with its book button and two eggs.
+        /// </summary>
+        internal static void PetPrefabs()
+        {
+            var list = (GameObject)Resources.Load("UI/Pet/PetListPanel");
+            if (list.transform.Find("BookButton") == null)
+            {
+                var entry = Child(list.transform, "PetExtractSlot");
+                Child(entry.transform, "HatchButton");
+                entry.AddComponent<PetExtractSlot>();
+                Child(list.transform, "BookButton");
+                var slot = Child(list.transform, "PetListSlot");
+                slot.AddComponent<PetListSlot>().BuyLevelupButton = Child(slot.transform, "BuyLevelupButton");
+            }
+            var extract = (GameObject)Resources.Load("UI/Pet/PetExtractPanel");
+            if (extract.transform.Find("BoxGrid") == null)
+            {
+                Child(extract.transform, "BookButton");
+                var eggs = Child(extract.transform, "BoxGrid");
+                for (int i = 0; i < 2; i++)
+                {
+                    var egg = Child(eggs.transform, "PetEggSlot" + i);
+                    Child(egg.transform, "HatchButton");
+                    Child(egg.transform, "CostLabel").AddComponent<UILabel>();
+                    egg.AddComponent<PetEggSlot>();
+                }
+            }
+        }
+
+        [Fact]
+        public void ThePetScreensBookAndLevelUpButtonsOpenTheirPanels()
+        {
+            var view = HallMainTests.ShowHall();
+            PetPrefabs();
+            HallMainTests.Click(view.ParentRoot.Find("PetButton").gameObject);
+            var list = GameObject.Find("PetListPanel(Clone)");
+
+            // A pet slot's level-up button opens the level-up panel; the book button, the book.
+            HallMainTests.Click(list.transform.Find("PetListSlot/BuyLevelupButton").gameObject);
+            var levelUp = GameObject.Find("PetLevelUpPanel(Clone)");
+            Assert.NotNull(levelUp);
+            HallMainTests.Click(list.transform.Find("BookButton").gameObject);
+            var book = GameObject.Find("PetBookPanel(Clone)");
+            Assert.NotNull(book);
+            Object.DestroyImmediate(book);
+
+            // The hatch screen's book button opens the book too.
+            HallMainTests.Click(list.transform.Find("PetExtractSlot/HatchButton").gameObject);
+            var extract = GameObject.Find("PetExtractPanel(Clone)");
+            HallMainTests.Click(extract.transform.Find("BookButton").gameObject);
+            book = GameObject.Find("PetBookPanel(Clone)");
+            Assert.NotNull(book);
+
+            HallUIScene.Instance.HallStateMachine.ChangeState(Assets.UIRawResources.Script.Hall.State.HallMainViewState.StateName);
+            foreach (var shown in new[] { list, levelUp, book, extract })
+                Object.DestroyImmediate(shown);
+        }
+
         [Fact]
         public void HatchMovieShowsTheEggAndItsEffectForEachOfFourEggs()
         {

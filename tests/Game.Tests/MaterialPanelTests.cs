@@ -4,8 +4,6 @@ using Assets.UIRawResources.Script.Hall.State;
 using UnityEngine;
 using Xunit;
 
-using static Game.Tests.GameHost;
-
 namespace Game.Tests
 {
     /// <summary>
@@ -27,27 +25,7 @@ namespace Game.Tests
         public void ThePetScreensHatchEntryShowsTheEggPricesAndAnEggTapChecksTheDiamonds()
         {
             var view = HallMainTests.ShowHall();
-            // The pet list prefab with its hatch entry, and the hatch panel prefab with two eggs.
-            var list = (GameObject)Resources.Load("UI/Pet/PetListPanel");
-            if (list.GetComponentInChildren<PetExtractSlot>(true) == null)
-            {
-                var entry = Child(list.transform, "PetExtractSlot");
-                Child(entry.transform, "HatchButton");
-                entry.AddComponent<PetExtractSlot>();
-            }
-            var extract = (GameObject)Resources.Load("UI/Pet/PetExtractPanel");
-            if (extract.transform.Find("BoxGrid") == null)
-            {
-                Child(extract.transform, "BookButton");
-                var eggs = Child(extract.transform, "BoxGrid");
-                for (int i = 0; i < 2; i++)
-                {
-                    var egg = Child(eggs.transform, "PetEggSlot" + i);
-                    Child(egg.transform, "HatchButton");
-                    Child(egg.transform, "CostLabel").AddComponent<UILabel>();
-                    egg.AddComponent<PetEggSlot>();
-                }
-            }
+            HallPetTests.PetPrefabs();
 
             // The hall's pet button opens the pet screen; its hatch entry opens the hatch screen.
             HallMainTests.Click(view.ParentRoot.Find("PetButton").gameObject);

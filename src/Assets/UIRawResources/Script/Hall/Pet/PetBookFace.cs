@@ -37,7 +37,8 @@ namespace Assets.UIRawResources.Script.Hall.Pet
         /// </summary>
         public void Initialize()
         {
-            
+            _petBookSource = (UnityEngine.GameObject)GameObjectPool.Instance.Require("UI/Pet/PetBookPanel");
+            _petBook = (UnityEngine.GameObject)Object.Instantiate(_petBookSource);
         }
 
 

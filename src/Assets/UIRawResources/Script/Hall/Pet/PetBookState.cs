@@ -28,6 +28,8 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void OnStateEnter(object usrData = null)
         {
+            _bookFace = new PetBookFace();
+            _bookFace.Initialize();
         }
 
         public void OnStateLeave()

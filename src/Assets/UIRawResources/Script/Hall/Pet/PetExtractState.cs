@@ -73,6 +73,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
         public void OnStateEnter(object usrData = null)
         {
             _extractFace = new PetExtractFace();
+            _extractFace.BookDeleg = HandleExtractOpenBookPanel;
             _extractFace.Initialize();
             _extractFace.RefreshEggDiamond();
         }
@@ -99,6 +100,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         private void HandleExtractOpenBookPanel()
         {
+            PetStateMachine.ChangeState(PetBookState.StateName);
         }
 
         private void HandleBackBtnClick()

@@ -59,6 +59,8 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void Initialize()
         {
+            _petLevelUpPanelSource = (GameObject)GameObjectPool.Instance.Require("UI/Pet/PetLevelUpPanel");
+            _panel = ((GameObject)Object.Instantiate(_petLevelUpPanelSource)).transform;
         }
 
         private void GotPreciousBtnClickHandler(GameObject go)

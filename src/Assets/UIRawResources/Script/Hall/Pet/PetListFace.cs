@@ -36,6 +36,14 @@ namespace Assets.UIRawResources.Script.Hall.Pet
             PetOptionPanel = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Pet/PetListPanel"))).transform;
             _petExtractSlot = PetOptionPanel.GetComponentInChildren<PetExtractSlot>(true);
             _petExtractSlot.EnterHatchDeleg = HandleHatchButtonClick;
+            _bookButton = PetOptionPanel.Find("BookButton").gameObject;
+            UIEventListener.Get(_bookButton).onClick = HandleBookButtonClick;
+            _slotList = new List<PetListSlot>(PetOptionPanel.GetComponentsInChildren<PetListSlot>(true));
+            for (int i = 0; i < _slotList.Count; i++)
+            {
+                _slotList[i].Initialize(i);
+                _slotList[i].BuyOrLevelUpDeleg = HandleOpenLevelUp;
+            }
         }
 
         public void UnInitialize()
@@ -64,6 +72,10 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         private void HandleOpenLevelUp(int index)
         {
+            if (LevelUpDeleg != null)
+            {
+                LevelUpDeleg(index);
+            }
         }
 
         private void HandleBuyBargainPet(int index)
@@ -92,6 +104,10 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         private void HandleBookButtonClick(GameObject go)
         {
+            if (BookDeleg != null)
+            {
+                BookDeleg();
+            }
         }
 
         private void HandleHatchButtonClick()
@@ -169,6 +185,10 @@ public class PetListSlot : MonoBehaviour
 
     private void HandleBuyLevelupButtonClick(GameObject go)
     {
+        if (BuyOrLevelUpDeleg != null)
+        {
+            BuyOrLevelUpDeleg(_index);
+        }
     }
 
     private void HandlePetSelected(GameObject go)
@@ -177,6 +197,8 @@ public class PetListSlot : MonoBehaviour
 
     public void Initialize(int index)
     {
+        _index = index;
+        UIEventListener.Get(BuyLevelupButton).onClick = HandleBuyLevelupButtonClick;
     }
 
     public void MarkUpAsUsed()
@@ -281,6 +303,9 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void HandlePetLevelUp(int index)
         {
+            _curLevelUpPetIndex = index;
+            _petLevelUpFace = new PetLevelUpFace();
+            _petLevelUpFace.Initialize();
         }
         public void HandleRecevieDialogClose()
         {
@@ -305,6 +330,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         private void HandleOpenListBookPanel()
         {
+            PetStateMachine.ChangeState(PetBookState.StateName);
         }
 
         private void HandleUsePetAndClosed(uint petId)
@@ -335,6 +361,8 @@ namespace Assets.UIRawResources.Script.Hall.Pet
         {
             _listFace = new PetListFace();
             _listFace.HatchDeleg = HandleHatchPanelOpen;
+            _listFace.BookDeleg = HandleOpenListBookPanel;
+            _listFace.LevelUpDeleg = HandlePetLevelUp;
             _listFace.Initialize();
         }
 

@@ -42,6 +42,7 @@ namespace Assets.UIRawResources.Script.Hall.State
             _petStateMachine = new StateMachine();
             _petStateMachine.RegisterState(PetListState.StateName, _petListState = new PetListState { PetParentState = this, PetStateMachine = _petStateMachine });
             _petStateMachine.RegisterState(PetExtractState.StateName, _petExtractState = new PetExtractState { PetParentState = this, PetStateMachine = _petStateMachine });
+            _petStateMachine.RegisterState(PetBookState.StateName, _petBookState = new PetBookState { PetParentState = this, PetStateMachine = _petStateMachine });
         }
 
         public void UninitializeState()
