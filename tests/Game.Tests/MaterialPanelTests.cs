@@ -4,8 +4,6 @@ using Assets.UIRawResources.Script.Hall.State;
 using UnityEngine;
 using Xunit;
 
-using static Game.Tests.GameHost;
-
 namespace Game.Tests
 {
     /// <summary>
@@ -26,31 +24,11 @@ namespace Game.Tests
         [Fact]
         public void ThePetScreensHatchEntryShowsTheEggPricesAndAnEggTapChecksTheDiamonds()
         {
-            GameHost.Boot();
-            // The pet list prefab with its hatch entry, and the hatch panel prefab with two eggs.
-            var list = (GameObject)Resources.Load("UI/Pet/PetListPanel");
-            if (list.GetComponentInChildren<PetExtractSlot>(true) == null)
-            {
-                var entry = Child(list.transform, "PetExtractSlot");
-                Child(entry.transform, "HatchButton");
-                entry.AddComponent<PetExtractSlot>();
-            }
-            var extract = (GameObject)Resources.Load("UI/Pet/PetExtractPanel");
-            if (extract.transform.Find("BoxGrid") == null)
-            {
-                Child(extract.transform, "BookButton");
-                var eggs = Child(extract.transform, "BoxGrid");
-                for (int i = 0; i < 2; i++)
-                {
-                    var egg = Child(eggs.transform, "PetEggSlot" + i);
-                    Child(egg.transform, "HatchButton");
-                    Child(egg.transform, "CostLabel").AddComponent<UILabel>();
-                    egg.AddComponent<PetEggSlot>();
-                }
-            }
+            var view = HallMainTests.ShowHall();
+            HallPetTests.PetPrefabs();
 
-            // The pet screen's hatch entry opens the hatch screen.
-            HallUIScene.Instance.HallStateMachine.ChangeState(HallPetState.StateName);
+            // The hall's pet button opens the pet screen; its hatch entry opens the hatch screen.
+            HallMainTests.Click(view.ParentRoot.Find("PetButton").gameObject);
             var listShown = GameObject.Find("PetListPanel(Clone)").transform;
             Tap(listShown.Find("PetExtractSlot/HatchButton"));
             var grid = GameObject.Find("PetExtractPanel(Clone)").transform.Find("BoxGrid");

@@ -90,6 +90,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
             UIEventListener.Get(ThroughModeButton.gameObject).onClick = HandleThroughButtonClick;
             UIEventListener.Get(ClassicModeButton.gameObject).onClick = HandleClassicButtonClick;
             LeftBottomBtns.Initialize(ParentRoot);
+            new RightMiddleBtnsFace().Initialize(ParentRoot);
         }
 
         /// <summary>
