@@ -3,6 +3,7 @@ using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.GameMaterial;
 using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Pet;
+using Assets.Scripts.Logical.Player;
 using PlatformPlugin;
 using Protocol;
 using Xunit;
@@ -26,11 +27,15 @@ namespace Game.Tests
             GameHost.Frames(5);
             GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
 
-            // The reply carries the account: main quest 1, the owl pet (2) and five of material 1.
+            // The reply carries the account: 120 money, 30 diamonds, level 2, main quest 1, the owl pet
+            // (2) and five of material 1.
             CSSvrPkg reply = new CSSvrPkg();
             reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_ACCOUNT_LOGIN_RSP;
             reply.stHead.wCltSeq = LastLoginRequest().stHead.wCltSeq;
             CSDT_NORMAL_RSP_INFO account = reply.stPkgData.stAccountLoginRsp.stRspContent.stNormalRsp;
+            account.stPlayerBaseInfo.dwMoney = 120;
+            account.stPlayerBaseInfo.dwDiamond = 30;
+            account.stPlayerBaseInfo.bLevel = 2;
             account.stQuestInfo.stMainQuest.dwID = 1;
             account.stQuestInfo.stMainQuest.stCondData.bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_PASS_THROUGHLEVEL;
             account.stPetInfo.bPetCnt = 1;
@@ -41,6 +46,7 @@ namespace Game.Tests
             GameHost.Frames(2);
             Assert.True(NetworkModule.Instance.Login);
             Assert.NotNull(PetManager.Instance.GetPet(2));
+            Assert.Equal(new[] { 120, 30, 2 }, new[] { GamePlayer.Instance.Money, GamePlayer.Instance.Diamond, GamePlayer.Instance.Level });
             string change = null;
             GameMain.Instance.Material.OnMaterialNumChange = (id, src, dst) => change = id + ":" + src + ">" + dst;
             GameMain.Instance.Material.AddMaterial(1, 1);

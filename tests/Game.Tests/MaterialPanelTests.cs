@@ -24,6 +24,8 @@ namespace Game.Tests
         [Fact]
         public void ThePetScreensHatchEntryShowsTheEggPricesAndAnEggTapChecksTheDiamonds()
         {
+            // An account with no diamonds.
+            GameHost.Login();
             var view = HallMainTests.ShowHall();
             HallPetTests.PetPrefabs();
 

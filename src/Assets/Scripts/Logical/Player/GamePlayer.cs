@@ -256,6 +256,9 @@ namespace Assets.Scripts.Logical.Player
         public void Create(CSDT_NORMAL_RSP_INFO data)
         {
             InitRolesBySvrData(data.stRoleInfo);
+            Money = (int)data.stPlayerBaseInfo.dwMoney;
+            InitDiamondNum((int)data.stPlayerBaseInfo.dwDiamond);
+            SetLevel(data.stPlayerBaseInfo.bLevel);
         }
 
         private void OnPlayerInitOK()
@@ -344,6 +347,7 @@ namespace Assets.Scripts.Logical.Player
         /// </summary>
         public void InitDiamondNum(int value)
         {
+            Diamond = value;
         }
 
         public void ChangeDiamond(int value)
