@@ -4,8 +4,10 @@ using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Online;
 using Assets.Scripts.Logical.Precious;
 using Assets.UIRawResources.Script.Genral;
+using Assets.UIRawResources.Script.Hall.State;
 using Protocol;
 using RESINFO;
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -86,6 +88,21 @@ namespace Game.Tests
             GameHost.Frames(2);
             GameServer.Instance.Unanswered.Clear();
             Assert.Equal(35, manager.PackCapacity);
+        }
+
+        [Fact]
+        public void TheTreasureButtonOpensTheTreasureColumn()
+        {
+            var view = HallMainTests.ShowHall();
+            System.Func<int> shown = () => System.Array.FindAll(Object.FindObjectsOfType<Transform>(), t => t.name == "PreciousColumnPanel(Clone)").Length;
+            int before = shown();
+
+            // The treasure screen opens on its column, which shows its panel.
+            HallMainTests.Click(view.ParentRoot.Find("PreciousButton").gameObject);
+            Assert.Equal(before + 1, shown());
+
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            Object.DestroyImmediate(GameObject.Find("PreciousColumnPanel(Clone)"));
         }
     }
 }

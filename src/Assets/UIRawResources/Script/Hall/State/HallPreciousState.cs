@@ -53,6 +53,10 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void InitializeState()
         {
+            _stateMachine = new StateMachine();
+            _stateMachine.RegisterState(PreciousColumnState.StateName, _preciousColumnState = new PreciousColumnState { HallPrecious = this, PreciousStateMachine = _stateMachine });
+            _stateMachine.RegisterState(PreciousExtractState.StateName, _preciousExtractState = new PreciousExtractState { HallPrecious = this, PreciousStateMachine = _stateMachine });
+            _stateMachine.RegisterState(PreciousGetMovieState.StateName, _preciousGetMovieState = new PreciousGetMovieState { ExtractState = _preciousExtractState, PreciousStateMachine = _stateMachine });
         }
 
         public void UninitializeState()
@@ -61,6 +65,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateEnter(object usrData)
         {
+            _stateMachine.ChangeState(PreciousColumnState.StateName);
         }
 
         public void OnStateLeave()

@@ -51,6 +51,9 @@ namespace Assets.UIRawResources.Script.Hall.State
         /// </summary>
         public void OnStateEnter(object usrData = null)
         {
+            ColumnPanel = new PreciousColumnPanel();
+            ColumnPanel.PanelRoot = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Precious/PreciousColumnPanel"))).transform;
+            ColumnPanel.Initialize();
         }
 
         public void OnStateLeave()
