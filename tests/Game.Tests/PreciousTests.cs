@@ -53,12 +53,10 @@ namespace Game.Tests
             // A chest gives treasure 7; the finish shows it.
             List<PreciousManager.AddPreciousType> added = new List<PreciousManager.AddPreciousType>();
             manager.OnAddPrecious += (info, type, cost) => added.Add(type);
-            CSDT_AWARD_LIST awards = new CSDT_AWARD_LIST();
-            awards.bCount = 1;
-            awards.astAward[0] = new CSDT_AWARD_INFO { bType = (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_PRECIOUS };
-            awards.astAward[0].stAwardItem.stAwardPrecious.stPrecious.bPreciousID = 7;
-            manager.OnPreciousChest(new CSDT_COIN_INFO(), awards);
-            manager.OnPreciousChestFinish(new CSDT_COIN_INFO(), awards);
+            CSDT_AWARD_INFO award = new CSDT_AWARD_INFO { bType = (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_PRECIOUS };
+            award.stAwardItem.stAwardPrecious.stPrecious.bPreciousID = 7;
+            manager.OnPreciousChest(new CSDT_COIN_INFO(), award);
+            manager.OnPreciousChestFinish(new CSDT_COIN_INFO(), award);
             Assert.Equal(1, manager.GetHoldPreciousByServerID(7).Count);
             Assert.Equal(new[] { PreciousManager.AddPreciousType.Chest, PreciousManager.AddPreciousType.Chest }, added);
             Assert.Equal("UiJinzhitubiaowancheng", UIManager.Instance.FindDialog("UiJinzhitubiaowancheng").Content);

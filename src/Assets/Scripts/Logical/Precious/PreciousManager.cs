@@ -3,6 +3,7 @@ using Assets.Scripts.Common;
 using Assets.Scripts.Common.FunctionQueue;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Guide;
 using Assets.Scripts.Logical.Player;
 using Assets.Scripts.Logical.Precious.Config;
@@ -40,7 +41,7 @@ namespace Assets.Scripts.Logical.Precious
 
 		public delegate void OnPreciousAwardDelegate(MGROUP_CS_GET_PRECIOUS_REASON reason, byte id, PreciousHoldInfo holdInfo);
 
-		public delegate void DelegatePreciousChest(CSDT_COIN_INFO costInfo, CSDT_AWARD_LIST awardData);
+		public delegate void DelegatePreciousChest(CSDT_COIN_INFO costInfo, CSDT_AWARD_INFO awardData);
 
 		private const string EnlargeConfirmPositiveText = "扩展";
 
@@ -84,28 +85,28 @@ namespace Assets.Scripts.Logical.Precious
 
 		public PreciousChipMgr ChipMgr;
 
-		public void OnOnPreciousChest(CSDT_COIN_INFO costInfo, CSDT_AWARD_LIST awardData)
+		public void OnOnPreciousChest(CSDT_COIN_INFO costInfo, CSDT_AWARD_INFO awardData)
 		{
 			// Every awarded item in the chest result is applied as a Chest-sourced treasure with
 			// the same cost info, in award order; iAwardNum bounds the loop, so it must not exceed
 			// astAwardItem's length.
-			for (int i = 0; i < awardData.bCount; i++)
+			for (int i = 0; i < AwardProcessor.GetAwardNum(awardData); i++)
 			{
-				uint iAwardValue = awardData.astAward[i].stAwardItem.stAwardPrecious.stPrecious.bPreciousID;
+				uint iAwardValue = AwardProcessor.GetAwardItemID(awardData);
 				this.ApplyPrecious(iAwardValue, AddPreciousType.Chest, costInfo);
 			}
 		}
 
-		public void OnOnPreciousChestFinish(CSDT_COIN_INFO costInfo, CSDT_AWARD_LIST awardData)
+		public void OnOnPreciousChestFinish(CSDT_COIN_INFO costInfo, CSDT_AWARD_INFO awardData)
 		{
-			for (int i = 0; i < awardData.bCount; i++)
+			for (int i = 0; i < AwardProcessor.GetAwardNum(awardData); i++)
 			{
-				uint iAwardValue = awardData.astAward[i].stAwardItem.stAwardPrecious.stPrecious.bPreciousID;
+				uint iAwardValue = AwardProcessor.GetAwardItemID(awardData);
 				// Only awards already present in the held set get the reward popup, so this must
 				// run after the awards have been applied.
 				if (this._holdPrecious.ContainsKey(iAwardValue))
 				{
-					IList<CSDT_AWARD_INFO> awardAndAlert = new List<CSDT_AWARD_INFO> { awardData.astAward[i] };
+					IList<CSDT_AWARD_INFO> awardAndAlert = new List<CSDT_AWARD_INFO> { awardData };
 					PreciousHoldInfo holdPreciousByServerID = this.GetHoldPreciousByServerID(iAwardValue);
 					if (holdPreciousByServerID != null)
 					{
@@ -259,6 +260,17 @@ namespace Assets.Scripts.Logical.Precious
 			return this._holdPrecious.TryGetValue(serverID, out holdInfo) ? holdInfo : null;
 		}
 
+		/// <summary>
+		/// The held treasures.
+		/// </summary>
+		public ICollection<PreciousHoldInfo> HoldPrecious
+		{
+			get
+			{
+				return this._holdPrecious.Values;
+			}
+		}
+
 		public ushort PackCapacity
 		{
 			get
@@ -293,6 +305,7 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void WantOpenChestBox(int iChestID)
 		{
+			this._network.RequestPreciousChest(iChestID);
 		}
 
 		public void SellPrecious(uint svrID)

@@ -59,6 +59,7 @@ namespace Assets.Scripts.Logical.Precious.Network
 
 		public void RequestPreciousChest(int chestID)
 		{
+			this.SendNetMsgChestRequest(chestID);
 		}
 
 		/// <summary>
@@ -117,9 +118,19 @@ namespace Assets.Scripts.Logical.Precious.Network
 
 		private void SendNetMsgChestRequest(int chestID)
 		{
+			CSCltPkg msg = new CSCltPkg();
+			msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_CHEST_REQ;
+			msg.stPkgData.stPreciousChestReq.iChestID = chestID;
+			NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_PRECIOUS_CHEST_RSP, this.OnNetMsgChestResponse);
 		}
 		private void OnNetMsgChestResponse(CSMsgResult result, CSSvrPkg msg, Protocol.CSCltPkg sendMsg)
 		{
+			if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stPreciousChestRsp.wRetCode != 0)
+			{
+				return;
+			}
+			this._mgr.OnPreciousChest(msg.stPkgData.stPreciousChestRsp.stCostInfo, msg.stPkgData.stPreciousChestRsp.stAward);
+			this._mgr.OnPreciousChestFinish(msg.stPkgData.stPreciousChestRsp.stCostInfo, msg.stPkgData.stPreciousChestRsp.stAward);
 		}
 
 		/// <summary>
