@@ -84,6 +84,7 @@ namespace Game.Tests
             Object.DestroyImmediate(shown.parent.gameObject);
 
             // The treasure button opens the treasure screen.
+            PreciousTests.PreciousPrefabs();
             Click(view.ParentRoot.Find("PreciousButton").gameObject);
             Assert.IsType<HallPreciousState>(Screen());
             HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);

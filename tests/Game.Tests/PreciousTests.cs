@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Online;
@@ -36,30 +37,21 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ChestEquipRoleDataAndPackExpansion()
+        public void EquipRoleDataAndPackExpansion()
         {
             GameHost.Connect();
             PreciousModule module = PreciousModule.Instance;
             PreciousManager manager = module.Manager;
 
-            // Login: a 20-place pack and role 1 with treasure 7 in its first slot.
+            // Login: a 20-place pack holding treasure 7, and role 1 with treasure 7 in its first slot.
             CSDT_NORMAL_RSP_INFO login = new CSDT_NORMAL_RSP_INFO();
             login.stPreciousPackage.wPackageSize = 20;
+            login.stPreciousPackage.wPreciousNum = 1;
+            login.stPreciousPackage.astPrecious[0].bPreciousID = 7;
             login.stRoleInfo.bHaveRoleCnt = 1;
             login.stRoleInfo.astHaveRoleData = new[] { new ROLEDATA { bID = 1, bEquipSlotCnt = 1 } };
             login.stRoleInfo.astHaveRoleData[0].astEquipSlot[0] = new CSDT_EQUIP_SLOT { bPreciousID = 7 };
             module.InitNetData(login);
-
-            // A chest gives treasure 7; the finish shows it.
-            List<PreciousManager.AddPreciousType> added = new List<PreciousManager.AddPreciousType>();
-            manager.OnAddPrecious += (info, type, cost) => added.Add(type);
-            CSDT_AWARD_INFO award = new CSDT_AWARD_INFO { bType = (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_PRECIOUS };
-            award.stAwardItem.stAwardPrecious.stPrecious.bPreciousID = 7;
-            manager.OnPreciousChest(new CSDT_COIN_INFO(), award);
-            manager.OnPreciousChestFinish(new CSDT_COIN_INFO(), award);
-            Assert.Equal(1, manager.GetHoldPreciousByServerID(7).Count);
-            Assert.Equal(new[] { PreciousManager.AddPreciousType.Chest, PreciousManager.AddPreciousType.Chest }, added);
-            Assert.Equal("UiJinzhitubiaowancheng", UIManager.Instance.FindDialog("UiJinzhitubiaowancheng").Content);
 
             // The role's data switches its equipped treasure on; taking it off switches it off.
             float before = module.ApplyStatus.HeartRecoverTimeReduce;
@@ -88,19 +80,91 @@ namespace Game.Tests
             Assert.Equal(35, manager.PackCapacity);
         }
 
-        [Fact]
-        public void TheTreasureButtonOpensTheTreasureColumn()
+        /// <summary>
+        /// The treasure column prefab with its extract button and a bag of four slots, the extract
+        /// panel's three chests and the box opening movie's treasure icon.
+        /// </summary>
+        internal static void PreciousPrefabs()
         {
-            var view = HallMainTests.ShowHall();
-            System.Func<int> shown = () => System.Array.FindAll(Object.FindObjectsOfType<Transform>(), t => t.name == "PreciousColumnPanel(Clone)").Length;
-            int before = shown();
+            var column = (GameObject)Resources.Load("UI/Precious/PreciousColumnPanel");
+            if (column.transform.Find("ExtractButton") == null)
+            {
+                GameHost.Child(column.transform, "ExtractButton");
+                var bag = GameHost.Child(column.transform, "PreciousBagPanel");
+                for (int i = 0; i < 4; i++)
+                    GameHost.Child(bag.transform, "PreciousBagSlot" + i).AddComponent<PreciousBagSlot>();
+                bag.AddComponent<PreciousBagPanel>();
+            }
+            var extract = (GameObject)Resources.Load("UI/Precious/PreciousExtractPanel");
+            if (extract.transform.Find("Gold") == null)
+                foreach (var chest in new[] { "WOOD", "Silver", "Gold" })
+                    GameHost.Child(extract.transform, chest);
+            var movie = (GameObject)Resources.Load("UI/Precious/PreciousBoxOpenMovie");
+            if (movie.transform.Find("EquipOpenMovieIcon") == null)
+                GameHost.Child(movie.transform, "EquipOpenMovieIcon").AddComponent<UITexture>();
+        }
 
-            // The treasure screen opens on its column, which shows its panel.
+        static Transform Shown(string name)
+        {
+            return System.Array.FindLast(Object.FindObjectsOfType<Transform>(), t => t.name == name + "(Clone)");
+        }
+
+        [Fact]
+        public void TheTreasureScreenOpensAChestAndShowsItsTreasure()
+        {
+            GameHost.Login();
+            var view = HallMainTests.ShowHall();
+            PreciousPrefabs();
+            PreciousManager manager = PreciousModule.Instance.Manager;
+            CSDT_NORMAL_RSP_INFO login = new CSDT_NORMAL_RSP_INFO();
+            login.stPreciousPackage.wPackageSize = 20;
+            login.stPreciousPackage.wPreciousNum = 1;
+            login.stPreciousPackage.astPrecious[0].bPreciousID = 7;
+            PreciousModule.Instance.InitNetData(login);
+
+            // The treasure button opens the column, which lists the held treasures.
             HallMainTests.Click(view.ParentRoot.Find("PreciousButton").gameObject);
-            Assert.Equal(before + 1, shown());
+            Transform column = Shown("PreciousColumnPanel");
+            PreciousBagSlot[] listed = System.Array.FindAll(column.GetComponentsInChildren<PreciousBagSlot>(true), slot => slot.gameObject.activeSelf);
+            Assert.Equal(manager.HoldPrecious.Select(info => (int)info.ServerID), listed.Select(slot => slot.UserData));
+
+            // Its extract button opens the chests; the silver chest asks the server to open chest 2.
+            HallMainTests.Click(column.Find("ExtractButton").gameObject);
+            Transform extract = Shown("PreciousExtractPanel");
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_CHEST_REQ);
+            HallMainTests.Click(extract.Find("Silver").gameObject);
+            GameHost.Frames(2);
+            CSCltPkg request = GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_CHEST_REQ);
+            Assert.Equal(2, request.stPkgData.stPreciousChestReq.iChestID);
+
+            // The reply's treasure is added as from a chest and shown, by the popup and the box
+            // opening movie's icon.
+            uint treasure = manager.Config.InfoConfig.PreciousEntitys.Keys.First(id => id != 7);
+            PreciousHoldInfo held = manager.GetHoldPreciousByServerID(treasure);
+            int before = held == null ? 0 : held.Count;
+            List<PreciousManager.AddPreciousType> added = new List<PreciousManager.AddPreciousType>();
+            PreciousManager.AddPreciousDelegate onAdd = (info, type, cost) => added.Add(type);
+            manager.OnAddPrecious += onAdd;
+            CSSvrPkg reply = new CSSvrPkg();
+            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_PRECIOUS_CHEST_RSP;
+            reply.stHead.wCltSeq = request.stHead.wCltSeq;
+            reply.stPkgData.stPreciousChestRsp.iChestID = 2;
+            reply.stPkgData.stPreciousChestRsp.stAward = new CSDT_AWARD_INFO { bType = (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_PRECIOUS };
+            reply.stPkgData.stPreciousChestRsp.stAward.stAwardItem.stAwardPrecious.stPrecious.bPreciousID = (byte)treasure;
+            GameServer.Instance.Push(reply);
+            GameHost.Frames(3);
+            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_CHEST_REQ);
+            manager.OnAddPrecious -= onAdd;
+            Assert.Equal(before + 1, manager.GetHoldPreciousByServerID(treasure).Count);
+            Assert.Equal(new[] { PreciousManager.AddPreciousType.Chest, PreciousManager.AddPreciousType.Chest }, added);
+            Assert.Equal("UiJinzhitubiaowancheng", UIManager.Instance.FindDialog("UiJinzhitubiaowancheng").Content);
+            Transform movie = Shown("PreciousBoxOpenMovie");
+            string icon = manager.Config.InfoConfig.PreciousEntitys[treasure].Icon;
+            Assert.Equal(System.IO.Path.GetFileName(icon), movie.Find("EquipOpenMovieIcon").GetComponent<UITexture>().mainTexture.name);
 
             HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
-            Object.DestroyImmediate(GameObject.Find("PreciousColumnPanel(Clone)"));
+            foreach (var shown in new[] { column, extract, movie })
+                Object.DestroyImmediate(shown.gameObject);
         }
     }
 }

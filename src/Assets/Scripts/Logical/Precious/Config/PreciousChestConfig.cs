@@ -25,6 +25,9 @@ namespace Assets.Scripts.Logical.Precious.Config
 
 		public void Initialize(PreciousModule module, PreciousConfig config)
 		{
+			this._module = module;
+			this._config = config;
+			this.LoadConfig();
 		}
 
 		public void Uninitialize()
@@ -37,6 +40,20 @@ namespace Assets.Scripts.Logical.Precious.Config
 
 		public void LoadConfig()
 		{
+			this.ChestConfig = new Dictionary<uint, ChestConfigData>();
+			IEnumerator<ResPreciousChestData> enumerator = Assets.Scripts.Common.ResourceManager.GetResEnumerator<ResPreciousChestData>();
+			while (enumerator.MoveNext())
+			{
+				ResPreciousChestData res = enumerator.Current;
+				this.ChestConfig.Add((uint)res.iChestID, new ChestConfigData
+				{
+					ID = (uint)res.iChestID,
+					Type = (PreciousChestType)res.iChestType,
+					Desc = Util.GetStringByBytes(res.szChestDesc),
+					MoneyType = (MGROUP_CS_COINTYPE)res.iMoneyType,
+					MoneyPrice = (uint)res.iMoneyCount
+				});
+			}
 		}
 
 		/// <summary>

@@ -40,6 +40,8 @@ namespace Assets.Scripts.Logical.Precious.Config
 			this.InfoConfig.Initialize(module, this);
 			this.PackConfig = new PreciousPackConfig();
 			this.PackConfig.Initialize(module, this);
+			this.ChestConfig = new PreciousChestConfig();
+			this.ChestConfig.Initialize(module, this);
 		}
 
 		public void Uninitialize()

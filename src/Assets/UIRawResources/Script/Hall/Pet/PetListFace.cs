@@ -831,8 +831,22 @@ public class PreciousBagPanel : MonoBehaviour
     {
     }
 
+    /// <summary>
+    /// The slots the panel holds show the treasures in order, each tagged with its treasure's ID;
+    /// those past the treasures are hidden.
+    /// </summary>
     public void SetData(List<PreciousBagSlot.PreciousBagSlotData> slotDatas, int capacity, bool isShowAddSlot)
     {
+        PreciousBagSlot[] slots = GetComponentsInChildren<PreciousBagSlot>(true);
+        for (int i = 0; i < slots.Length; i++)
+        {
+            slots[i].SetVisible(i < slotDatas.Count);
+            if (i < slotDatas.Count)
+            {
+                slots[i].UserData = (int)slotDatas[i].ID;
+                slots[i].SetData(slotDatas[i]);
+            }
+        }
     }
 
     public void SetVisible(bool isVisible)
@@ -917,6 +931,7 @@ public class PreciousBagSlot : MonoBehaviour
 
     public void SetVisible(bool isVisible)
     {
+        gameObject.SetActive(isVisible);
     }
 
     private void UpdateUIShow()
@@ -1229,6 +1244,10 @@ namespace Assets.UIRawResources.Script.Hall.Precious
 
         private void HandlePreciousExtract(GameObject go)
         {
+            if (PreciousExtractDeleg != null)
+            {
+                PreciousExtractDeleg();
+            }
         }
 
         private void HandlePreciousSaleEvent(uint svrID)
@@ -1261,10 +1280,15 @@ namespace Assets.UIRawResources.Script.Hall.Precious
 
         public void Initialize()
         {
+            _bagPanel = PanelRoot.GetComponentInChildren<PreciousBagPanel>(true);
+            _extractButton = PanelRoot.Find("ExtractButton").gameObject;
+            UIEventListener.Get(_extractButton).onClick = HandlePreciousExtract;
+            Refresh();
         }
 
         public void Refresh()
         {
+            RefreshBag();
         }
 
         public void RefreshRole()
@@ -1275,8 +1299,28 @@ namespace Assets.UIRawResources.Script.Hall.Precious
         {
         }
 
+        /// <summary>
+        /// The bag shows the held treasures.
+        /// </summary>
         private void RefreshBag()
         {
+            PreciousManager manager = PreciousModule.Instance.Manager;
+            List<PreciousBagSlot.PreciousBagSlotData> slotDatas = new List<PreciousBagSlot.PreciousBagSlotData>();
+            foreach (PreciousHoldInfo holdInfo in manager.HoldPrecious)
+            {
+                slotDatas.Add(new PreciousBagSlot.PreciousBagSlotData
+                {
+                    IsHoldInfo = true,
+                    ID = holdInfo.ServerID,
+                    ResID = holdInfo.ConfigData.ResID,
+                    Name = holdInfo.ConfigData.Name,
+                    Level = holdInfo.UpgradeLevel,
+                    IconName = holdInfo.ConfigData.Icon,
+                    RarityType = holdInfo.ConfigData.Rarity,
+                    IsHave = true
+                });
+            }
+            _bagPanel.SetData(slotDatas, manager.PackCapacity, false);
         }
 
         private void SetCurUseRoleObj(Role role)

@@ -34,6 +34,7 @@ namespace Assets.UIRawResources.Script.Hall.Precious
             /// </summary>
             public void Initialize(Transform root, string nodePath, PreciousChestType? boxType)
             {
+                BoxBtn = root.Find(nodePath).gameObject;
             }
 
             public void Uninitialize()
@@ -42,6 +43,7 @@ namespace Assets.UIRawResources.Script.Hall.Precious
 
             public void RegisterBtnClickEvent(UIEventListener.VoidDelegate callback)
             {
+                UIEventListener.Get(BoxBtn).onClick = callback;
             }
 
             public void ExtractBtnHighLight()
@@ -74,6 +76,8 @@ namespace Assets.UIRawResources.Script.Hall.Precious
 
         public void Initialize()
         {
+            _panelRoot = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Precious/PreciousExtractPanel"))).transform;
+            InitChestBox();
         }
 
         public void UnInitialize()
@@ -93,6 +97,10 @@ namespace Assets.UIRawResources.Script.Hall.Precious
         /// </summary>
         private void HandleBoxBtnClick(uint chestID)
         {
+            if (PreciousBoxSelectedDeleg != null)
+            {
+                PreciousBoxSelectedDeleg((int)chestID);
+            }
         }
 
         public void SetVisible(bool isVisible)
@@ -107,8 +115,21 @@ namespace Assets.UIRawResources.Script.Hall.Precious
         {
         }
 
+        /// <summary>
+        /// One box for each chest of the chest table, found under the panel by its chest type's name.
+        /// </summary>
         public void InitChestBox()
         {
+            System.Collections.Generic.List<ChestBoxData> chestBoxs = new System.Collections.Generic.List<ChestBoxData>();
+            foreach (PreciousChestConfig.ChestConfigData data in PreciousModule.Instance.Manager.Config.ChestConfig.ChestConfig.Values)
+            {
+                ChestBoxData box = new ChestBoxData();
+                box.ChestID = (int)data.ID;
+                box.Initialize(_panelRoot, data.Type.ToString(), data.Type);
+                box.RegisterBtnClickEvent(go => HandleBoxBtnClick((uint)box.ChestID));
+                chestBoxs.Add(box);
+            }
+            _chestBoxs = chestBoxs.ToArray();
         }
 
         private void SetCoinIconSprite(UITexture sprite, MGROUP_CS_COINTYPE coinType)

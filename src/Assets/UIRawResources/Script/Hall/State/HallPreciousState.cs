@@ -65,11 +65,13 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateEnter(object usrData)
         {
+            PreciousModule.Instance.Manager.OnPreciousChest += HandlePreciousChestResult;
             _stateMachine.ChangeState(PreciousColumnState.StateName);
         }
 
         public void OnStateLeave()
         {
+            PreciousModule.Instance.Manager.OnPreciousChest -= HandlePreciousChestResult;
         }
 
         #endregion
@@ -92,6 +94,10 @@ namespace Assets.UIRawResources.Script.Hall.State
         /// </summary>
         private void HandlePreciousChestResult(Protocol.CSDT_COIN_INFO costinfo, Protocol.CSDT_AWARD_INFO awarddata)
         {
+            _preciousGetMovieState.ChestResultReceiveTime = Time.time;
+            _preciousGetMovieState.ChestCostInfo = costinfo;
+            _preciousGetMovieState.ChestResultAwardData = awarddata;
+            _stateMachine.ChangeState(PreciousGetMovieState.StateName);
         }
 
         private void HandleMoviePlayFinish()

@@ -52,6 +52,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         public void OnStateEnter(object usrData = null)
         {
             ColumnPanel = new PreciousColumnPanel();
+            ColumnPanel.PreciousExtractDeleg += HandlePreciousExtract;
             ColumnPanel.PanelRoot = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Precious/PreciousColumnPanel"))).transform;
             ColumnPanel.Initialize();
         }
@@ -84,6 +85,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         private void HandlePreciousExtract()
         {
+            PreciousStateMachine.ChangeState(PreciousExtractState.StateName);
         }
 
         private void HandleOpenPreciousBook()

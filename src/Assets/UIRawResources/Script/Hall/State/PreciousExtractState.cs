@@ -54,6 +54,9 @@ namespace Assets.UIRawResources.Script.Hall.State
         /// </summary>
         public void OnStateEnter(object usrData = null)
         {
+            ExtractPanel = new PreciousExtractPanel();
+            ExtractPanel.PreciousBoxSelectedDeleg += HandlePreciousSelected;
+            ExtractPanel.Initialize();
         }
 
         public void OnStateLeave()
@@ -77,6 +80,8 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         private void HandlePreciousSelected(int chestId)
         {
+            SelectedChestID = chestId;
+            PreciousModule.Instance.Manager.WantOpenChestBox(chestId);
         }
 
         private void ShowChipCostFailDialog()

@@ -4,6 +4,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
     using Scripts.Common;
     using Scripts.Common.FunctionQueue;
+    using Scripts.Logical.Award;
     using Scripts.Logical.Player;
     using Scripts.Logical.Precious;
     using Precious;
@@ -68,14 +69,22 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateEnter(object usrData = null)
         {
+            _boxOpenMovie = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Precious/PreciousBoxOpenMovie"))).transform;
+            _equipOpenMovieIcon = _boxOpenMovie.Find("EquipOpenMovieIcon").GetComponent<UITexture>();
+            ShowIcon();
         }
 
         private void ShowBoxEffect()
         {
         }
 
+        /// <summary>
+        /// Shows the icon of the treasure that the chest gave.
+        /// </summary>
         private void ShowIcon()
         {
+            PreciousHoldInfo holdInfo = PreciousModule.Instance.Manager.GetHoldPreciousByServerID(AwardProcessor.GetAwardItemID(ChestResultAwardData));
+            ResourceLoader.Load(holdInfo.ConfigData.Icon, ResourceLoader.Type.Texture, (type, path, o) => _equipOpenMovieIcon.mainTexture = o as Texture2D);
         }
 
         public void OnStateLeave()
