@@ -128,7 +128,6 @@ public class ActiveMysteriousBox : MonoBehaviour
             case (int)MGROUP_CS_AWARD_TYPE.CS_AWARD_MONEY:
             case (int)MGROUP_CS_AWARD_TYPE.CS_AWARD_DIAMOND:
                 {
-                    // The coin amount is truncated to int for display.
                     box.SetData(award.Icon, award.Num);
                 }
                 break;

@@ -100,7 +100,7 @@ public class ActivityCollectPanel : MonoBehaviour
         int mIconType;
         UIYunDownLoadMgr.PicType mPicType;
 
-        // MONEY, ACTIVE and PHYSICAL prefer a configured path loaded as an asset bundle. They fall
+        // MONEY and HEART prefer a configured path loaded as an asset bundle. They fall
         // back to the remote download using the icon argument. The other types use icon +
         // ".assetbundle" as an icon download.
         switch (type)

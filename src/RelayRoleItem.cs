@@ -39,8 +39,6 @@ public class RelayRoleItem : MonoBehaviour {
     }
 
     public void InitDataByRole(Role role) {
-        // The card keeps BaseId, not the per-instance id, so the id it reports and stores is a
-        // base id.
         _roleId = (uint )role.ID;
         string picName = role.BodyIcon;
         UIAtlasMgr.Instance.InjectTexture(RoleTexture, picName);
@@ -48,13 +46,12 @@ public class RelayRoleItem : MonoBehaviour {
         RoleNameLabel.text = role.Name;
 
         RoleLvlItem.SetLabelValue(role.Level.ToString());
-        // Level slider is Level / (MaxLevel * 100). For example, level 50 with MaxLevel 10 gives
-        // 50 / 1000 = 0.05.
+        // Level slider is Level / (CS_ROLE_MAX_LEVEL * 100). For example, level 50 gives
+        // 50 / 20000 = 0.0025.
         RoleLvlItem.SetSliderValue(role.Level/(Protocol.ProtocolMacros.CS_ROLE_MAX_LEVEL * 100.0f));
 
         RoleAbilityItem.SetLabelValue(role.NeedCost().ToString());
-        // Cost slider scales against GetResRoleMaxLevel() * 10000. A cost of 20000 with a result
-        // of 4 gives 0.5.
+        // Cost slider scales against CS_ROLE_MAX_LEVEL * 10000. A cost of 1000000 gives 0.5.
         RoleAbilityItem.SetSliderValue(role.NeedCost()/(Protocol.ProtocolMacros.CS_ROLE_MAX_LEVEL*10000.0f));
 
         RoleAbilityItem2.SetLabelValue(role.NeedCoin().ToString());

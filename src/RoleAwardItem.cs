@@ -81,8 +81,6 @@ public class RoleAwardItem : MonoBehaviour {
                 DescLabel.color = new Color(255 / 255.0f, 1 / 255.0f, 155 / 255.0f);
             }
 
-            // The description takes two lookups: item Desclist to a restabel value, then that
-            // value to the keyword's Desclist text.
             DescLabel.text = Util.GetStringByBytes(itemBaseInfoCfg.szDesc);
             UIAtlasMgr.Instance.InjectTexture(IconTexture, Util.GetStringByBytes(itemBaseInfoCfg.szIcon));
         }

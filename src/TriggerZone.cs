@@ -33,10 +33,6 @@ public class TriggerZone
     /// </summary>
     public void Update()
     {
-        if (AlicePlayerController.mInstance == null)
-        {
-            return;
-        }
         Vector3 position = AlicePlayerController.mInstance.transform.position;
         foreach (Watch watch in new List<Watch>(_watches.Values))
         {

@@ -18,15 +18,6 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// The hall's current screen.
-        /// </summary>
-        internal static IState Screen()
-        {
-            return (IState)typeof(StateMachine).GetField("_current", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .GetValue(HallUIScene.Instance.HallStateMachine);
-        }
-
-        /// <summary>
         /// Boots and binds the hall's main view to its parts, as the hall's UI prefab would lay them out.
         /// </summary>
         internal static HallMainViewImpl ShowHall()
@@ -83,11 +74,13 @@ namespace Game.Tests
             Assert.Equal(0f, shown.localPosition.y);
             Object.DestroyImmediate(shown.parent.gameObject);
 
-            // The treasure button opens the treasure screen.
+            // The treasure button opens the treasure screen on its column.
             PreciousTests.PreciousPrefabs();
             Click(view.ParentRoot.Find("PreciousButton").gameObject);
-            Assert.IsType<HallPreciousState>(Screen());
+            var column = GameObject.Find("PreciousColumnPanel(Clone)");
+            Assert.NotNull(column);
             HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            Object.DestroyImmediate(column);
         }
     }
 }

@@ -424,7 +424,6 @@ namespace Assets.Scripts.Logical.Player
         /// </summary>
         public void SelectRole(uint roleId, OnSelectRoleResult selectRoleCallback = null)
         {
-            _selectRoleCallback = selectRoleCallback;
             PlayerNetwork.RequestSelectRole(roleId);
         }
 

@@ -88,8 +88,7 @@ namespace Assets.Scripts.Logical.Precious
 		public void OnOnPreciousChest(CSDT_COIN_INFO costInfo, CSDT_AWARD_INFO awardData)
 		{
 			// Every awarded item in the chest result is applied as a Chest-sourced treasure with
-			// the same cost info, in award order; iAwardNum bounds the loop, so it must not exceed
-			// astAwardItem's length.
+			// the same cost info, once for each of the award's count (one for a treasure).
 			for (int i = 0; i < AwardProcessor.GetAwardNum(awardData); i++)
 			{
 				uint iAwardValue = AwardProcessor.GetAwardItemID(awardData);

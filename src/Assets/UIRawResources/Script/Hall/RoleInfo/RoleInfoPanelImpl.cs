@@ -109,7 +109,6 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
             UpdateCurRoleInfoData(roleData, role);
             // Order matters: UpdateCurRoleInfoData fills _curInfoData before SetData reads it.
             MainPanel.SetData(_curInfoData, _role.ID);
-            // BaseId is cast to byte, so ids above 255 wrap.
             RefreshRoleSelect((byte)_role.ID);
         }
 
@@ -176,14 +175,13 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 			}
 
 			_curInfoData.RoleName = role.Name;
-			// RoleId comes from role.Id, while the panel is given role.BaseId.
 			_curInfoData.RoleId = (int)role.ID;
             _curInfoData.RoleEnergy = role.MaxEnerge;
 
 			//技能1
 			RESINFO.ResRoleAbilityData skillData = role.RoleAbilities[0].AbilityData;
 
-			// The skill icon path is a fixed folder prefix plus the config's Pic name.
+			// The skill icon path is a fixed folder prefix plus the ability's icon name.
 			_curInfoData.Skill1Icon = "Assets/Data/Russian/Character/Skill/" + Util.GetStringByBytes(skillData.szIcon);
 			_curInfoData.Skill1Name = Util.GetStringByBytes(skillData.szName);
 			_curInfoData.Skill1Id = skillData.bID;
