@@ -44,10 +44,10 @@ namespace Game.Tests
             login.stRoleInfo.astHaveRoleData[0].bID = 2;
             login.stRoleInfo.astHaveRoleData[0].bLevel = 3;
             login.stRoleInfo.astHaveRoleData[0].bRarity = 2;
+            login.stRoleInfo.astHaveRoleData[0].bAbilityCnt = 2;
+            login.stRoleInfo.astHaveRoleData[0].astAbility[0] = new CSDT_ABILITYDATA { bID = 1, bLevel = 1 };
+            login.stRoleInfo.astHaveRoleData[0].astAbility[1] = new CSDT_ABILITYDATA { bID = 2, bLevel = 1 };
             GamePlayer.Instance.Create(login);
-            Role role = GamePlayer.Instance.GetRole(2);
-            role.UpdateRoleAbility(1, 1);
-            role.UpdateRoleAbility(2, 1);
             GamePlayer.Instance.CurrentShowRoleID = 2;
 
             // The role info panel and the level-up panel as their prefabs lay them out.

@@ -279,6 +279,10 @@ namespace Assets.Scripts.Logical.Player
                 ROLEDATA roleData = stRoleInfo.astHaveRoleData[i];
                 Role role = new Role();
                 role.Create(roleData.bID, roleData.bLevel, 0, roleData.bRarity, Role.PresentType.Own, false);
+                for (int j = 0; j < roleData.bAbilityCnt; j++)
+                {
+                    role.UpdateRoleAbility(roleData.astAbility[j].bID, roleData.astAbility[j].bLevel);
+                }
                 _roles.Add(role);
                 if (roleData.bID == _curRoleID)
                 {
