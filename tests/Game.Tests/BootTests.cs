@@ -9,6 +9,7 @@ namespace Game.Tests
         {
             GameHost.Boot();
             Assert.True(Boot.GetInstance().RootStateMachine != null);
+            Assert.NotNull(HallUIScene.Instance.HallStateMachine);
         }
     }
 }

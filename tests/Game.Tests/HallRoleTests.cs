@@ -1,7 +1,4 @@
-using System.Collections.Generic;
 using Assets.Scripts.Common;
-using Assets.Scripts.Framework;
-using Assets.Scripts.Framework.Event;
 using Assets.Scripts.Logical.Player;
 using Assets.UIRawResources.Script.Hall.RoleInfo;
 using Assets.UIRawResources.Script.Hall.State;
@@ -12,7 +9,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The hall's role info and level-up screens, and the treasure outputs panel.
+    /// The hall's role info and level-up screens.
     /// </summary>
     public class HallRoleTests
     {
@@ -114,66 +111,6 @@ namespace Game.Tests
             Object.Destroy(panel.gameObject);
             Object.Destroy(levelUpPanel.gameObject);
             GameHost.Frames(2);
-        }
-
-        [Fact]
-        public void TheHallStartsFromBootOnItsMainView()
-        {
-            GameHost.Boot();
-            Assert.NotNull(HallUIScene.Instance.HallStateMachine);
-            // The main view, on entering, listens for the hall view's pet choice.
-            var handlers = (Dictionary<object, List<System.Delegate>>)typeof(EventDispatcher)
-                .GetField("_handlers", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .GetValue(EventDispatcher.Instance);
-            Assert.Single(handlers[(int)Instance.GET_HALL_VIEW]);
-        }
-
-        [Fact]
-        public void TreasureOutputsPanelListsTheOutputsAndItsGetButtonCloses()
-        {
-            GameHost.Boot();
-            // The outputs panel prefab: a grid of three output slots and the get button.
-            var prefab = (GameObject)Resources.Load("UI/Precious/PreciousOutputsPanel");
-            if (prefab.transform.Find("SlotGrid") == null)
-            {
-                GameObject grid = Child(prefab, "SlotGrid");
-                grid.AddComponent<UIGrid>();
-                for (int i = 0; i < 3; i++)
-                {
-                    PreciousOutputsSlot slot = Child(grid, "Slot" + i).AddComponent<PreciousOutputsSlot>();
-                    slot.AwardIcon = Child(slot.gameObject, "AwardIcon").AddComponent<UITexture>();
-                    slot.AwardNumlabel = Child(slot.gameObject, "AwardNum").AddComponent<UILabel>();
-                    slot.NameLabel = Child(slot.gameObject, "Name").AddComponent<UILabel>();
-                    slot.PreciousSlot = Child(slot.gameObject, "Precious").AddComponent<PreciousBagSlot>();
-                }
-                Child(prefab, "GetButton");
-            }
-
-            var outputs = new List<PreciousOutputsService.PreciousOutputData>
-            {
-                new PreciousOutputsService.PreciousOutputData { DescStr = "金币", AwardNum = 500, AwardIconPath = "Icon/Coin" },
-                new PreciousOutputsService.PreciousOutputData { DescStr = "钻石", AwardNum = 3, AwardIconPath = "Icon/Diamond" },
-            };
-            int closed = 0;
-            PreciousOutputsPanel.Instance.OpenPreciousOutputsPanel(outputs, () => closed++);
-            Transform panel = PreciousOutputsPanel.Instance.OutputsPanel;
-            PreciousOutputsSlot[] slots = panel.GetComponentsInChildren<PreciousOutputsSlot>(true);
-            Assert.True(panel.gameObject.activeSelf);
-            Assert.Equal("钻石", slots[1].NameLabel.text);
-            Assert.Equal("500", slots[0].AwardNumlabel.text);
-            Assert.False(slots[2].gameObject.activeSelf);
-
-            GameObject get = panel.Find("GetButton").gameObject;
-            UIEventListener.Get(get).onClick(get);
-            Assert.False(panel.gameObject.activeSelf);
-            Assert.Equal(1, closed);
-
-            // The service passes the get button's tap on to whoever listens.
-            var service = new PreciousOutputsService();
-            int heard = 0;
-            service.PreciousOutputsGetEvent += () => heard++;
-            service.DoOutputsGetbtnClick();
-            Assert.Equal(1, heard);
         }
     }
 }

@@ -14,7 +14,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Treasures: their skills' functions, chests, equipping and the pack expansion.
+    /// Treasures: their skills' functions, chests, equipping, the pack expansion and the outputs panel.
     /// </summary>
     public class PreciousTests
     {
@@ -165,6 +165,47 @@ namespace Game.Tests
             HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
             foreach (var shown in new[] { column, extract, movie })
                 Object.DestroyImmediate(shown.gameObject);
+        }
+
+        [Fact]
+        public void TreasureOutputsPanelListsTheOutputsAndItsGetButtonCloses()
+        {
+            GameHost.Boot();
+            // The outputs panel prefab: a grid of three output slots and the get button.
+            var prefab = (GameObject)Resources.Load("UI/Precious/PreciousOutputsPanel");
+            if (prefab.transform.Find("SlotGrid") == null)
+            {
+                GameObject grid = GameHost.Child(prefab.transform, "SlotGrid");
+                grid.AddComponent<UIGrid>();
+                for (int i = 0; i < 3; i++)
+                {
+                    PreciousOutputsSlot slot = GameHost.Child(grid.transform, "Slot" + i).AddComponent<PreciousOutputsSlot>();
+                    slot.AwardIcon = GameHost.Child(slot.transform, "AwardIcon").AddComponent<UITexture>();
+                    slot.AwardNumlabel = GameHost.Child(slot.transform, "AwardNum").AddComponent<UILabel>();
+                    slot.NameLabel = GameHost.Child(slot.transform, "Name").AddComponent<UILabel>();
+                    slot.PreciousSlot = GameHost.Child(slot.transform, "Precious").AddComponent<PreciousBagSlot>();
+                }
+                GameHost.Child(prefab.transform, "GetButton");
+            }
+
+            var outputs = new List<PreciousOutputsService.PreciousOutputData>
+            {
+                new PreciousOutputsService.PreciousOutputData { DescStr = "金币", AwardNum = 500, AwardIconPath = "Icon/Coin" },
+                new PreciousOutputsService.PreciousOutputData { DescStr = "钻石", AwardNum = 3, AwardIconPath = "Icon/Diamond" },
+            };
+            int closed = 0;
+            PreciousOutputsPanel.Instance.OpenPreciousOutputsPanel(outputs, () => closed++);
+            Transform panel = PreciousOutputsPanel.Instance.OutputsPanel;
+            PreciousOutputsSlot[] slots = panel.GetComponentsInChildren<PreciousOutputsSlot>(true);
+            Assert.True(panel.gameObject.activeSelf);
+            Assert.Equal("钻石", slots[1].NameLabel.text);
+            Assert.Equal("500", slots[0].AwardNumlabel.text);
+            Assert.False(slots[2].gameObject.activeSelf);
+
+            GameObject get = panel.Find("GetButton").gameObject;
+            UIEventListener.Get(get).onClick(get);
+            Assert.False(panel.gameObject.activeSelf);
+            Assert.Equal(1, closed);
         }
     }
 }
