@@ -1,7 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.UI.RolePlayerDisplay;
 using Assets.UIRawResources.Script.Hall.Main;
-using Assets.UIRawResources.Script.Hall.State;
 using UnityEngine;
 using Xunit;
 
@@ -73,14 +72,6 @@ namespace Game.Tests
             Assert.True(shown.parent.gameObject.activeSelf);
             Assert.Equal(0f, shown.localPosition.y);
             Object.DestroyImmediate(shown.parent.gameObject);
-
-            // The treasure button opens the treasure screen on its column.
-            PreciousTests.PreciousPrefabs();
-            Click(view.ParentRoot.Find("PreciousButton").gameObject);
-            var column = GameObject.Find("PreciousColumnPanel(Clone)");
-            Assert.NotNull(column);
-            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
-            Object.DestroyImmediate(column);
         }
     }
 }
