@@ -81,6 +81,7 @@ public class Boot : MonoSingleton<Boot>
         OnlineModule.Instance.Initialize();
         PetConfig.Instance.Initialzie();
         GameMain.Instance.Initialize();
+        PlayerConfig.Instance.Load();
         GamePlayer.Instance.Initialize();
         PetManager.Instance.AddOnePet(XUtility.FreePetID, 0);
         PreciousModule.Instance.Initialize();

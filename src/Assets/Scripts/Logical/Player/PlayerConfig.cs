@@ -10,6 +10,8 @@ namespace Assets.Scripts.Logical.Player
 	{
         public void Load()
         {
+            _role = ReadTable<RESINFO.ResRole>();
+            _roleAbilityData = ReadTable<RESINFO.ResRoleAbilityData>();
         }
 
         public void Unload()
@@ -34,15 +36,7 @@ namespace Assets.Scripts.Logical.Player
 		/// </summary>
 		public RESINFO.ResRole GetResRole(uint id)
 		{
-			IEnumerator<RESINFO.ResRole> rows = ResourceManager.GetResEnumerator<RESINFO.ResRole>();
-			while (rows.MoveNext())
-			{
-				if (rows.Current.bID == id)
-				{
-					return rows.Current;
-				}
-			}
-			return null;
+			return System.Array.Find(_role, row => row.bID == id);
 		}
 
 		/// <summary>
@@ -50,15 +44,18 @@ namespace Assets.Scripts.Logical.Player
 		/// </summary>
 		public RESINFO.ResRoleAbilityData GetRoleAbility(byte id, byte level)
 		{
-			IEnumerator<RESINFO.ResRoleAbilityData> rows = ResourceManager.GetResEnumerator<RESINFO.ResRoleAbilityData>();
-			while (rows.MoveNext())
+			return System.Array.Find(_roleAbilityData, row => row.bID == id && row.bLevel == level);
+		}
+
+		private static T[] ReadTable<T>() where T : RESINFO.tsf4g_csharp_interface, new()
+		{
+			List<T> rows = new List<T>();
+			IEnumerator<T> enumerator = ResourceManager.GetResEnumerator<T>();
+			while (enumerator.MoveNext())
 			{
-				if (rows.Current.bID == id && rows.Current.bLevel == level)
-				{
-					return rows.Current;
-				}
+				rows.Add(enumerator.Current);
 			}
-			return null;
+			return rows.ToArray();
 		}
 	}
 }
