@@ -27,5 +27,19 @@ namespace Assets.Scripts.Common
                 yield return row;
             }
         }
+
+        /// <summary>
+        /// The rows of table T, as GetResEnumerator reads them, in an array.
+        /// </summary>
+        public static T[] GetResArray<T>() where T : tsf4g_csharp_interface, new()
+        {
+            List<T> rows = new List<T>();
+            IEnumerator<T> enumerator = GetResEnumerator<T>();
+            while (enumerator.MoveNext())
+            {
+                rows.Add(enumerator.Current);
+            }
+            return rows.ToArray();
+        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Assets.Scripts.Common;
 
 namespace Assets.Scripts.Logical.Player
@@ -10,8 +9,8 @@ namespace Assets.Scripts.Logical.Player
 	{
         public void Load()
         {
-            _role = ReadTable<RESINFO.ResRole>();
-            _roleAbilityData = ReadTable<RESINFO.ResRoleAbilityData>();
+            _role = ResourceManager.GetResArray<RESINFO.ResRole>();
+            _roleAbilityData = ResourceManager.GetResArray<RESINFO.ResRoleAbilityData>();
         }
 
         public void Unload()
@@ -45,17 +44,6 @@ namespace Assets.Scripts.Logical.Player
 		public RESINFO.ResRoleAbilityData GetRoleAbility(byte id, byte level)
 		{
 			return System.Array.Find(_roleAbilityData, row => row.bID == id && row.bLevel == level);
-		}
-
-		private static T[] ReadTable<T>() where T : RESINFO.tsf4g_csharp_interface, new()
-		{
-			List<T> rows = new List<T>();
-			IEnumerator<T> enumerator = ResourceManager.GetResEnumerator<T>();
-			while (enumerator.MoveNext())
-			{
-				rows.Add(enumerator.Current);
-			}
-			return rows.ToArray();
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Protocol;
 
@@ -39,20 +38,9 @@ namespace Assets.UIRawResources.Script.Hall.Friend
         /// </summary>
         public void Load()
         {
-            _friendRelayConfig = ReadTable<RESINFO.ResFriendRelayConfig>();
-            _friendRelayInviteAward = ReadTable<RESINFO.ResFriendRelayInviteAward>();
-            _friendRelayParamConfig = ReadTable<RESINFO.ResFriendRelayParamConfig>();
-        }
-
-        private static T[] ReadTable<T>() where T : RESINFO.tsf4g_csharp_interface, new()
-        {
-            List<T> rows = new List<T>();
-            IEnumerator<T> enumerator = ResourceManager.GetResEnumerator<T>();
-            while (enumerator.MoveNext())
-            {
-                rows.Add(enumerator.Current);
-            }
-            return rows.ToArray();
+            _friendRelayConfig = ResourceManager.GetResArray<RESINFO.ResFriendRelayConfig>();
+            _friendRelayInviteAward = ResourceManager.GetResArray<RESINFO.ResFriendRelayInviteAward>();
+            _friendRelayParamConfig = ResourceManager.GetResArray<RESINFO.ResFriendRelayParamConfig>();
         }
     }
 }
