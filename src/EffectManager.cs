@@ -1,3 +1,4 @@
+using Assets.Scripts.Common;
 using UnityEngine;
 
 /// <summary>
@@ -8,7 +9,7 @@ public static class EffectManager
 {
     public static void PlayEffect(uint handle, float range, Vector3 position)
     {
-        GameObject effect = (GameObject)Object.Instantiate(Resources.Load("Effect/" + handle, typeof(GameObject)));
+        GameObject effect = Global.CreateEffect("Effect/" + handle, null);
         effect.transform.position = position;
         effect.transform.localScale = Vector3.one * range;
     }
