@@ -105,7 +105,7 @@ namespace Game.Tests
             HallMainTests.Click(shown.Find("Box3").gameObject);
             Frames(2);
             GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_AWARD_REQ);
-            CSCltPkg request = GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_AWARD_REQ);
+            CSCltPkg request = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_AWARD_REQ);
             Assert.Equal(2, request.stPkgData.stActiveValueBoxAwardReq.bIndex);
             CSSvrPkg reply = new CSSvrPkg();
             reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_ACTIVEVALUE_AWARD_RSP;

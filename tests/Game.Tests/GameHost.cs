@@ -50,9 +50,18 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Boots and logs in with roles 1 and 3, 3 the current one, which it returns.
+        /// The last request of that message ID that reached the game-server stand-in.
         /// </summary>
-        public static Role Login()
+        public static CSCltPkg LastRequest(MGROUP_CS_MSGID msgID)
+        {
+            return GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)msgID);
+        }
+
+        /// <summary>
+        /// Boots and logs in with roles 1 and 3, 3 the current one, which it returns; account, when
+        /// given, fills the rest of the reply's account data.
+        /// </summary>
+        public static Role Login(System.Action<CSDT_NORMAL_RSP_INFO> account = null)
         {
             Boot();
             NetworkModule.Instance.Login = false;
@@ -62,12 +71,15 @@ namespace Game.Tests
             GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
             CSSvrPkg reply = new CSSvrPkg();
             reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_ACCOUNT_LOGIN_RSP;
-            reply.stHead.wCltSeq = GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ).stHead.wCltSeq;
-            CSDT_ROLEINFO roles = reply.stPkgData.stAccountLoginRsp.stRspContent.stNormalRsp.stRoleInfo;
+            reply.stHead.wCltSeq = LastRequest(MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ).stHead.wCltSeq;
+            CSDT_NORMAL_RSP_INFO normal = reply.stPkgData.stAccountLoginRsp.stRspContent.stNormalRsp;
+            CSDT_ROLEINFO roles = normal.stRoleInfo;
             roles.bCurRoleID = 3;
             roles.bHaveRoleCnt = 2;
             roles.astHaveRoleData[0].bID = 1;
             roles.astHaveRoleData[1].bID = 3;
+            if (account != null)
+                account(normal);
             GameServer.Instance.Push(reply);
             Frames(2);
             Role role = GamePlayer.Instance.CurrentRole;

@@ -134,11 +134,6 @@ namespace Game.Tests
             return (bool)typeof(PetEggSlot).GetField("_hasHatchButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(slot);
         }
 
-        static void Tap(Transform button)
-        {
-            UIEventListener.Get(button.gameObject).onClick(button.gameObject);
-        }
-
         [Fact]
         public void ThePetScreensHatchEntryShowsTheEggPricesAndAnEggTapChecksTheDiamonds()
         {
@@ -150,7 +145,7 @@ namespace Game.Tests
             // The hall's pet button opens the pet screen; its hatch entry opens the hatch screen.
             HallMainTests.Click(view.ParentRoot.Find("PetButton").gameObject);
             var listShown = GameObject.Find("PetListPanel(Clone)").transform;
-            Tap(listShown.Find("PetExtractSlot/HatchButton"));
+            HallMainTests.Click(listShown.Find("PetExtractSlot/HatchButton").gameObject);
             var grid = GameObject.Find("PetExtractPanel(Clone)").transform.Find("BoxGrid");
             var primary = grid.Find("PetEggSlot0").GetComponent<PetEggSlot>();
             var medium = grid.Find("PetEggSlot1").GetComponent<PetEggSlot>();
@@ -161,9 +156,9 @@ namespace Game.Tests
             Assert.Equal(0, GamePlayer.Instance.Diamond);
 
             // Too few diamonds: the tap goes to the diamond mall's top-up buy and the hatch is not taken.
-            Tap(medium.transform.Find("HatchButton"));
+            HallMainTests.Click(medium.transform.Find("HatchButton").gameObject);
             Assert.False(Hatching(medium));
-            Tap(primary.transform.Find("HatchButton"));
+            HallMainTests.Click(primary.transform.Find("HatchButton").gameObject);
             Assert.True(Hatching(primary));
 
             HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);

@@ -12,38 +12,23 @@ namespace Game.Tests
 {
     public class LoginTests
     {
-        static CSCltPkg LastLoginRequest()
-        {
-            return GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
-        }
-
         [Fact]
         public void LoginSignsInThenLogsInToTheGameServer()
         {
-            GameHost.Boot();
-            NetworkModule.Instance.Login = false;
-            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
-            OnlineModule.Instance.Login(WgPlatform.Platform.QqPlatid);
-            GameHost.Frames(5);
-            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
-
             // The reply carries the account: 120 money, 30 diamonds, level 2, main quest 1, the owl pet
             // (2) and five of material 1.
-            CSSvrPkg reply = new CSSvrPkg();
-            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_ACCOUNT_LOGIN_RSP;
-            reply.stHead.wCltSeq = LastLoginRequest().stHead.wCltSeq;
-            CSDT_NORMAL_RSP_INFO account = reply.stPkgData.stAccountLoginRsp.stRspContent.stNormalRsp;
-            account.stPlayerBaseInfo.dwMoney = 120;
-            account.stPlayerBaseInfo.dwDiamond = 30;
-            account.stPlayerBaseInfo.bLevel = 2;
-            account.stQuestInfo.stMainQuest.dwID = 1;
-            account.stQuestInfo.stMainQuest.stCondData.bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_PASS_THROUGHLEVEL;
-            account.stPetInfo.bPetCnt = 1;
-            account.stPetInfo.astPetData[0].bID = 2;
-            account.stMaterialPackage.bNum = 1;
-            account.stMaterialPackage.astMaterial = new[] { new CSDT_MATERIAL { bID = 1, dwCount = 5 } };
-            GameServer.Instance.Push(reply);
-            GameHost.Frames(2);
+            GameHost.Login(account =>
+            {
+                account.stPlayerBaseInfo.dwMoney = 120;
+                account.stPlayerBaseInfo.dwDiamond = 30;
+                account.stPlayerBaseInfo.bLevel = 2;
+                account.stQuestInfo.stMainQuest.dwID = 1;
+                account.stQuestInfo.stMainQuest.stCondData.bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_PASS_THROUGHLEVEL;
+                account.stPetInfo.bPetCnt = 1;
+                account.stPetInfo.astPetData[0].bID = 2;
+                account.stMaterialPackage.bNum = 1;
+                account.stMaterialPackage.astMaterial = new[] { new CSDT_MATERIAL { bID = 1, dwCount = 5 } };
+            });
             Assert.True(NetworkModule.Instance.Login);
             Assert.NotNull(PetManager.Instance.GetPet(2));
             Assert.Equal(new[] { 120, 30, 2 }, new[] { GamePlayer.Instance.Money, GamePlayer.Instance.Diamond, GamePlayer.Instance.Level });
@@ -51,7 +36,7 @@ namespace Game.Tests
             GameMain.Instance.Material.OnMaterialNumChange = (id, src, dst) => change = id + ":" + src + ">" + dst;
             GameMain.Instance.Material.AddMaterial(1, 1);
             Assert.Equal("1:5>6", change);
-            CSPKG_ACCOUNT_LOGIN_REQ request = LastLoginRequest().stPkgData.stAccountLoginReq;
+            CSPKG_ACCOUNT_LOGIN_REQ request = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ).stPkgData.stAccountLoginReq;
             Assert.Equal(GamePluginManager.OpenID, Encoding.UTF8.GetString(request.stClientInfo.szOpenId).TrimEnd('\0'));
             Assert.Equal((byte)WgPlatform.Platform.QqPlatid, request.stClientInfo.bPlatID);
             Assert.Equal(32, Encoding.UTF8.GetString(request.stOpenAuth.stPtk.szBuff).TrimEnd('\0').Length);
@@ -61,14 +46,14 @@ namespace Game.Tests
         public void FailedSignInTakesTheFailureBranch()
         {
             GameHost.Boot();
-            CSCltPkg before = LastLoginRequest();
+            CSCltPkg before = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ);
             NetworkModule.Instance.Login = false;
             GamePluginManager.AuthorizeFlag = (int)WgPlatform.LoginRetFlag.eFlag_Error;
             OnlineModule.Instance.Login(WgPlatform.Platform.Wxplatid);
             GameHost.Frames(5);
             GamePluginManager.AuthorizeFlag = 0;
             Assert.False(NetworkModule.Instance.Login);
-            Assert.Same(before, LastLoginRequest());
+            Assert.Same(before, GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_ACCOUNT_LOGIN_REQ));
         }
     }
 }

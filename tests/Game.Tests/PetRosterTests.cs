@@ -18,13 +18,8 @@ namespace Game.Tests
     /// </summary>
     public class PetRosterTests
     {
-        static CSCltPkg LastRequest(MGROUP_CS_MSGID msgID)
-        {
-            return GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)msgID);
-        }
-
         /// <summary>
-        /// The UI root with the toast panel, as the hall's UI prefab lays it out.
+        /// Hands the pet manager these owned pets, as the login reply's pet data does.
         /// </summary>
         static void LoginWithPets(params byte[] petIDs)
         {
@@ -62,7 +57,7 @@ namespace Game.Tests
             PetManager.DelegateSelectPet onSelect = id => selected = id;
             PetManager.Instance.SelectPetEvent += onSelect;
             PetManager.Instance.SelectPetReq(2);
-            Assert.Equal(2, LastRequest(MGROUP_CS_MSGID.CSMSG_PET_SELECT_REQ).stPkgData.stPetSelectReq.bPetID);
+            Assert.Equal(2, GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_PET_SELECT_REQ).stPkgData.stPetSelectReq.bPetID);
             GameHost.Frames(2);
             PetManager.Instance.SelectPetEvent -= onSelect;
             Assert.Equal(2u, selected);
@@ -104,7 +99,7 @@ namespace Game.Tests
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ);
             owl.Level = 2;
             owl.TryRequestGetPreciousAward();
-            CSCltPkg request = LastRequest(MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ);
+            CSCltPkg request = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ);
             Assert.Equal(2, request.stPkgData.stGetPreciousAwardReq.bID);
             Assert.Equal((byte)MGROUP_CS_GET_PRECIOUS_REASON.CS_PET_PRECIOUS, request.stPkgData.stGetPreciousAwardReq.bReason);
             CSSvrPkg reply = new CSSvrPkg();
@@ -134,7 +129,7 @@ namespace Game.Tests
             PetShop.Instance.BuyPetSuccessAddPetEvent += onBought;
             PetShop.Instance.BuyPetReq(PetShop.PetBuyType.PrimaryPetEgg);
             ((SelectionMessageBox)UIManager.Instance.FindDialog(MessageBox.BoxType.Selection.ToString())).OnYesDelegate();
-            CSCltPkg buy = LastRequest(MGROUP_CS_MSGID.CSMSG_PET_BUY_REQ);
+            CSCltPkg buy = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_PET_BUY_REQ);
             Assert.Equal((byte)PetShop.PetBuyType.PrimaryPetEgg, buy.stPkgData.stPetBugReq.bBuyType);
             CSSvrPkg reply = new CSSvrPkg();
             reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_PET_BUY_RSP;
@@ -159,7 +154,7 @@ namespace Game.Tests
 
             // The upgrade asks for the next level and waits behind the progress box.
             PetShop.Instance.UpgradePetReq(1);
-            CSPKG_PET_UPDATE_REQ upgrade = LastRequest(MGROUP_CS_MSGID.CSMSG_PET_UPDATE_REQ).stPkgData.stPetLevelUpReq;
+            CSPKG_PET_UPDATE_REQ upgrade = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_PET_UPDATE_REQ).stPkgData.stPetLevelUpReq;
             Assert.Equal(1, upgrade.bPetID);
             Assert.Equal(GamePlayer.Instance.GetPetSkillLevel(1) + 1, upgrade.bTargetLevel);
             Assert.NotNull(UIManager.Instance.FindDialog(UIManager.PreMsgBoxKey));

@@ -16,11 +16,6 @@ namespace Game.Tests
     /// </summary>
     public class PetTests
     {
-        static CSCltPkg LastRequest(MGROUP_CS_MSGID msgID)
-        {
-            return GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)msgID);
-        }
-
         [Fact]
         public void PetTablesLoadAndPickValidPetsPicksDistinctOfferedPets()
         {
@@ -53,7 +48,7 @@ namespace Game.Tests
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_MATERIAL_COMPOSE_REQ);
             string composed = null;
             pack.RequestComposeMaterial(2, (src, srcNum, dst, dstNum) => composed = src + "x" + srcNum + ">" + dst + "x" + dstNum);
-            CSCltPkg request = LastRequest(MGROUP_CS_MSGID.CSMSG_MATERIAL_COMPOSE_REQ);
+            CSCltPkg request = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_MATERIAL_COMPOSE_REQ);
             Assert.Equal(2, request.stPkgData.stMaterialComposeReq.bTargetMaterialID);
             CSSvrPkg reply = new CSSvrPkg();
             reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_MATERIAL_COMPOSE_RSP;
@@ -69,7 +64,7 @@ namespace Game.Tests
 
             // A store buy of a material sends the material's buy request.
             pack.OnBuyMaterial(2, 4);
-            CSPKG_MATERIAL_BUY_REQ buy = LastRequest(MGROUP_CS_MSGID.CSMSG_MATERIAL_BUY_REQ).stPkgData.stStuffBuyReq;
+            CSPKG_MATERIAL_BUY_REQ buy = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_MATERIAL_BUY_REQ).stPkgData.stStuffBuyReq;
             Assert.Equal(2, buy.bMaterialID);
             Assert.Equal(4, buy.wNum);
         }

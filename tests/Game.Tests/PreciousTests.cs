@@ -68,7 +68,7 @@ namespace Game.Tests
             expand.ClosingDeleg(expand.Key, "扩展");
             MessageBox confirm = UIManager.Instance.FindDialog("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_JIN_BI0");
             confirm.ClosingDeleg(confirm.Key, DialogItem.DefaultComfirmTxt);
-            CSCltPkg request = GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_PACKAGE_ENLARGE_REQ);
+            CSCltPkg request = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_PRECIOUS_PACKAGE_ENLARGE_REQ);
             Assert.Equal(20, request.stPkgData.stPreciousPackageEnlargeReq.wCurPackageSize);
             CSSvrPkg reply = new CSSvrPkg();
             reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_PRECIOUS_PACKAGE_ENLARGE_RSP;
@@ -134,7 +134,7 @@ namespace Game.Tests
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_CHEST_REQ);
             HallMainTests.Click(extract.Find("Silver").gameObject);
             GameHost.Frames(2);
-            CSCltPkg request = GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_CHEST_REQ);
+            CSCltPkg request = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_PRECIOUS_CHEST_REQ);
             Assert.Equal(2, request.stPkgData.stPreciousChestReq.iChestID);
 
             // The reply's treasure is added as from a chest and shown, by the popup and the box

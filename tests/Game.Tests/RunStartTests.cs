@@ -22,7 +22,7 @@ namespace Game.Tests
             // The tap sends the classic mode's start; the server's agreement loads the role's model for the run.
             HallMainTests.Click(view.ClassicModeButton.gameObject);
             GameHost.Frames(4);
-            CSCltPkg start = GameServer.Instance.Requests.FindLast(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_LEVEL_START_REQ);
+            CSCltPkg start = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_LEVEL_START_REQ);
             Assert.Same(start, GameServer.Instance.Requests[requests]);
             Assert.Equal((byte)MGROUP_CS_LEVEL_MODEL.CS_CLASSICAL_LEVEL_MODEL, start.stPkgData.stLevelStartReq.bLevelModel);
             GameObject prefab = (GameObject)Resources.Load("Model/Role/3");
