@@ -85,12 +85,19 @@ namespace Game.Tests
             Assert.True(queue.IsShowingDialog);
             Assert.Equal(1, showingChanges);
 
+            // One dialog at a time: a dialog added while another is on screen waits its turn.
+            queue.AddDialog(3, finish => { shown.Add("life"); finishes.Add(finish); });
+            Assert.Equal(new[] { "avatar" }, shown);
+
             finishes[0]();
-            Assert.Equal(new[] { "avatar", "star" }, shown);
-            Assert.Equal(0, allFinished);
+            Assert.Equal(new[] { "avatar", "life" }, shown);
             finishes[1]();
+            Assert.Equal(new[] { "avatar", "life", "star" }, shown);
+            Assert.Equal(0, allFinished);
+            finishes[2]();
             Assert.Equal(1, allFinished);
             Assert.False(queue.IsShowingDialog);
+            Assert.Equal(2, showingChanges);
         }
 
         [Fact]

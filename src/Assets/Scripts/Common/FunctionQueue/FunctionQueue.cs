@@ -27,6 +27,7 @@ namespace Assets.Scripts.Common.FunctionQueue
 
         private readonly List<Entry> _entries = new List<Entry>();
         private bool _started;
+        private bool _running;
         private DelegateVoidVoid _onAllFinish;
 
         /// <summary>
@@ -70,16 +71,18 @@ namespace Assets.Scripts.Common.FunctionQueue
         }
 
         /// <summary>
-        /// Takes the first waiting function off the queue and runs it; false when none waits.
+        /// Takes the first waiting function off the queue and runs it; false when none waits or one
+        /// is still running.
         /// </summary>
         public bool BeginFunction()
         {
-            if (_entries.Count == 0)
+            if (_running || _entries.Count == 0)
             {
                 return false;
             }
             Entry entry = _entries[0];
             _entries.RemoveAt(0);
+            _running = true;
             entry.Func(OnFunctionFinish);
             return true;
         }
@@ -97,6 +100,7 @@ namespace Assets.Scripts.Common.FunctionQueue
 
         private void OnFunctionFinish()
         {
+            _running = false;
             if (OnFunctionFinished != null)
             {
                 OnFunctionFinished();

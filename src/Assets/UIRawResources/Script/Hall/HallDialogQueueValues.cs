@@ -17,7 +17,7 @@ namespace Assets.UIRawResources.Script.Hall
             _funcQueue = new FunctionQueue();
             _funcQueue.OnFunctionFinished = HandleDialogShowFinish;
             _isStart = false;
-            IsShowingDialog = false;
+            SetShowing(false);
             _curCallSceneType = FuncCallSceneType.OnlyInHallMainView;
             _filter = new FuncCallSceneFilter();
             _typeFilter = new FuncCallFilterByScene(_curCallSceneType);
