@@ -1,4 +1,9 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using Assets.Scripts.Common;
+using Assets.Scripts.Logical.Achieve;
+using Assets.Scripts.Logical.Quest;
 using Assets.Scripts.UI.RolePlayerDisplay;
 using Assets.UIRawResources.Script.Hall.Main;
 using UnityEngine;
@@ -72,6 +77,27 @@ namespace Game.Tests
             Assert.True(shown.parent.gameObject.activeSelf);
             Assert.Equal(0f, shown.localPosition.y);
             Object.DestroyImmediate(shown.parent.gameObject);
+        }
+
+        /// <summary>
+        /// The view's handlers on the achievement and quest events.
+        /// </summary>
+        static int ViewHandlers(HallMainViewImpl view)
+        {
+            var quests = QuestModule.Instance.DailyQuestMgr;
+            var events = new List<System.Delegate> { quests.QuestUpdateDelg, quests.QuestDeliverDelg };
+            foreach (var name in new[] { "OnListChangeEvent", "OnAchieveUpdateEvent", "OnAchieveFinishEvent" })
+                events.Add((System.Delegate)typeof(AchieveModule).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AchieveModule.Instance));
+            return events.Where(d => d != null).SelectMany(d => d.GetInvocationList()).Count(d => d.Target == view);
+        }
+
+        [Fact]
+        public void HallMainFollowsAchievementsAndQuestsUntilUninitialized()
+        {
+            var view = ShowHall();
+            int shown = ViewHandlers(view);
+            view.Uninitialize();
+            Assert.Equal(shown - 5, ViewHandlers(view));
         }
     }
 }

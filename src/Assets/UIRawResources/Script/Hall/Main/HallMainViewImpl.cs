@@ -91,6 +91,11 @@ namespace Assets.UIRawResources.Script.Hall.Main
             UIEventListener.Get(ClassicModeButton.gameObject).onClick = HandleClassicButtonClick;
             LeftBottomBtns.Initialize(ParentRoot);
             new RightMiddleBtnsFace().Initialize(ParentRoot);
+            AchieveModule.Instance.OnListChangeEvent += HandleAchieveListUpdate;
+            AchieveModule.Instance.OnAchieveUpdateEvent += HandleAchieveUpdate;
+            AchieveModule.Instance.OnAchieveFinishEvent += HandleAchieveFinish;
+            QuestModule.Instance.DailyQuestMgr.QuestUpdateDelg += HandleDeliverQuest;
+            QuestModule.Instance.DailyQuestMgr.QuestDeliverDelg += HandleDeliverQuest;
         }
 
         /// <summary>
@@ -129,6 +134,11 @@ namespace Assets.UIRawResources.Script.Hall.Main
 
         public void Uninitialize()
         {
+            AchieveModule.Instance.OnListChangeEvent -= HandleAchieveListUpdate;
+            AchieveModule.Instance.OnAchieveUpdateEvent -= HandleAchieveUpdate;
+            AchieveModule.Instance.OnAchieveFinishEvent -= HandleAchieveFinish;
+            QuestModule.Instance.DailyQuestMgr.QuestUpdateDelg -= HandleDeliverQuest;
+            QuestModule.Instance.DailyQuestMgr.QuestDeliverDelg -= HandleDeliverQuest;
         }
 
         /// <summary>
