@@ -51,6 +51,8 @@ namespace Protocol
         public SCPKG_GET_PRECIOUS_AWARD_RSP stGetPreciousAwardRsp = new SCPKG_GET_PRECIOUS_AWARD_RSP();
         public CSPKG_PRECIOUS_CHEST_REQ stPreciousChestReq = new CSPKG_PRECIOUS_CHEST_REQ();
         public SCPKG_PRECIOUS_CHEST_RSP stPreciousChestRsp = new SCPKG_PRECIOUS_CHEST_RSP();
+        public CSPKG_MAILLISTGET_REQ stMailListGetReq = new CSPKG_MAILLISTGET_REQ();
+        public SCPKG_MAILLISTGET_RSP stMailListGetRsp = new SCPKG_MAILLISTGET_RSP();
         public CSPKG_ROLE_SELECT_REQ stRoleSelectReq = new CSPKG_ROLE_SELECT_REQ();
         public SCPKG_ROLE_SELECT_RSP stRoleSelectRsp = new SCPKG_ROLE_SELECT_RSP();
         public CSPKG_LEVEL_START_REQ stLevelStartReq = new CSPKG_LEVEL_START_REQ();
@@ -95,6 +97,8 @@ namespace Protocol
                 case MGROUP_CS_MSGID.SCMSG_GET_PRECIOUS_AWARD_RSP: return this.stGetPreciousAwardRsp;
                 case MGROUP_CS_MSGID.CSMSG_PRECIOUS_CHEST_REQ: return this.stPreciousChestReq;
                 case MGROUP_CS_MSGID.SCMSG_PRECIOUS_CHEST_RSP: return this.stPreciousChestRsp;
+                case MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ: return this.stMailListGetReq;
+                case MGROUP_CS_MSGID.SCMSG_MAILLISTGET_RSP: return this.stMailListGetRsp;
                 case MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ: return this.stRoleSelectReq;
                 case MGROUP_CS_MSGID.SCMSG_ROLE_SELECT_RSP: return this.stRoleSelectRsp;
                 case MGROUP_CS_MSGID.CSMSG_LEVEL_START_REQ: return this.stLevelStartReq;

@@ -30,6 +30,7 @@ namespace Game.Tests
             var view = HallMainViewImpl.Instance;
             view.ParentRoot = new GameObject("HallMainView").transform;
             GameHost.Child(view.ParentRoot, "SettingButton").AddComponent<UIButton>();
+            GameHost.Child(view.ParentRoot, "MailButton").AddComponent<UIButton>();
             view.ActivityEvent = GameHost.Child(view.ParentRoot, "ActivityEvent").transform;
             view.ActivityNewEventIcon = new GameObject("RedDot");
             view.ActivityNumRoot = new GameObject("ActivityNum").transform;

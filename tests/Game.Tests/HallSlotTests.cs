@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using Assets.UIRawResources.Script.Hall.Friend;
 using Assets.UIRawResources.Script.Hall.Heart;
 using Assets.UIRawResources.Script.Hall.Mail;
+using Assets.UIRawResources.Script.Hall.State;
+using Protocol;
 using UnityEngine;
 using Xunit;
 
@@ -73,44 +75,57 @@ namespace Game.Tests
         }
     
         [Fact]
-        public void MailboxShowsCountOverCapacityForTheSelectedTab()
+        public void MailButtonOpensTheMailboxWhoseTabsFollowTheServersList()
         {
-            GameHost.Boot();
-            var root = new GameObject("Mailbox");
-            var tabs = Child(root, "TabButtons");
-            var heartTab = Child(tabs, "Heart");
-            var normalTab = Child(tabs, "Normal");
-            var tabGroup = tabs.AddComponent<UITabGroup>();
-            var receiveAll = Child(root, "ReceiveAllButton");
-            var receiveSprite = Child(receiveAll, "Bg").AddComponent<UISprite>();
-            receiveAll.AddComponent<UIButtonWidget>().EnableColorChange = true;
-            Child(root, "TipsLabel").AddComponent<UILabel>();
-            MailboxImpl.Instance.Initialize(root.transform);
+            var view = HallMainTests.ShowHall();
+            GameHost.Connect();
+            var prefab = (GameObject)Resources.Load("UI/Mail/MailboxPanel");
+            if (prefab.transform.Find("TabButtons") == null)
+            {
+                var tabs = Child(prefab, "TabButtons");
+                Child(tabs, "Heart");
+                Child(tabs, "Normal");
+                tabs.AddComponent<UITabGroup>();
+                var receiveAll = Child(prefab, "ReceiveAllButton");
+                Child(receiveAll, "Bg").AddComponent<UISprite>();
+                receiveAll.AddComponent<UIButtonWidget>().EnableColorChange = true;
+                Child(prefab, "TipsLabel").AddComponent<UILabel>();
+            }
+
+            // The mail button opens the mailbox, which asks the server for the mail list.
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ);
+            HallMainTests.Click(view.ParentRoot.Find("MailButton").gameObject);
+            GameHost.Frames(2);
+            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ);
             var face = MailboxImpl.Instance.BoxFace;
-            int receiveAllTaps = 0;
-            face.ReceiveAllDeleg = () => receiveAllTaps++;
-
-            var reply = new Protocol.SCPKG_MAILLISTGET_RSP { dwSysMailCount = 1, dwFriendMailCount = 2 };
-            reply.astSysMailListInfo[0] = new Protocol.CSDT_MAILLIST_INFO { dwMailType = 1 };
-            reply.astFriendMailListInfo[0] = new Protocol.CSDT_MAILLIST_INFO { dwMailType = 2 };
-            reply.astFriendMailListInfo[1] = new Protocol.CSDT_MAILLIST_INFO { dwMailType = 2 };
-            HallMailboxManager.Instance.OnMailListGet(reply);
-
-            tabGroup.HandleTabSelected(heartTab);
+            var receiveSprite = face.ReceiveAllButton.GetComponentInChildren<UISprite>();
+            face.TabButtons.HandleTabSelected(face.TabButtons.Tabs[0]);
             Assert.Equal(RESINFO.MailType.MAIL_TYPE_FRIEND, face.CurSelectType);
+            Assert.Equal("0/30", face.TipsLabel.text);
+            Assert.Equal(0.5f, receiveSprite.color.r);
+            Assert.Same(MailboxImpl.Instance, face.ReceiveAllDeleg.Target);
+
+            // Its reply: one system mail and two heart mails.
+            var reply = new CSSvrPkg();
+            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_MAILLISTGET_RSP;
+            reply.stHead.wCltSeq = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ).stHead.wCltSeq;
+            var list = reply.stPkgData.stMailListGetRsp;
+            list.dwSysMailCount = 1;
+            list.dwFriendMailCount = 2;
+            list.astSysMailListInfo[0] = new CSDT_MAILLIST_INFO { dwMailType = 1 };
+            list.astFriendMailListInfo[0] = new CSDT_MAILLIST_INFO { dwMailType = 2 };
+            list.astFriendMailListInfo[1] = new CSDT_MAILLIST_INFO { dwMailType = 2 };
+            GameServer.Instance.Push(reply);
+            GameHost.Frames(3);
             Assert.Equal("2/30", face.TipsLabel.text);
             Assert.Equal(Color.white, receiveSprite.color);
 
-            tabGroup.HandleTabSelected(normalTab);
+            face.TabButtons.HandleTabSelected(face.TabButtons.Tabs[1]);
             Assert.Equal("1/30", face.TipsLabel.text);
 
-            HallMailboxManager.Instance.OnMailListGet(new Protocol.SCPKG_MAILLISTGET_RSP());
-            tabGroup.HandleTabSelected(normalTab);
-            Assert.Equal("0/30", face.TipsLabel.text);
-            Assert.Equal(0.5f, receiveSprite.color.r);
-
-            UIEventListener.Get(receiveAll).onClick(receiveAll);
-            Assert.Equal(1, receiveAllTaps);
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            GameHost.Frames(1);
+            Assert.True(face.Mailbox == null);
         }
 
         [Fact]

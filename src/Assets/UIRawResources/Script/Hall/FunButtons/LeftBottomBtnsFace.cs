@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Assets.Scripts.Logical;
 using Protocol;
 using Assets.Scripts.Logical.Award;
+using Assets.UIRawResources.Script.Hall.State;
 
 namespace Assets.UIRawResources.Script.Hall.FunButtons
 {
@@ -65,6 +66,8 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
         {
             SettingButton = root.Find("SettingButton").GetComponent<UIButton>();
             UIEventListener.Get(SettingButton.gameObject).onClick = HandleSettingButtonClick;
+            MailButton = root.Find("MailButton").GetComponent<UIButton>();
+            UIEventListener.Get(MailButton.gameObject).onClick = HandleMailButtonClick;
         }
 
         public void UnInitialize()
@@ -82,6 +85,7 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
 
         private void HandleMailButtonClick(GameObject go)
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMailState.StateName);
         }
 
         public void OnMailListChangeEvent(RESINFO.MailType type)

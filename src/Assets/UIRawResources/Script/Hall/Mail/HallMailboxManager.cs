@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Common;
+using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Mail;
 using Protocol;
 
@@ -30,6 +31,26 @@ namespace Assets.UIRawResources.Script.Hall.Mail
         private int CountMails(RESINFO.MailType type)
         {
             return _mails.FindAll(mail => mail.Type == type).Count;
+        }
+
+        /// <summary>
+        /// Asks the server for the mail list; its reply fills the mailbox.
+        /// </summary>
+        public void RequestMailList()
+        {
+            CSCltPkg msg = new CSCltPkg();
+            msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ;
+            NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_MAILLISTGET_RSP, OnNetMsgMailListGet);
+        }
+
+        private void OnNetMsgMailListGet(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+        {
+            if (result != CSMsgResult.Success || msg.dwErrno != 0)
+            {
+                return;
+            }
+            OnMailListGet(msg.stPkgData.stMailListGetRsp);
+            MailboxImpl.Instance.RefreshMailList();
         }
 
         /// <summary>

@@ -35,6 +35,7 @@ namespace Assets.UIRawResources.Script.Hall.Mail
         {
             BoxFace = new MailboxFace();
             BoxFace.Initialize(root);
+            BoxFace.ReceiveAllDeleg = HandleReadAllMails;
         }
 
         private void OnMailRead(ulong mailID)
@@ -68,6 +69,7 @@ namespace Assets.UIRawResources.Script.Hall.Mail
 
         public void RefreshMailList()
         {
+            BoxFace.ChangeCapacity(HallMailboxManager.Instance.Capacity);
         }
 
         public void RefreshMailListByType(RESINFO.MailType type)

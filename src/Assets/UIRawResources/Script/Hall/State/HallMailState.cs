@@ -1,4 +1,5 @@
 using Assets.Scripts.Common;
+using Assets.UIRawResources.Script.Hall.Mail;
 using UnityEngine;
 
 namespace Assets.UIRawResources.Script.Hall.State
@@ -23,10 +24,13 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateEnter(object usrData)
         {
+            MailboxImpl.Instance.Initialize(((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Mail/MailboxPanel"))).transform);
+            HallMailboxManager.Instance.RequestMailList();
         }
 
         public void OnStateLeave()
         {
+            Object.Destroy(MailboxImpl.Instance.BoxFace.Mailbox.gameObject);
         }
 
         public void OnStateOverride()
