@@ -27,10 +27,12 @@ public class HallFriendHelpState : Assets.Scripts.Common.IState
 
     public void OnStateEnter(object usrData = null)
     {
+        FriendHelp = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Friend/FriendHelpPanel"))).GetComponent<FriendHelpPanel>();
     }
 
     public void OnStateLeave()
     {
+        Object.Destroy(FriendHelp.gameObject);
     }
 
     /// <summary>

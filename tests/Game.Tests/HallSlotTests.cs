@@ -156,21 +156,26 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void FriendHelpListPagesThirtyAtATime()
+        public void FriendHelpStateShowsItsPanelWhichPagesThirtyAtATime()
         {
             GameHost.Boot();
-            var go = new GameObject("FriendHelp");
-            go.SetActive(false);
-            var panel = go.AddComponent<FriendHelpPanel>();
-            var scroll = Child(go, "Scroll");
-            scroll.AddComponent<UIPanel>();
-            var items = Child(scroll, "Items");
-            panel.FriendItems = items.AddComponent<UIGrid>();
-            for (int i = 0; i < 60; i++)
-                Child(items, "FriendInfo" + i).AddComponent<FriendHelpSlot>();
-            panel.UpArrow = Child(go, "Up");
-            panel.DownArrow = Child(go, "Down");
-            go.SetActive(true);
+            var prefab = (GameObject)Resources.Load("UI/Friend/FriendHelpPanel");
+            if (prefab.GetComponent<FriendHelpPanel>() == null)
+            {
+                var layout = prefab.AddComponent<FriendHelpPanel>();
+                var scroll = Child(prefab, "Scroll");
+                scroll.AddComponent<UIPanel>();
+                var slots = Child(scroll, "Items");
+                layout.FriendItems = slots.AddComponent<UIGrid>();
+                for (int i = 0; i < 60; i++)
+                    Child(slots, "FriendInfo" + i).AddComponent<FriendHelpSlot>();
+                layout.UpArrow = Child(prefab, "Up");
+                layout.DownArrow = Child(prefab, "Down");
+            }
+            // Nothing in the first commit enters the friend help state: the test enters it as its opener would.
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallFriendHelpState.StateName);
+            var panel = Object.FindObjectOfType<FriendHelpPanel>();
+            var items = panel.FriendItems.gameObject;
             var friends = new List<FriendHelpData>();
             for (int i = 0; i < 35; i++)
                 friends.Add(new FriendHelpData { FriendAccount = "friend" + i });
@@ -185,6 +190,10 @@ namespace Game.Tests
             Assert.False(panel.DownArrow.activeSelf);
             Assert.True(items.transform.Find("FriendInfo34").gameObject.activeSelf);
             Assert.False(items.transform.Find("FriendInfo35").gameObject.activeSelf);
+
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            GameHost.Frames(1);
+            Assert.Null(Object.FindObjectOfType<FriendHelpPanel>());
         }
     
         [Fact]
