@@ -45,7 +45,6 @@ namespace Game.Tests
             login.stRoleInfo.astHaveRoleData[0].astAbility[0] = new CSDT_ABILITYDATA { bID = 1, bLevel = 1 };
             login.stRoleInfo.astHaveRoleData[0].astAbility[1] = new CSDT_ABILITYDATA { bID = 2, bLevel = 1 };
             GamePlayer.Instance.Create(login);
-            GamePlayer.Instance.CurrentShowRoleID = 2;
 
             // The role info panel and the level-up panel as their prefabs lay them out.
             GameObject root = (GameObject)Resources.Load("UI/Role/RoleInfoPanel");
@@ -73,7 +72,7 @@ namespace Game.Tests
                 levelUpPrefab.UpgradeRoot = Child(levelUpRoot, "UpgradeRoot").AddComponent<RoleUpgradeRoot>();
             }
 
-            // The hall's role button opens the role screen on the shown role's info.
+            // The hall's role button opens the role screen on the current role's info.
             HallMainTests.Click(view.ParentRoot.Find("RoleButton").gameObject);
             RoleInfoPanel panel = GameObject.Find("RoleInfoPanel(Clone)").GetComponent<RoleInfoPanel>();
             Assert.Equal("小红帽", panel.TitleRoot.Find("NameLabel").GetComponent<UILabel>().text);

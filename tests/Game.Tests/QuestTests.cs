@@ -186,7 +186,11 @@ namespace Game.Tests
             info.stDailyQuest.astQuestList[1].dwID = 102;
             info.stDailyQuest.astQuestList[1].bStatus = (byte)MGROUP_QUEST_STATUS.QUSET_STATUS_DONE;
             info.stDailyQuest.astQuestList[1].stCondData.bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_CONTINUOUS_LOGIN;
+            info.stDailyQuest.astQuestList[1].stCondData.stCond.stContinusLoginDays.dwCount = 4;
+            uint finished = 0;
+            QuestModule.Instance.DailyQuestMgr.QuestFinishDelg = quest => finished = quest.ID;
             QuestModule.Instance.RefreshDataBySyncFromSvr(info);
+            QuestModule.Instance.DailyQuestMgr.QuestFinishDelg = null;
 
             MainQuestEntity main = Field<MainQuestEntity>(QuestModule.Instance.MainQuestMgr, "_curMainQuest");
             Assert.Equal("初次冒险", main.Name);
@@ -198,7 +202,11 @@ namespace Game.Tests
             Assert.False(quests[101].HasDeliver);
             Assert.IsType<FinishGameCondition>(Field<Condition>(quests[101], "_conditions"));
             Assert.True(quests[102].HasDeliver);
-            Assert.IsType<ContinueLoginCondition>(Field<Condition>(quests[102], "_conditions"));
+            // Four days of continuous login count as three, the most, and finish the quest.
+            Condition continuous = Field<Condition>(quests[102], "_conditions");
+            Assert.IsType<ContinueLoginCondition>(continuous);
+            Assert.Equal(3u, continuous.CurrentProgress);
+            Assert.Equal(102u, finished);
         }
 
         [Fact]
@@ -215,6 +223,8 @@ namespace Game.Tests
                 activity.astCondStatus[i] = new CSDT_CONDITION_ITEM();
                 activity.astCondStatus[i].bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_CONTINUOUS_LOGIN;
             }
+            // The first quest's item already counts three days of login, so it starts done.
+            activity.astCondStatus[0].stCond.stContinusLoginDays.dwCount = 3;
             CSDT_ACTIVITY_LIST list = new CSDT_ACTIVITY_LIST();
             list.bNum = 1;
             list.astActivity = new[] { activity };
@@ -223,7 +233,7 @@ namespace Game.Tests
             ConditionActivity conditionActivity = (ConditionActivity)Field<Dictionary<int, ActivityBase>>(ActivityModule.Instance, "_activitys")[1001];
             List<ActivityCondition> quests = Field<List<ActivityCondition>>(conditionActivity, "_quests");
             Assert.Equal(5, quests.Count);
-            for (int i = 0; i < 4; i++)
+            for (int i = 1; i < 4; i++)
                 quests[i].CurrentProgress = 1;
             Assert.False(conditionActivity.CanGetAwardFlag);
             quests[4].CurrentProgress = 1;
@@ -243,19 +253,6 @@ namespace Game.Tests
             conditionActivity.ProcessCurActivityAwardRsp(reply, request);
             Assert.Equal(50, LastMessage().MessageList[0].Num);
             Assert.Equal(1001u, updated);
-        }
-
-        [Fact]
-        public void ContinuousLoginConditionCapsAtThreeAndFinishes()
-        {
-            GameHost.Boot();
-            Condition condition = ConditionFactory.CreateCondition(MGROUP_CS_CONDITION_TYPE.CS_COND_CONTINUOUS_LOGIN);
-            bool finished = false;
-            condition.Activate(null, delegate { finished = true; });
-            condition.CurrentProgress = 5;
-            condition.Initialize(null, new CSDT_CONDITION_ITEM());
-            Assert.Equal(3u, condition.CurrentProgress);
-            Assert.True(finished);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Assets.Scripts.Logical.Activity
 			this._limitPetID = info.iPetID;
 			this._totalProgress = (uint)info.stFinishCond.iParam[0];
 			this._condition = ConditionBuilder.BuildConditionFromServer(condData);
-			this._condition.ConditionFinishDelg += this.OnConditionFinish;
+			this._condition.Activate(null, this.OnConditionFinish);
 		}
 
 		public uint TotalProgress

@@ -18,6 +18,11 @@ namespace Assets.Scripts.Logical.Condition
         private ConditionUpdateType type;
 
         /// <summary>
+        /// The server's item that ConditionBuilder built the condition from.
+        /// </summary>
+        internal Protocol.CSDT_CONDITION_ITEM ServerData;
+
+        /// <summary>
         /// Write-only property. The update type can be set but not read from outside.
         /// </summary>
         public ConditionUpdateType CondUpdateType
@@ -55,12 +60,14 @@ namespace Assets.Scripts.Logical.Condition
         }
 
         /// <summary>
-        /// Starts reporting progress and the finish to the given handlers.
+        /// Starts reporting progress and the finish to the given handlers, then initializes with the
+        /// server's item, so a condition already met reports its finish.
         /// </summary>
         public void Activate(OnConditionUpdate onUpdate, OnConditionFinish onFinish)
         {
             ConditionUpdateDelg = onUpdate;
             ConditionFinishDelg = onFinish;
+            Initialize(null, ServerData);
         }
 
         private void OnProgressChange()

@@ -8,14 +8,19 @@ namespace Assets.Scripts.Logical.Condition
     public static class ConditionBuilder
     {
         /// <summary>
-        /// The condition for the item's type, initialized with the item; null for an unknown type.
+        /// The condition for the item's type, starting from the item's progress; null for an unknown
+        /// type. Its caller's Activate initializes it with the item.
         /// </summary>
         public static Condition BuildConditionFromServer(CSDT_CONDITION_ITEM condData)
         {
             Condition condition = ConditionFactory.CreateCondition((MGROUP_CS_CONDITION_TYPE)condData.bCondType);
             if (condition != null)
             {
-                condition.Initialize(null, condData);
+                condition.ServerData = condData;
+                if (condData.bCondType == (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_CONTINUOUS_LOGIN)
+                {
+                    condition.CurrentProgress = condData.stCond.stContinusLoginDays.dwCount;
+                }
             }
             return condition;
         }

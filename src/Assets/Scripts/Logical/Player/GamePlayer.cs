@@ -259,6 +259,7 @@ namespace Assets.Scripts.Logical.Player
             Money = (int)data.stPlayerBaseInfo.dwMoney;
             InitDiamondNum((int)data.stPlayerBaseInfo.dwDiamond);
             SetLevel(data.stPlayerBaseInfo.bLevel);
+            PetChip = data.stChipInfo.wPetChipCnt;
         }
 
         private void OnPlayerInitOK()
@@ -273,6 +274,7 @@ namespace Assets.Scripts.Logical.Player
         private void InitRolesBySvrData(CSDT_ROLEINFO stRoleInfo)
         {
             _curRoleID = stRoleInfo.bCurRoleID;
+            CurrentShowRoleID = _curRoleID;
             _roles = new List<Role>();
             for (int i = 0; i < stRoleInfo.bHaveRoleCnt; i++)
             {

@@ -191,7 +191,8 @@ namespace Assets.Scripts.Logical.Precious
 		}
 
 		/// <summary>
-		/// Takes the login's pack capacity, held treasures and each role's equipped treasures.
+		/// Takes the login's pack capacity, held treasures and each role's equipped treasures; the
+		/// current role's treasures take effect.
 		/// </summary>
 		public void InitNetData(CSDT_NORMAL_RSP_INFO netdata)
 		{
@@ -203,6 +204,10 @@ namespace Assets.Scripts.Logical.Precious
 			for (int i = 0; i < netdata.stRoleInfo.bHaveRoleCnt; i++)
 			{
 				this._equipSlot.InitRoleNetData(netdata.stRoleInfo.astHaveRoleData[i]);
+				if (netdata.stRoleInfo.astHaveRoleData[i].bID == netdata.stRoleInfo.bCurRoleID)
+				{
+					this.InitRoleNetData(netdata.stRoleInfo.astHaveRoleData[i]);
+				}
 			}
 			if (this.OnInitialized != null)
 			{

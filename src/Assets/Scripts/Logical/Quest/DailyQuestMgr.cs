@@ -91,9 +91,9 @@ namespace Assets.Scripts.Logical.Quest
 		private void AddOneDailyQuest(uint questID, CSDT_CONDITION_ITEM condData, bool hasDeliver, bool update = true)
 		{
 			Quest quest = new Quest();
-			quest.Initialize(QuestData.GetQuestInfo(questID), condData, hasDeliver);
 			quest.QuestFinishDelg = TriggerQuestFinish;
 			quest.QuestProgressUpdateDelg = TriggerQuestProgressUpdate;
+			quest.Initialize(QuestData.GetQuestInfo(questID), condData, hasDeliver);
 			Quests[questID] = quest;
 			if (update)
 			{

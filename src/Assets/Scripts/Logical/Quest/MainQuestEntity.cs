@@ -208,7 +208,11 @@ namespace Assets.Scripts.Logical.Quest
 			Awards = questInfo.astAward;
 			HasDeliver = hasDeliver;
 			_conditions = ConditionBuilder.BuildConditionFromServer(condData);
-			_conditions.Activate(HandleConditionUpdate, HandleConditionFinish);
+			// A main quest may come with no condition (type 0), which builds none.
+			if (_conditions != null)
+			{
+				_conditions.Activate(HandleConditionUpdate, HandleConditionFinish);
+			}
 		}
 
 		private void HandleConditionUpdate()
