@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
@@ -94,10 +95,12 @@ namespace Game.Tests
             owl.TryRequestGetPreciousAward();
             Assert.Equal(requests, GameServer.Instance.Requests.Count);
 
-            uint awardedPet = 0;
-            owl.PetMaxLevelPreciousAwardEvent += id => awardedPet = id;
+            // Asked twice, the award is handled once.
+            List<uint> awardedPets = new List<uint>();
+            owl.PetMaxLevelPreciousAwardEvent += awardedPets.Add;
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ);
             owl.Level = 2;
+            owl.TryRequestGetPreciousAward();
             owl.TryRequestGetPreciousAward();
             CSCltPkg request = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ);
             Assert.Equal(2, request.stPkgData.stGetPreciousAwardReq.bID);
@@ -111,7 +114,7 @@ namespace Game.Tests
             GameServer.Instance.Push(reply);
             GameHost.Frames(2);
             GameServer.Instance.Unanswered.Clear();
-            Assert.Equal(2u, awardedPet);
+            Assert.Equal(new uint[] { 2 }, awardedPets);
         }
 
         [Fact]

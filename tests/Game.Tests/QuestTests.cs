@@ -92,12 +92,15 @@ namespace Game.Tests
             Reply(MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ, retry);
             Assert.Equal(claimCount + 1, Requests(MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ).Count);
 
+            // The retry's reply is handled once.
+            int messages = MessageManager.Instance.Messages.Count;
             CSSvrPkg finish = new CSSvrPkg();
             finish.stPkgData.stAchievementFinishRsp.bAchieveID = 1;
             finish.stPkgData.stAchievementFinishRsp.bCurAchieveLevel = 2;
             finish.stPkgData.stAchievementFinishRsp.stAward = Money(100);
             Reply(MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ, finish);
             GameServer.Instance.Unanswered.Clear();
+            Assert.Equal(messages + 1, MessageManager.Instance.Messages.Count);
             Assert.Equal(2, entity.Level);
             AwardProcessor.AwardData shown = LastMessage().MessageList[0];
             Assert.Equal("累计登录", shown.Name);
@@ -160,11 +163,13 @@ namespace Game.Tests
             LuckyAwardProcessor.Instance.RequestGetLuckyAward(RESINFO.LuckyAwardType.MaterialuckyAward, 1);
             GameHost.Frames((int)(Network.KMsgTimeOut / Time.Step) + 4);
             Assert.Equal(requests + 2, Requests(MGROUP_CS_MSGID.CSMSG_LUCKY_AWARD_REQ).Count);
+            int messages = MessageManager.Instance.Messages.Count;
             CSSvrPkg reply = new CSSvrPkg();
             reply.stPkgData.stLuckyAwardRsp.stAwardList.bCount = 1;
             reply.stPkgData.stLuckyAwardRsp.stAwardList.astAward[0] = Money(70);
             Reply(MGROUP_CS_MSGID.CSMSG_LUCKY_AWARD_REQ, reply);
             GameServer.Instance.Unanswered.Clear();
+            Assert.Equal(messages + 1, MessageManager.Instance.Messages.Count);
             Assert.Equal(70, LastMessage().MessageList[0].Num);
 
             LuckyAwardProcessor.Instance.RequestGetLuckyAward((RESINFO.LuckyAwardType)1, 1);

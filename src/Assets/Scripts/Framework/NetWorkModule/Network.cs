@@ -85,11 +85,14 @@
             this._mRecvBytes = 0;
         }
 
+        /// <summary>
+        /// A handler added again for the same ID is kept once.
+        /// </summary>
         public void AddNotification(uint msgID, CSMsgDelegate handler)
         {
             CSMsgDelegate handlers;
             this._mServerNotificationMap.TryGetValue(msgID, out handlers);
-            this._mServerNotificationMap[msgID] = (CSMsgDelegate) Delegate.Combine(handlers, handler);
+            this._mServerNotificationMap[msgID] = (CSMsgDelegate) Delegate.Combine(Delegate.Remove(handlers, handler), handler);
         }
 
         public void RemoveNotification(uint msgID, CSMsgDelegate handler)

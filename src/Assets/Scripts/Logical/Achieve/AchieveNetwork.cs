@@ -25,8 +25,7 @@ namespace Assets.Scripts.Logical.Achieve
 			// only on a response that is not a retry.
 			pkg.stPkgData.stAchievementFinish.bAchieveID = achieveID;
 			pkg.stPkgData.stAchievementFinish.bAchieveLevel = level;
-			// The listener is added on every request, so repeated requests before a response add
-			// more copies.
+			// The listener is added on every request and kept once.
 			NetworkModule.Instance.AddListener((uint)MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP, this.OnResponseAchieveFinish);
 			Variant data = new Variant();
 			// Cleared both before sending and after a successful response.

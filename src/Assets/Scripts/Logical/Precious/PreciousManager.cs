@@ -357,6 +357,7 @@ namespace Assets.Scripts.Logical.Precious
 		public static void ReqGetPreciousByCondition(MGROUP_CS_GET_PRECIOUS_REASON reason, byte id, OnPreciousAwardDelegate callback)
 		{
 			PreciousManager manager = PreciousModule.Instance.Manager;
+			manager.OnPreciousAwardEvent -= callback;
 			manager.OnPreciousAwardEvent += callback;
 			manager.RequestGetPreciousAward(id, reason, false);
 		}
