@@ -57,6 +57,12 @@ namespace Game.Tests
             uint selected = 0;
             PetManager.DelegateSelectPet onSelect = id => selected = id;
             PetManager.Instance.SelectPetEvent += onSelect;
+            // A reply with a server error switches nothing.
+            GameServer.Instance.Errno[(ushort)MGROUP_CS_MSGID.SCMSG_PET_SELECT_RSP] = (uint)MGROUP_CS_RESULTID.CS_ERR_SVR_BUSY;
+            PetManager.Instance.SelectPetReq(2);
+            GameHost.Frames(2);
+            GameServer.Instance.Errno.Clear();
+            Assert.Equal(0u, selected);
             PetManager.Instance.SelectPetReq(2);
             Assert.Equal(2, GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_PET_SELECT_REQ).stPkgData.stPetSelectReq.bPetID);
             GameHost.Frames(2);

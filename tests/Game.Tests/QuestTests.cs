@@ -139,6 +139,14 @@ namespace Game.Tests
             GameServer.Instance.Unanswered.Clear();
             Assert.Equal(MGROUP_CS_AWARD_TYPE.CS_AWARD_MONEY, got.AwardType);
             Assert.Equal(500, got.Num);
+
+            // A box reply with a server error shows no award.
+            got = default(AwardProcessor.AwardData);
+            GameServer.Instance.Errno[(ushort)MGROUP_CS_MSGID.SCMSG_ACTIVEVALUE_AWARD_RSP] = (uint)MGROUP_CS_RESULTID.CS_ERR_SVR_BUSY;
+            ActiveValueModule.Instance.WantLottoryBox(2);
+            GameHost.Frames(2);
+            GameServer.Instance.Errno.Clear();
+            Assert.Equal(0, got.Num);
         }
 
         [Fact]

@@ -70,6 +70,10 @@ namespace Assets.Scripts.Logical.ActiveValue
 
 		private void OnAwardResponse(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
 		{
+			if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stActiveValueBoxAwardRsp.wRetCode != 0)
+			{
+				return;
+			}
 			this._module.OnLottoryResult(msg.stPkgData.stActiveValueBoxAwardRsp.stAward);
 		}
 

@@ -305,7 +305,7 @@ namespace Assets.Scripts.Logical.Pet
         private void SelectPetRsp(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
             UIManager.HidePreMsgBox();
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stPetSelectRsp.wRet != 0)
             {
                 return;
             }
