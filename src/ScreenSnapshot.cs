@@ -78,7 +78,7 @@ public class ScreenSnapshot : MonoSingleton<ScreenSnapshot>
         // this path even when nothing was written.
         if (saveFile)
         {
-            JPGEncoder imgEncoder = new JPGEncoder(screenTex, 100);
+            JPGEncoder imgEncoder = new JPGEncoder(screenTex, 100, false);
             imgEncoder.doEncoding();
             byte[] img = imgEncoder.GetBytes();
             if (img != null)
