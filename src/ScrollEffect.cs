@@ -149,6 +149,9 @@ public partial class ScrollEffect : MonoBehaviour
             // still uses ChildWidth.
             distanceFactor = 50.0f * ChildWidth / 180f * (float)type;
         }
+        FingerGestures.OnDragBegin += OnDragBegin;
+        FingerGestures.OnDragMove += OnDragMove;
+        FingerGestures.OnDragEnd += OnDragEnd;
     }
 
     private void OnChildIconClicked(GameObject go)
@@ -426,14 +429,13 @@ public partial class ScrollEffect : MonoBehaviour
         {
             case ScrollDirection.Horizontal:
                 {
-                    // Works out the index from position; int.MaxValue before the modulo makes the
-                    // result depend on the child count.
-                    _selectedIndex = ((int)Mathf.Floor((go.transform.localPosition.x + 0.5f * ChildWidth) / ChildWidth) + _childList.Count + int.MaxValue) % _childList.Count;
+                    // Works out the index from position.
+                    _selectedIndex = ((int)Mathf.Floor((go.transform.localPosition.x + 0.5f * ChildWidth) / ChildWidth) + _childList.Count) % _childList.Count;
                     break;
                 }
             case ScrollDirection.Vertical:
                 {
-                    _selectedIndex = (UITabBox.tabBoxItemCount + (int)Mathf.Floor((go.transform.localPosition.y + 0.5f * ChildHeight)/ChildHeight) + int.MaxValue) % _childList.Count;
+                    _selectedIndex = (UITabBox.tabBoxItemCount + (int)Mathf.Floor((go.transform.localPosition.y + 0.5f * ChildHeight)/ChildHeight)) % _childList.Count;
                     break;
                 }
         }

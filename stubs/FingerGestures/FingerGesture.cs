@@ -1,4 +1,5 @@
-// Stand-in for the FingerGestures input library: the finger-slot component that TouchGetsture extends.
+// Stand-in for the FingerGestures input library: the finger-slot component that TouchGetsture extends and the
+// global drag events, which keep their handlers, so a test can drag as a finger would.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -48,4 +49,15 @@ public class FingerGesture : MonoBehaviour
     protected void UpdateScreenPosDelta(FingerGestureData finger)
     {
     }
+}
+
+public static class FingerGestures
+{
+    public delegate void DragBeginEventHandler(Vector2 fingerPos, Vector2 startPos);
+    public delegate void DragMoveEventHandler(Vector2 fingerPos, Vector2 delta);
+    public delegate void DragEndEventHandler(Vector2 fingerPos);
+
+    public static DragBeginEventHandler OnDragBegin;
+    public static DragMoveEventHandler OnDragMove;
+    public static DragEndEventHandler OnDragEnd;
 }

@@ -17,7 +17,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void CarouselScalesBySelectionAndSelectsByOffsetAndTap()
+        public void CarouselScalesBySelectionAndSelectsByDragAndTap()
         {
             GameHost.Boot();
             var strip = new GameObject("Carousel");
@@ -43,17 +43,23 @@ namespace Game.Tests
             Assert.Equal(10, items[1].GetComponent<UISprite>().depth);
             Assert.Equal(1f, items[3].GetComponent<UISprite>().alpha);
 
-            scroll.ChangeSelectByOffset(-1);
+            // A drag to the right selects the item before.
+            scroll.UiCamera = new GameObject("UICamera").AddComponent<UICamera>();
+            scroll.UiCamera.width = 1;
+            scroll.EnableFingerInput(true);
+            FingerGestures.OnDragBegin(Vector2.zero, Vector2.zero);
+            FingerGestures.OnDragMove(new Vector2(50, 0), new Vector2(50, 0));
+            FingerGestures.OnDragEnd(new Vector2(50, 0));
             Assert.Same(items[5], selected);
             Assert.Equal(1.2f, items[5].transform.localScale.x, 3);
 
-            // A tap on the child at x = 0 works out (0 + 6 + int.MaxValue) % 6, which overflows to -3: index 3.
+            // A tap on the child at x = 0 selects it and slides the strip there.
             scroll.ChangeSelectByOffset(1);
             selected = null;
             UIEventListener.Get(items[0].gameObject).onClick(items[0].gameObject);
             GameHost.Frames(30);
-            Assert.Same(items[3], selected);
-            Assert.Equal(-3 * 200f, strip.transform.localPosition.x, 1);
+            Assert.Same(items[0], selected);
+            Assert.Equal(0f, strip.transform.localPosition.x, 1);
         }
 
         [Fact]
