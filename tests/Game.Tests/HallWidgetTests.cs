@@ -123,7 +123,7 @@ namespace Game.Tests
             var box = label.transform.FindChild("HyperlinkTextBox");
             Assert.NotNull(box.GetComponent<BoxCollider>());
             UIEventListener.Get(box.gameObject).onClick(box.gameObject);
-            Assert.Equal("0FF]_[-] for", tapped);
+            Assert.Equal("0000FF]_[-] ", tapped);
             link.ClearLink();
         }
     }

@@ -76,13 +76,13 @@ namespace Assets.UIRawResources.Script.Core
                 _l = k;
                 #endregion
 
+                text = text.Replace(PrefixStr, "");
+                text = text.Replace(SuffixStr, "");
+
                 // Start and end, in the stripped text, of the link span, with the underscore
                 // counted in its length.
                 _prefixIndex = text.IndexOf(_l);
                 _suffixIndex = _prefixIndex + realStr.Length + LinkStr.Length;
-
-                text = text.Replace(PrefixStr, "");
-                text = text.Replace(SuffixStr, "");
             }
 
         }
