@@ -87,6 +87,7 @@ public class Boot : MonoSingleton<Boot>
         PreciousModule.Instance.Initialize();
         Assets.Scripts.Logical.Pay.PayManager.Instance.Initialize();
         Assets.UIRawResources.Script.Hall.Friend.FriendRelayConfig.Instance.Load();
+        Assets.UIRawResources.Script.Core.UIAudioControl.Instance.Load();
         FriendImageManager.Instance.Initialize();
         CollisionManager.GetInstance();
         GlobalSystemConfig.GetInstance();
