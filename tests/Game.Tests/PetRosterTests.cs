@@ -124,8 +124,7 @@ namespace Game.Tests
             // The primary egg costs nothing, so the question is asked and yes sends the request.
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_PET_BUY_REQ);
             RolePet bought = null;
-            bool boughtEvent = false;
-            PetShop.OnBuyPetSuccess onBought = pet => { boughtEvent = true; bought = pet; };
+            PetShop.OnBuyPetSuccess onBought = pet => bought = pet;
             PetShop.Instance.BuyPetSuccessAddPetEvent += onBought;
             PetShop.Instance.BuyPetReq(PetShop.PetBuyType.PrimaryPetEgg);
             ((SelectionMessageBox)UIManager.Instance.FindDialog(MessageBox.BoxType.Selection.ToString())).OnYesDelegate();
@@ -139,8 +138,7 @@ namespace Game.Tests
             GameHost.Frames(2);
             GameServer.Instance.Unanswered.Clear();
             PetShop.Instance.BuyPetSuccessAddPetEvent -= onBought;
-            Assert.True(boughtEvent);
-            Assert.Null(bought);
+            Assert.Equal(3u, bought.ID);
             Assert.True(GamePlayer.Instance.ExistPet(3));
 
             // The medium egg costs more money than the player has: the top-up box, no request.

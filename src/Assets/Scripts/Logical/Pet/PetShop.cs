@@ -111,7 +111,7 @@ namespace Assets.Scripts.Logical.Pet
             _upgrading = false;
 
             GamePlayer.Instance.NotifyCoinDataChange();
-            GamePlayer.Instance.AddPetLevel(msg.stPkgData.stPetBugRes.stBuyResult.bPetID, 0);
+            PetManager.Instance.OnAcquirePet(msg.stPkgData.stPetBugRes.stBuyResult.bPetID);
 
             string title = TR.Value("Pet_Shop_Buy_Success");
             GeneralPrompt.Instance.ShowPrompt(title);
