@@ -65,7 +65,7 @@ namespace Game.Tests
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_PACKAGE_ENLARGE_REQ);
             manager.AlertNeedExpandDialog("full");
             MessageBox expand = UIManager.Instance.FindDialog("TONGYONG_HUODE_DAOJU_WUFA_ZHUANGBEI");
-            expand.ClosingDeleg(expand.Key, "扩展");
+            expand.ClosingDeleg(expand.Key, expand.Buttons[1]);
             MessageBox confirm = UIManager.Instance.FindDialog("JINZHITUBIAO_BAO_KUO_KE_XIAO_HAO_DUO_SHAO_JIN_BI0");
             confirm.ClosingDeleg(confirm.Key, DialogItem.DefaultComfirmTxt);
             CSCltPkg request = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_PRECIOUS_PACKAGE_ENLARGE_REQ);

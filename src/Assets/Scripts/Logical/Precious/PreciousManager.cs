@@ -398,10 +398,7 @@ namespace Assets.Scripts.Logical.Precious
 				dialogMsg
 			}, delegate(string key, string btnname)
 			{
-				// Matches the button label literally, which must equal EnlargeConfirmPositiveText;
-				// if the localized cost string shown on the second button is not exactly this
-				// text, the enlarge flow is never reached.
-				if (btnname == "扩展")
+				if (btnname == dialogMsg)
 				{
 					this.HandleEnlargeConfirmResult(key, btnname);
 				}
