@@ -807,6 +807,16 @@ public partial class WgPlatform  : MonoBehaviour{
 
     public void InviteFriend(string title, string desc, string url, string mediaTag, string imgUrl)
     {
+        this.CurrentShareStatus = false;
+        Platform lastLoginPaPlatform = LastLoginPaPlatform;
+        if (lastLoginPaPlatform == Platform.Wxplatid)
+        {
+            this.SendToWeixin(WechatScene.WechatScene_Session, title, desc, url, mediaTag, imgUrl);
+        }
+        else if (lastLoginPaPlatform == Platform.QqPlatid)
+        {
+            this.SendToQQ(QQScene.QQScene_Session, title, desc, url, imgUrl);
+        }
     }
 
     public void SendToPlatformFriend(int act, string openid, string title, string desc, string url, string imgUrl, string previewText,

@@ -101,9 +101,14 @@ namespace Game.Tests
             Assert.Equal(new[] { "True True", "False False" }, shares);
             Assert.Equal("snapshot.jpg", MsdkShare.Shares[MsdkShare.Shares.Count - 1].Args[1]);
 
-            // An invitation of a new account first loads the new players' awards.
+            // An invitation of a new account first loads the new players' awards, then goes to a QQ
+            // session, whose answer comes back as an invitation's.
             FriendModule.Instance.InviteFriend();
             Assert.NotNull(NewVersionRewardDataMgr.Instance.CurData);
+            Assert.Equal("WGSendToQQPlugin", MsdkShare.Shares[MsdkShare.Shares.Count - 1].Function);
+            Assert.Equal("2", MsdkShare.Shares[MsdkShare.Shares.Count - 1].Args[0]);
+            GameHost.Frames(2);
+            Assert.Equal("True True", shares[2]);
 
             // With 12 friends and the friend switch on, the award notification shows the award list,
             // then the milestone of the 10-friend row.
