@@ -271,6 +271,13 @@ public partial class FreeTypeFont
         _fontTexture2D = atlas._mainTexture;
 
         TextureMutex.ReleaseMutex();
+
+        foreach (var fnt in ScaleableBitmapFont.Instance.FontDic)
+        {
+            fnt.GenerateMaterial();
+            if (fnt._onFontTextureRebuilt != null)
+                fnt._onFontTextureRebuilt();
+        }
     }
 
     /// <summary>

@@ -137,9 +137,14 @@ namespace Game.Tests
             Assert.Equal(WgPlatform.Platform.Unknown, platform.LastLoginPaPlatform);
         }
 
+        static Texture2D FontAtlas()
+        {
+            return (Texture2D)typeof(FreeTypeFont).GetField("_fontTexture2D", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
         static int CoveredPixels()
         {
-            Texture2D atlas = (Texture2D)typeof(FreeTypeFont).GetField("_fontTexture2D", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Texture2D atlas = FontAtlas();
             Assert.Equal(1024, atlas.width);
             Assert.Equal(1024, atlas.height);
             return atlas.GetPixels().Count(c => c.a > 0f);
@@ -156,6 +161,11 @@ namespace Game.Tests
             int run = CoveredPixels();
             Assert.True(run > 200);
 
+            // A registered font's material takes the new atlas and its label hears of the rebuild.
+            Material material = new Material();
+            int rebuilt = 0;
+            font.material = material;
+            font.textureRebuildCallback = () => rebuilt++;
             ScaleableBitmapFont.Instance.FontDic.Add(font);
             FreeTypeFont.CommonUseText = "Jump";
             FreeTypeFont.CommonUseTextSize = 32;
@@ -163,6 +173,8 @@ namespace Game.Tests
             FreeTypeFont.ApplyTexture();
             Assert.True(CoveredPixels() > run);
             Assert.Equal(7, font.Contained.Count);
+            Assert.Same(FontAtlas(), ShaderValue<Texture2D>(material, "TopTexture"));
+            Assert.Equal(1, rebuilt);
 
             FreeTypeFont.ClearAtlas();
             ScaleableBitmapFont.Instance.FontDic.Remove(font);
@@ -180,10 +192,10 @@ namespace Game.Tests
             }
         }
 
-        static float ShaderValue(Material material, string name)
+        static T ShaderValue<T>(Material material, string name)
         {
             object properties = typeof(Material).GetField("_properties", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(material);
-            return (float)((Dictionary<string, object>)properties)[name];
+            return (T)((Dictionary<string, object>)properties)[name];
         }
 
         [Fact]
@@ -200,10 +212,10 @@ namespace Game.Tests
             shadow.PlayerController.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
             GameHost.Frames(1);
             Assert.NotSame(shared, projector.material);
-            Assert.Equal(10f, ShaderValue(projector.material, "_playerYPos"));
-            Assert.Equal(7f, ShaderValue(projector.material, "_playerFadeLowestHeight"));
-            Assert.InRange(ShaderValue(projector.material, "_playerXCos"), 0.999f, 1.001f);
-            Assert.InRange(ShaderValue(projector.material, "_playerXSin"), -0.001f, 0.001f);
+            Assert.Equal(10f, ShaderValue<float>(projector.material, "_playerYPos"));
+            Assert.Equal(7f, ShaderValue<float>(projector.material, "_playerFadeLowestHeight"));
+            Assert.InRange(ShaderValue<float>(projector.material, "_playerXCos"), 0.999f, 1.001f);
+            Assert.InRange(ShaderValue<float>(projector.material, "_playerXSin"), -0.001f, 0.001f);
 
             FrameAnimation frames = Inactive<FrameAnimation>("Frames");
             UISprite sprite = frames.gameObject.AddComponent<UISprite>();
