@@ -79,8 +79,7 @@ public class ScreenSnapshot : MonoSingleton<ScreenSnapshot>
         if (saveFile)
         {
             JPGEncoder imgEncoder = new JPGEncoder(screenTex, 100, false);
-            imgEncoder.doEncoding();
-            byte[] img = imgEncoder.GetBytes();
+            byte[] img = imgEncoder.Encode();
             if (img != null)
             {
                 File.WriteAllBytes(fileName, img);

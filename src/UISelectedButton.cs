@@ -72,6 +72,7 @@ public class UISelectedButton : MonoBehaviour
 
     private void HandleSelectedButton(GameObject go)
     {
+        _isSelectLeft = !_isSelectLeft;
         if (IsSlide)
         {
             SliderSelected();
@@ -80,6 +81,8 @@ public class UISelectedButton : MonoBehaviour
         {
             ChangeSelected();
         }
+        if (SelectedChange != null)
+            SelectedChange(_isSelectLeft);
     }
 
 

@@ -28,6 +28,12 @@ namespace Assets.Scripts.Common
             return _bytes;
         }
 
+        public byte[] Encode()
+        {
+            doEncoding();
+            return _bytes;
+        }
+
         public void doEncoding()
         {
             int width = _image.width;

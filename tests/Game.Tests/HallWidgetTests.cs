@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Assets.UIRawResources.Script.Core;
 using UnityEngine;
 using Xunit;
@@ -80,7 +81,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TwoWayButtonShowsTheChosenSideOnTap()
+        public void TwoWayButtonFlipsTheSideOnTap()
         {
             GameHost.Boot();
             var go = new GameObject("Toggle");
@@ -92,17 +93,20 @@ namespace Game.Tests
             button.BackgroundRight = Child(go, "BgRight").AddComponent<UISprite>();
             button.LeftLabel = Child(go, "LeftLabel").AddComponent<UISprite>();
             button.RightLabel = Child(go, "RightLabel").AddComponent<UISprite>();
+            var changes = new List<bool>();
+            button.SelectedChange = changes.Add;
             button.SetSelectedLeft(true);
             UIEventListener.Get(go).onClick(go);
-            Assert.True(button.BackgroundLeft.gameObject.activeSelf);
-            Assert.False(button.LeftIcon.gameObject.activeSelf);
-            Assert.False(button.BackgroundRight.gameObject.activeSelf);
+            Assert.False(button.BackgroundLeft.gameObject.activeSelf);
+            Assert.True(button.LeftIcon.gameObject.activeSelf);
+            Assert.True(button.BackgroundRight.gameObject.activeSelf);
 
             button.IsSlide = true;
             button.Checkmark = Child(go, "Check").AddComponent<UISprite>();
-            button.SetSelectedLeft(false);
+            button.SetSelectedLeft(true);
             UIEventListener.Get(go).onClick(go);
             Assert.Equal(100f, button.Checkmark.transform.localPosition.x);
+            Assert.Equal(new[] { false, false }, changes);
         }
 
         [Fact]
