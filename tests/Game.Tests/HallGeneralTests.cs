@@ -36,6 +36,13 @@ namespace Game.Tests
 
             GameHost.Frames(80);
             Assert.Equal(0f, label.alpha);
+
+            // With no UI camera on screen the toast shows at its default offset.
+            var camera = ui.Find("Camera").gameObject;
+            camera.SetActive(false);
+            GeneralPrompt.Instance.ShowPrompt("Offline");
+            camera.SetActive(true);
+            Assert.Equal(0f, toast.localPosition.y);
         }
 
         [Fact]

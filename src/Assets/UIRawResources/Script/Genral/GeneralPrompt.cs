@@ -90,15 +90,13 @@ public class GeneralPrompt : Singleton<GeneralPrompt>
             _maxDepthCamera = UIManager.Instance.MaxDepthCamera;
         }
 
-        // The bounds are read from the camera before the null check below.
-        Rect toastTranform = UnityHelper.CalculateRelativeWidgetBounds(_maxDepthCamera.cachedTransform);
-
         if (_maxDepthCamera == null)
         {
             _prompt.localPosition = new Vector3(0, GlobalConstValue.G_TOAST_DEFAULT_YOFFSET, -GlobalConstValue.UIGOLBALDEPTH);
         }
         else
         {
+            Rect toastTranform = UnityHelper.CalculateRelativeWidgetBounds(_maxDepthCamera.cachedTransform);
             // Puts the toast 70% of the way from the centre to the bottom edge. For example,
             // bounds 1000 high give y = -350.
             _prompt.localPosition = new Vector3(0, -(toastTranform.height / 2.0f) * 0.7f, -GlobalConstValue.UIGOLBALDEPTH);
