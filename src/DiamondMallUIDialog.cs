@@ -28,6 +28,11 @@ public class DiamondMallUIDialog : Singleton<DiamondMallUIDialog>
     #region 显示与隐藏
     public void ShowBuyUI()
     {
+        // The panel is made on its first show.
+        if (_panel == null)
+        {
+            Initialize();
+        }
         _showing = true;
         // Shown panels sit at the origin; hidden ones are moved to y = 10000, off screen.
         _mallPanel.localPosition = new Vector3(0, 0, 10);

@@ -32,6 +32,7 @@ public class MallPanelSlot : MonoBehaviour
     public void Start()
     {
         IsShow = true;
+        UIEventListener.Get(BuyButton).onClick = HandleBuyButtonClick;
     }
     
     public void UnInitialize()

@@ -57,18 +57,11 @@ namespace Game.Tests
             Assert.Equal(RoleSelectorModeType.OnlyPrecious, dialog.ModeType);
 
             // No income: the tap opens the diamond top-up panel.
-            var prefab = (GameObject)Resources.Load("UI/Mall/DiamondMallPanel");
-            if (prefab.transform.Find("MallPanel") == null)
-            {
-                var mall = new GameObject("MallPanel");
-                mall.transform.parent = prefab.transform;
-                for (int i = 0; i < 3; i++)
-                    new GameObject("Slot" + i).AddComponent<MallPanelSlot>().transform.parent = mall.transform;
-                new GameObject("CloseButton").transform.parent = prefab.transform;
-            }
-            DiamondMallUIDialog.Instance.Initialize();
+            HallShopTests.FillDiamondMallPrefab();
             Click(view.ZeroInComeNotice);
-            var shown = Object.FindObjectsOfType<MallPanelSlot>()[0].transform.parent;
+            var offer = Object.FindObjectsOfType<MallPanelSlot>()[0];
+            Assert.NotNull(offer.BuyDeleg);
+            var shown = offer.transform.parent;
             Assert.True(shown.parent.gameObject.activeSelf);
             Assert.Equal(0f, shown.localPosition.y);
             Object.DestroyImmediate(shown.parent.gameObject);

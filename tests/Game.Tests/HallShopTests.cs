@@ -10,19 +10,31 @@ namespace Game.Tests
     /// </summary>
     public class HallShopTests
     {
-        [Fact]
-        public void DiamondMallBindsOneBuyHandlerPerDiamondOffer()
+        /// <summary>
+        /// The diamond top-up prefab: three offer slots with their buy buttons (the diamond table ships
+        /// three offers) and a close button.
+        /// </summary>
+        internal static void FillDiamondMallPrefab()
         {
-            GameHost.Boot();
-            // The panel prefab: three offer slots (the diamond table ships three offers) and a close button.
             var prefab = (GameObject)Resources.Load("UI/Mall/DiamondMallPanel");
             if (prefab.transform.Find("MallPanel") == null)
             {
                 var mall = Child(prefab.transform, "MallPanel");
                 for (int i = 0; i < 3; i++)
-                    Child(mall.transform, "Slot" + i).AddComponent<MallPanelSlot>();
+                {
+                    var slot = Child(mall.transform, "Slot" + i).AddComponent<MallPanelSlot>();
+                    slot.BuyButton = Child(slot.transform, "BuyButton");
+                    slot.Id = i;
+                }
                 Child(prefab.transform, "CloseButton");
             }
+        }
+
+        [Fact]
+        public void DiamondMallBindsOneBuyHandlerPerDiamondOffer()
+        {
+            GameHost.Boot();
+            FillDiamondMallPrefab();
             var dialog = DiamondMallUIDialog.Instance;
             dialog.Initialize();
             var slots = Object.FindObjectsOfType<MallPanelSlot>();
@@ -32,11 +44,20 @@ namespace Game.Tests
                     bound++;
             Assert.Equal(3, bound);
 
+            // An offer's buy button hands its slot's ID to the offer's buy handler.
+            GameHost.Frames(1);
+            var offer = System.Array.Find(slots, slot => slot.Id == 2 && slot.BuyDeleg != null);
+            int bought = -1;
+            offer.BuyDeleg += id => bought = id;
+            HallMainTests.Click(offer.BuyButton);
+            Assert.Equal(2, bought);
+
             dialog.ShowBuyUI();
-            var panel = slots[0].transform.parent.parent;
+            var panel = offer.transform.parent.parent;
             Assert.True(panel.gameObject.activeSelf);
             UIEventListener.Get(panel.Find("CloseButton").gameObject).onClick(null);
             Assert.False(panel.gameObject.activeSelf);
+            Object.DestroyImmediate(panel.gameObject);
         }
 
         [Fact]
@@ -51,7 +72,10 @@ namespace Game.Tests
                 for (int i = 1; i <= 4; i++)
                     Child(mall.transform, "TabButton" + i);
                 for (int i = 0; i < 3; i++)
-                    Child(mall.transform, "Slot" + i).AddComponent<MallPanelSlot>();
+                {
+                    var slot = Child(mall.transform, "Slot" + i).AddComponent<MallPanelSlot>();
+                    slot.BuyButton = Child(slot.transform, "BuyButton");
+                }
             }
             var impl = new MallUIImpl();
             impl.Initialize();
