@@ -34,6 +34,13 @@ namespace Game.Tests
             view.ClassicModeButton = new GameObject("Classic").transform;
             foreach (var name in new[] { "RoleButton", "PetButton", "PreciousButton" })
                 GameHost.Child(view.ParentRoot, name);
+            GameHost.Child(GameHost.Child(view.ParentRoot, "TopBar").transform, "BackButton");
+            var hearts = (GameObject)Resources.Load("UI/Hall/Heartbar");
+            if (hearts.transform.Find("HeartIcon") == null)
+            {
+                GameHost.Child(hearts.transform, "HeartIcon").AddComponent<UISprite>().transform.localPosition = new Vector3(10, 20, 0);
+                GameHost.Child(hearts.transform, "HeartPs").AddComponent<ParticleSystem>();
+            }
             view.Initialize();
             return view;
         }

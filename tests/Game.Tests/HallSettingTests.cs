@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.Settings;
 using Assets.UIRawResources.Script.Hall;
-using Assets.UIRawResources.Script.Hall.State;
 using UnityEngine;
 using Xunit;
 
@@ -41,14 +40,18 @@ namespace Game.Tests
             MessageBox quit = UIManager.Instance.FindDialog("quit");
             quit.ClosingDeleg("quit", "ok");
             Application.logMessageReceived -= listen;
-            // Closing steps the settings trail back from the feedback panel to the system settings.
+            // Closing steps the settings trail and its state back from the feedback panel to the system
+            // settings, so another panel's button steps into that panel.
             Assert.Contains("[TLog] CS_ACTION|SysSettingShowing|quit:ok", log);
+            HallMainTests.Click(root.transform.Find("QAButton").gameObject);
+            Assert.Equal("QAShowing", SettingRoot.Instance.StringFsm.CurrentState);
 
-            settings.SetVisible(false);
+            // The top bar's back button steps back to the system settings, then leaves for the hall.
+            var back = view.ParentRoot.Find("TopBar/BackButton").gameObject;
+            HallMainTests.Click(back);
+            Assert.Equal("SysSettingShowing", SettingRoot.Instance.StringFsm.CurrentState);
+            HallMainTests.Click(back);
             Assert.Equal(-9999f, root.transform.localPosition.x);
-            settings.SetVisible(true);
-            Assert.Equal(0f, root.transform.localPosition.x);
-            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
         }
     }
 }

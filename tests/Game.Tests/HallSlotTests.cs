@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.UIRawResources.Script.Hall.Friend;
+using Assets.UIRawResources.Script.Hall.FunButtons;
 using Assets.UIRawResources.Script.Hall.Heart;
 using Assets.UIRawResources.Script.Hall.Mail;
 using UnityEngine;
@@ -175,21 +176,15 @@ namespace Game.Tests
         [Fact]
         public void HeartsBarForwardsItsClickAndFliesASpentHeart()
         {
-            GameHost.Boot();
-            var prefab = (GameObject)Resources.Load("UI/Hall/Heartbar");
-            if (prefab.transform.Find("HeartIcon") == null)
-            {
-                Child(prefab, "HeartIcon").AddComponent<UISprite>().transform.localPosition = new Vector3(10, 20, 0);
-                Child(prefab, "HeartPs").AddComponent<ParticleSystem>();
-            }
-            var topBar = new GameObject("TopBar");
-            var hearts = new HallHeartImpl();
-            hearts.Initialize(topBar.transform);
-            Transform bar = topBar.transform.GetChild(0);
+            // The hall's top bar shows its hearts bar under its root and hands on the bar's tap.
+            var view = HallMainTests.ShowHall();
+            var hearts = TopBarFace.Instance.HeartBar;
+            Transform bar = view.ParentRoot.Find("TopBar/Heartbar(Clone)");
+            Assert.True(bar.gameObject.activeSelf);
             Assert.Equal(-2f, bar.localPosition.z);
 
             int clicks = 0, used = 0;
-            hearts.HeartbarClickEvent += () => clicks++;
+            TopBarFace.Instance.HeartDeleg = () => clicks++;
             hearts.HeartUsedDeleg = () => used++;
             // The relay table lets a player of any level join a friend's run.
             UIEventListener.Get(bar.gameObject).onClick(bar.gameObject);

@@ -133,6 +133,7 @@ namespace Assets.UIRawResources.Script.Hall
             var tStringFsmReturn = SettingRoot.Instance.StringFsm.ReturnToPrev(true);
             var stringMsg_Out = key + ":" + btnName;
             Logic.TLog.Log(GAME_PROTOCOL.CS_ACTION, tStringFsmReturn, stringMsg_Out);
+            HandleSettingAboutClosing();
         }
 
         #region 点击关于按钮
@@ -277,7 +278,7 @@ namespace Assets.UIRawResources.Script.Hall
 
         private void HandleSettingAboutClosing()
         {
-            // Forwards the about page's close to settings listeners. Nothing is raised when none
+            // Forwards a settings dialog's close to settings listeners. Nothing is raised when none
             // are attached.
             if (SettingAboutClosing != null)
             {

@@ -77,8 +77,18 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
 
         #region inner interface
 
-        public void Initialize()
+        /// <summary>
+        /// The hall's top bar is its root's TopBar; the hearts bar is made under it.
+        /// </summary>
+        public void Initialize(Transform root)
         {
+            _topBarRoot = root.Find("TopBar");
+            HeartBar = new HallHeartImpl();
+            HeartBar.Initialize(_topBarRoot);
+            HeartBar.HeartbarClickEvent += HandleHeartbarClick;
+            HeartBar.SetVisible(true);
+            _backButton = _topBarRoot.Find("BackButton").gameObject;
+            UIEventListener.Get(_backButton).onClick = HandleBackButtonClick;
         }
 
         public void Uninitialize()
@@ -102,12 +112,18 @@ namespace Assets.UIRawResources.Script.Hall.FunButtons
 
         private void HandleHeartbarClick()
         {
-          
+            if (HeartDeleg != null)
+            {
+                HeartDeleg();
+            }
         }
 
         private void HandleBackButtonClick(GameObject go)
-        {           
-           
+        {
+            if (TopBackBtnClickDeleg != null)
+            {
+                TopBackBtnClickDeleg();
+            }
         }
 
         #endregion

@@ -91,6 +91,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
             UIEventListener.Get(ClassicModeButton.gameObject).onClick = HandleClassicButtonClick;
             LeftBottomBtns.Initialize(ParentRoot);
             new RightMiddleBtnsFace().Initialize(ParentRoot);
+            TopBarFace.Instance.Initialize(ParentRoot);
         }
 
         /// <summary>

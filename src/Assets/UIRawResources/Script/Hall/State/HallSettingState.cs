@@ -87,6 +87,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         public void OnStateEnter(object usrData)
         {
             SettingPanelImpl.Instance.SetVisible(true);
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleBackBtnClick);
             _fsm.ChangeGlobalStateTo(SettingShowState.SysSettingShowing);
             SettingRoot.Instance.StringFsm.ChangeState(SettingShowState.SysSettingShowing.ToString());
             GotoSysSettingPanel();
@@ -95,6 +96,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         public void OnStateLeave()
         {
             SettingPanelImpl.Instance.SetVisible(false);
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         #endregion
@@ -123,6 +125,7 @@ namespace Assets.UIRawResources.Script.Hall.State
             }
             else
             {
+                SettingRoot.Instance.StringFsm.ReturnToPrev(true);
                 _fsm.PerformTransition(SettingTransion.BackToSysShowing);
             }
         }
@@ -176,9 +179,12 @@ namespace Assets.UIRawResources.Script.Hall.State
             ShowPanel(SettingPanelImpl.SettingPanelType.FeedBackPanelType);
         }
 
+        /// <summary>
+        /// The settings trail has already stepped back: by the back button, or by the panel's
+        /// dialog close.
+        /// </summary>
         private void HandleBackToSysShowing(object userData)
         {
-            SettingRoot.Instance.StringFsm.ReturnToPrev(true);
             GotoSysSettingPanel();
         }
 
