@@ -92,12 +92,15 @@ namespace Game.Tests
             Reply(MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ, retry);
             Assert.Equal(claimCount + 1, Requests(MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ).Count);
 
+            // The retry's reply is handled once.
+            int messages = MessageManager.Instance.Messages.Count;
             CSSvrPkg finish = new CSSvrPkg();
             finish.stPkgData.stAchievementFinishRsp.bAchieveID = 1;
             finish.stPkgData.stAchievementFinishRsp.bCurAchieveLevel = 2;
             finish.stPkgData.stAchievementFinishRsp.stAward = Money(100);
             Reply(MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ, finish);
             GameServer.Instance.Unanswered.Clear();
+            Assert.Equal(messages + 1, MessageManager.Instance.Messages.Count);
             Assert.Equal(2, entity.Level);
             AwardProcessor.AwardData shown = LastMessage().MessageList[0];
             Assert.Equal("累计登录", shown.Name);
@@ -136,6 +139,14 @@ namespace Game.Tests
             GameServer.Instance.Unanswered.Clear();
             Assert.Equal(MGROUP_CS_AWARD_TYPE.CS_AWARD_MONEY, got.AwardType);
             Assert.Equal(500, got.Num);
+
+            // A box reply with a server error shows no award.
+            got = default(AwardProcessor.AwardData);
+            GameServer.Instance.Errno[(ushort)MGROUP_CS_MSGID.SCMSG_ACTIVEVALUE_AWARD_RSP] = (uint)MGROUP_CS_RESULTID.CS_ERR_SVR_BUSY;
+            ActiveValueModule.Instance.WantLottoryBox(2);
+            GameHost.Frames(2);
+            GameServer.Instance.Errno.Clear();
+            Assert.Equal(0, got.Num);
         }
 
         [Fact]
@@ -160,11 +171,13 @@ namespace Game.Tests
             LuckyAwardProcessor.Instance.RequestGetLuckyAward(RESINFO.LuckyAwardType.MaterialuckyAward, 1);
             GameHost.Frames((int)(Network.KMsgTimeOut / Time.Step) + 4);
             Assert.Equal(requests + 2, Requests(MGROUP_CS_MSGID.CSMSG_LUCKY_AWARD_REQ).Count);
+            int messages = MessageManager.Instance.Messages.Count;
             CSSvrPkg reply = new CSSvrPkg();
             reply.stPkgData.stLuckyAwardRsp.stAwardList.bCount = 1;
             reply.stPkgData.stLuckyAwardRsp.stAwardList.astAward[0] = Money(70);
             Reply(MGROUP_CS_MSGID.CSMSG_LUCKY_AWARD_REQ, reply);
             GameServer.Instance.Unanswered.Clear();
+            Assert.Equal(messages + 1, MessageManager.Instance.Messages.Count);
             Assert.Equal(70, LastMessage().MessageList[0].Num);
 
             LuckyAwardProcessor.Instance.RequestGetLuckyAward((RESINFO.LuckyAwardType)1, 1);
@@ -186,7 +199,11 @@ namespace Game.Tests
             info.stDailyQuest.astQuestList[1].dwID = 102;
             info.stDailyQuest.astQuestList[1].bStatus = (byte)MGROUP_QUEST_STATUS.QUSET_STATUS_DONE;
             info.stDailyQuest.astQuestList[1].stCondData.bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_CONTINUOUS_LOGIN;
+            info.stDailyQuest.astQuestList[1].stCondData.stCond.stContinusLoginDays.dwCount = 4;
+            uint finished = 0;
+            QuestModule.Instance.DailyQuestMgr.QuestFinishDelg = quest => finished = quest.ID;
             QuestModule.Instance.RefreshDataBySyncFromSvr(info);
+            QuestModule.Instance.DailyQuestMgr.QuestFinishDelg = null;
 
             MainQuestEntity main = Field<MainQuestEntity>(QuestModule.Instance.MainQuestMgr, "_curMainQuest");
             Assert.Equal("初次冒险", main.Name);
@@ -198,7 +215,11 @@ namespace Game.Tests
             Assert.False(quests[101].HasDeliver);
             Assert.IsType<FinishGameCondition>(Field<Condition>(quests[101], "_conditions"));
             Assert.True(quests[102].HasDeliver);
-            Assert.IsType<ContinueLoginCondition>(Field<Condition>(quests[102], "_conditions"));
+            // Four days of continuous login count as three, the most, and finish the quest.
+            Condition continuous = Field<Condition>(quests[102], "_conditions");
+            Assert.IsType<ContinueLoginCondition>(continuous);
+            Assert.Equal(3u, continuous.CurrentProgress);
+            Assert.Equal(102u, finished);
         }
 
         [Fact]
@@ -215,6 +236,8 @@ namespace Game.Tests
                 activity.astCondStatus[i] = new CSDT_CONDITION_ITEM();
                 activity.astCondStatus[i].bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_CONTINUOUS_LOGIN;
             }
+            // The first quest's item already counts three days of login, so it starts done.
+            activity.astCondStatus[0].stCond.stContinusLoginDays.dwCount = 3;
             CSDT_ACTIVITY_LIST list = new CSDT_ACTIVITY_LIST();
             list.bNum = 1;
             list.astActivity = new[] { activity };
@@ -223,7 +246,7 @@ namespace Game.Tests
             ConditionActivity conditionActivity = (ConditionActivity)Field<Dictionary<int, ActivityBase>>(ActivityModule.Instance, "_activitys")[1001];
             List<ActivityCondition> quests = Field<List<ActivityCondition>>(conditionActivity, "_quests");
             Assert.Equal(5, quests.Count);
-            for (int i = 0; i < 4; i++)
+            for (int i = 1; i < 4; i++)
                 quests[i].CurrentProgress = 1;
             Assert.False(conditionActivity.CanGetAwardFlag);
             quests[4].CurrentProgress = 1;
@@ -243,19 +266,6 @@ namespace Game.Tests
             conditionActivity.ProcessCurActivityAwardRsp(reply, request);
             Assert.Equal(50, LastMessage().MessageList[0].Num);
             Assert.Equal(1001u, updated);
-        }
-
-        [Fact]
-        public void ContinuousLoginConditionCapsAtThreeAndFinishes()
-        {
-            GameHost.Boot();
-            Condition condition = ConditionFactory.CreateCondition(MGROUP_CS_CONDITION_TYPE.CS_COND_CONTINUOUS_LOGIN);
-            bool finished = false;
-            condition.Activate(null, delegate { finished = true; });
-            condition.CurrentProgress = 5;
-            condition.Initialize(null, new CSDT_CONDITION_ITEM());
-            Assert.Equal(3u, condition.CurrentProgress);
-            Assert.True(finished);
         }
     }
 }

@@ -191,7 +191,8 @@ namespace Assets.Scripts.Logical.Precious
 		}
 
 		/// <summary>
-		/// Takes the login's pack capacity, held treasures and each role's equipped treasures.
+		/// Takes the login's pack capacity, held treasures and each role's equipped treasures; the
+		/// current role's treasures take effect.
 		/// </summary>
 		public void InitNetData(CSDT_NORMAL_RSP_INFO netdata)
 		{
@@ -203,6 +204,10 @@ namespace Assets.Scripts.Logical.Precious
 			for (int i = 0; i < netdata.stRoleInfo.bHaveRoleCnt; i++)
 			{
 				this._equipSlot.InitRoleNetData(netdata.stRoleInfo.astHaveRoleData[i]);
+				if (netdata.stRoleInfo.astHaveRoleData[i].bID == netdata.stRoleInfo.bCurRoleID)
+				{
+					this.InitRoleNetData(netdata.stRoleInfo.astHaveRoleData[i]);
+				}
 			}
 			if (this.OnInitialized != null)
 			{
@@ -357,6 +362,7 @@ namespace Assets.Scripts.Logical.Precious
 		public static void ReqGetPreciousByCondition(MGROUP_CS_GET_PRECIOUS_REASON reason, byte id, OnPreciousAwardDelegate callback)
 		{
 			PreciousManager manager = PreciousModule.Instance.Manager;
+			manager.OnPreciousAwardEvent -= callback;
 			manager.OnPreciousAwardEvent += callback;
 			manager.RequestGetPreciousAward(id, reason, false);
 		}
@@ -398,10 +404,7 @@ namespace Assets.Scripts.Logical.Precious
 				dialogMsg
 			}, delegate(string key, string btnname)
 			{
-				// Matches the button label literally, which must equal EnlargeConfirmPositiveText;
-				// if the localized cost string shown on the second button is not exactly this
-				// text, the enlarge flow is never reached.
-				if (btnname == "扩展")
+				if (btnname == dialogMsg)
 				{
 					this.HandleEnlargeConfirmResult(key, btnname);
 				}
