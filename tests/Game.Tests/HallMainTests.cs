@@ -34,6 +34,13 @@ namespace Game.Tests
             view.ClassicModeButton = new GameObject("Classic").transform;
             foreach (var name in new[] { "RoleButton", "PetButton", "PreciousButton" })
                 GameHost.Child(view.ParentRoot, name);
+            GameHost.Child(GameHost.Child(view.ParentRoot, "TopBar").transform, "BackButton");
+            var hearts = (GameObject)Resources.Load("UI/Hall/Heartbar");
+            if (hearts.transform.Find("HeartIcon") == null)
+            {
+                GameHost.Child(hearts.transform, "HeartIcon").AddComponent<UISprite>().transform.localPosition = new Vector3(10, 20, 0);
+                GameHost.Child(hearts.transform, "HeartPs").AddComponent<ParticleSystem>();
+            }
             view.Initialize();
             return view;
         }
@@ -57,18 +64,11 @@ namespace Game.Tests
             Assert.Equal(RoleSelectorModeType.OnlyPrecious, dialog.ModeType);
 
             // No income: the tap opens the diamond top-up panel.
-            var prefab = (GameObject)Resources.Load("UI/Mall/DiamondMallPanel");
-            if (prefab.transform.Find("MallPanel") == null)
-            {
-                var mall = new GameObject("MallPanel");
-                mall.transform.parent = prefab.transform;
-                for (int i = 0; i < 3; i++)
-                    new GameObject("Slot" + i).AddComponent<MallPanelSlot>().transform.parent = mall.transform;
-                new GameObject("CloseButton").transform.parent = prefab.transform;
-            }
-            DiamondMallUIDialog.Instance.Initialize();
+            HallShopTests.FillDiamondMallPrefab();
             Click(view.ZeroInComeNotice);
-            var shown = Object.FindObjectsOfType<MallPanelSlot>()[0].transform.parent;
+            var offer = Object.FindObjectsOfType<MallPanelSlot>()[0];
+            Assert.NotNull(offer.BuyDeleg);
+            var shown = offer.transform.parent;
             Assert.True(shown.parent.gameObject.activeSelf);
             Assert.Equal(0f, shown.localPosition.y);
             Object.DestroyImmediate(shown.parent.gameObject);
