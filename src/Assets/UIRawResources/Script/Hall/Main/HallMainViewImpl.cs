@@ -96,6 +96,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
             AchieveModule.Instance.OnAchieveFinishEvent += HandleAchieveFinish;
             QuestModule.Instance.DailyQuestMgr.QuestUpdateDelg += HandleDeliverQuest;
             QuestModule.Instance.DailyQuestMgr.QuestDeliverDelg += HandleDeliverQuest;
+            TopBarFace.Instance.Initialize(ParentRoot);
         }
 
         /// <summary>
