@@ -190,13 +190,12 @@ public class EntityToFroMoveScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Position is zeroed before reparenting, so the local offset stays zero under the player's
-    /// transform.
+    /// Parented to the player first, then placed at its local origin, so it sits on the player.
     /// </summary>
     private void FlyToPlayer(object userData)
     {
-        _entityTransform.localPosition = Define.LocalPositionZero;
         _entityTransform.parent = AlicePlayerController.mInstance.transform;
+        _entityTransform.localPosition = Define.LocalPositionZero;
         _entityComponentCpt.MagnetModeFlyToPlayer();
     }
 }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Assets.Scripts.Common;
+using Assets.Scripts.Logical.GameModule;
 using Assets.UIRawResources.Script.Hall.RoleInfo;
 using Assets.UIRawResources.Script.Hall.State;
 using Assets.UIRawResources.Script.Hall.TaskAchieve.MainQuest;
@@ -66,6 +67,7 @@ public class HallUIScene : MonoSingleton<HallUIScene>
         HallStateMachine.RegisterState(HallInviteFriendState.StateName, _inviteFriendState = new HallInviteFriendState());
         HallStateMachine.RegisterState(HallFriendHelpState.StateName, _hallFriendHelpState = new HallFriendHelpState());
         HallStateMachine.ChangeState(HallMainViewState.StateName);
+        GameLevelModule.Instance.OnGameStart += OnStartGameEvent;
     }
 
     public void UnInitHallUIScene()

@@ -203,7 +203,7 @@ public class SelectPlayerDriver : MonoBehaviour
         _roleIndex = nextIndex;
         tPlayer = ResourceManager.Instance.RoleNodeContainer[_roleIndex];
         tPlayer.GameObj.SetActive(true);
-        FadeGroupPlayers(false, _roleGroups + 1, 4.0f);
+        FadeGroupPlayers(false, _roleIndex / RolesPerGroup, 4.0f);
 
         _roleIndex = nextIndex;
         // Group follows the new index, for example index 6 gives group 1. The rotation below needs
@@ -247,7 +247,7 @@ public class SelectPlayerDriver : MonoBehaviour
         _roleIndex = nextIndex;
         tPlayer = ResourceManager.Instance.RoleNodeContainer[_roleIndex];
         tPlayer.GameObj.SetActive(true);
-        FadeGroupPlayers(false, _roleGroups + 1, 4.0f);
+        FadeGroupPlayers(false, _roleIndex / RolesPerGroup, 4.0f);
 
         _roleIndex = nextIndex;
         // _groupEluerYTarget must have an entry for every group this index can reach.

@@ -29,10 +29,14 @@ public class TriggerZone
     }
 
     /// <summary>
-    /// Runs on each frame of the run.
+    /// Runs on each frame of the run; with no runner it watches nothing.
     /// </summary>
     public void Update()
     {
+        if (AlicePlayerController.mInstance == null)
+        {
+            return;
+        }
         Vector3 position = AlicePlayerController.mInstance.transform.position;
         foreach (Watch watch in new List<Watch>(_watches.Values))
         {

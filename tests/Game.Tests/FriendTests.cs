@@ -157,44 +157,39 @@ namespace Game.Tests
         [Fact]
         public void SurpassingAFriendInABonusLevelSetsTheGapAndSwapsTheIcon()
         {
-            GameHost.Boot();
+            Role role = GameHost.Login();
             string run = Guid.NewGuid().ToString("N");
             Texture2D avatar = null;
             FriendImageManager.Instance.RequestDownloadFriendImage(run + "b", AvatarUrl(run + "b"), (uin, image) => avatar = image);
             GameHost.Frames(1);
             LogicDataCenter.goldRushDataManager.FriendList.Clear();
             LogicDataCenter.goldRushDataManager.FriendList.Add(new GoldRush.Score { OpenId = run + "a", Rank = 3, NewScore = 5000 });
+            LogicDataCenter.gameModeManager.MainFriendSurpass = new GoldRush.Score { OpenId = run + "a", Rank = 3, NewScore = 5000, OldScore = 5000 };
             GodRushDamageListManager gaps = LogicDataCenter.godRushDamageListManager;
             UITexture icon = GameObject.Find("FriendSurpassIcon").GetComponent<UITexture>();
             GameLevelModule levels = GameLevelModule.Instance;
 
-            // A common level: the points update reaches no surpass logic.
-            levels.DestroyLevel();
-            levels.CreateCommonLevel(1, false);
-            levels.CreateLevel((uint)GameLevelModule.LevelType.CommonBonusTime);
+            // The run starts in its common level: the points it sets reach no surpass logic.
+            RunStartTests.TapClassicMode();
             levels.ChangeLevel(GameLevelModule.LevelType.Common);
-            levels.StartLevel(null, null);
-            LogicDataCenter.gameModeManager.MainFriendSurpass = new GoldRush.Score { OpenId = run + "a", Rank = 3, NewScore = 5000, OldScore = 5000 };
-            LogicDataCenter.scoreManagerDataMgr.Score = 3200;
             gaps.SetRelReachScoreRank(0);
-            if (Image.OnSetPointsSuccess != null)
-                Image.OnSetPointsSuccess();
+            LogicDataCenter.scoreManagerDataMgr.Score = 3200;
             Assert.Equal(0, gaps.RelReachScoreRank);
-            levels.EndLevel();
 
             // A bonus level: the same friend is 1800 ahead; then a new target is passed and its icon shows.
+            levels.EndLevel();
+            levels.CreateLevel((uint)GameLevelModule.LevelType.CommonBonusTime);
             levels.ChangeLevel(GameLevelModule.LevelType.CommonBonusTime);
             levels.StartLevel(null, null);
-            Image.OnSetPointsSuccess();
+            LogicDataCenter.scoreManagerDataMgr.Score = 3200;
             Assert.Equal(1800, gaps.RelReachScoreRank);
 
             LogicDataCenter.gameModeManager.MainFriendSurpass = new GoldRush.Score { OpenId = run + "b", Rank = 4, NewScore = 6000, OldScore = 6000 };
             LogicDataCenter.scoreManagerDataMgr.Score = 5200;
-            Image.OnSetPointsSuccess();
             Assert.Equal(200, gaps.RelReachScoreRank);
             Assert.NotNull(avatar);
             Assert.Same(avatar, icon.mainTexture);
-            levels.EndLevel();
+            RunStartTests.EndRun(role);
         }
     }
 }

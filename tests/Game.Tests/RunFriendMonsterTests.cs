@@ -1,6 +1,7 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.Friend;
 using Assets.Scripts.Logical.GameModule;
+using Assets.Scripts.Logical.Player;
 using UnityEngine;
 using Xunit;
 
@@ -18,7 +19,7 @@ namespace Game.Tests
         [Fact]
         public void FriendIconFollowsTheMonsterAndShowsTheFriendWhenItDies()
         {
-            GameHost.Boot();
+            Role role = GameHost.Login();
             GameObject iconPrefab = (GameObject)Resources.Load("UI/.Friend_Icon", typeof(GameObject));
             if (iconPrefab.transform.Find("Model") == null)
             {
@@ -34,11 +35,10 @@ namespace Game.Tests
             owner.parent = globals.RolesParent;
             Transform anchor = new GameObject("EntityMonsterScreenSnapshotPos").transform;
 
+            // The run, started from the hall, reaches its bonus stage.
+            RunStartTests.TapClassicMode();
             GameLevelModule levels = GameLevelModule.Instance;
-            levels.DestroyLevel();
-            levels.CreateCommonLevel(1, false);
             levels.CreateLevel((uint)GameLevelModule.LevelType.CommonBonusTime);
-            levels.StartLevel(null, null);
             levels.ChangeLevel(GameLevelModule.LevelType.CommonBonusTime);
 
             GoldRush nextStage = LogicDataCenter.goldRushDataManager.GetNextStageFriendMonsterAward();
@@ -80,11 +80,10 @@ namespace Game.Tests
             Assert.Equal(TR.Value("string_godrush_friendtowin", "Bobby"), model2.Find("Name").GetComponent<UILabel>().text);
             Assert.Equal(TR.Value("godrush_friendweekstagescore", 5000u), model2.Find("WeekStageScore").GetComponent<UILabel>().text);
 
-            levels.EndLevel();
             Object.Destroy(monster);
             Object.Destroy(globals.gameObject);
             Object.Destroy(anchor.gameObject);
-            GameHost.Frames(1);
+            RunStartTests.EndRun(role);
         }
     }
 }

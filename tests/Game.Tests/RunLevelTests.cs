@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Assets.Scripts.Framework.CustomCollisionModule;
 using Assets.Scripts.Logical.GameModule;
+using Assets.Scripts.Logical.Player;
 using UnityEngine;
 using Xunit;
 
@@ -11,38 +12,38 @@ namespace Game.Tests
         [Fact]
         public void LevelChangeAndGameStartEndAreRaised()
         {
-            GameHost.Boot();
+            Role role = GameHost.Login();
             GameLevelModule levels = GameLevelModule.Instance;
-            levels.DestroyLevel();
-            levels.CreateCommonLevel(1, false);
+            int started = 0, ended = 0;
+            levels.OnGameStart += () => started++;
+            levels.OnGameEnd += () => ended++;
+            RunStartTests.TapClassicMode();
             levels.CreateLevel((uint)GameLevelModule.LevelType.CommonBonusTime);
             var common = levels.CurrentLevel;
             List<string> changes = new List<string>();
             GameLevelModule.OnGameLevelChanged onChanged = (from, to) => changes.Add(from + ">" + to);
             levels.OnGameLevelChangedEvent += onChanged;
-            int started = 0, ended = 0;
-            levels.OnGameStart += () => started++;
-            levels.OnGameEnd += () => ended++;
 
-            levels.StartLevel(null, null);
             levels.ChangeLevel(GameLevelModule.LevelType.CommonBonusTime);
             Assert.NotSame(common, levels.CurrentLevel);
             levels.ChangeLevel(GameLevelModule.LevelType.Qte);
             levels.ChangeLevel(GameLevelModule.LevelType.Common);
-            levels.EndLevel();
             levels.OnGameLevelChangedEvent -= onChanged;
 
             Assert.Same(common, levels.CurrentLevel);
             Assert.Equal(new[] { "Common>CommonBonusTime", "CommonBonusTime>Common" }, changes);
             Assert.Equal(1, started);
+            RunStartTests.EndRun(role);
             Assert.Equal(1, ended);
         }
 
         [Fact]
         public void PickupSpawnsColliderStaysAndFliesBackToThePlayer()
         {
-            GameHost.Boot();
-            AlicePlayerController player = RunPlayerTests.MakeRunner("PickupRunner");
+            Role role = GameHost.Login();
+            RunStartTests.TapClassicMode();
+            AlicePlayerController player = AlicePlayerController.mInstance;
+            player.transform.position = new Vector3(50, 0, 0);
             GameObject colliderPrefab = (GameObject)Resources.Load("Model/Skill/SimpleEntityCollider", typeof(GameObject));
             if (colliderPrefab.GetComponent<CustomPointCollider>() == null)
                 colliderPrefab.AddComponent<CustomPointCollider>();
@@ -65,8 +66,7 @@ namespace Game.Tests
             Assert.Same(player.transform, pickup.transform.parent);
             Assert.Equal(Vector3.zero, pickup.transform.localPosition);
             Object.Destroy(pickup);
-            Object.Destroy(player.gameObject);
-            GameHost.Frames(1);
+            RunStartTests.EndRun(role);
         }
 
         [Fact]

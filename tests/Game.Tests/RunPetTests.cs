@@ -1,9 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using Assets.Scripts.Framework.Animation;
-using Assets.Scripts.Logical.GameModule;
 using Assets.Scripts.Logical.Pet;
-using Assets.Scripts.Logical.Pet.Skill;
 using Assets.Scripts.Logical.Player;
 using UnityEngine;
 using Xunit;
@@ -17,18 +15,20 @@ namespace Game.Tests
     public class RunPetTests
     {
         /// <summary>
-        /// Logs in and gives the role the runner as its object, as Role.LoadModel does at a run's start.
+        /// Logs in owning the pet at level 1, selects it and starts a run from the hall's classic
+        /// mode button.
         /// </summary>
-        static Role LoginAndRun()
+        static Role LoginAndRun(uint petId)
         {
-            Role role = GameHost.Login();
-
-            // The run loads the role's model; its prefab does not ship, so the placeholder gets the runner's parts.
-            GameObject prefab = (GameObject)Resources.Load("Model/Role/3");
-            if (prefab.GetComponent<AlicePlayerController>() == null)
-                RunPlayerTests.MakeRunner(prefab);
-            role.LoadModel();
-            GameHost.Frames(1);
+            Role role = GameHost.Login(account =>
+            {
+                account.stPetInfo.bPetCnt = 1;
+                account.stPetInfo.astPetData[0].bID = (byte)petId;
+                account.stPetInfo.astPetData[0].bLevel = 1;
+            });
+            PetManager.Instance.SelectPetReq(petId);
+            GameHost.Frames(2);
+            RunStartTests.TapClassicMode();
             Assert.Same(AlicePlayerController.mInstance, role.RoleObject.GetComponent<AlicePlayerController>());
             return role;
         }
@@ -41,11 +41,9 @@ namespace Game.Tests
         [Fact]
         public void PetFollowsTheRolePausesAndCarriesItToTheRevivePosition()
         {
-            Role role = LoginAndRun();
-            RolePet pet = new RolePet();
-            pet.Create(2, false, 1);
-            pet.UnloadHallResources();
-            pet.StartGameControl(role, Vector3.zero);
+            Role role = LoginAndRun(2);
+            RolePet pet = PetManager.Instance.CurrentPet;
+            Assert.Equal(2u, pet.ID);
             Assert.Same(role.RoleObject, pet.Master);
 
             // A bonus stage and the role's death hide the pet; leaving the bonus shows it again.
@@ -66,9 +64,7 @@ namespace Game.Tests
             Assert.True(highest);
             Assert.True(completed);
             Assert.Equal(new Vector3(7, 4, 0), role.RoleTransform.position);
-            pet.Destroy();
-            Object.Destroy(role.RoleObject);
-            GameHost.Frames(1);
+            RunStartTests.EndRun(role);
         }
 
         /// <summary>
@@ -85,10 +81,8 @@ namespace Game.Tests
         [Fact]
         public void DestroyMonsterSkillKillsWhatIsInRangeAndDropsABomb()
         {
-            Role role = LoginAndRun();
+            Role role = LoginAndRun(4);
             role.RoleTransform.position = new Vector3(-10, 0, 0);
-            GameLevelModule.Instance.DestroyLevel();
-            GameLevelModule.Instance.CreateCommonLevel(1, false);
             GameObject piecePrefab = (GameObject)Resources.Load("Model/Piece/PTBomb", typeof(GameObject));
             if (piecePrefab.GetComponent<DAnimationController>() == null)
                 piecePrefab.AddComponent<DAnimationController>().NodeManager[DCharacterState.AniBomb] = new DStateNode(DCharacterState.AniBomb);
@@ -108,15 +102,9 @@ namespace Game.Tests
             Entity farTrap = Place(RESINFO.EntityType.DamgeItem, 30, 0);
             farTrap.gameObject.AddComponent<BoomController>();
 
-            // Level 1: kill range 6 and trigger range 3 (parameters 4 and 5), effect 501 (parameter 6).
-            var row = new RESINFO.ResPetSkill { iType = (int)SkillEffect.DestroyMonster, iBaseNumParam1 = 4, iBaseNumParam2 = 2, iBaseNumParam3 = 5 };
-            row.szParam1[0] = (byte)'6';
-            RolePet pet = new RolePet();
-            pet.Create(2, false, 1);
-            PetSkill skill = PetSkillFactory.CreateSkillAbility(SkillEffect.DestroyMonster);
-            skill.Initialize(pet, new PetSkillDesc(row));
-            skill.SkillUpgraded(1);
-            skill.Enable = true;
+            // Pet 4's skill at its level 1: kill range 6 and trigger range 3 (parameters 4 and 5), effect 501 (parameter 6).
+            RolePet pet = PetManager.Instance.CurrentPet;
+            pet.InitializeSkills();
 
             // Nothing is within the trigger range until the role runs up to the monsters.
             GameHost.Frames(2);
@@ -138,15 +126,12 @@ namespace Game.Tests
             DAnimationController bomb = Object.FindObjectsOfType<DAnimationController>().Single(a => a.name.StartsWith("PTBomb_"));
             Assert.Equal(DCharacterState.AniBomb, bomb.CurrentNode.Name);
 
-            skill.Enable = false;
+            pet.EnablePetSkill = false;
             LevelManager.BossContainer = null;
-            GameLevelModule.Instance.DestroyLevel();
             foreach (Entity e in new[] { boss, crate, farMonster, farTrap })
                 e.ForceKill(role);
             Object.Destroy(bomb.gameObject);
-            Object.Destroy(role.RoleObject);
-            pet.Destroy();
-            GameHost.Frames(1);
+            RunStartTests.EndRun(role);
         }
     }
 }

@@ -52,7 +52,14 @@ namespace Game.Tests
             Assert.False(roles[1].GameObj.activeSelf);
             Assert.Equal(180f, driver.transform.rotation.eulerAngles.y, 2);
             Assert.Equal(6, ResourceManager.Instance.GetSelectedIndex());
-            Assert.Equal(2, shown);
+
+            // From the last group, a random role and the next one fade in the new role's group.
+            driver.RandomSelectRole(7);
+            driver.Fsm.PerformTransition(SelectPlayerDriver.RoleSelectTransion.GotoNextRole);
+            Assert.True(roles[0].GameObj.activeSelf);
+            Assert.Equal(0f, driver.transform.rotation.eulerAngles.y, 2);
+            Assert.Equal(0, ResourceManager.Instance.GetSelectedIndex());
+            Assert.Equal(4, shown);
 
             roles.Clear();
             Object.Destroy(camera);

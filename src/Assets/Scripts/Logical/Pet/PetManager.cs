@@ -38,6 +38,8 @@ namespace Assets.Scripts.Logical.Pet
         
 
         public DateTime PetDataRefreshTime { private set; get; }
+
+        public RolePet CurrentPet { get { return _currentPet; } }
         
 
         /// <summary>

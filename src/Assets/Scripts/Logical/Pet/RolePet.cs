@@ -210,6 +210,7 @@ namespace Assets.Scripts.Logical.Pet
             if (_petSkill != null)
             {
                 _petSkill.Initialize(this, desc);
+                _petSkill.SkillUpgraded(level);
                 _petSkill.Enable = _avalible;
             }
 
@@ -224,6 +225,7 @@ namespace Assets.Scripts.Logical.Pet
                 if (_petCBSkill != null)
                 {
                     _petCBSkill.InitializeCb(this, cbDesc);
+                    _petCBSkill.SkillUpgraded(level);
                     _petCBSkill.Enable = false;
                 }
             }

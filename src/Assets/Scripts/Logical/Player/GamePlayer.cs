@@ -8,7 +8,9 @@ using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logical.ComSkill;
 using Assets.Scripts.Logical.GameMaterial;
+using Assets.Scripts.Logical.GameModule;
 using static Assets.Scripts.Logical.GameModule.LevelEntity.EntityFunction;
+using Assets.Scripts.Logical.Pet;
 using Assets.Scripts.Logical.Prop;
 using Assets.Scripts.Logical.Score;
 using Protocol;
@@ -301,15 +303,25 @@ namespace Assets.Scripts.Logical.Player
         }
 
         /// <summary>
-        /// The server has agreed to the start: the role's model for the run is loaded.
+        /// The server has agreed to the start: the run's level is made and the role's model for the
+        /// run is loaded; the run starts once the model is in (OnGameStart).
         /// </summary>
         public void OnPrepareGame()
         {
+            GameLevelModule.Instance.CreateCommonLevel(0, false);
             LoadModelForGame();
         }
 
+        /// <summary>
+        /// The role's model for the run is in: the current pet goes in play beside the role and the
+        /// level starts.
+        /// </summary>
         public void OnGameStart()
         {
+            RolePet pet = PetManager.Instance.CurrentPet;
+            pet.UnloadHallResources();
+            pet.StartGameControl(CurrentRole, CurrentRole.RoleTransform.position);
+            GameLevelModule.Instance.StartLevel(null, null);
         }
 
         public void OnGameEnd()

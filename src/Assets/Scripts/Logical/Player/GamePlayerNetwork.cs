@@ -98,7 +98,7 @@ namespace Assets.Scripts.Logical.Player
 
         public void OnStartGameResponse(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
-            if (result != CSMsgResult.Success)
+            if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stLevelStartRsp.wRet != 0)
             {
                 return;
             }

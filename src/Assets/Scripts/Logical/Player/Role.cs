@@ -649,6 +649,7 @@ namespace Assets.Scripts.Logical.Player
 		{
 			this.RoleObject = (GameObject)UnityEngine.Object.Instantiate((GameObject)o);
 			this.RoleTransform = this.RoleObject.transform;
+			GamePlayer.Instance.OnGameStart();
 		}
 
 		public void Load()
