@@ -36,6 +36,13 @@ namespace Game.Tests
 
             GameHost.Frames(80);
             Assert.Equal(0f, label.alpha);
+
+            // With no UI camera on screen the toast shows at its default offset.
+            var camera = ui.Find("Camera").gameObject;
+            camera.SetActive(false);
+            GeneralPrompt.Instance.ShowPrompt("Offline");
+            camera.SetActive(true);
+            Assert.Equal(0f, toast.localPosition.y);
         }
 
         [Fact]
@@ -85,12 +92,19 @@ namespace Game.Tests
             Assert.True(queue.IsShowingDialog);
             Assert.Equal(1, showingChanges);
 
+            // One dialog at a time: a dialog added while another is on screen waits its turn.
+            queue.AddDialog(3, finish => { shown.Add("life"); finishes.Add(finish); });
+            Assert.Equal(new[] { "avatar" }, shown);
+
             finishes[0]();
-            Assert.Equal(new[] { "avatar", "star" }, shown);
-            Assert.Equal(0, allFinished);
+            Assert.Equal(new[] { "avatar", "life" }, shown);
             finishes[1]();
+            Assert.Equal(new[] { "avatar", "life", "star" }, shown);
+            Assert.Equal(0, allFinished);
+            finishes[2]();
             Assert.Equal(1, allFinished);
             Assert.False(queue.IsShowingDialog);
+            Assert.Equal(2, showingChanges);
         }
 
         [Fact]

@@ -1,4 +1,9 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using Assets.Scripts.Common;
+using Assets.Scripts.Logical.Achieve;
+using Assets.Scripts.Logical.Quest;
 using Assets.Scripts.UI.RolePlayerDisplay;
 using Assets.UIRawResources.Script.Hall.Main;
 using UnityEngine;
@@ -25,6 +30,7 @@ namespace Game.Tests
             var view = HallMainViewImpl.Instance;
             view.ParentRoot = new GameObject("HallMainView").transform;
             GameHost.Child(view.ParentRoot, "SettingButton").AddComponent<UIButton>();
+            GameHost.Child(view.ParentRoot, "MailButton").AddComponent<UIButton>();
             view.ActivityEvent = GameHost.Child(view.ParentRoot, "ActivityEvent").transform;
             view.ActivityNewEventIcon = new GameObject("RedDot");
             view.ActivityNumRoot = new GameObject("ActivityNum").transform;
@@ -34,6 +40,13 @@ namespace Game.Tests
             view.ClassicModeButton = new GameObject("Classic").transform;
             foreach (var name in new[] { "RoleButton", "PetButton", "PreciousButton" })
                 GameHost.Child(view.ParentRoot, name);
+            GameHost.Child(GameHost.Child(view.ParentRoot, "TopBar").transform, "BackButton");
+            var hearts = (GameObject)Resources.Load("UI/Hall/Heartbar");
+            if (hearts.transform.Find("HeartIcon") == null)
+            {
+                GameHost.Child(hearts.transform, "HeartIcon").AddComponent<UISprite>().transform.localPosition = new Vector3(10, 20, 0);
+                GameHost.Child(hearts.transform, "HeartPs").AddComponent<ParticleSystem>();
+            }
             view.Initialize();
             return view;
         }
@@ -57,21 +70,35 @@ namespace Game.Tests
             Assert.Equal(RoleSelectorModeType.OnlyPrecious, dialog.ModeType);
 
             // No income: the tap opens the diamond top-up panel.
-            var prefab = (GameObject)Resources.Load("UI/Mall/DiamondMallPanel");
-            if (prefab.transform.Find("MallPanel") == null)
-            {
-                var mall = new GameObject("MallPanel");
-                mall.transform.parent = prefab.transform;
-                for (int i = 0; i < 3; i++)
-                    new GameObject("Slot" + i).AddComponent<MallPanelSlot>().transform.parent = mall.transform;
-                new GameObject("CloseButton").transform.parent = prefab.transform;
-            }
-            DiamondMallUIDialog.Instance.Initialize();
+            HallShopTests.FillDiamondMallPrefab();
             Click(view.ZeroInComeNotice);
-            var shown = Object.FindObjectsOfType<MallPanelSlot>()[0].transform.parent;
+            var offer = Object.FindObjectsOfType<MallPanelSlot>()[0];
+            Assert.NotNull(offer.BuyDeleg);
+            var shown = offer.transform.parent;
             Assert.True(shown.parent.gameObject.activeSelf);
             Assert.Equal(0f, shown.localPosition.y);
             Object.DestroyImmediate(shown.parent.gameObject);
+        }
+
+        /// <summary>
+        /// The view's handlers on the achievement and quest events.
+        /// </summary>
+        static int ViewHandlers(HallMainViewImpl view)
+        {
+            var quests = QuestModule.Instance.DailyQuestMgr;
+            var events = new List<System.Delegate> { quests.QuestUpdateDelg, quests.QuestDeliverDelg };
+            foreach (var name in new[] { "OnListChangeEvent", "OnAchieveUpdateEvent", "OnAchieveFinishEvent" })
+                events.Add((System.Delegate)typeof(AchieveModule).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AchieveModule.Instance));
+            return events.Where(d => d != null).SelectMany(d => d.GetInvocationList()).Count(d => d.Target == view);
+        }
+
+        [Fact]
+        public void HallMainFollowsAchievementsAndQuestsUntilUninitialized()
+        {
+            var view = ShowHall();
+            int shown = ViewHandlers(view);
+            view.Uninitialize();
+            Assert.Equal(shown - 5, ViewHandlers(view));
         }
     }
 }

@@ -1,7 +1,10 @@
 using System.Collections.Generic;
 using Assets.UIRawResources.Script.Hall.Friend;
+using Assets.UIRawResources.Script.Hall.FunButtons;
 using Assets.UIRawResources.Script.Hall.Heart;
 using Assets.UIRawResources.Script.Hall.Mail;
+using Assets.UIRawResources.Script.Hall.State;
+using Protocol;
 using UnityEngine;
 using Xunit;
 
@@ -73,44 +76,57 @@ namespace Game.Tests
         }
     
         [Fact]
-        public void MailboxShowsCountOverCapacityForTheSelectedTab()
+        public void MailButtonOpensTheMailboxWhoseTabsFollowTheServersList()
         {
-            GameHost.Boot();
-            var root = new GameObject("Mailbox");
-            var tabs = Child(root, "TabButtons");
-            var heartTab = Child(tabs, "Heart");
-            var normalTab = Child(tabs, "Normal");
-            var tabGroup = tabs.AddComponent<UITabGroup>();
-            var receiveAll = Child(root, "ReceiveAllButton");
-            var receiveSprite = Child(receiveAll, "Bg").AddComponent<UISprite>();
-            receiveAll.AddComponent<UIButtonWidget>().EnableColorChange = true;
-            Child(root, "TipsLabel").AddComponent<UILabel>();
-            MailboxImpl.Instance.Initialize(root.transform);
+            var view = HallMainTests.ShowHall();
+            GameHost.Connect();
+            var prefab = (GameObject)Resources.Load("UI/Mail/MailboxPanel");
+            if (prefab.transform.Find("TabButtons") == null)
+            {
+                var tabs = Child(prefab, "TabButtons");
+                Child(tabs, "Heart");
+                Child(tabs, "Normal");
+                tabs.AddComponent<UITabGroup>();
+                var receiveAll = Child(prefab, "ReceiveAllButton");
+                Child(receiveAll, "Bg").AddComponent<UISprite>();
+                receiveAll.AddComponent<UIButtonWidget>().EnableColorChange = true;
+                Child(prefab, "TipsLabel").AddComponent<UILabel>();
+            }
+
+            // The mail button opens the mailbox, which asks the server for the mail list.
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ);
+            HallMainTests.Click(view.ParentRoot.Find("MailButton").gameObject);
+            GameHost.Frames(2);
+            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ);
             var face = MailboxImpl.Instance.BoxFace;
-            int receiveAllTaps = 0;
-            face.ReceiveAllDeleg = () => receiveAllTaps++;
-
-            var reply = new Protocol.SCPKG_MAILLISTGET_RSP { dwSysMailCount = 1, dwFriendMailCount = 2 };
-            reply.astSysMailListInfo[0] = new Protocol.CSDT_MAILLIST_INFO { dwMailType = 1 };
-            reply.astFriendMailListInfo[0] = new Protocol.CSDT_MAILLIST_INFO { dwMailType = 2 };
-            reply.astFriendMailListInfo[1] = new Protocol.CSDT_MAILLIST_INFO { dwMailType = 2 };
-            HallMailboxManager.Instance.OnMailListGet(reply);
-
-            tabGroup.HandleTabSelected(heartTab);
+            var receiveSprite = face.ReceiveAllButton.GetComponentInChildren<UISprite>();
+            face.TabButtons.HandleTabSelected(face.TabButtons.Tabs[0]);
             Assert.Equal(RESINFO.MailType.MAIL_TYPE_FRIEND, face.CurSelectType);
+            Assert.Equal("0/30", face.TipsLabel.text);
+            Assert.Equal(0.5f, receiveSprite.color.r);
+            Assert.Same(MailboxImpl.Instance, face.ReceiveAllDeleg.Target);
+
+            // Its reply: one system mail and two heart mails.
+            var reply = new CSSvrPkg();
+            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_MAILLISTGET_RSP;
+            reply.stHead.wCltSeq = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ).stHead.wCltSeq;
+            var list = reply.stPkgData.stMailListGetRsp;
+            list.dwSysMailCount = 1;
+            list.dwFriendMailCount = 2;
+            list.astSysMailListInfo[0] = new CSDT_MAILLIST_INFO { dwMailType = 1 };
+            list.astFriendMailListInfo[0] = new CSDT_MAILLIST_INFO { dwMailType = 2 };
+            list.astFriendMailListInfo[1] = new CSDT_MAILLIST_INFO { dwMailType = 2 };
+            GameServer.Instance.Push(reply);
+            GameHost.Frames(3);
             Assert.Equal("2/30", face.TipsLabel.text);
             Assert.Equal(Color.white, receiveSprite.color);
 
-            tabGroup.HandleTabSelected(normalTab);
+            face.TabButtons.HandleTabSelected(face.TabButtons.Tabs[1]);
             Assert.Equal("1/30", face.TipsLabel.text);
 
-            HallMailboxManager.Instance.OnMailListGet(new Protocol.SCPKG_MAILLISTGET_RSP());
-            tabGroup.HandleTabSelected(normalTab);
-            Assert.Equal("0/30", face.TipsLabel.text);
-            Assert.Equal(0.5f, receiveSprite.color.r);
-
-            UIEventListener.Get(receiveAll).onClick(receiveAll);
-            Assert.Equal(1, receiveAllTaps);
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            GameHost.Frames(1);
+            Assert.True(face.Mailbox == null);
         }
 
         [Fact]
@@ -141,21 +157,26 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void FriendHelpListPagesThirtyAtATime()
+        public void FriendHelpStateShowsItsPanelWhichPagesThirtyAtATime()
         {
             GameHost.Boot();
-            var go = new GameObject("FriendHelp");
-            go.SetActive(false);
-            var panel = go.AddComponent<FriendHelpPanel>();
-            var scroll = Child(go, "Scroll");
-            scroll.AddComponent<UIPanel>();
-            var items = Child(scroll, "Items");
-            panel.FriendItems = items.AddComponent<UIGrid>();
-            for (int i = 0; i < 60; i++)
-                Child(items, "FriendInfo" + i).AddComponent<FriendHelpSlot>();
-            panel.UpArrow = Child(go, "Up");
-            panel.DownArrow = Child(go, "Down");
-            go.SetActive(true);
+            var prefab = (GameObject)Resources.Load("UI/Friend/FriendHelpPanel");
+            if (prefab.GetComponent<FriendHelpPanel>() == null)
+            {
+                var layout = prefab.AddComponent<FriendHelpPanel>();
+                var scroll = Child(prefab, "Scroll");
+                scroll.AddComponent<UIPanel>();
+                var slots = Child(scroll, "Items");
+                layout.FriendItems = slots.AddComponent<UIGrid>();
+                for (int i = 0; i < 60; i++)
+                    Child(slots, "FriendInfo" + i).AddComponent<FriendHelpSlot>();
+                layout.UpArrow = Child(prefab, "Up");
+                layout.DownArrow = Child(prefab, "Down");
+            }
+            // Nothing in the first commit enters the friend help state: the test enters it as its opener would.
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallFriendHelpState.StateName);
+            var panel = Object.FindObjectOfType<FriendHelpPanel>();
+            var items = panel.FriendItems.gameObject;
             var friends = new List<FriendHelpData>();
             for (int i = 0; i < 35; i++)
                 friends.Add(new FriendHelpData { FriendAccount = "friend" + i });
@@ -170,26 +191,24 @@ namespace Game.Tests
             Assert.False(panel.DownArrow.activeSelf);
             Assert.True(items.transform.Find("FriendInfo34").gameObject.activeSelf);
             Assert.False(items.transform.Find("FriendInfo35").gameObject.activeSelf);
+
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            GameHost.Frames(1);
+            Assert.Null(Object.FindObjectOfType<FriendHelpPanel>());
         }
     
         [Fact]
         public void HeartsBarForwardsItsClickAndFliesASpentHeart()
         {
-            GameHost.Boot();
-            var prefab = (GameObject)Resources.Load("UI/Hall/Heartbar");
-            if (prefab.transform.Find("HeartIcon") == null)
-            {
-                Child(prefab, "HeartIcon").AddComponent<UISprite>().transform.localPosition = new Vector3(10, 20, 0);
-                Child(prefab, "HeartPs").AddComponent<ParticleSystem>();
-            }
-            var topBar = new GameObject("TopBar");
-            var hearts = new HallHeartImpl();
-            hearts.Initialize(topBar.transform);
-            Transform bar = topBar.transform.GetChild(0);
+            // The hall's top bar shows its hearts bar under its root and hands on the bar's tap.
+            var view = HallMainTests.ShowHall();
+            var hearts = TopBarFace.Instance.HeartBar;
+            Transform bar = view.ParentRoot.Find("TopBar/Heartbar(Clone)");
+            Assert.True(bar.gameObject.activeSelf);
             Assert.Equal(-2f, bar.localPosition.z);
 
             int clicks = 0, used = 0;
-            hearts.HeartbarClickEvent += () => clicks++;
+            TopBarFace.Instance.HeartDeleg = () => clicks++;
             hearts.HeartUsedDeleg = () => used++;
             // The relay table lets a player of any level join a friend's run.
             UIEventListener.Get(bar.gameObject).onClick(bar.gameObject);

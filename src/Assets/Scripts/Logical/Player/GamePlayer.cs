@@ -261,6 +261,7 @@ namespace Assets.Scripts.Logical.Player
             Money = (int)data.stPlayerBaseInfo.dwMoney;
             InitDiamondNum((int)data.stPlayerBaseInfo.dwDiamond);
             SetLevel(data.stPlayerBaseInfo.bLevel);
+            PetChip = data.stChipInfo.wPetChipCnt;
         }
 
         private void OnPlayerInitOK()
@@ -275,6 +276,7 @@ namespace Assets.Scripts.Logical.Player
         private void InitRolesBySvrData(CSDT_ROLEINFO stRoleInfo)
         {
             _curRoleID = stRoleInfo.bCurRoleID;
+            CurrentShowRoleID = _curRoleID;
             _roles = new List<Role>();
             for (int i = 0; i < stRoleInfo.bHaveRoleCnt; i++)
             {
