@@ -19,15 +19,17 @@ namespace Game.Tests
 {
     public class GuideTests
     {
-        static List<CSCltPkg> GuideReports()
+        internal static List<CSCltPkg> GuideReports()
         {
             return GameServer.Instance.Requests.FindAll(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ);
         }
 
-        static void AnswerGuideReport(ushort guideID, ushort retCode)
+        static void AnswerGuideReport(ushort guideID, ushort retCode, uint errno = 0)
         {
             CSSvrPkg reply = new CSSvrPkg();
             reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_NEWER_GUIDE_RSP;
+            reply.stHead.wCltSeq = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ).stHead.wCltSeq;
+            reply.dwErrno = errno;
             reply.stPkgData.stNewerGuideRsp.wRetCode = retCode;
             reply.stPkgData.stNewerGuideRsp.stGuideData.stSystemGuide.wFlag = guideID;
             GameServer.Instance.Push(reply);
@@ -37,10 +39,7 @@ namespace Game.Tests
         [Fact]
         public void GuideReportsGoOneAtATime()
         {
-            GameHost.Boot();
-            NetworkModule.Instance.ConnectGameServer("gameserver:10001", null);
-            GameHost.Frames(2);
-            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ);
+            ConnectHoldingGuideReports();
             GuideNetwork network = new GuideNetwork();
             network.Initialize();
             List<string> answered = new List<string>();
@@ -113,14 +112,17 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Connects with the guide reports left unanswered, so that the test answers them.
+        /// Connects with the guide reports left unanswered, so that the test answers them, and
+        /// leaves the guide module as the boot does, whatever guides earlier logins started.
         /// </summary>
-        static void ConnectHoldingGuideReports()
+        internal static void ConnectHoldingGuideReports()
         {
             GameHost.Boot();
             NetworkModule.Instance.ConnectGameServer("gameserver:10001", null);
             GameHost.Frames(2);
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ);
+            GuideModule.Instance.Uninitialize();
+            GuideModule.Instance.Initialize();
         }
 
         [Fact]
@@ -148,7 +150,7 @@ namespace Game.Tests
             GameHost.Frames(1);
             Assert.Equal(2, GuideReports()[reports + 1].stPkgData.stNewerGuideReq.stGuideData.stSystemGuide.wFlag);
 
-            AnswerGuideReport(2, 1);
+            AnswerGuideReport(2, 0, (uint)MGROUP_CS_RESULTID.CS_ERR_SVR_BUSY);
             Assert.False(guide.IsSystemGuideFinish(2));
             Assert.Equal(new byte[] { 1 }, finished);
             GameServer.Instance.Unanswered.Clear();
@@ -177,13 +179,17 @@ namespace Game.Tests
             Assert.False(ui.IsThroughDetailUIVisible);
             Assert.Equal(1205u, ui.CurThroughID);
 
-            ui.OnDialogOpen("award");
-            ui.OnDialogOpen("mail");
-            ui.OnDialogOpen("award");
-            ui.OnDialogClose("award");
-            ui.OnDialogClose("shop");
-            Assert.Equal(new[] { "mail" }, (List<string>)Private(ui, "_curOpenedDialog"));
-            ui.OnDialogClose("mail");
+            // The dialogs that UIManager opens and closes.
+            UIManager.Instance.CreateNewDialog("award", null);
+            UIManager.Instance.CreateNewDialog("mail", null);
+            UIManager.Instance.CreateNewDialog("award", null);
+            UIManager.Instance.RemoveDialog("award");
+            UIManager.Instance.RemoveDialog("shop");
+            List<string> opened = (List<string>)Private(ui, "_curOpenedDialog");
+            Assert.Contains("mail", opened);
+            Assert.DoesNotContain("award", opened);
+            UIManager.Instance.RemoveDialog("mail");
+            Assert.DoesNotContain("mail", opened);
         }
 
         [Fact]
@@ -250,8 +256,9 @@ namespace Game.Tests
             flow.Initialize();
             List<int> stepChanges = new List<int>();
             int finishes = 0;
+            bool unrenderedAtFinish = false;
             flow.OnStepChangeEvent = index => stepChanges.Add(index);
-            flow.OnControlFlowFinish = () => finishes++;
+            flow.OnControlFlowFinish = () => { finishes++; unrenderedAtFinish = camera.targetTexture == null; };
 
             HeldCondition[] held = new HeldCondition[3];
             int delegateRuns = 0;
@@ -259,7 +266,9 @@ namespace Game.Tests
             {
                 ControlFlowStep step = new ControlFlowStep();
                 step.Initialize();
-                if (i < 3)
+                if (i == 1)
+                    step.AddCDTimeCondition(1f);
+                else if (i < 3)
                 {
                     held[i] = new HeldCondition();
                     step.AddCondition(held[i]);
@@ -282,39 +291,42 @@ namespace Game.Tests
 
             held[0].Release();
             Assert.Equal(1, delegateRuns);
-            held[1].Release();
+            // Step 1 counts down its second.
+            GameHost.Frames((int)(1f / Time.Step) - 2);
+            Assert.Equal(new[] { 1 }, stepChanges);
+            GameHost.Frames(4);
+            Assert.Equal(new[] { 1, 2 }, stepChanges);
             Assert.Equal(0, finishes);
-            // The last step has no finish condition, so it finishes as soon as it runs.
+            // The last step has no finish condition, so it finishes as soon as its function has run.
             held[2].Release();
             Assert.Equal(1, finishes);
-            Assert.Null(camera.targetTexture);
+            Assert.True(unrenderedAtFinish);
             Assert.Null(texture.mainTexture);
-            Assert.Equal(new[] { 0, 1 }, stepChanges);
+            Assert.Equal(new[] { 1, 2, 3 }, stepChanges);
         }
 
         [Fact]
         public void TableStepRunsItsFunctionAndFinishesWhenItsConditionHolds()
         {
             ConnectHoldingGuideReports();
-            // The guide module as the boot leaves it, whatever guides earlier tests finished.
             GuideModule guide = GuideModule.Instance;
-            guide.Uninitialize();
-            guide.Initialize();
             List<byte> selected = new List<byte>();
             System.Action<byte> onSelect = id => selected.Add(id);
             EventDispatcher.GetInstance().AddEvent(EventTopicID.SelectRole, onSelect);
             int reports = GuideReports().Count;
 
-            // Guides 1 and 2 finish as they start; guide 4 waits for guide 2.
+            // Guides 1 and 2 finish as they start; guide 4 waits for guide 2. Guide 2's step shows
+            // NPC notice 100, whose step (guide 3's) runs GotoRoleLevelUpUI.
             guide.InitSystemGuide();
             GameHost.Frames(1);
+            Assert.Empty(selected);
             AnswerGuideReport(1, 0);
             GameHost.Frames(1);
-            Assert.Empty(selected);
+            Assert.Equal(new byte[] { 4 }, selected);
             AnswerGuideReport(2, 0);
 
             // Guide 4's step runs GotoRoleLevelUpUI and waits for role 4's level-up screen to open.
-            Assert.Equal(new byte[] { 4 }, selected);
+            Assert.Equal(new byte[] { 4, 4 }, selected);
             guide.EventDispatcher.OnOnRoleLevelUpUIVisibleChange(true, 2);
             GameHost.Frames(1);
             Assert.Equal(reports + 2, GuideReports().Count);
@@ -326,8 +338,6 @@ namespace Game.Tests
 
             EventDispatcher.GetInstance().RemoveEvent(EventTopicID.SelectRole, onSelect);
             GameServer.Instance.Unanswered.Clear();
-            guide.Uninitialize();
-            guide.Initialize();
         }
     }
 }

@@ -50,8 +50,10 @@ namespace Game.Tests
         {
             var view = HallMainTests.ShowHall();
             PetPrefabs();
+            var guide = Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher;
             HallMainTests.Click(view.ParentRoot.Find("PetButton").gameObject);
             var list = GameObject.Find("PetListPanel(Clone)");
+            Assert.True(guide.IsPetUIVisible && !guide.IsHallMainUIVisible);
 
             // A pet slot's level-up button opens the level-up panel; the book button, the book.
             HallMainTests.Click(list.transform.Find("PetListSlot/BuyLevelupButton").gameObject);
@@ -65,11 +67,14 @@ namespace Game.Tests
             // The hatch screen's book button opens the book too.
             HallMainTests.Click(list.transform.Find("PetExtractSlot/HatchButton").gameObject);
             var extract = GameObject.Find("PetExtractPanel(Clone)");
+            Assert.True(guide.IsPetLottoryUIVisible);
             HallMainTests.Click(extract.transform.Find("BookButton").gameObject);
             book = GameObject.Find("PetBookPanel(Clone)");
             Assert.NotNull(book);
+            Assert.False(guide.IsPetLottoryUIVisible);
 
             HallUIScene.Instance.HallStateMachine.ChangeState(Assets.UIRawResources.Script.Hall.State.HallMainViewState.StateName);
+            Assert.True(guide.IsHallMainUIVisible && !guide.IsPetUIVisible);
             foreach (var shown in new[] { list, levelUp, book, extract })
                 Object.DestroyImmediate(shown);
         }

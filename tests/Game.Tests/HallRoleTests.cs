@@ -34,18 +34,18 @@ namespace Game.Tests
         {
             var view = HallMainTests.ShowHall();
             GameHost.Connect();
-            // The account brings role 2 at level 3 with its two abilities.
+            // The account brings role 4 (the guide's) at level 3 with its two abilities.
             CSDT_NORMAL_RSP_INFO login = new CSDT_NORMAL_RSP_INFO();
-            login.stRoleInfo.bCurRoleID = 2;
+            login.stRoleInfo.bCurRoleID = 4;
             login.stRoleInfo.bHaveRoleCnt = 1;
-            login.stRoleInfo.astHaveRoleData[0].bID = 2;
+            login.stRoleInfo.astHaveRoleData[0].bID = 4;
             login.stRoleInfo.astHaveRoleData[0].bLevel = 3;
             login.stRoleInfo.astHaveRoleData[0].bRarity = 2;
             login.stRoleInfo.astHaveRoleData[0].bAbilityCnt = 2;
             login.stRoleInfo.astHaveRoleData[0].astAbility[0] = new CSDT_ABILITYDATA { bID = 1, bLevel = 1 };
             login.stRoleInfo.astHaveRoleData[0].astAbility[1] = new CSDT_ABILITYDATA { bID = 2, bLevel = 1 };
             GamePlayer.Instance.Create(login);
-            GamePlayer.Instance.CurrentShowRoleID = 2;
+            GamePlayer.Instance.CurrentShowRoleID = 4;
 
             // The role info panel and the level-up panel as their prefabs lay them out.
             GameObject root = (GameObject)Resources.Load("UI/Role/RoleInfoPanel");
@@ -73,22 +73,26 @@ namespace Game.Tests
                 levelUpPrefab.UpgradeRoot = Child(levelUpRoot, "UpgradeRoot").AddComponent<RoleUpgradeRoot>();
             }
 
-            // The hall's role button opens the role screen on the shown role's info.
+            // The hall's role button opens the role screen on the shown role's info, which the guide
+            // sees in place of the hall's main view.
+            var guide = Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher;
+            Assert.True(guide.IsHallMainUIVisible);
             HallMainTests.Click(view.ParentRoot.Find("RoleButton").gameObject);
+            Assert.True(guide.IsRoleUIVisible && !guide.IsHallMainUIVisible);
             RoleInfoPanel panel = GameObject.Find("RoleInfoPanel(Clone)").GetComponent<RoleInfoPanel>();
-            Assert.Equal("小红帽", panel.TitleRoot.Find("NameLabel").GetComponent<UILabel>().text);
-            Assert.Equal("144", panel.EnergyNumLabel.text);
+            Assert.Equal("白雪公主", panel.TitleRoot.Find("NameLabel").GetComponent<UILabel>().text);
+            Assert.Equal("168", panel.EnergyNumLabel.text);
             Assert.Equal("冲刺", panel.SkillItem1.Find("NameLabel").GetComponent<UILabel>().text);
             Assert.Equal("护盾", panel.SkillItem2.Find("NameLabel").GetComponent<UILabel>().text);
             PreciousEquipItem[] slots = panel.PreciousGrid.GetComponentsInChildren<PreciousEquipItem>(true);
             Assert.True(slots[0].gameObject.activeSelf && slots[1].gameObject.activeSelf);
             Assert.Equal(1, slots[1].UserData);
             Assert.False(slots[2].gameObject.activeSelf);
-            Assert.Equal("30000金币或300钻石解锁", panel.UnLockInfoRoot.GetComponentInChildren<UILabel>().text);
+            Assert.Equal("80000金币或800钻石解锁", panel.UnLockInfoRoot.GetComponentInChildren<UILabel>().text);
 
             // The level-up button switches to the level-up screen, which shows its level-up part.
             bool guideHeard = false;
-            Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.OnRoleLevelUpUIVisibleChange = (visible, id) => guideHeard = visible && id == 2;
+            Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.OnRoleLevelUpUIVisibleChange = (visible, id) => guideHeard = visible && id == 4;
             UIEventListener.Get(panel.RoleLevelUpBtn.gameObject).onClick(panel.RoleLevelUpBtn.gameObject);
             Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.OnRoleLevelUpUIVisibleChange = null;
             RoleLevelUpPanel levelUpPanel = GameObject.Find("RoleLevelUpPanel(Clone)").GetComponent<RoleLevelUpPanel>();
@@ -105,9 +109,10 @@ namespace Game.Tests
             UIEventListener.Get(panel.RoleLevelUpBtn.gameObject).onClick(panel.RoleLevelUpBtn.gameObject);
             CSCltPkg request = GameServer.Instance.Requests[sent];
             Assert.Equal((ushort)MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ, request.stHead.wMsgID);
-            Assert.Equal(2, request.stPkgData.stRoleSelectReq.bRoleID);
+            Assert.Equal(4, request.stPkgData.stRoleSelectReq.bRoleID);
 
             HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            Assert.True(guide.IsHallMainUIVisible && !guide.IsRoleUIVisible);
             Object.Destroy(panel.gameObject);
             Object.Destroy(levelUpPanel.gameObject);
             GameHost.Frames(2);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.Guide;
 using Assets.Scripts.Logical.Online;
 using Protocol;
 using UnityEngine;
@@ -26,7 +27,7 @@ namespace Game.Tests
         [Fact]
         public void ReplyReachesTheHandlerOnALaterFrameAndErrorsAndTimeoutsTheirOwnBranch()
         {
-            GameHost.Connect();
+            GuideTests.ConnectHoldingGuideReports();
             CSCltPkg request = Request(MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ);
             request.stPkgData.stAchievementFinish.bAchieveID = 7;
             NetworkModule.Instance.RealSendCSMsg(request, (uint)MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP, Handler);
@@ -43,11 +44,15 @@ namespace Game.Tests
 
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ);
             NetworkModule.Instance.RealSendCSMsg(Request(MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ), (uint)MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP, Handler);
+            GuideModule.Instance.WantFinishSystemGuide(1);
+            GuideModule.Instance.WantFinishSystemGuide(2);
             GameHost.Frames((int)(Network.KMsgTimeOut / Time.Step) - 2);
             Assert.Equal(2, _results.Count);
             GameHost.Frames(4);
             GameServer.Instance.Unanswered.Clear();
             Assert.StartsWith("RecvPkgTimeout", _results[2]);
+            // The guide report whose reply is lost is dropped, and the next one goes.
+            Assert.Equal(2, GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ).stPkgData.stNewerGuideReq.stGuideData.stSystemGuide.wFlag);
         }
 
         [Fact]

@@ -8,8 +8,8 @@ using UnityEngine;
 namespace Assets.Scripts.Common
 {
     /// <summary>
-    /// The UI and dialog manager. Open dialogs are kept by key in opening order; a new dialog under
-    /// a key that is open replaces it. The waiting box shown while a request is out is the dialog
+    /// The UI and dialog manager. Open dialogs are kept by key in opening order (and told to the
+    /// guide as they open and close); a new dialog under a key that is open replaces it. The waiting box shown while a request is out is the dialog
     /// under PreMsgBoxKey.
     /// </summary>
     public class UIManager : Singleton<UIManager>
@@ -132,7 +132,10 @@ namespace Assets.Scripts.Common
 
         public void RemoveDialog(string key)
         {
-            _dialogs.Remove(key);
+            if (_dialogs.Remove(key))
+            {
+                Logical.Guide.GuideModule.Instance.EventDispatcher.OnDialogClose(key);
+            }
             _dialogOrder.Remove(key);
         }
 
@@ -238,6 +241,7 @@ namespace Assets.Scripts.Common
             dialog.Buttons = buttons;
             _dialogs[key] = dialog;
             _dialogOrder.Add(key);
+            Logical.Guide.GuideModule.Instance.EventDispatcher.OnDialogOpen(key);
             return dialog;
         }
     }

@@ -98,27 +98,21 @@ namespace Assets.Scripts.Logical.ControlFlow
         private void HandleStepFinish(ControlFlowStep step)
         {
             _steps.Dequeue();
+            _curStep += 1;
 
+            // Raised with the index of the step that runs next, before it runs.
             if (_steps.Count > 0)
             {
+                if (OnStepChangeEvent != null)
+                {
+                    OnStepChangeEvent(_curStep);
+                }
                 _steps.Peek().RunStep();
             }
             else
             {
                 OnFinish();
             }
-
-            // With four steps: the first finish leaves 3 queued and reports 0, the second leaves 2
-            // and reports 1, the third leaves 1 and reports nothing.
-            if(_curStep < _steps.Count)
-            {
-                if (OnStepChangeEvent != null)
-                {
-                    OnStepChangeEvent(_curStep);
-                }
-            }
-
-            _curStep += 1;
         }
 
         /// <summary>

@@ -127,12 +127,12 @@ namespace Assets.Scripts.Logical.ControlFlow
             _finishConditionContainer.OnFinishEvent += HandleConditionFinish;
             _failConditionContainer.OnFinishEvent += HandleFailConditionFinish;
 
-            // Listeners start before the functions run. With no finish conditions, OnFinishEvent
-            // fires here, before this step's functions have run.
+            // The functions run before the listeners start, so a step with no finish conditions
+            // finishes after its own functions.
+            _functionContainer.Do();
+
             _finishConditionContainer.StartListener();
             _failConditionContainer.StartListener();
-
-            _functionContainer.Do();
         }
 
         private void HandleConditionFinish()

@@ -154,11 +154,24 @@ namespace Assets.Scripts.Logical.Guide
 
         #region public interface
         /// <summary>
-        /// Replaces the whole newbie flag word with the server value.
+        /// Replaces the whole newbie flag word with the server value, takes the finished system
+        /// guides from the bitmap (guide i in byte i / 8, bit i % 8) and, at the first login, starts
+        /// the system guides.
         /// </summary>
         public void InitNetData(CSDT_NORMAL_RSP_INFO netData)
         {
             _newbieGuideFlag = netData.wNewPlayerGuideFlag;
+            for (int i = 0; i < netData.stSystemGuide.bLen * 8; i++)
+            {
+                if ((netData.stSystemGuide.szGuideBitMap[i / 8] & (1 << (i % 8))) != 0 && !_systemGuideFlag.Contains((Byte)i))
+                {
+                    _systemGuideFlag.Add((Byte)i);
+                }
+            }
+            if (_guideEntities.Count == 0)
+            {
+                InitSystemGuide();
+            }
         }
 
         public void InitSystemGuide()

@@ -65,15 +65,27 @@ namespace Assets.Scripts.Logical.Guide
             msg.stPkgData.stNewerGuideReq.bGuideType = Convert.ToByte(report.ReportType);
             msg.stPkgData.stNewerGuideReq.stGuideData.stSystemGuide.wFlag = (ushort)report.ReportFlag;
             msg.stPkgData.stNewerGuideReq.stGuideData.stCommonGuide.bGuideFlag = (byte)report.ReportFlag;
-            NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_NEWER_GUIDE_RSP, null);
+            NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_NEWER_GUIDE_RSP, HandleNewerGuideTimeout);
+        }
+
+        /// <summary>
+        /// The reply itself comes to HandleNewerGuideResponse; a lost one drops the report.
+        /// </summary>
+        private void HandleNewerGuideTimeout(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+        {
+            if (result == CSMsgResult.RecvPkgTimeout)
+            {
+                HandleNewerGuideResponse(result, msg, sendMsg);
+            }
         }
 
         private void HandleNewerGuideResponse(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
 
-            if ((Int32)result != 0)
+            if ((Int32)result != 0 || msg.dwErrno != 0)
             {
                 GuideLogger.LogError("GuideSystemFinish Error:(" + (Int32)result + ")" + msg.stPkgData.stNewerGuideRsp.wRetCode);
+                CallLastReportCallback(null);
                 return;
             }
             SCPKG_NEWER_GUIDE_RSP netdata = msg.stPkgData.stNewerGuideRsp;
@@ -90,7 +102,7 @@ namespace Assets.Scripts.Logical.Guide
                 {
 
                     var cache = _cacheList[0];
-                    if (cache.ReportCallback != null)
+                    if (cache.ReportCallback != null && netdata != null)
                     {
                         cache.ReportCallback(netdata);
                     }
@@ -104,7 +116,7 @@ namespace Assets.Scripts.Logical.Guide
                     }
                 };
 
-                if (netdata.wRetCode == 0)
+                if (netdata == null || netdata.wRetCode == 0)
                 {
 
                     callback();

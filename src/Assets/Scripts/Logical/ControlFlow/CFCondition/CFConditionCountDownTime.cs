@@ -1,3 +1,5 @@
+using Assets.Scripts.Common;
+
 namespace Assets.Scripts.Logical.ControlFlow.CFCondition
 {
     public class CFConditionCDTimeData
@@ -18,6 +20,7 @@ namespace Assets.Scripts.Logical.ControlFlow.CFCondition
 
         public override void Initialize()
         {
+            TimerManager.SetTimeOut(_cdTime, OnTimer);
         }
 
         public override void Uninitialize()
@@ -29,10 +32,12 @@ namespace Assets.Scripts.Logical.ControlFlow.CFCondition
         /// </summary>
         public override void SetData(object data)
         {
+            _cdTime = ((CFConditionCDTimeData)data).Second;
         }
 
         private void OnTimer()
         {
+            Finish();
         }
     }
 }

@@ -11,6 +11,7 @@ namespace Assets.Scripts.Logical.Guide.Functions
 
 		public override void Initialize(CFFunctionData data)
 		{
+			_data = (GuideFunctionParam)data;
 		}
 
 		public override void Uninitialize()
@@ -19,6 +20,7 @@ namespace Assets.Scripts.Logical.Guide.Functions
 
 		public override void Do()
 		{
+			GuideModule.Instance.NPC.SetNPCNotice((uint)_data.Param1, true);
 		}
 	}
 }

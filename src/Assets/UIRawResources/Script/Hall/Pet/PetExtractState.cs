@@ -76,10 +76,12 @@ namespace Assets.UIRawResources.Script.Hall.Pet
             _extractFace.BookDeleg = HandleExtractOpenBookPanel;
             _extractFace.Initialize();
             _extractFace.RefreshEggDiamond();
+            Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Assets.Scripts.Framework.Event.GameEventID.UI_PETLOTTERYUIINTERFACE_VISIBLECHANGE, true);
         }
 
         public void OnStateLeave()
         {
+            Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Assets.Scripts.Framework.Event.GameEventID.UI_PETLOTTERYUIINTERFACE_VISIBLECHANGE, false);
         }
 
         public void OnStateOverride()

@@ -29,6 +29,7 @@ namespace Assets.UIRawResources.Script.Hall.State
             // The handler is registered on enter and removed on leave, so it receives hall view
             // pet selections only while this state is active.
             Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().AddEvent((int)Instance.GET_HALL_VIEW, HallMainViewStateSelectPetHandler);
+            Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Assets.Scripts.Framework.Event.EUIEvent.OnHallMainUIVisibleChange, true);
         }
 
         private void HallMainViewStateSelectPetHandler(uint petId)
@@ -39,6 +40,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         {
             // Unregisters by id alone. Any other handler on GET_HALL_VIEW is removed too.
             Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().RemoveEvent((int)Instance.GET_HALL_VIEW);
+            Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Assets.Scripts.Framework.Event.EUIEvent.OnHallMainUIVisibleChange, false);
         }
 
         public void OnStateOverride()

@@ -52,10 +52,12 @@ namespace Assets.UIRawResources.Script.Hall.State
         public void OnStateEnter(object usrData)
         {
             _petStateMachine.ChangeState(PetListState.StateName);
+            Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Scripts.Framework.Event.GameEventID.UI_PETUIINTERFACE_VISIBLECHANGE, true);
         }
 
         public void OnStateLeave()
         {
+            Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Scripts.Framework.Event.GameEventID.UI_PETUIINTERFACE_VISIBLECHANGE, false);
         }
 
         public void OnStateOverride()

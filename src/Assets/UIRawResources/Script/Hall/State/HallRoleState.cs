@@ -35,10 +35,12 @@ namespace Assets.UIRawResources.Script.Hall.State
         public void OnStateEnter(object usrData)
         {
             RoleStateMachine.ChangeState(RoleMainState.StateName);
+            Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Scripts.Framework.Event.EUIEvent.OnRoleUIVisibleChange, true);
         }
 
         public void OnStateLeave()
         {
+            Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Scripts.Framework.Event.EUIEvent.OnRoleUIVisibleChange, false);
         }
 
         #endregion
