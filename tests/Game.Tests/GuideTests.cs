@@ -165,7 +165,6 @@ namespace Game.Tests
             bool heard = false;
             ui.OnHallMainUIVisibleChange += visible => heard = visible;
 
-            // EventDispatcher sends no one-argument event yet, so these two come straight to the raisers.
             ui.OnOnHallMainUIVisibleChangeEvent(true);
             ui.OnOnRoleUIVisibleChange(true);
             events.Broadcast(EUIEvent.OnThroughDetailUIVisibleChange, true, 1203u);
