@@ -78,9 +78,8 @@ public class ScreenSnapshot : MonoSingleton<ScreenSnapshot>
         // this path even when nothing was written.
         if (saveFile)
         {
-            JPGEncoder imgEncoder = new JPGEncoder(screenTex, 100);
-            imgEncoder.doEncoding();
-            byte[] img = imgEncoder.GetBytes();
+            JPGEncoder imgEncoder = new JPGEncoder(screenTex, 100, false);
+            byte[] img = imgEncoder.Encode();
             if (img != null)
             {
                 File.WriteAllBytes(fileName, img);

@@ -45,7 +45,6 @@ namespace Game.Tests
             login.stRoleInfo.astHaveRoleData[0].astAbility[0] = new CSDT_ABILITYDATA { bID = 1, bLevel = 1 };
             login.stRoleInfo.astHaveRoleData[0].astAbility[1] = new CSDT_ABILITYDATA { bID = 2, bLevel = 1 };
             GamePlayer.Instance.Create(login);
-            GamePlayer.Instance.CurrentShowRoleID = 4;
 
             // The role info panel and the level-up panel as their prefabs lay them out.
             GameObject root = (GameObject)Resources.Load("UI/Role/RoleInfoPanel");
@@ -73,7 +72,7 @@ namespace Game.Tests
                 levelUpPrefab.UpgradeRoot = Child(levelUpRoot, "UpgradeRoot").AddComponent<RoleUpgradeRoot>();
             }
 
-            // The hall's role button opens the role screen on the shown role's info, which the guide
+            // The hall's role button opens the role screen on the current role's info, which the guide
             // sees in place of the hall's main view.
             var guide = Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher;
             Assert.True(guide.IsHallMainUIVisible);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Assets.UIRawResources.Script.Core;
 using UnityEngine;
 using Xunit;
@@ -17,7 +18,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void CarouselScalesBySelectionAndSelectsByOffsetAndTap()
+        public void CarouselScalesBySelectionAndSelectsByDragAndTap()
         {
             GameHost.Boot();
             var strip = new GameObject("Carousel");
@@ -43,17 +44,23 @@ namespace Game.Tests
             Assert.Equal(10, items[1].GetComponent<UISprite>().depth);
             Assert.Equal(1f, items[3].GetComponent<UISprite>().alpha);
 
-            scroll.ChangeSelectByOffset(-1);
+            // A drag to the right selects the item before.
+            scroll.UiCamera = new GameObject("UICamera").AddComponent<UICamera>();
+            scroll.UiCamera.width = 1;
+            scroll.EnableFingerInput(true);
+            FingerGestures.OnDragBegin(Vector2.zero, Vector2.zero);
+            FingerGestures.OnDragMove(new Vector2(50, 0), new Vector2(50, 0));
+            FingerGestures.OnDragEnd(new Vector2(50, 0));
             Assert.Same(items[5], selected);
             Assert.Equal(1.2f, items[5].transform.localScale.x, 3);
 
-            // A tap on the child at x = 0 works out (0 + 6 + int.MaxValue) % 6, which overflows to -3: index 3.
+            // A tap on the child at x = 0 selects it and slides the strip there.
             scroll.ChangeSelectByOffset(1);
             selected = null;
             UIEventListener.Get(items[0].gameObject).onClick(items[0].gameObject);
             GameHost.Frames(30);
-            Assert.Same(items[3], selected);
-            Assert.Equal(-3 * 200f, strip.transform.localPosition.x, 1);
+            Assert.Same(items[0], selected);
+            Assert.Equal(0f, strip.transform.localPosition.x, 1);
         }
 
         [Fact]
@@ -74,7 +81,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TwoWayButtonShowsTheChosenSideOnTap()
+        public void TwoWayButtonFlipsTheSideOnTap()
         {
             GameHost.Boot();
             var go = new GameObject("Toggle");
@@ -86,17 +93,20 @@ namespace Game.Tests
             button.BackgroundRight = Child(go, "BgRight").AddComponent<UISprite>();
             button.LeftLabel = Child(go, "LeftLabel").AddComponent<UISprite>();
             button.RightLabel = Child(go, "RightLabel").AddComponent<UISprite>();
+            var changes = new List<bool>();
+            button.SelectedChange = changes.Add;
             button.SetSelectedLeft(true);
             UIEventListener.Get(go).onClick(go);
-            Assert.True(button.BackgroundLeft.gameObject.activeSelf);
-            Assert.False(button.LeftIcon.gameObject.activeSelf);
-            Assert.False(button.BackgroundRight.gameObject.activeSelf);
+            Assert.False(button.BackgroundLeft.gameObject.activeSelf);
+            Assert.True(button.LeftIcon.gameObject.activeSelf);
+            Assert.True(button.BackgroundRight.gameObject.activeSelf);
 
             button.IsSlide = true;
             button.Checkmark = Child(go, "Check").AddComponent<UISprite>();
-            button.SetSelectedLeft(false);
+            button.SetSelectedLeft(true);
             UIEventListener.Get(go).onClick(go);
             Assert.Equal(100f, button.Checkmark.transform.localPosition.x);
+            Assert.Equal(new[] { false, false }, changes);
         }
 
         [Fact]
@@ -117,7 +127,7 @@ namespace Game.Tests
             var box = label.transform.FindChild("HyperlinkTextBox");
             Assert.NotNull(box.GetComponent<BoxCollider>());
             UIEventListener.Get(box.gameObject).onClick(box.gameObject);
-            Assert.Equal("0FF]_[-] for", tapped);
+            Assert.Equal("0000FF]_[-] ", tapped);
             link.ClearLink();
         }
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
@@ -56,6 +57,12 @@ namespace Game.Tests
             uint selected = 0;
             PetManager.DelegateSelectPet onSelect = id => selected = id;
             PetManager.Instance.SelectPetEvent += onSelect;
+            // A reply with a server error switches nothing.
+            GameServer.Instance.Errno[(ushort)MGROUP_CS_MSGID.SCMSG_PET_SELECT_RSP] = (uint)MGROUP_CS_RESULTID.CS_ERR_SVR_BUSY;
+            PetManager.Instance.SelectPetReq(2);
+            GameHost.Frames(2);
+            GameServer.Instance.Errno.Clear();
+            Assert.Equal(0u, selected);
             PetManager.Instance.SelectPetReq(2);
             Assert.Equal(2, GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_PET_SELECT_REQ).stPkgData.stPetSelectReq.bPetID);
             GameHost.Frames(2);
@@ -94,10 +101,12 @@ namespace Game.Tests
             owl.TryRequestGetPreciousAward();
             Assert.Equal(requests, GameServer.Instance.Requests.Count);
 
-            uint awardedPet = 0;
-            owl.PetMaxLevelPreciousAwardEvent += id => awardedPet = id;
+            // Asked twice, the award is handled once.
+            List<uint> awardedPets = new List<uint>();
+            owl.PetMaxLevelPreciousAwardEvent += awardedPets.Add;
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ);
             owl.Level = 2;
+            owl.TryRequestGetPreciousAward();
             owl.TryRequestGetPreciousAward();
             CSCltPkg request = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_GET_PRECIOUS_AWARD_REQ);
             Assert.Equal(2, request.stPkgData.stGetPreciousAwardReq.bID);
@@ -111,7 +120,7 @@ namespace Game.Tests
             GameServer.Instance.Push(reply);
             GameHost.Frames(2);
             GameServer.Instance.Unanswered.Clear();
-            Assert.Equal(2u, awardedPet);
+            Assert.Equal(new uint[] { 2 }, awardedPets);
         }
 
         [Fact]
@@ -124,8 +133,7 @@ namespace Game.Tests
             // The primary egg costs nothing, so the question is asked and yes sends the request.
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_PET_BUY_REQ);
             RolePet bought = null;
-            bool boughtEvent = false;
-            PetShop.OnBuyPetSuccess onBought = pet => { boughtEvent = true; bought = pet; };
+            PetShop.OnBuyPetSuccess onBought = pet => bought = pet;
             PetShop.Instance.BuyPetSuccessAddPetEvent += onBought;
             PetShop.Instance.BuyPetReq(PetShop.PetBuyType.PrimaryPetEgg);
             ((SelectionMessageBox)UIManager.Instance.FindDialog(MessageBox.BoxType.Selection.ToString())).OnYesDelegate();
@@ -139,8 +147,7 @@ namespace Game.Tests
             GameHost.Frames(2);
             GameServer.Instance.Unanswered.Clear();
             PetShop.Instance.BuyPetSuccessAddPetEvent -= onBought;
-            Assert.True(boughtEvent);
-            Assert.Null(bought);
+            Assert.Equal(3u, bought.ID);
             Assert.True(GamePlayer.Instance.ExistPet(3));
 
             // The medium egg costs more money than the player has: the top-up box, no request.
