@@ -27,16 +27,18 @@ namespace Game.Tests
                 new GameObject("Boot").AddComponent<global::Boot>();
             }
             Frames(3);
-            // A serial message that an earlier test left unanswered holds the queue until it times out.
-            for (int i = 0; i < 600 && SerialMessageInFlight(); i++)
+            // A message that an earlier test left unanswered holds its queue until it times out.
+            for (int i = 0; i < 600 && MessageInFlight(); i++)
                 EngineLoop.RunFrame();
         }
 
-        static bool SerialMessageInFlight()
+        static bool MessageInFlight()
         {
             const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
             object queue = typeof(NetworkModule).GetField("_serialMsgQueue", Private).GetValue(NetworkModule.Instance);
-            return (bool)typeof(CSMsgQueue).GetField("_isWaitingMsg", Private).GetValue(queue);
+            object network = typeof(NetworkModule).GetField("_network", Private).GetValue(NetworkModule.Instance);
+            return (bool)typeof(CSMsgQueue).GetField("_isWaitingMsg", Private).GetValue(queue)
+                || ((System.Collections.ICollection)typeof(Network).GetField("_mMsgInfo", Private).GetValue(network)).Count > 0;
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using Assets.Scripts.Logical.Achieve;
 using Assets.Scripts.Logical.Quest;
 using Assets.Scripts.UI.RolePlayerDisplay;
 using Assets.UIRawResources.Script.Hall.Main;
+using Assets.UIRawResources.Script.Hall.State;
 using UnityEngine;
 using Xunit;
 
@@ -22,7 +23,8 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Boots and binds the hall's main view to its parts, as the hall's UI prefab would lay them out.
+        /// Boots, binds the hall's main view to its parts, as the hall's UI prefab would lay them out, and
+        /// shows it.
         /// </summary>
         internal static HallMainViewImpl ShowHall()
         {
@@ -48,6 +50,7 @@ namespace Game.Tests
                 GameHost.Child(hearts.transform, "HeartPs").AddComponent<ParticleSystem>();
             }
             view.Initialize();
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
             return view;
         }
 
