@@ -429,8 +429,7 @@ public partial class ScrollEffect : MonoBehaviour
         {
             case ScrollDirection.Horizontal:
                 {
-                    // Works out the index from position.
-                    _selectedIndex = ((int)Mathf.Floor((go.transform.localPosition.x + 0.5f * ChildWidth) / ChildWidth) + _childList.Count) % _childList.Count;
+                    _selectedIndex = _childList.IndexOf(go.GetComponent<ScrollEffectItem>());
                     break;
                 }
             case ScrollDirection.Vertical:
@@ -521,7 +520,7 @@ public partial class ScrollEffect : MonoBehaviour
                     }
                     else
                     {
-                        var canDelta = _cacheTransform.localPosition.x + _descendDistance / UiCamera.width - UITabBox.baseOffsetX;
+                        var canDelta = _cacheTransform.localPosition.x - _descendDistance / UiCamera.width - UITabBox.baseOffsetX;
                         canDelta = Mathf.Min(0, canDelta);
                         finalOffset = (delta.x > canDelta ? (int)delta.x : (int)canDelta);
                     }

@@ -54,13 +54,18 @@ namespace Game.Tests
             Assert.Same(items[5], selected);
             Assert.Equal(1.2f, items[5].transform.localScale.x, 3);
 
-            // A tap on the child at x = 0 selects it and slides the strip there.
-            scroll.ChangeSelectByOffset(1);
-            selected = null;
-            UIEventListener.Get(items[0].gameObject).onClick(items[0].gameObject);
-            GameHost.Frames(30);
+            // A drag to the left selects the item after.
+            FingerGestures.OnDragBegin(Vector2.zero, Vector2.zero);
+            FingerGestures.OnDragMove(new Vector2(-50, 0), new Vector2(-50, 0));
+            FingerGestures.OnDragEnd(new Vector2(-50, 0));
             Assert.Same(items[0], selected);
-            Assert.Equal(0f, strip.transform.localPosition.x, 1);
+
+            // A tap on another child selects it and slides the strip there.
+            selected = null;
+            UIEventListener.Get(items[4].gameObject).onClick(items[4].gameObject);
+            GameHost.Frames(30);
+            Assert.Same(items[4], selected);
+            Assert.Equal(-4 * scroll.ChildWidth, strip.transform.localPosition.x, 1);
         }
 
         [Fact]
@@ -127,7 +132,7 @@ namespace Game.Tests
             var box = label.transform.FindChild("HyperlinkTextBox");
             Assert.NotNull(box.GetComponent<BoxCollider>());
             UIEventListener.Get(box.gameObject).onClick(box.gameObject);
-            Assert.Equal("0000FF]_[-] ", tapped);
+            Assert.Equal("[0000FF]_[-]", tapped);
             link.ClearLink();
         }
     }

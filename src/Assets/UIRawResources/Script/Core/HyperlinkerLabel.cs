@@ -79,10 +79,9 @@ namespace Assets.UIRawResources.Script.Core
                 text = text.Replace(PrefixStr, "");
                 text = text.Replace(SuffixStr, "");
 
-                // Start and end, in the stripped text, of the link span, with the underscore
-                // counted in its length.
+                // Start and end, in the stripped text, of the link span.
                 _prefixIndex = text.IndexOf(_l);
-                _suffixIndex = _prefixIndex + realStr.Length + LinkStr.Length;
+                _suffixIndex = _prefixIndex + realStr.Length;
             }
 
         }
@@ -129,9 +128,8 @@ namespace Assets.UIRawResources.Script.Core
                     if (i == _prefixIndex)
                         plusWidth = _targetLabel.transform.localScale.x;
                     box.size = new Vector3(textWidth + plusWidth, textWidth, box.size.z);
-                    // Each box maps to the link text between the two indexes, without the first
-                    // and last characters.
-                    _lineDict.Add(gBox, _targetLabel.text.Substring(_prefixIndex + 1, _suffixIndex - _prefixIndex - 1));
+                    // Each box maps to the link text between the two indexes.
+                    _lineDict.Add(gBox, _targetLabel.text.Substring(_prefixIndex, _suffixIndex - _prefixIndex));
                 }
             }
             else
@@ -150,7 +148,7 @@ namespace Assets.UIRawResources.Script.Core
                 var plusWidth = _targetLabel.transform.localScale.x;
                 // Single line: one box as wide as one glyph times the link length in characters.
                 box.size = new Vector3(textWidth * (_suffixIndex - _prefixIndex - 1) + plusWidth, _targetLabel.localSize.y, box.size.z);
-                _lineDict.Add(gBox, _targetLabel.text.Substring(_prefixIndex + 1, _suffixIndex - _prefixIndex - 1));
+                _lineDict.Add(gBox, _targetLabel.text.Substring(_prefixIndex, _suffixIndex - _prefixIndex));
             }
 
         }

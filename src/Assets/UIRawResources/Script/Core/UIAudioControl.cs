@@ -66,8 +66,7 @@ namespace Assets.UIRawResources.Script.Core
         }
 
         /// <summary>
-        /// Maps a sound type to an audio id; nothing fills it here, so PlaySound logs an error for
-        /// any type.
+        /// Maps a sound type to an audio id; Load fills it from the UI sound table.
         /// </summary>
         private Dictionary<UISoundType, uint> _audioClips = new Dictionary<UISoundType, uint>();
 	    private List<UISoundType> _loadSoundTypeSeq = new List<UISoundType>();
