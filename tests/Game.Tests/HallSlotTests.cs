@@ -100,7 +100,6 @@ namespace Game.Tests
             GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ);
             var face = MailboxImpl.Instance.BoxFace;
             var receiveSprite = face.ReceiveAllButton.GetComponentInChildren<UISprite>();
-            face.TabButtons.HandleTabSelected(face.TabButtons.Tabs[0]);
             Assert.Equal(RESINFO.MailType.MAIL_TYPE_FRIEND, face.CurSelectType);
             Assert.Equal("0/30", face.TipsLabel.text);
             Assert.Equal(0.5f, receiveSprite.color.r);

@@ -45,7 +45,7 @@ namespace Assets.UIRawResources.Script.Hall.Mail
 
         private void OnNetMsgMailListGet(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
-            if (result != CSMsgResult.Success || msg.dwErrno != 0)
+            if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stMailListGetRsp.wRetCode != 0)
             {
                 return;
             }

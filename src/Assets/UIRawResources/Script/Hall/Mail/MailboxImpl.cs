@@ -36,6 +36,7 @@ namespace Assets.UIRawResources.Script.Hall.Mail
             BoxFace = new MailboxFace();
             BoxFace.Initialize(root);
             BoxFace.ReceiveAllDeleg = HandleReadAllMails;
+            BoxFace.TabButtons.HandleTabSelected(BoxFace.TabButtons.Tabs[0]);
         }
 
         private void OnMailRead(ulong mailID)
