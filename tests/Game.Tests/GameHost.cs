@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Linq;
 using Assets.Scripts.Common;
 using Assets.Scripts.Framework.NetWorkModule;
 using Assets.Scripts.Logical.Online;
@@ -60,7 +61,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Boots and logs in with roles 1 and 3, 3 the current one, which it returns; account, when
+        /// Boots and logs in with roles 1 and 3 (each with abilities 1 and 2), 3 the current one, which it returns; account, when
         /// given, fills the rest of the reply's account data.
         /// </summary>
         public static Role Login(System.Action<CSDT_NORMAL_RSP_INFO> account = null)
@@ -80,6 +81,12 @@ namespace Game.Tests
             roles.bHaveRoleCnt = 2;
             roles.astHaveRoleData[0].bID = 1;
             roles.astHaveRoleData[1].bID = 3;
+            foreach (ROLEDATA data in roles.astHaveRoleData.Take(2))
+            {
+                data.bAbilityCnt = 2;
+                data.astAbility[0] = new CSDT_ABILITYDATA { bID = 1, bLevel = 1 };
+                data.astAbility[1] = new CSDT_ABILITYDATA { bID = 2, bLevel = 1 };
+            }
             if (account != null)
                 account(normal);
             GameServer.Instance.Push(reply);

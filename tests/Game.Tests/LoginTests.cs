@@ -21,7 +21,7 @@ namespace Game.Tests
         {
             // The reply carries the account: 120 money, 30 diamonds, level 2, 40 pet chips, main quest 1
             // with no condition, the owl pet (2), five of material 1, treasure 7 in the current role's
-            // first slot, achievement 1 at level 2, activity 7 and system guide 1 finished.
+            // first slot, achievement 1 at level 2, activity 7 and system guides 1 and 4 finished.
             GuideTests.ConnectHoldingGuideReports();
             float heartRecover = PreciousModule.Instance.ApplyStatus.HeartRecoverTimeReduce;
             GameHost.Login(account =>
@@ -44,7 +44,7 @@ namespace Game.Tests
                 account.stAchievementInfo.astAchievementInfo[0].stCondData.bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_SUMLOGIN_DAYS;
                 account.stActivityList.bNum = 1;
                 account.stActivityList.astActivity = new[] { new CSDT_ACTIVITY { dwID = 7, bType = (byte)MGROUP_CS_ACTIVITY_TYPE.CS_HOLIDAY_ACTIVITY } };
-                account.stSystemGuide.szGuideBitMap[0] = 1 << 1;
+                account.stSystemGuide.szGuideBitMap[0] = 1 << 1 | 1 << 4;
             });
             Assert.Equal(2, AchieveModule.Instance.AchieveEntitys[1].Level);
             Assert.NotNull(ActivityModule.Instance.GetActivity(7));
@@ -62,8 +62,8 @@ namespace Game.Tests
             Assert.Equal((byte)WgPlatform.Platform.QqPlatid, request.stClientInfo.bPlatID);
             Assert.Equal(32, Encoding.UTF8.GetString(request.stOpenAuth.stPtk.szBuff).TrimEnd('\0').Length);
 
-            // The guides start: guide 2, which waits for guide 1, reports its finish; a second login
-            // starts none again.
+            // The guides start: guide 2, which waits for guide 1, reports its finish and leaves no guide
+            // running (4 is finished); a second login starts none again.
             Assert.True(GuideModule.Instance.IsSystemGuideFinish(1));
             int reports = GuideTests.GuideReports().Count;
             Assert.Equal(2, GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ).stPkgData.stNewerGuideReq.stGuideData.stSystemGuide.wFlag);

@@ -37,6 +37,7 @@ namespace Assets.Scripts.Logical.Guide
          
         private UInt32 _newbieGuideFlag = (UInt32)Helper.GetBits32((Int32)MGROUP_CS_COMMON_GUIDE_FLAG.CS_MAX_GUIDE_FLAG);
         private List<Byte> _systemGuideFlag = null;
+        private Boolean _systemGuideStarted = false;
 
         private GuideNetwork _network = null;
         
@@ -68,6 +69,7 @@ namespace Assets.Scripts.Logical.Guide
             _guideEntities = new Dictionary<Byte, GuideEntity>();
 
             _systemGuideFlag = new List<Byte>();
+            _systemGuideStarted = false;
 
             _localGuideManager = new LocalGuideManager();
             _localGuideManager.Initialize();
@@ -168,8 +170,9 @@ namespace Assets.Scripts.Logical.Guide
                     _systemGuideFlag.Add((Byte)i);
                 }
             }
-            if (_guideEntities.Count == 0)
+            if (!_systemGuideStarted)
             {
+                _systemGuideStarted = true;
                 InitSystemGuide();
             }
         }
