@@ -71,9 +71,11 @@ namespace Game.Tests
             Assert.NotNull(GameLevelModule.Instance.CurrentLevel);
             Assert.Equal(1, started);
 
-            // While the level runs with no runner left, its trigger zone watches nothing.
-            Object.Destroy(role.RoleObject);
+            // While the level runs with no runner, its trigger zone watches nothing.
+            AlicePlayerController runner = AlicePlayerController.mInstance;
+            AlicePlayerController.mInstance = null;
             GameHost.Frames(2);
+            AlicePlayerController.mInstance = runner;
             Application.logMessageReceived -= listen;
             Assert.Empty(exceptions);
             EndRun(role);

@@ -9,8 +9,8 @@ namespace Assets.Scripts.Common
 {
     /// <summary>
     /// The UI and dialog manager. Open dialogs are kept by key in opening order (and told to the
-    /// guide as they open and close); a new dialog under a key that is open replaces it. The waiting box shown while a request is out is the dialog
-    /// under PreMsgBoxKey.
+    /// guide as they open and close); a new dialog under a key that is open replaces it. The waiting
+    /// box shown while a request is out is the dialog under PreMsgBoxKey.
     /// </summary>
     public class UIManager : Singleton<UIManager>
     {
