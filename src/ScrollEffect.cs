@@ -434,7 +434,7 @@ public partial class ScrollEffect : MonoBehaviour
                 }
             case ScrollDirection.Vertical:
                 {
-                    _selectedIndex = (UITabBox.tabBoxItemCount + (int)Mathf.Floor((go.transform.localPosition.y + 0.5f * ChildHeight)/ChildHeight)) % _childList.Count;
+                    _selectedIndex = _childList.IndexOf(go.GetComponent<ScrollEffectItem>());
                     break;
                 }
         }

@@ -73,8 +73,16 @@ namespace Game.Tests
             Assert.NotNull(book);
             Assert.False(guide.IsPetLottoryUIVisible);
 
-            HallUIScene.Instance.HallStateMachine.ChangeState(Assets.UIRawResources.Script.Hall.State.HallMainViewState.StateName);
+            // The top bar's back steps from the book to a new list, then from the list to the main view,
+            // where it does nothing.
+            var back = view.ParentRoot.Find("TopBar/BackButton").gameObject;
+            Object.DestroyImmediate(list);
+            HallMainTests.Click(back);
+            list = GameObject.Find("PetListPanel(Clone)");
+            Assert.True(list != null && guide.IsPetUIVisible);
+            HallMainTests.Click(back);
             Assert.True(guide.IsHallMainUIVisible && !guide.IsPetUIVisible);
+            Assert.Null(Assets.UIRawResources.Script.Hall.FunButtons.TopBarFace.Instance.TopBackBtnClickDeleg);
             foreach (var shown in new[] { list, levelUp, book, extract })
                 Object.DestroyImmediate(shown);
         }

@@ -123,9 +123,11 @@ namespace Game.Tests
             face.TabButtons.HandleTabSelected(face.TabButtons.Tabs[1]);
             Assert.Equal("1/30", face.TipsLabel.text);
 
-            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
+            // The top bar's back leaves for the main view, which removes the mailbox.
+            HallMainTests.Click(view.ParentRoot.Find("TopBar/BackButton").gameObject);
             GameHost.Frames(1);
             Assert.True(face.Mailbox == null);
+            Assert.True(Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.IsHallMainUIVisible);
         }
 
         [Fact]

@@ -66,6 +66,22 @@ namespace Game.Tests
             GameHost.Frames(30);
             Assert.Same(items[4], selected);
             Assert.Equal(-4 * scroll.ChildWidth, strip.transform.localPosition.x, 1);
+
+            // A vertical strip selects the tapped item too.
+            var column = new GameObject("VerticalCarousel");
+            var vertical = column.AddComponent<ScrollEffect>();
+            vertical.Direction = ScrollEffect.ScrollDirection.Vertical;
+            for (int i = 0; i < 6; i++)
+                Child(column, "Item" + i).AddComponent<ScrollEffectItem>();
+            vertical.OnSelectItem += item => selected = item;
+            vertical.Initialize();
+            var rows = column.GetComponentsInChildren<ScrollEffectItem>();
+            foreach (int i in new[] { 5, 2 })
+            {
+                UIEventListener.Get(rows[i].gameObject).onClick(rows[i].gameObject);
+                GameHost.Frames(30);
+                Assert.Same(rows[i], selected);
+            }
         }
 
         [Fact]
@@ -119,6 +135,8 @@ namespace Game.Tests
         {
             GameHost.Boot();
             var label = new GameObject("Label").AddComponent<UILabel>();
+            // At font size 1 the text prints no wider than the label: the single-line box.
+            label.fontSize = 1;
             label.bitmapFont = new GameObject("Font").AddComponent<UIFont>();
             var link = HyperlinkerLabel.Instance;
             link.Initailize(label);
@@ -133,6 +151,8 @@ namespace Game.Tests
             Assert.NotNull(box.GetComponent<BoxCollider>());
             UIEventListener.Get(box.gameObject).onClick(box.gameObject);
             Assert.Equal("[0000FF]_[-]", tapped);
+            // The box spans the link's 12 characters, each a glyph of the font's size 16 measured at 16, plus the label's scale.
+            Assert.Equal(12 * 16 * 16 + 1, box.GetComponent<BoxCollider>().size.x);
             link.ClearLink();
         }
     }

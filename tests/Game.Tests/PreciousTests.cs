@@ -131,6 +131,13 @@ namespace Game.Tests
             // Its extract button opens the chests; the silver chest asks the server to open chest 2.
             HallMainTests.Click(column.Find("ExtractButton").gameObject);
             Transform extract = Shown("PreciousExtractPanel");
+            // The top bar's back returns to a new column, whose extract button opens the chests again.
+            Object.DestroyImmediate(column.gameObject);
+            HallMainTests.Click(view.ParentRoot.Find("TopBar/BackButton").gameObject);
+            column = Shown("PreciousColumnPanel");
+            HallMainTests.Click(column.Find("ExtractButton").gameObject);
+            Object.DestroyImmediate(extract.gameObject);
+            extract = Shown("PreciousExtractPanel");
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_CHEST_REQ);
             HallMainTests.Click(extract.Find("Silver").gameObject);
             GameHost.Frames(2);

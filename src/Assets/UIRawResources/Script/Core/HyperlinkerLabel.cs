@@ -147,7 +147,7 @@ namespace Assets.UIRawResources.Script.Core
                 GetTextWidth(_targetLabel.cachedTransform.localScale.x, _targetLabel, str, ref textWidth);
                 var plusWidth = _targetLabel.transform.localScale.x;
                 // Single line: one box as wide as one glyph times the link length in characters.
-                box.size = new Vector3(textWidth * (_suffixIndex - _prefixIndex - 1) + plusWidth, _targetLabel.localSize.y, box.size.z);
+                box.size = new Vector3(textWidth * (_suffixIndex - _prefixIndex) + plusWidth, _targetLabel.localSize.y, box.size.z);
                 _lineDict.Add(gBox, _targetLabel.text.Substring(_prefixIndex, _suffixIndex - _prefixIndex));
             }
 

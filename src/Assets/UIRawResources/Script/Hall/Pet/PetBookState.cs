@@ -30,11 +30,12 @@ namespace Assets.UIRawResources.Script.Hall.Pet
         {
             _bookFace = new PetBookFace();
             _bookFace.Initialize();
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleBackBtnClick);
         }
 
         public void OnStateLeave()
         {
-
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         public void OnStateOverride()
@@ -48,6 +49,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         private void HandleBackBtnClick()
         {
+            PetStateMachine.ChangeState(PetListState.StateName);
         }
     }
 }

@@ -76,12 +76,14 @@ namespace Assets.UIRawResources.Script.Hall.Pet
             _extractFace.BookDeleg = HandleExtractOpenBookPanel;
             _extractFace.Initialize();
             _extractFace.RefreshEggDiamond();
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleBackBtnClick);
             Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Assets.Scripts.Framework.Event.GameEventID.UI_PETLOTTERYUIINTERFACE_VISIBLECHANGE, true);
         }
 
         public void OnStateLeave()
         {
             Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Assets.Scripts.Framework.Event.GameEventID.UI_PETLOTTERYUIINTERFACE_VISIBLECHANGE, false);
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         public void OnStateOverride()
@@ -107,6 +109,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         private void HandleBackBtnClick()
         {
+            PetStateMachine.ChangeState(PetListState.StateName);
         }
 
         private void OnPetAwardConfirmHandler()

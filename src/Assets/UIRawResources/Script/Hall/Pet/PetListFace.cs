@@ -313,6 +313,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
         }
         private void HandleBackBtnClick()
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
         }
 
         private void HandleDialogClosed()
@@ -364,10 +365,12 @@ namespace Assets.UIRawResources.Script.Hall.Pet
             _listFace.BookDeleg = HandleOpenListBookPanel;
             _listFace.LevelUpDeleg = HandlePetLevelUp;
             _listFace.Initialize();
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleBackBtnClick);
         }
 
         public void OnStateLeave()
         {
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         public void OnStateOverride()

@@ -38,12 +38,14 @@ namespace Assets.UIRawResources.Script.Hall.State
             _mysteriousBox = _parentRoot.GetComponentInChildren<ActiveMysteriousBox>(true);
             _mysteriousBox.OnBoxChoose = HandleChooseBox;
             ActiveValueModule.Instance.OnLottery += HandleActiveLotteryResult;
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleBackBtnClick);
         }
 
         public void OnStateLeave()
         {
             ActiveValueModule.Instance.OnLottery -= HandleActiveLotteryResult;
             Object.Destroy(_parentRoot.gameObject);
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         public void OnStateOverride()
@@ -72,6 +74,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         /// </summary>
         private void HandleBackBtnClick()
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
         }
 
         /// <summary>

@@ -26,11 +26,13 @@ namespace Assets.UIRawResources.Script.Hall.State
         {
             MailboxImpl.Instance.Initialize(((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Mail/MailboxPanel"))).transform);
             HallMailboxManager.Instance.RequestMailList();
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleBackBtnClick);
         }
 
         public void OnStateLeave()
         {
             Object.Destroy(MailboxImpl.Instance.BoxFace.Mailbox.gameObject);
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         public void OnStateOverride()
@@ -48,6 +50,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         /// </summary>
         private void HandleBackBtnClick()
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
         }
     }
 }

@@ -72,6 +72,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         public void OnStateLeave()
         {
             PreciousModule.Instance.Manager.OnPreciousChest -= HandlePreciousChestResult;
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         #endregion

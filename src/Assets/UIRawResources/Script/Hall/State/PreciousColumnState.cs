@@ -55,10 +55,12 @@ namespace Assets.UIRawResources.Script.Hall.State
             ColumnPanel.PreciousExtractDeleg += HandlePreciousExtract;
             ColumnPanel.PanelRoot = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Precious/PreciousColumnPanel"))).transform;
             ColumnPanel.Initialize();
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleBackBtnClick);
         }
 
         public void OnStateLeave()
         {
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         #endregion
@@ -69,6 +71,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         
         private void HandleBackBtnClick()
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
         }
 
         public void HandlePreciousEnhanced()

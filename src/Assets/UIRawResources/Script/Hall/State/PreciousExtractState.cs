@@ -57,10 +57,12 @@ namespace Assets.UIRawResources.Script.Hall.State
             ExtractPanel = new PreciousExtractPanel();
             ExtractPanel.PreciousBoxSelectedDeleg += HandlePreciousSelected;
             ExtractPanel.Initialize();
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleBackBtnClick);
         }
 
         public void OnStateLeave()
         {
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         #endregion
@@ -76,6 +78,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         private void HandleBackBtnClick()
         {
+            PreciousStateMachine.ChangeState(PreciousColumnState.StateName);
         }
 
         private void HandlePreciousSelected(int chestId)
