@@ -174,14 +174,8 @@ namespace Game.Tests
             UITexture icon = GameObject.Find("FriendSurpassIcon").GetComponent<UITexture>();
             GameLevelModule levels = GameLevelModule.Instance;
 
-            // The run starts in its common level: the points it sets reach no surpass logic.
+            // A bonus level of the run: the friend is 1800 ahead; then a new target is passed and its icon shows.
             RunStartTests.TapClassicMode();
-            levels.ChangeLevel(GameLevelModule.LevelType.Common);
-            gaps.SetRelReachScoreRank(0);
-            LogicDataCenter.scoreManagerDataMgr.Score = 3200;
-            Assert.Equal(0, gaps.RelReachScoreRank);
-
-            // A bonus level: the same friend is 1800 ahead; then a new target is passed and its icon shows.
             levels.EndLevel();
             levels.CreateLevel((uint)GameLevelModule.LevelType.CommonBonusTime);
             levels.ChangeLevel(GameLevelModule.LevelType.CommonBonusTime);
@@ -194,6 +188,13 @@ namespace Game.Tests
             Assert.Equal(200, gaps.RelReachScoreRank);
             Assert.NotNull(avatar);
             Assert.Same(avatar, icon.mainTexture);
+            RunStartTests.EndRun(role);
+
+            // The next run starts in its common level: the points it sets reach no surpass logic.
+            RunStartTests.TapClassicMode();
+            gaps.SetRelReachScoreRank(0);
+            LogicDataCenter.scoreManagerDataMgr.Score = 3200;
+            Assert.Equal(0, gaps.RelReachScoreRank);
             RunStartTests.EndRun(role);
         }
     }

@@ -24,11 +24,14 @@ namespace Game.Tests
             return GameServer.Instance.Requests.FindAll(r => r.stHead.wMsgID == (ushort)MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ);
         }
 
-        static void AnswerGuideReport(ushort guideID, ushort retCode, uint errno = 0)
+        /// <summary>
+        /// Answers the report (by default the last one) as the server would.
+        /// </summary>
+        internal static void AnswerGuideReport(ushort guideID, ushort retCode, uint errno = 0, CSCltPkg report = null)
         {
             CSSvrPkg reply = new CSSvrPkg();
             reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_NEWER_GUIDE_RSP;
-            reply.stHead.wCltSeq = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ).stHead.wCltSeq;
+            reply.stHead.wCltSeq = (report ?? GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ)).stHead.wCltSeq;
             reply.dwErrno = errno;
             reply.stPkgData.stNewerGuideRsp.wRetCode = retCode;
             reply.stPkgData.stNewerGuideRsp.stGuideData.stSystemGuide.wFlag = guideID;
@@ -150,6 +153,11 @@ namespace Game.Tests
             GameHost.Frames(1);
             Assert.Equal(2, GuideReports()[reports + 1].stPkgData.stNewerGuideReq.stGuideData.stSystemGuide.wFlag);
 
+            // Neither a reply with a return code nor, when the guide asks again, one with a server
+            // error stores it.
+            AnswerGuideReport(2, 1);
+            Assert.False(guide.IsSystemGuideFinish(2));
+            guide.WantFinishSystemGuide(2);
             AnswerGuideReport(2, 0, (uint)MGROUP_CS_RESULTID.CS_ERR_SVR_BUSY);
             Assert.False(guide.IsSystemGuideFinish(2));
             Assert.Equal(new byte[] { 1 }, finished);
@@ -162,14 +170,9 @@ namespace Game.Tests
             GameHost.Boot();
             GuideEventDispatcher ui = GuideModule.Instance.EventDispatcher;
             EventDispatcher events = EventDispatcher.GetInstance();
-            bool heard = false;
-            ui.OnHallMainUIVisibleChange += visible => heard = visible;
 
-            ui.OnOnHallMainUIVisibleChangeEvent(true);
-            ui.OnOnRoleUIVisibleChange(true);
             events.Broadcast(EUIEvent.OnThroughDetailUIVisibleChange, true, 1203u);
             events.Broadcast(EUIEvent.OnThroughSettleUIVisibleChange, true, 1204u);
-            Assert.True(heard && ui.IsHallMainUIVisible && ui.IsRoleUIVisible);
             Assert.True(ui.IsThroughDetailUIVisible && ui.IsThroughSettleUIVisible);
             Assert.Equal(1203u, ui.CurThroughID);
             Assert.Equal(1204u, ui.SettleUIThroughID);

@@ -110,8 +110,9 @@ namespace Game.Tests
             Assert.Equal((ushort)MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ, request.stHead.wMsgID);
             Assert.Equal(4, request.stPkgData.stRoleSelectReq.bRoleID);
 
+            // Back on the main view, the guide holds neither the role screen nor its level-up screen open.
             HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
-            Assert.True(guide.IsHallMainUIVisible && !guide.IsRoleUIVisible);
+            Assert.True(guide.IsHallMainUIVisible && !guide.IsRoleUIVisible && !guide.IsRoleLevelUpUIVisible);
             Object.Destroy(panel.gameObject);
             Object.Destroy(levelUpPanel.gameObject);
             GameHost.Frames(2);

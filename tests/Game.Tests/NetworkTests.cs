@@ -46,13 +46,19 @@ namespace Game.Tests
             NetworkModule.Instance.RealSendCSMsg(Request(MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ), (uint)MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP, Handler);
             GuideModule.Instance.WantFinishSystemGuide(1);
             GuideModule.Instance.WantFinishSystemGuide(2);
+            CSCltPkg lost = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ);
             GameHost.Frames((int)(Network.KMsgTimeOut / Time.Step) - 2);
             Assert.Equal(2, _results.Count);
             GameHost.Frames(4);
-            GameServer.Instance.Unanswered.Clear();
             Assert.StartsWith("RecvPkgTimeout", _results[2]);
-            // The guide report whose reply is lost is dropped, and the next one goes.
+            // The guide report whose reply is lost is dropped, and the next one goes; the lost
+            // reply, when it comes late, answers no report, and the next one's own reply stores it.
             Assert.Equal(2, GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_NEWER_GUIDE_REQ).stPkgData.stNewerGuideReq.stGuideData.stSystemGuide.wFlag);
+            GuideTests.AnswerGuideReport(1, 0, 0, lost);
+            Assert.False(GuideModule.Instance.IsSystemGuideFinish(1));
+            GuideTests.AnswerGuideReport(2, 0);
+            Assert.True(GuideModule.Instance.IsSystemGuideFinish(2));
+            GameServer.Instance.Unanswered.Clear();
         }
 
         [Fact]

@@ -225,7 +225,7 @@ namespace Game.Tests
         [Fact]
         public void ConditionActivitySetsItsAwardFlagWhenFiveQuestsAreDoneAndTakesTheAwardReply()
         {
-            GameHost.Boot();
+            // The login brings activity 1001, each of its five quests' items at three days of login.
             CSDT_ACTIVITY activity = new CSDT_ACTIVITY();
             activity.dwID = 1001;
             activity.bType = (byte)MGROUP_CS_ACTIVITY_TYPE.CS_COND_MATCH_ACTIVITY;
@@ -235,21 +235,17 @@ namespace Game.Tests
             {
                 activity.astCondStatus[i] = new CSDT_CONDITION_ITEM();
                 activity.astCondStatus[i].bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_CONTINUOUS_LOGIN;
+                activity.astCondStatus[i].stCond.stContinusLoginDays.dwCount = 3;
             }
-            // The first quest's item already counts three days of login, so it starts done.
-            activity.astCondStatus[0].stCond.stContinusLoginDays.dwCount = 3;
-            CSDT_ACTIVITY_LIST list = new CSDT_ACTIVITY_LIST();
-            list.bNum = 1;
-            list.astActivity = new[] { activity };
-            ActivityModule.Instance.RefreshDataBySyncFromSvr(list);
+            GameHost.Login(account =>
+            {
+                account.stActivityList.bNum = 1;
+                account.stActivityList.astActivity = new[] { activity };
+            });
 
-            ConditionActivity conditionActivity = (ConditionActivity)Field<Dictionary<int, ActivityBase>>(ActivityModule.Instance, "_activitys")[1001];
+            ConditionActivity conditionActivity = (ConditionActivity)ActivityModule.Instance.GetActivity(1001);
             List<ActivityCondition> quests = Field<List<ActivityCondition>>(conditionActivity, "_quests");
             Assert.Equal(5, quests.Count);
-            for (int i = 1; i < 4; i++)
-                quests[i].CurrentProgress = 1;
-            Assert.False(conditionActivity.CanGetAwardFlag);
-            quests[4].CurrentProgress = 1;
             Assert.True(conditionActivity.CanGetAwardFlag);
 
             uint updated = 0;

@@ -9,7 +9,7 @@ namespace Assets.Scripts.Logical.Activity
 
 		/// <summary>
 		/// One quest per condition item of the activity, described by the activity's table rows in
-		/// order.
+		/// order; each takes its condition's progress once the activity listens.
 		/// </summary>
 		public override void CreatCondition(CSDT_ACTIVITY activityInfo)
 		{
@@ -20,6 +20,7 @@ namespace Assets.Scripts.Logical.Activity
 				ActivityCondition quest = new ActivityCondition(i + 1, activityInfo.astCondStatus[i], infos[i]);
 				quest.ConditionUpdateDelg = this.OnActivityConditionUpdate;
 				this._quests.Add(quest);
+				quest.ApplyStatisticsData();
 			}
 		}
 

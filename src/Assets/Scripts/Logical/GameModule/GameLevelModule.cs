@@ -76,15 +76,15 @@ namespace Assets.Scripts.Logical.GameModule
         }
 
         /// <summary>
-        /// The run's own level; it becomes the current level. With enterAnimation the opening
-        /// animation plays before the role runs.
+        /// The run's own level; the level changes to it, so its listeners hear the change before the
+        /// game starts. With enterAnimation the opening animation plays before the role runs.
         /// </summary>
         public void CreateCommonLevel(uint id, bool enterAnimation)
         {
             Level.Level level = new Level.Level();
             _level.Add(new KeyValuePair<LevelType, Level.Level>(LevelType.Common, level));
             _gameStartAni = enterAnimation ? new GameStartAnimation() : null;
-            CurrentLevel = level;
+            ChangeLevel(LevelType.Common);
         }
 
         /// <summary>

@@ -81,6 +81,11 @@ namespace Assets.Scripts.Logical.Guide
 
         private void HandleNewerGuideResponse(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
+            // A reply that comes after its timeout has no request waiting: its report was dropped.
+            if (sendMsg == null)
+            {
+                return;
+            }
 
             if ((Int32)result != 0 || msg.dwErrno != 0)
             {

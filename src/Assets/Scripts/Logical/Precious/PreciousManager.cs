@@ -217,7 +217,7 @@ namespace Assets.Scripts.Logical.Precious
 
 		public void InitRoleNetData(ROLEDATA roleData)
 		{
-			// iWheelMode is passed as the role ID; equip skills for that role are enabled on load.
+			// Equip skills for the role (bID) are enabled on load.
 			this.SetRoleEquipPreciousEnable(roleData.bID, true);
 		}
 

@@ -38,8 +38,16 @@ namespace Assets.UIRawResources.Script.Hall.State
             Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Scripts.Framework.Event.EUIEvent.OnRoleUIVisibleChange, true);
         }
 
+        /// <summary>
+        /// The level-up screen, when it is shown, closes with the role screen.
+        /// </summary>
         public void OnStateLeave()
         {
+            Scripts.Logical.Guide.GuideEventDispatcher guide = Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher;
+            if (guide.IsRoleLevelUpUIVisible)
+            {
+                guide.OnOnRoleLevelUpUIVisibleChange(false, guide.RoleLevelUpUIRoleID);
+            }
             Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Scripts.Framework.Event.EUIEvent.OnRoleUIVisibleChange, false);
         }
 
