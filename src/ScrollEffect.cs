@@ -425,19 +425,7 @@ public partial class ScrollEffect : MonoBehaviour
 
     public void SelectControl(GameObject go, bool hasAnimation)
     {
-        switch (Direction)
-        {
-            case ScrollDirection.Horizontal:
-                {
-                    _selectedIndex = _childList.IndexOf(go.GetComponent<ScrollEffectItem>());
-                    break;
-                }
-            case ScrollDirection.Vertical:
-                {
-                    _selectedIndex = _childList.IndexOf(go.GetComponent<ScrollEffectItem>());
-                    break;
-                }
-        }
+        _selectedIndex = _childList.IndexOf(go.GetComponent<ScrollEffectItem>());
         if (!hasAnimation)
         {
 			if(_playingMovingAnimation)
