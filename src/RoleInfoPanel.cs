@@ -177,6 +177,7 @@ public class RoleInfoPanel : MonoBehaviour
     private void Awake()
     {
         UIEventListener.Get(RoleLevelUpBtn.gameObject).onClick = HandleLevelupBtnClicked;
+        UIEventListener.Get(RoleSelectBtn).onClick = HandleRoleSelectBtnClicked;
     }
 
     private void HandlePreciousSlotClick(GameObject go)
@@ -229,6 +230,10 @@ public class RoleInfoPanel : MonoBehaviour
 
     private void HandleRoleSelectBtnClicked(GameObject go)
     {
+        if (OnRoleSelectBtnEvent != null)
+        {
+            OnRoleSelectBtnEvent();
+        }
     }
 
     private void HandleLeftArrowBtnClicked(GameObject go)

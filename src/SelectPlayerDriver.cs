@@ -193,7 +193,7 @@ public class SelectPlayerDriver : MonoBehaviour
         ChangeGroupModel(_roleGroups + 1, false);
 
         //异步下载要显示的角色资源
-        var nextIndex = (_roleIndex + 1) % (RolesPerGroup);
+        var nextIndex = (_roleIndex + 1) % ResourceManager.Instance.RoleNodeContainer.Count;
         RoleData tPlayer = ResourceManager.Instance.RoleNodeContainer[_roleIndex];
         FadeGroupPlayers(true, _roleGroups, 4.0f);
         // The outgoing role is shown and then deactivated, so its alpha fade can run from a

@@ -1,5 +1,6 @@
 using Assets.Scripts.Common;
 using Assets.Scripts.Logical.Player;
+using Assets.UIRawResources.Script.Hall.Main;
 using Assets.UIRawResources.Script.Hall.RoleInfo;
 using Assets.UIRawResources.Script.Hall.State;
 using Protocol;
@@ -29,6 +30,95 @@ namespace Game.Tests
             return item;
         }
 
+        /// <summary>
+        /// The role info panel's prefab as it lays the panel out.
+        /// </summary>
+        static void FillInfoPanelPrefab()
+        {
+            GameObject root = (GameObject)Resources.Load("UI/Role/RoleInfoPanel");
+            if (root.GetComponent<RoleInfoPanel>() != null)
+                return;
+            RoleInfoPanel prefab = root.AddComponent<RoleInfoPanel>();
+            prefab.TitleRoot = Child(root, "Title").transform;
+            Child(prefab.TitleRoot.gameObject, "NameLabel").AddComponent<UILabel>();
+            prefab.EnergyNumLabel = Child(root, "Energy").AddComponent<UILabel>();
+            prefab.SkillItem1 = SkillItem(root, "Skill1").transform;
+            prefab.SkillItem2 = SkillItem(root, "Skill2").transform;
+            prefab.PreciousGrid = Child(root, "PreciousGrid").AddComponent<UIGrid>();
+            for (int i = 0; i < 3; i++)
+                Child(prefab.PreciousGrid.gameObject, "Slot" + i).AddComponent<PreciousEquipItem>();
+            prefab.UnLockInfoRoot = Child(root, "UnLockInfo").transform;
+            Child(prefab.UnLockInfoRoot.gameObject, "Label").AddComponent<UILabel>();
+            prefab.RoleLevelUpBtn = Child(root, "LevelUpButton").transform;
+            prefab.RoleSelectBtn = Child(root, "SelectButton");
+            prefab.RoleSelectedBtn = Child(root, "SelectedButton");
+        }
+
+        /// <summary>
+        /// Logs in with roles 1 and 3, 3 the current one, and opens the hall's role screen on role 1.
+        /// </summary>
+        static RoleInfoPanel ShowRoleOne(out HallMainViewImpl view)
+        {
+            GameHost.Login();
+            view = HallMainTests.ShowHall();
+            FillInfoPanelPrefab();
+            GamePlayer.Instance.CurrentShowRoleID = 1;
+            HallMainTests.Click(view.ParentRoot.Find("RoleButton").gameObject);
+            return GameObject.Find("RoleInfoPanel(Clone)").GetComponent<RoleInfoPanel>();
+        }
+
+        [Fact]
+        public void RoleSelectButtonSelectsTheShownRoleOnceAnswered()
+        {
+            RoleInfoPanel panel = ShowRoleOne(out _);
+            Assert.True(panel.RoleSelectBtn.activeSelf && !panel.RoleSelectedBtn.activeSelf);
+            HallMainTests.Click(panel.RoleSelectBtn);
+            Assert.Equal(3, GamePlayer.Instance.CurrentRole.ID);
+            GameHost.Frames(2);
+            Assert.Equal(1, GamePlayer.Instance.CurrentRole.ID);
+            Assert.True(panel.RoleSelectedBtn.activeSelf && !panel.RoleSelectBtn.activeSelf);
+            Object.Destroy(panel.gameObject);
+            GameHost.Frames(1);
+        }
+
+        [Fact]
+        public void RoleSelectReplyWithAnErrorLeavesTheCurrentRole()
+        {
+            GameHost.Login();
+            ushort reply = (ushort)MGROUP_CS_MSGID.SCMSG_ROLE_SELECT_RSP;
+            GameServer.Instance.Errno[reply] = 1;
+            GamePlayer.Instance.SelectRole(1);
+            GameHost.Frames(2);
+            GameServer.Instance.Errno.Remove(reply);
+            Assert.Equal(3, GamePlayer.Instance.CurrentRole.ID);
+
+            // A reply whose return code is not 0 is refused too.
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ);
+            GamePlayer.Instance.SelectRole(1);
+            GameHost.Frames(2);
+            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ);
+            CSSvrPkg refused = new CSSvrPkg();
+            refused.stHead.wMsgID = reply;
+            refused.stHead.SerialFlag = 1;
+            refused.stHead.wCltSeq = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ).stHead.wCltSeq;
+            refused.stPkgData.stRoleSelectRsp.wRet = 1;
+            GameServer.Instance.Push(refused);
+            GameHost.Frames(2);
+            Assert.Equal(3, GamePlayer.Instance.CurrentRole.ID);
+        }
+
+        [Fact]
+        public void RoleScreenBackReturnsToTheMainView()
+        {
+            RoleInfoPanel panel = ShowRoleOne(out HallMainViewImpl view);
+            HallMainTests.Click(view.ParentRoot.Find("TopBar/BackButton").gameObject);
+            var guide = Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher;
+            Assert.True(guide.IsHallMainUIVisible && !guide.IsRoleUIVisible);
+            Assert.Null(Assets.UIRawResources.Script.Hall.FunButtons.TopBarFace.Instance.TopBackBtnClickDeleg);
+            Object.Destroy(panel.gameObject);
+            GameHost.Frames(1);
+        }
+
         [Fact]
         public void RoleInfoShowsTheRoleAndItsLevelUpButtonOpensTheLevelUpPanel()
         {
@@ -47,23 +137,10 @@ namespace Game.Tests
             GamePlayer.Instance.Create(login);
 
             // The role info panel and the level-up panel as their prefabs lay them out.
-            GameObject root = (GameObject)Resources.Load("UI/Role/RoleInfoPanel");
+            FillInfoPanelPrefab();
             GameObject levelUpRoot = (GameObject)Resources.Load("UI/Role/RoleLevelUpPanel");
-            if (root.GetComponent<RoleInfoPanel>() == null)
+            if (levelUpRoot.GetComponent<RoleLevelUpPanel>() == null)
             {
-                RoleInfoPanel prefab = root.AddComponent<RoleInfoPanel>();
-                prefab.TitleRoot = Child(root, "Title").transform;
-                Child(prefab.TitleRoot.gameObject, "NameLabel").AddComponent<UILabel>();
-                prefab.EnergyNumLabel = Child(root, "Energy").AddComponent<UILabel>();
-                prefab.SkillItem1 = SkillItem(root, "Skill1").transform;
-                prefab.SkillItem2 = SkillItem(root, "Skill2").transform;
-                prefab.PreciousGrid = Child(root, "PreciousGrid").AddComponent<UIGrid>();
-                for (int i = 0; i < 3; i++)
-                    Child(prefab.PreciousGrid.gameObject, "Slot" + i).AddComponent<PreciousEquipItem>();
-                prefab.UnLockInfoRoot = Child(root, "UnLockInfo").transform;
-                Child(prefab.UnLockInfoRoot.gameObject, "Label").AddComponent<UILabel>();
-                prefab.RoleLevelUpBtn = Child(root, "LevelUpButton").transform;
-
                 RoleLevelUpPanel levelUpPrefab = levelUpRoot.AddComponent<RoleLevelUpPanel>();
                 levelUpPrefab.AvatarColliderRoot = Child(levelUpRoot, "AvatarCollider");
                 GameObject part = Child(levelUpRoot, "LevelUpRoot");

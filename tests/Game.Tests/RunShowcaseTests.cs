@@ -53,13 +53,20 @@ namespace Game.Tests
             Assert.Equal(180f, driver.transform.rotation.eulerAngles.y, 2);
             Assert.Equal(6, ResourceManager.Instance.GetSelectedIndex());
 
+            // Next from a group's last role goes on to the next group's first, turning to that group.
+            driver.RandomSelectRole(3);
+            driver.Fsm.PerformTransition(SelectPlayerDriver.RoleSelectTransion.GotoNextRole);
+            Assert.True(roles[4].GameObj.activeSelf);
+            Assert.Equal(180f, driver.transform.rotation.eulerAngles.y, 2);
+            Assert.Equal(4, ResourceManager.Instance.GetSelectedIndex());
+
             // From the last group, a random role and the next one fade in the new role's group.
             driver.RandomSelectRole(7);
             driver.Fsm.PerformTransition(SelectPlayerDriver.RoleSelectTransion.GotoNextRole);
             Assert.True(roles[0].GameObj.activeSelf);
             Assert.Equal(0f, driver.transform.rotation.eulerAngles.y, 2);
             Assert.Equal(0, ResourceManager.Instance.GetSelectedIndex());
-            Assert.Equal(4, shown);
+            Assert.Equal(6, shown);
 
             roles.Clear();
             Object.Destroy(camera);

@@ -442,11 +442,25 @@ namespace Assets.Scripts.Logical.Player
         /// </summary>
         public void SelectRole(uint roleId, OnSelectRoleResult selectRoleCallback = null)
         {
+            _selectRoleCallback = selectRoleCallback;
             PlayerNetwork.RequestSelectRole(roleId);
         }
 
         public void OnRoleSelected(bool success, byte roleid)
         {
+            if (!success)
+            {
+                return;
+            }
+
+            _curRoleID = roleid;
+            CurrentRole = GetRole(roleid);
+            if (_selectRoleCallback != null)
+            {
+                _selectRoleCallback();
+            }
+
+            _selectRoleCallback = null;
         }
 
         public void SelectRelayRole(uint roleId)

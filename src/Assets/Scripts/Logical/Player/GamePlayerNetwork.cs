@@ -75,7 +75,12 @@ namespace Assets.Scripts.Logical.Player
 
         private void OnSelectRoleRsp(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
         {
-           
+            if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stRoleSelectRsp.wRet != 0)
+            {
+                return;
+            }
+
+            GamePlayer.Instance.OnRoleSelected(true, sendMsg.stPkgData.stRoleSelectReq.bRoleID);
         }
 
         public void RequestSelectRelayRole(uint roleId)

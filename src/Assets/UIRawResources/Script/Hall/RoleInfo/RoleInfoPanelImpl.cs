@@ -75,13 +75,12 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
 		private void HandleRoleSelectBtnEvent()
 		{
-
-            
+            GamePlayer.Instance.SelectRole(_role.ID, OnSelectRoleResult);
 		}
 
         private void OnSelectRoleResult()
         {
-            
+            RefreshRoleSelect(_role.ID);
         }
 
         public void SetEnableControl(bool enableControl)
@@ -100,6 +99,9 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
         public void RefreshRoleSelect(byte curRoleID)
         {
+            bool selected = curRoleID == GamePlayer.Instance.CurrentRole.ID;
+            MainPanel.RoleSelectedBtn.SetActive(selected);
+            MainPanel.RoleSelectBtn.SetActive(!selected);
         }
 
         public void SetRoleData(RESINFO.ResRole roleData, Role role)

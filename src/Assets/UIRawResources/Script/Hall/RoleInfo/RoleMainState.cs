@@ -34,11 +34,13 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 			InfoPanelImpl.Initialize();
 			InfoPanelImpl.InfoSwopLevel = HandleInfoSwopLevel;
 			HandleShowRoleInfo(GamePlayer.Instance.CurrentShowRoleID, true);
+			FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleRoleInfoToHall);
         }
 
 
         public void OnStateLeave()
         {
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
 		public void OnStateOverride()
@@ -58,6 +60,7 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
         private void HandleRoleInfoToHall()
         {
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
         }
 
         private void HandleInfoSwopLevel()

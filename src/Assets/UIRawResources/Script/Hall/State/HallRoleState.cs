@@ -49,6 +49,7 @@ namespace Assets.UIRawResources.Script.Hall.State
                 guide.OnOnRoleLevelUpUIVisibleChange(false, guide.RoleLevelUpUIRoleID);
             }
             Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Scripts.Framework.Event.EUIEvent.OnRoleUIVisibleChange, false);
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         #endregion
