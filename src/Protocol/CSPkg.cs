@@ -53,6 +53,10 @@ namespace Protocol
         public SCPKG_PRECIOUS_CHEST_RSP stPreciousChestRsp = new SCPKG_PRECIOUS_CHEST_RSP();
         public CSPKG_MAILLISTGET_REQ stMailListGetReq = new CSPKG_MAILLISTGET_REQ();
         public SCPKG_MAILLISTGET_RSP stMailListGetRsp = new SCPKG_MAILLISTGET_RSP();
+        public CSPKG_MAILGETATTACHMENT_REQ stMailGetAttachmentReq = new CSPKG_MAILGETATTACHMENT_REQ();
+        public SCPKG_MAILGETATTACHMENT_RSP stMailGetAttachmentRsp = new SCPKG_MAILGETATTACHMENT_RSP();
+        public CSPKG_BATCHMAILGETATTACHMENT_REQ stBatchMailGetAttachmentReq = new CSPKG_BATCHMAILGETATTACHMENT_REQ();
+        public SCPKG_BATCHMAILGETATTACHMENT_RSP stBatchMailGetAttachmentRsp = new SCPKG_BATCHMAILGETATTACHMENT_RSP();
         public CSPKG_ROLE_SELECT_REQ stRoleSelectReq = new CSPKG_ROLE_SELECT_REQ();
         public SCPKG_ROLE_SELECT_RSP stRoleSelectRsp = new SCPKG_ROLE_SELECT_RSP();
         public CSPKG_LEVEL_START_REQ stLevelStartReq = new CSPKG_LEVEL_START_REQ();
@@ -99,6 +103,10 @@ namespace Protocol
                 case MGROUP_CS_MSGID.SCMSG_PRECIOUS_CHEST_RSP: return this.stPreciousChestRsp;
                 case MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ: return this.stMailListGetReq;
                 case MGROUP_CS_MSGID.SCMSG_MAILLISTGET_RSP: return this.stMailListGetRsp;
+                case MGROUP_CS_MSGID.CSMSG_MAIlGETATTACHMENT_REQ: return this.stMailGetAttachmentReq;
+                case MGROUP_CS_MSGID.SCMSG_MAIlGETATTACHMENT_RSP: return this.stMailGetAttachmentRsp;
+                case MGROUP_CS_MSGID.CSMSG_BATCHMAILGETATTACHMENT_REQ: return this.stBatchMailGetAttachmentReq;
+                case MGROUP_CS_MSGID.SCMSG_BATCHMAILGETATTACHMENT_RSP: return this.stBatchMailGetAttachmentRsp;
                 case MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ: return this.stRoleSelectReq;
                 case MGROUP_CS_MSGID.SCMSG_ROLE_SELECT_RSP: return this.stRoleSelectRsp;
                 case MGROUP_CS_MSGID.CSMSG_LEVEL_START_REQ: return this.stLevelStartReq;

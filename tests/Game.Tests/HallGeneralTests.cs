@@ -105,6 +105,13 @@ namespace Game.Tests
             Assert.Equal(1, allFinished);
             Assert.False(queue.IsShowingDialog);
             Assert.Equal(2, showingChanges);
+
+            // A dialog that closes as it shows: the queue is not left showing once all are done.
+            queue.AddDialog(1, finish => finish());
+            queue.Start();
+            GameHost.Frames(1);
+            Assert.Equal(2, allFinished);
+            Assert.False(queue.IsShowingDialog);
         }
 
         [Fact]

@@ -1,7 +1,11 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Assets.Scripts.Logical.Award;
 using Assets.UIRawResources.Script.Hall.Friend;
 using Assets.UIRawResources.Script.Hall.FunButtons;
 using Assets.UIRawResources.Script.Hall.Heart;
+using Assets.UIRawResources.Script.Hall.Main;
 using Assets.UIRawResources.Script.Hall.Mail;
 using Assets.UIRawResources.Script.Hall.State;
 using Protocol;
@@ -75,10 +79,12 @@ namespace Game.Tests
             Assert.Equal(new Vector3(100, -30, 0), spent.GetChild(1).localPosition);
         }
     
-        [Fact]
-        public void MailButtonOpensTheMailboxWhoseTabsFollowTheServersList()
+        /// <summary>
+        /// Opens the mailbox by the hall's mail button, its prefab and the card's filled as they would be;
+        /// the mail list request waits for the test's reply.
+        /// </summary>
+        static MailboxFace OpenMailbox(HallMainViewImpl view)
         {
-            var view = HallMainTests.ShowHall();
             GameHost.Connect();
             var prefab = (GameObject)Resources.Load("UI/Mail/MailboxPanel");
             if (prefab.transform.Find("TabButtons") == null)
@@ -91,43 +97,186 @@ namespace Game.Tests
                 Child(receiveAll, "Bg").AddComponent<UISprite>();
                 receiveAll.AddComponent<UIButtonWidget>().EnableColorChange = true;
                 Child(prefab, "TipsLabel").AddComponent<UILabel>();
+                Child(prefab, "NoMailTipsLabel").AddComponent<UILabel>();
+                Child(prefab, "MailItemsGrid").AddComponent<UIGrid>();
+                var card = (GameObject)Resources.Load("Mail/MailSlot");
+                var slot = card.AddComponent<MailSlot>();
+                slot.AttachmentObj = Child(card, "Attachment");
+                slot.AttachmentBtn = Child(card, "Button");
+                slot.NameLabel = Child(Child(card, "Head"), "Name").AddComponent<UILabel>();
             }
+            // The mails an earlier test left go, as at a fresh start.
+            HallMailboxManager.Instance.OnMailListGet(new SCPKG_MAILLISTGET_RSP());
+            Hold(MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ, view.ParentRoot.Find("MailButton").gameObject);
+            return MailboxImpl.Instance.BoxFace;
+        }
 
-            // The mail button opens the mailbox, which asks the server for the mail list.
-            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ);
-            HallMainTests.Click(view.ParentRoot.Find("MailButton").gameObject);
+        /// <summary>
+        /// Taps the button; the server holds the request that the tap sends, for the test to answer.
+        /// </summary>
+        static void Hold(MGROUP_CS_MSGID request, GameObject button)
+        {
+            GameServer.Instance.Unanswered.Add((ushort)request);
+            HallMainTests.Click(button);
             GameHost.Frames(2);
-            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ);
-            var face = MailboxImpl.Instance.BoxFace;
+            GameServer.Instance.Unanswered.Remove((ushort)request);
+        }
+
+        static void Answer(MGROUP_CS_MSGID request, System.Action<CSPKGBODY> fill, uint errno = 0)
+        {
+            var reply = new CSSvrPkg { dwErrno = errno };
+            reply.stHead.wMsgID = (ushort)(request + 1);
+            reply.stHead.wCltSeq = GameHost.LastRequest(request).stHead.wCltSeq;
+            fill(reply.stPkgData);
+            GameServer.Instance.Push(reply);
+            GameHost.Frames(3);
+        }
+
+        /// <summary>
+        /// Heart mails 1 to 3 from friend1 to friend3, system mails 4 and 5.
+        /// </summary>
+        static void MailList(CSPKGBODY body)
+        {
+            var list = body.stMailListGetRsp;
+            list.dwFriendMailCount = 3;
+            list.dwSysMailCount = 2;
+            for (int i = 0; i < 5; i++)
+            {
+                var mail = new CSDT_MAILLIST_INFO { ullMailID = (ulong)i + 1, dwMailType = i < 3 ? 2u : 1u, szMailFrom = Encoding.UTF8.GetBytes("friend" + (i + 1)) };
+                if (i < 3)
+                    list.astFriendMailListInfo[i] = mail;
+                else
+                    list.astSysMailListInfo[i - 3] = mail;
+            }
+        }
+
+        /// <summary>
+        /// Receive-all's reply for heart mails 1 to 3, each with errCode, and 50 coins.
+        /// </summary>
+        static void TakeAll(CSPKGBODY body, ushort retCode, ushort errCode)
+        {
+            var rsp = body.stBatchMailGetAttachmentRsp;
+            rsp.wRetCode = retCode;
+            rsp.wNum = 3;
+            for (int i = 0; i < 3; i++)
+                rsp.astMail[i] = new CSDT_MAILOPERINFO { ullMailID = (ulong)i + 1, wErrCode = errCode };
+            rsp.stAwardList.bCount = 1;
+            rsp.stAwardList.astAward[0] = Coins(50);
+        }
+
+        static void TakeOne(CSPKGBODY body, ulong mailID, ushort retCode)
+        {
+            var rsp = body.stMailGetAttachmentRsp;
+            rsp.ullMailId = mailID;
+            rsp.wRetCode = retCode;
+            rsp.stAwardInfo = Coins(20);
+        }
+
+        static CSDT_AWARD_INFO Coins(uint num)
+        {
+            var award = new CSDT_AWARD_INFO { bType = (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_MONEY };
+            award.stAwardItem.stAwardMoney.dwMoneyNum = num;
+            return award;
+        }
+
+        static MailSlot[] Slots(MailboxFace face)
+        {
+            return face.MailItemsGrid.GetComponentsInChildren<MailSlot>();
+        }
+
+        static ulong[] Cards(MailboxFace face)
+        {
+            return Slots(face).Select(slot => slot.MailId).ToArray();
+        }
+
+        [Fact]
+        public void MailButtonOpensTheMailboxWhoseTabsFollowTheServersList()
+        {
+            var view = HallMainTests.ShowHall();
+            var face = OpenMailbox(view);
             var receiveSprite = face.ReceiveAllButton.GetComponentInChildren<UISprite>();
             Assert.Equal(RESINFO.MailType.MAIL_TYPE_FRIEND, face.CurSelectType);
             Assert.Equal("0/30", face.TipsLabel.text);
             Assert.Equal(0.5f, receiveSprite.color.r);
             Assert.Same(MailboxImpl.Instance, face.ReceiveAllDeleg.Target);
+            Assert.Empty(Cards(face));
+            Assert.True(face.NoMailTipsLabel.gameObject.activeSelf);
 
-            // Its reply: one system mail and two heart mails.
-            var reply = new CSSvrPkg();
-            reply.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.SCMSG_MAILLISTGET_RSP;
-            reply.stHead.wCltSeq = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ).stHead.wCltSeq;
-            var list = reply.stPkgData.stMailListGetRsp;
-            list.dwSysMailCount = 1;
-            list.dwFriendMailCount = 2;
-            list.astSysMailListInfo[0] = new CSDT_MAILLIST_INFO { dwMailType = 1 };
-            list.astFriendMailListInfo[0] = new CSDT_MAILLIST_INFO { dwMailType = 2 };
-            list.astFriendMailListInfo[1] = new CSDT_MAILLIST_INFO { dwMailType = 2 };
-            GameServer.Instance.Push(reply);
-            GameHost.Frames(3);
-            Assert.Equal("2/30", face.TipsLabel.text);
+            // Its reply fills the tabs and shows a card for each of the heart tab's mails, with its sender.
+            Answer(MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ, MailList);
+            Assert.Equal("3/30", face.TipsLabel.text);
             Assert.Equal(Color.white, receiveSprite.color);
+            Assert.Equal(new ulong[] { 1, 2, 3 }, Cards(face));
+            Assert.Equal("friend2", Slots(face)[1].NameLabel.text);
+            Assert.False(face.NoMailTipsLabel.gameObject.activeSelf);
 
             face.TabButtons.HandleTabSelected(face.TabButtons.Tabs[1]);
-            Assert.Equal("1/30", face.TipsLabel.text);
+            GameHost.Frames(1);
+            Assert.Equal("2/30", face.TipsLabel.text);
+            Assert.Equal(new ulong[] { 4, 5 }, Cards(face));
 
             // The top bar's back leaves for the main view, which removes the mailbox.
             HallMainTests.Click(view.ParentRoot.Find("TopBar/BackButton").gameObject);
             GameHost.Frames(1);
             Assert.True(face.Mailbox == null);
             Assert.True(Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.IsHallMainUIVisible);
+        }
+
+        [Fact]
+        public void ReceiveAllTakesTheHeartTabsMailsAndTheirAward()
+        {
+            var face = OpenMailbox(HallMainTests.ShowHall());
+            Answer(MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ, MailList);
+
+            Hold(MGROUP_CS_MSGID.CSMSG_BATCHMAILGETATTACHMENT_REQ, face.ReceiveAllButton.gameObject);
+            var request = GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_BATCHMAILGETATTACHMENT_REQ).stPkgData.stBatchMailGetAttachmentReq;
+            Assert.Equal(new ulong[] { 1, 2, 3 }, request.Mail.Take(request.wNum));
+            Answer(MGROUP_CS_MSGID.CSMSG_BATCHMAILGETATTACHMENT_REQ, body => TakeAll(body, 0, 0));
+
+            Assert.Equal("0/30", face.TipsLabel.text);
+            Assert.Equal(0.5f, face.ReceiveAllButton.GetComponentInChildren<UISprite>().color.r);
+            Assert.Empty(Cards(face));
+            Assert.Equal(50, MessageManager.Instance.Messages.Last().MessageList[0].Num);
+            Assert.Equal(2, HallMailboxManager.Instance.NormalMailNum);
+        }
+
+        [Fact]
+        public void ACardsReceiveButtonTakesItsMailAndLeavesTheOthers()
+        {
+            var face = OpenMailbox(HallMainTests.ShowHall());
+            Answer(MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ, MailList);
+
+            Hold(MGROUP_CS_MSGID.CSMSG_MAIlGETATTACHMENT_REQ, Slots(face)[1].AttachmentBtn);
+            Assert.Equal(2ul, GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_MAIlGETATTACHMENT_REQ).stPkgData.stMailGetAttachmentReq.ullMailId);
+            Answer(MGROUP_CS_MSGID.CSMSG_MAIlGETATTACHMENT_REQ, body => TakeOne(body, 2, 0));
+
+            Assert.Equal("2/30", face.TipsLabel.text);
+            Assert.Equal(new ulong[] { 1, 3 }, Cards(face));
+            Assert.Equal(20, MessageManager.Instance.Messages.Last().MessageList[0].Num);
+        }
+
+        [Fact]
+        public void RefusedAttachmentRepliesTakeNoMail()
+        {
+            var face = OpenMailbox(HallMainTests.ShowHall());
+            Answer(MGROUP_CS_MSGID.CSMSG_MAILLISTGET_REQ, MailList);
+
+            // A server error or a return code refuses either reply.
+            foreach (uint errno in new uint[] { 1, 0 })
+            {
+                ushort retCode = (ushort)(1 - errno);
+                Hold(MGROUP_CS_MSGID.CSMSG_BATCHMAILGETATTACHMENT_REQ, face.ReceiveAllButton.gameObject);
+                Answer(MGROUP_CS_MSGID.CSMSG_BATCHMAILGETATTACHMENT_REQ, body => TakeAll(body, retCode, 0), errno);
+                Hold(MGROUP_CS_MSGID.CSMSG_MAIlGETATTACHMENT_REQ, Slots(face)[0].AttachmentBtn);
+                Answer(MGROUP_CS_MSGID.CSMSG_MAIlGETATTACHMENT_REQ, body => TakeOne(body, 1, retCode), errno);
+                Assert.Equal("3/30", face.TipsLabel.text);
+                Assert.Equal(new ulong[] { 1, 2, 3 }, Cards(face));
+            }
+
+            // Receive-all leaves the mails that its reply reports with an error code.
+            Hold(MGROUP_CS_MSGID.CSMSG_BATCHMAILGETATTACHMENT_REQ, face.ReceiveAllButton.gameObject);
+            Answer(MGROUP_CS_MSGID.CSMSG_BATCHMAILGETATTACHMENT_REQ, body => TakeAll(body, 0, 1));
+            Assert.Equal(new ulong[] { 1, 2, 3 }, Cards(face));
         }
 
         [Fact]

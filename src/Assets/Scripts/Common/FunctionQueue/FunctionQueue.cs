@@ -28,6 +28,7 @@ namespace Assets.Scripts.Common.FunctionQueue
         private readonly List<Entry> _entries = new List<Entry>();
         private bool _started;
         private bool _running;
+        private bool _beginning;
         private DelegateVoidVoid _onAllFinish;
 
         /// <summary>
@@ -72,7 +73,8 @@ namespace Assets.Scripts.Common.FunctionQueue
 
         /// <summary>
         /// Takes the first waiting function off the queue and runs it; false when none waits or one
-        /// is still running.
+        /// is still running. A function that finishes at once reports its finish on the next frame,
+        /// so the caller can mark it begun first.
         /// </summary>
         public bool BeginFunction()
         {
@@ -83,7 +85,9 @@ namespace Assets.Scripts.Common.FunctionQueue
             Entry entry = _entries[0];
             _entries.RemoveAt(0);
             _running = true;
+            _beginning = true;
             entry.Func(OnFunctionFinish);
+            _beginning = false;
             return true;
         }
 
@@ -100,6 +104,11 @@ namespace Assets.Scripts.Common.FunctionQueue
 
         private void OnFunctionFinish()
         {
+            if (_beginning)
+            {
+                TimerManager.SetTimeOut(0f, OnFunctionFinish);
+                return;
+            }
             _running = false;
             if (OnFunctionFinished != null)
             {

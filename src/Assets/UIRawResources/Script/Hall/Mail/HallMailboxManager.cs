@@ -30,7 +30,20 @@ namespace Assets.UIRawResources.Script.Hall.Mail
 
         private int CountMails(RESINFO.MailType type)
         {
-            return _mails.FindAll(mail => mail.Type == type).Count;
+            return GetMails(type).Count;
+        }
+
+        /// <summary>
+        /// The mails of one type, in the list reply's order.
+        /// </summary>
+        public List<MailEntity> GetMails(RESINFO.MailType type)
+        {
+            return _mails.FindAll(mail => mail.Type == type);
+        }
+
+        public void RemoveMail(ulong mailID)
+        {
+            _mails.RemoveAll(mail => mail.Info.ullMailID == mailID);
         }
 
         /// <summary>

@@ -85,6 +85,8 @@ namespace Assets.UIRawResources.Script.Hall.Mail
             TabButtons = root.Find("TabButtons").GetComponent<UITabGroup>();
             ReceiveAllButton = root.Find("ReceiveAllButton").GetComponent<UIButtonWidget>();
             TipsLabel = root.Find("TipsLabel").GetComponent<UILabel>();
+            NoMailTipsLabel = root.Find("NoMailTipsLabel").GetComponent<UILabel>();
+            MailItemsGrid = root.Find("MailItemsGrid").GetComponent<UIGrid>();
             TabButtons.TabChange = OnTabChange;
             UIEventListener.Get(ReceiveAllButton.gameObject).onClick = HandleReceiveAllButtonClick;
         }
@@ -101,14 +103,42 @@ namespace Assets.UIRawResources.Script.Hall.Mail
             // The first tab holds the heart mails, the second the normal ones.
             CurSelectType = TabButtons.Tabs.IndexOf(btn) == 0 ? RESINFO.MailType.MAIL_TYPE_FRIEND : RESINFO.MailType.MAIL_TYPE_SYSTEM;
             ChangeCapacity(HallMailboxManager.Instance.Capacity);
+            RefreshMailList();
         }
 
         public void ShowNoMailTip(bool isShow)
         {
+            NoMailTipsLabel.gameObject.SetActive(isShow);
         }
 
+        /// <summary>
+        /// One card per mail of the selected tab, in place of the cards shown before.
+        /// </summary>
         public void RefreshMailList()
         {
+            if (_slotPrefab == null)
+            {
+                _slotPrefab = (GameObject)GameObjectPool.Instance.Require(prefabPath);
+            }
+            foreach (MailSlot slot in _slots.Values)
+            {
+                Object.Destroy(slot.gameObject);
+            }
+            _slots.Clear();
+            _mailIndexs.Clear();
+            List<MailEntity> mails = HallMailboxManager.Instance.GetMails(CurSelectType);
+            for (int i = 0; i < mails.Count; i++)
+            {
+                GameObject card = (GameObject)Object.Instantiate(_slotPrefab);
+                UnityHelper.AddChild(card, MailItemsGrid.gameObject);
+                MailSlot slot = card.GetComponent<MailSlot>();
+                slot.ReadMailDeleg = OnReadMail;
+                slot.ReceiveMailDeleg = OnReceiveMail;
+                _slots[i] = slot;
+                _mailIndexs[mails[i].Info.ullMailID] = i;
+                RefreshSlot(slot, mails[i]);
+            }
+            ShowNoMailTip(mails.Count == 0);
         }
 
         public void RefreshUnreadMailNum(RESINFO.MailType type, int num)
@@ -159,14 +189,24 @@ namespace Assets.UIRawResources.Script.Hall.Mail
 
         private void RefreshSlot(MailSlot slot, MailEntity mail)
         {
+            slot.MailId = mail.Info.ullMailID;
+            slot.NameLabel.text = Util.GetStringByBytes(mail.Info.szMailFrom);
         }
 
         private void OnReadMail(ulong mailId)
         {
+            if (MailReadDeleg != null)
+            {
+                MailReadDeleg(mailId);
+            }
         }
 
         private void OnReceiveMail(ulong mailId)
         {
+            if (ReceiveAttachmentsDeleg != null)
+            {
+                ReceiveAttachmentsDeleg(mailId);
+            }
         }
 
         public void SetVisible(bool isVisible)

@@ -1,5 +1,8 @@
 using Assets.Scripts.Common;
+using Assets.Scripts.Framework.NetWorkModule;
+using Assets.Scripts.Logical.Award;
 using Assets.Scripts.Logical.Mail;
+using Protocol;
 using UnityEngine;
 using System.Collections.Generic;
 
@@ -36,6 +39,8 @@ namespace Assets.UIRawResources.Script.Hall.Mail
             BoxFace = new MailboxFace();
             BoxFace.Initialize(root);
             BoxFace.ReceiveAllDeleg = HandleReadAllMails;
+            BoxFace.MailReadDeleg = OnMailRead;
+            BoxFace.ReceiveAttachmentsDeleg = OnReceiveAttachments;
             BoxFace.TabButtons.HandleTabSelected(BoxFace.TabButtons.Tabs[0]);
         }
 
@@ -45,10 +50,62 @@ namespace Assets.UIRawResources.Script.Hall.Mail
 
         private void OnReceiveAttachments(ulong mailID)
         {
+            CSCltPkg msg = new CSCltPkg();
+            msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_MAIlGETATTACHMENT_REQ;
+            msg.stPkgData.stMailGetAttachmentReq.ullMailId = mailID;
+            NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_MAIlGETATTACHMENT_RSP, OnNetMsgMailGetAttachment);
+        }
+
+        /// <summary>
+        /// The mail's award is given and the mail leaves the mailbox.
+        /// </summary>
+        private void OnNetMsgMailGetAttachment(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+        {
+            if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stMailGetAttachmentRsp.wRetCode != 0)
+            {
+                return;
+            }
+            SCPKG_MAILGETATTACHMENT_RSP rsp = msg.stPkgData.stMailGetAttachmentRsp;
+            CSDT_AWARD_LIST awards = new CSDT_AWARD_LIST();
+            awards.bCount = 1;
+            awards.astAward[0] = rsp.stAwardInfo;
+            AwardProcessor.Instance.ProcessAward(awards);
+            HallMailboxManager.Instance.RemoveMail(rsp.ullMailId);
+            RefreshMailList();
         }
 
         private void HandleReadAllMails()
         {
+            List<MailEntity> mails = HallMailboxManager.Instance.GetMails(BoxFace.CurSelectType);
+            CSCltPkg msg = new CSCltPkg();
+            msg.stHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_BATCHMAILGETATTACHMENT_REQ;
+            msg.stPkgData.stBatchMailGetAttachmentReq.wNum = (ushort)mails.Count;
+            for (int i = 0; i < mails.Count; i++)
+            {
+                msg.stPkgData.stBatchMailGetAttachmentReq.Mail[i] = mails[i].Info.ullMailID;
+            }
+            NetworkModule.Instance.RealSendCSMsg(msg, (uint)MGROUP_CS_MSGID.SCMSG_BATCHMAILGETATTACHMENT_RSP, OnNetMsgBatchMailGetAttachment);
+        }
+
+        /// <summary>
+        /// Each mail received without an error code leaves the mailbox; their awards are given together.
+        /// </summary>
+        private void OnNetMsgBatchMailGetAttachment(CSMsgResult result, CSSvrPkg msg, CSCltPkg sendMsg)
+        {
+            if (result != CSMsgResult.Success || msg.dwErrno != 0 || msg.stPkgData.stBatchMailGetAttachmentRsp.wRetCode != 0)
+            {
+                return;
+            }
+            SCPKG_BATCHMAILGETATTACHMENT_RSP rsp = msg.stPkgData.stBatchMailGetAttachmentRsp;
+            for (int i = 0; i < rsp.wNum; i++)
+            {
+                if (rsp.astMail[i].wErrCode == 0)
+                {
+                    HallMailboxManager.Instance.RemoveMail(rsp.astMail[i].ullMailID);
+                }
+            }
+            AwardProcessor.Instance.ProcessAward(rsp.stAwardList);
+            RefreshMailList();
         }
 
         public void SetFriendHelpShareData(Dictionary<string,int> relayData,int gainMoney)
@@ -71,6 +128,7 @@ namespace Assets.UIRawResources.Script.Hall.Mail
         public void RefreshMailList()
         {
             BoxFace.ChangeCapacity(HallMailboxManager.Instance.Capacity);
+            BoxFace.RefreshMailList();
         }
 
         public void RefreshMailListByType(RESINFO.MailType type)
