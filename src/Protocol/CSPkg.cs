@@ -23,6 +23,8 @@ namespace Protocol
         public SCPKG_ACCOUNT_LOGIN_RSP stAccountLoginRsp = new SCPKG_ACCOUNT_LOGIN_RSP();
         public CSPKG_ACHIEVEMENT_FINISH_REQ stAchievementFinish = new CSPKG_ACHIEVEMENT_FINISH_REQ();
         public SCPKG_ACHIEVEMENT_FINISH_RSP stAchievementFinishRsp = new SCPKG_ACHIEVEMENT_FINISH_RSP();
+        public CSPKG_DAILYQUEST_DELIVER_REQ stDailyQuestDeliverReq = new CSPKG_DAILYQUEST_DELIVER_REQ();
+        public SCPKG_DAILYQUEST_DELIVER_RSP stDailyQuestDeliverRsp = new SCPKG_DAILYQUEST_DELIVER_RSP();
         public CSPKG_LUCKY_AWARD_REQ stLuckyAwardReq = new CSPKG_LUCKY_AWARD_REQ();
         public SCPKG_LUCKY_AWARD_RSP stLuckyAwardRsp = new SCPKG_LUCKY_AWARD_RSP();
         public CSPKG_ACTIVEVALUE_ADD_REQ stActiveValueAwardReq = new CSPKG_ACTIVEVALUE_ADD_REQ();
@@ -69,6 +71,8 @@ namespace Protocol
                 case MGROUP_CS_MSGID.SCMSG_ACCOUNT_LOGIN_RSP: return this.stAccountLoginRsp;
                 case MGROUP_CS_MSGID.CSMSG_ACHIEVEMENT_FINISH_REQ: return this.stAchievementFinish;
                 case MGROUP_CS_MSGID.SCMSG_ACHIEVEMENT_FINISH_RSP: return this.stAchievementFinishRsp;
+                case MGROUP_CS_MSGID.CSMSG_DAILYQUEST_DELIVER_REQ: return this.stDailyQuestDeliverReq;
+                case MGROUP_CS_MSGID.SCMSG_DAILYQUEST_DELIVER_RSP: return this.stDailyQuestDeliverRsp;
                 case MGROUP_CS_MSGID.CSMSG_LUCKY_AWARD_REQ: return this.stLuckyAwardReq;
                 case MGROUP_CS_MSGID.SCMSG_LUCKY_AWARD_RSP: return this.stLuckyAwardRsp;
                 case MGROUP_CS_MSGID.CSMSG_ACTIVEVALUE_ADD_REQ: return this.stActiveValueAwardReq;

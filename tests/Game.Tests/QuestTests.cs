@@ -200,10 +200,12 @@ namespace Game.Tests
             info.stDailyQuest.astQuestList[1].bStatus = (byte)MGROUP_QUEST_STATUS.QUSET_STATUS_DONE;
             info.stDailyQuest.astQuestList[1].stCondData.bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_CONTINUOUS_LOGIN;
             info.stDailyQuest.astQuestList[1].stCondData.stCond.stContinusLoginDays.dwCount = 4;
-            uint finished = 0;
-            QuestModule.Instance.DailyQuestMgr.QuestFinishDelg = quest => finished = quest.ID;
+            List<uint> finished = new List<uint>();
+            QuestModule.Instance.DailyQuestMgr.QuestFinishDelg = quest => finished.Add(quest.ID);
+            QuestModule.Instance.MainQuestMgr.QuestFinishDelg = quest => finished.Add(quest.ID);
             QuestModule.Instance.RefreshDataBySyncFromSvr(info);
             QuestModule.Instance.DailyQuestMgr.QuestFinishDelg = null;
+            QuestModule.Instance.MainQuestMgr.QuestFinishDelg = null;
 
             MainQuestEntity main = Field<MainQuestEntity>(QuestModule.Instance.MainQuestMgr, "_curMainQuest");
             Assert.Equal("初次冒险", main.Name);
@@ -215,11 +217,78 @@ namespace Game.Tests
             Assert.False(quests[101].HasDeliver);
             Assert.IsType<FinishGameCondition>(Field<Condition>(quests[101], "_conditions"));
             Assert.True(quests[102].HasDeliver);
-            // Four days of continuous login count as three, the most, and finish the quest.
+            // Four days of continuous login count as three, the most, and finish the quest once; 101,
+            // at none of its three games, and the main quest, with no total, stay unfinished.
             Condition continuous = Field<Condition>(quests[102], "_conditions");
             Assert.IsType<ContinueLoginCondition>(continuous);
             Assert.Equal(3u, continuous.CurrentProgress);
-            Assert.Equal(102u, finished);
+            Assert.Equal(new uint[] { 102 }, finished);
+        }
+
+        static void DailyQuest101(CSDT_NORMAL_RSP_INFO account)
+        {
+            account.stQuestInfo.stDailyQuest.bCount = 1;
+            CSDT_QUEST_DATA quest = account.stQuestInfo.stDailyQuest.astQuestList[0];
+            quest.dwID = 101;
+            quest.stCondData.bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_SUMPLAYTIMES;
+            quest.stCondData.stCond.stSumPlayTimes.dwCount = 3;
+        }
+
+        [Fact]
+        public void LoginItemCountsFinishAMetAchievementLevelAndDailyQuest()
+        {
+            // The tables give achievement 1's level 1 and daily quest 101 a total of 3 each.
+            AchieveEntity achieved = null;
+            uint finished = 0;
+            AchieveModule.DelegateAchieveFinish onAchieve = (entity, level) => achieved = entity;
+            GameHost.Boot();
+            AchieveModule.Instance.OnAchieveFinishEvent += onAchieve;
+            QuestModule.Instance.DailyQuestMgr.QuestFinishDelg = quest => finished = quest.ID;
+            GameHost.Login(account =>
+            {
+                account.stAchievementInfo.bCnt = 1;
+                ACHIEVEMENTDATA achieve = account.stAchievementInfo.astAchievementInfo[0];
+                achieve.bID = 1;
+                achieve.bLevel = 1;
+                achieve.stCondData.bCondType = (byte)MGROUP_CS_CONDITION_TYPE.CS_COND_SUMLOGIN_DAYS;
+                achieve.stCondData.stCond.stSumLoginDays.dwCount = 3;
+                DailyQuest101(account);
+            });
+            AchieveModule.Instance.OnAchieveFinishEvent -= onAchieve;
+            QuestModule.Instance.DailyQuestMgr.QuestFinishDelg = null;
+            Assert.Equal(1, achieved.ID);
+            Assert.Equal(101u, finished);
+        }
+
+        [Fact]
+        public void ADailyQuestsDeliverReplyShowsItsAwardAndMarksItDeliveredUnlessItCarriesAReturnCode()
+        {
+            GameHost.Login(DailyQuest101);
+            Quest quest = Field<Dictionary<uint, Quest>>(QuestModule.Instance.DailyQuestMgr, "Quests")[101];
+            Quest delivered = null;
+            DailyQuestMgr.OnQuestFinish onDeliver = q => delivered = q;
+            QuestModule.Instance.DailyQuestMgr.QuestDeliverDelg += onDeliver;
+            GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_DAILYQUEST_DELIVER_REQ);
+            CSSvrPkg reply = new CSSvrPkg();
+            reply.stPkgData.stDailyQuestDeliverRsp.dwQuestID = 101;
+            reply.stPkgData.stDailyQuestDeliverRsp.wRetCode = 1;
+            reply.stPkgData.stDailyQuestDeliverRsp.stAwardInfo.bCount = 1;
+            reply.stPkgData.stDailyQuestDeliverRsp.stAwardInfo.astAward[0] = Money(100);
+            QuestModule.Instance.QuestDeliverReq(101);
+            Assert.Equal(101u, GameHost.LastRequest(MGROUP_CS_MSGID.CSMSG_DAILYQUEST_DELIVER_REQ).stPkgData.stDailyQuestDeliverReq.dwQuestID);
+            Reply(MGROUP_CS_MSGID.CSMSG_DAILYQUEST_DELIVER_REQ, reply);
+            Assert.False(quest.HasDeliver);
+
+            int messages = MessageManager.Instance.Messages.Count;
+            reply.stPkgData.stDailyQuestDeliverRsp.wRetCode = 0;
+            QuestModule.Instance.QuestDeliverReq(101);
+            Reply(MGROUP_CS_MSGID.CSMSG_DAILYQUEST_DELIVER_REQ, reply);
+            GameServer.Instance.Unanswered.Remove((ushort)MGROUP_CS_MSGID.CSMSG_DAILYQUEST_DELIVER_REQ);
+            QuestModule.Instance.DailyQuestMgr.QuestDeliverDelg -= onDeliver;
+            Assert.True(quest.HasDeliver);
+            Assert.Same(quest, delivered);
+            Assert.Equal(messages + 1, MessageManager.Instance.Messages.Count);
+            Assert.Equal(100, LastMessage().MessageList[0].Num);
         }
 
         [Fact]

@@ -61,13 +61,19 @@ namespace Assets.Scripts.Logical.Condition
 
         /// <summary>
         /// Starts reporting progress and the finish to the given handlers, then initializes with the
-        /// server's item, so a condition already met reports its finish.
+        /// server's item, so a condition already met reports its finish: one whose progress reaches a
+        /// total that its caller set, or a continuous login one through its own Initialize.
         /// </summary>
         public void Activate(OnConditionUpdate onUpdate, OnConditionFinish onFinish)
         {
             ConditionUpdateDelg = onUpdate;
             ConditionFinishDelg = onFinish;
             Initialize(null, ServerData);
+            if (_totalProgress != 0 && _currentProgress >= _totalProgress
+                && ServerData.bCondType != (byte)Protocol.MGROUP_CS_CONDITION_TYPE.CS_COND_CONTINUOUS_LOGIN)
+            {
+                ConditionFinishDelg();
+            }
         }
 
         private void OnProgressChange()

@@ -8,8 +8,9 @@ namespace Assets.Scripts.Logical.Condition
     public static class ConditionBuilder
     {
         /// <summary>
-        /// The condition for the item's type (a continuous login one starts from the item's days);
-        /// null for an unknown type. Its caller's Activate initializes it with the item.
+        /// The condition for the item's type (a continuous login one starts from the item's days,
+        /// which its Initialize expects); null for an unknown type. Its caller's Activate initializes
+        /// it with the item, from whose count the other conditions take their progress.
         /// </summary>
         public static Condition BuildConditionFromServer(CSDT_CONDITION_ITEM condData)
         {

@@ -22,6 +22,10 @@ namespace Assets.Scripts.Logical.Quest
 
 		public void TriggerQuestDeliver(Quest quest)
 		{
+			if (QuestDeliverDelg != null)
+			{
+				QuestDeliverDelg(quest);
+			}
 		}
 
 		private void TriggerQuestFinish(Quest quest)

@@ -48,6 +48,7 @@ namespace Assets.Scripts.Logical.Quest
             // The condition is built and activated only after the ID, texts, award and pool type
             // are set, so its callbacks always see a fully populated quest.
             _conditions = Condition.ConditionBuilder.BuildConditionFromServer(condData);
+            _conditions.TotalProgress = (uint) questInfo.stFinishCond.iParam[0];
             _conditions.Activate(HandleConditionUpdate, HandleConditionFinish);
         }
 

@@ -34,6 +34,16 @@ namespace Assets.Scripts.Logical.Quest
         {
         }
 
+        /// <summary>
+        /// The quest of the ID, or null when there is none.
+        /// </summary>
+        public Quest GetQuest(uint questID)
+        {
+            Quest quest;
+            Quests.TryGetValue(questID, out quest);
+            return quest;
+        }
+
         protected void ClearQuest()
         {
             foreach (Quest quest in Quests.Values)

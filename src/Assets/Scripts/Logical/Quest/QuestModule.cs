@@ -60,6 +60,7 @@ namespace Assets.Scripts.Logical.Quest
 
         public void QuestDeliverReq(uint questID)
         {
+            _network.QuestDeliverReq(questID);
         }
     }
 }

@@ -10,6 +10,10 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
         public override void Initialize(RESINFO.ResCond resCond, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
         {
+            if (arg != null)
+            {
+                CurrentProgress = arg.stCond.stBuyHeartCnt.dwCnt;
+            }
         }
 
         public override void Uninitialize()

@@ -11,6 +11,11 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
         public override void Initialize(RESINFO.ResCond resCond, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
         {
+            if (arg != null)
+            {
+                CurrentProgress = arg.stCond.stBuyMaterialCnt.dwCnt;
+                _materialID = (byte)arg.stCond.stBuyMaterialCnt.dwID;
+            }
         }
 
         public override void Uninitialize()

@@ -9,6 +9,10 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
         public override void Initialize(RESINFO.ResCond resCond, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
         {
+            if (arg != null)
+            {
+                CurrentProgress = arg.stCond.stBuyPreciousBuyDiamondCnt.dwCnt;
+            }
         }
 
         public override void Uninitialize()

@@ -15,6 +15,12 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
         public override void Initialize(RESINFO.ResCond resCond, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
         {
+            if (arg != null)
+            {
+                CurrentProgress = arg.stCond.stSpecialRolePetPlayGamesCnt.dwCnt;
+                _roleID = arg.stCond.stSpecialRolePetPlayGamesCnt.bRoleID;
+                _petID = arg.stCond.stSpecialRolePetPlayGamesCnt.bPetID;
+            }
         }
 
         public override void Uninitialize()

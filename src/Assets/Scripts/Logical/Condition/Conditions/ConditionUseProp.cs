@@ -13,6 +13,11 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
         public override void Initialize(RESINFO.ResCond resCond, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
         {
+            if (arg != null)
+            {
+                CurrentProgress = arg.stCond.stUsePropInLevelCnt.dwCnt;
+                _propID = (int)arg.stCond.stUsePropInLevelCnt.dwPropID;
+            }
         }
 
         public override void Uninitialize()

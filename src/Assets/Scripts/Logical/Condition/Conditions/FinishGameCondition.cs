@@ -15,6 +15,11 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
 		public override void Initialize(ResCond info, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
 		{
+			if (arg != null)
+			{
+				CurrentProgress = arg.stCond.stSumPlayTimes.dwCount;
+				_levelType = (ConditionStatisLevelType)arg.stCond.stSumPlayTimes.bLevelType;
+			}
 		}
 
 		public override void Uninitialize()

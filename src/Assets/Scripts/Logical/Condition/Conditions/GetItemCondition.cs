@@ -12,6 +12,11 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
 		public override void Initialize(ResCond info, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
 		{
+			if (arg != null)
+			{
+				CurrentProgress = arg.stCond.stSumCoolectItem.dwCount;
+				_itemResID = arg.stCond.stSumCoolectItem.dwItemID;
+			}
 		}
 
 		public override void Uninitialize()

@@ -16,6 +16,10 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
 		public override void Initialize(ResCond info, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
 		{
+			if (arg != null)
+			{
+				CurrentProgress = arg.stCond.stSumScore.dwScore;
+			}
 		}
 
 		public override void Uninitialize()

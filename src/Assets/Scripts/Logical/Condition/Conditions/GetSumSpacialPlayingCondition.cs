@@ -15,6 +15,11 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
         public override void Initialize(RESINFO.ResCond resCond, CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
         {
+            if (arg != null)
+            {
+                CurrentProgress = arg.stCond.stSumSpecialPlaying.dwCount;
+                _specialType = (MGROUP_CS_LEVELBASEATTRTYPE)arg.stCond.stSumSpecialPlaying.bPlayingType;
+            }
         }
 
         public override void Uninitialize()

@@ -12,6 +12,11 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
         public override void Initialize(RESINFO.ResCond resCond, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
         {
+            if (arg != null)
+            {
+                CurrentProgress = arg.stCond.stSumSpecialAction.dwCount;
+                _actionType = arg.stCond.stSumSpecialAction.bActionType;
+            }
         }
 
         public override void Uninitialize()

@@ -12,6 +12,11 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
 		public override void Initialize(ResCond info, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
 		{
+			if (arg != null)
+			{
+				CurrentProgress = arg.stCond.stSumKillMst.dwCount;
+				_monsterID = arg.stCond.stSumKillMst.dwMstID;
+			}
 		}
 
 		public override void Uninitialize()

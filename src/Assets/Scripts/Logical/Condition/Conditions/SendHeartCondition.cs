@@ -9,6 +9,10 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
 		public override void Initialize(RESINFO.ResCond info, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
 		{
+			if (arg != null)
+			{
+				CurrentProgress = arg.stCond.stSumGiveHeart.dwCount;
+			}
 		}
 
 		public override void Uninitialize()

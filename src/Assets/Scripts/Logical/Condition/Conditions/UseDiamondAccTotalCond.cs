@@ -11,6 +11,10 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
 		public override void Initialize(ResCond info, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
 		{
+			if (arg != null)
+			{
+				CurrentProgress = arg.stCond.stSumCostDiamond.dwSumCostDiamond;
+			}
 		}
 
 		public override void Uninitialize()

@@ -10,6 +10,10 @@ namespace Assets.Scripts.Logical.Condition.Conditions
 
 		public override void Initialize(RESINFO.ResCond info, Protocol.CSDT_CONDITION_ITEM arg, ConditionUpdateType type = ConditionUpdateType.AfterScore)
 		{
+			if (arg != null)
+			{
+				CurrentProgress = arg.stCond.stSumCostHeart.dwSumCostHeart;
+			}
 		}
 
 		public override void Uninitialize()
