@@ -125,11 +125,8 @@ namespace Game.Tests
         static void Answer(MGROUP_CS_MSGID request, System.Action<CSPKGBODY> fill, uint errno = 0)
         {
             var reply = new CSSvrPkg { dwErrno = errno };
-            reply.stHead.wMsgID = (ushort)(request + 1);
-            reply.stHead.wCltSeq = GameHost.LastRequest(request).stHead.wCltSeq;
             fill(reply.stPkgData);
-            GameServer.Instance.Push(reply);
-            GameHost.Frames(3);
+            QuestTests.Reply(request, reply);
         }
 
         /// <summary>
@@ -161,7 +158,7 @@ namespace Game.Tests
             for (int i = 0; i < 3; i++)
                 rsp.astMail[i] = new CSDT_MAILOPERINFO { ullMailID = (ulong)i + 1, wErrCode = errCode };
             rsp.stAwardList.bCount = 1;
-            rsp.stAwardList.astAward[0] = Coins(50);
+            rsp.stAwardList.astAward[0] = QuestTests.Money(50);
         }
 
         static void TakeOne(CSPKGBODY body, ulong mailID, ushort retCode)
@@ -169,14 +166,7 @@ namespace Game.Tests
             var rsp = body.stMailGetAttachmentRsp;
             rsp.ullMailId = mailID;
             rsp.wRetCode = retCode;
-            rsp.stAwardInfo = Coins(20);
-        }
-
-        static CSDT_AWARD_INFO Coins(uint num)
-        {
-            var award = new CSDT_AWARD_INFO { bType = (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_MONEY };
-            award.stAwardItem.stAwardMoney.dwMoneyNum = num;
-            return award;
+            rsp.stAwardInfo = QuestTests.Money(20);
         }
 
         static MailSlot[] Slots(MailboxFace face)

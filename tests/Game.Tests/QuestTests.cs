@@ -44,7 +44,7 @@ namespace Game.Tests
         /// <summary>
         /// Answers the last request of reqID with reply, as the server would.
         /// </summary>
-        static void Reply(MGROUP_CS_MSGID reqID, CSSvrPkg reply)
+        internal static void Reply(MGROUP_CS_MSGID reqID, CSSvrPkg reply)
         {
             List<CSCltPkg> requests = Requests(reqID);
             reply.stHead.wMsgID = (ushort)(reqID + 1);
@@ -53,7 +53,7 @@ namespace Game.Tests
             GameHost.Frames(2);
         }
 
-        static CSDT_AWARD_INFO Money(uint num)
+        internal static CSDT_AWARD_INFO Money(uint num)
         {
             CSDT_AWARD_INFO award = new CSDT_AWARD_INFO();
             award.bType = (byte)MGROUP_CS_AWARD_TYPE.CS_AWARD_MONEY;
