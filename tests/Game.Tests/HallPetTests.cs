@@ -51,40 +51,41 @@ namespace Game.Tests
             var view = HallMainTests.ShowHall();
             PetPrefabs();
             var guide = Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher;
+            var back = view.ParentRoot.Find("TopBar/BackButton").gameObject;
             HallMainTests.Click(view.ParentRoot.Find("PetButton").gameObject);
             var list = GameObject.Find("PetListPanel(Clone)");
             Assert.True(guide.IsPetUIVisible && !guide.IsHallMainUIVisible);
 
-            // A pet slot's level-up button opens the level-up panel; the book button, the book.
+            // A pet slot's level-up button opens the level-up panel; the book button, the book, which
+            // takes the place of the list and its level-up panel.
             HallMainTests.Click(list.transform.Find("PetListSlot/BuyLevelupButton").gameObject);
-            var levelUp = GameObject.Find("PetLevelUpPanel(Clone)");
-            Assert.NotNull(levelUp);
+            Assert.NotNull(GameObject.Find("PetLevelUpPanel(Clone)"));
             HallMainTests.Click(list.transform.Find("BookButton").gameObject);
-            var book = GameObject.Find("PetBookPanel(Clone)");
-            Assert.NotNull(book);
-            Object.DestroyImmediate(book);
+            GameHost.Frames(1);
+            Assert.NotNull(GameObject.Find("PetBookPanel(Clone)"));
+            Assert.Null(GameObject.Find("PetListPanel(Clone)"));
+            Assert.Null(GameObject.Find("PetLevelUpPanel(Clone)"));
 
-            // The hatch screen's book button opens the book too.
+            // The top bar's back steps from the book to a new list, whose hatch screen's book button opens
+            // the book too.
+            HallMainTests.Click(back);
+            list = GameObject.Find("PetListPanel(Clone)");
+            Assert.True(list != null && guide.IsPetUIVisible);
             HallMainTests.Click(list.transform.Find("PetExtractSlot/HatchButton").gameObject);
             var extract = GameObject.Find("PetExtractPanel(Clone)");
             Assert.True(guide.IsPetLottoryUIVisible);
             HallMainTests.Click(extract.transform.Find("BookButton").gameObject);
-            book = GameObject.Find("PetBookPanel(Clone)");
-            Assert.NotNull(book);
             Assert.False(guide.IsPetLottoryUIVisible);
 
-            // The top bar's back steps from the book to a new list, then from the list to the main view,
-            // where it does nothing.
-            var back = view.ParentRoot.Find("TopBar/BackButton").gameObject;
-            Object.DestroyImmediate(list);
+            // Back from the book to the list, then to the main view, where it does nothing and no pet
+            // panel is left.
             HallMainTests.Click(back);
-            list = GameObject.Find("PetListPanel(Clone)");
-            Assert.True(list != null && guide.IsPetUIVisible);
             HallMainTests.Click(back);
+            GameHost.Frames(1);
             Assert.True(guide.IsHallMainUIVisible && !guide.IsPetUIVisible);
             Assert.Null(Assets.UIRawResources.Script.Hall.FunButtons.TopBarFace.Instance.TopBackBtnClickDeleg);
-            foreach (var shown in new[] { list, levelUp, book, extract })
-                Object.DestroyImmediate(shown);
+            foreach (var name in new[] { "PetListPanel", "PetLevelUpPanel", "PetExtractPanel", "PetBookPanel" })
+                Assert.Null(GameObject.Find(name + "(Clone)"));
         }
 
         [Fact]
@@ -174,9 +175,10 @@ namespace Game.Tests
             HallMainTests.Click(primary.transform.Find("HatchButton").gameObject);
             Assert.True(Hatching(primary));
 
+            // The hall leaving the pet screen takes the hatch screen's panel with it.
             HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
-            Object.DestroyImmediate(listShown.gameObject);
-            Object.DestroyImmediate(grid.parent.gameObject);
+            GameHost.Frames(1);
+            Assert.Null(GameObject.Find("PetExtractPanel(Clone)"));
         }
     }
 }

@@ -77,7 +77,7 @@ namespace Game.Tests
             GameHost.Frames(2);
             Assert.Equal(1, GamePlayer.Instance.CurrentRole.ID);
             Assert.True(panel.RoleSelectedBtn.activeSelf && !panel.RoleSelectBtn.activeSelf);
-            Object.Destroy(panel.gameObject);
+            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
             GameHost.Frames(1);
         }
 
@@ -115,8 +115,8 @@ namespace Game.Tests
             var guide = Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher;
             Assert.True(guide.IsHallMainUIVisible && !guide.IsRoleUIVisible);
             Assert.Null(Assets.UIRawResources.Script.Hall.FunButtons.TopBarFace.Instance.TopBackBtnClickDeleg);
-            Object.Destroy(panel.gameObject);
             GameHost.Frames(1);
+            Assert.False(panel);
         }
 
         [Fact]
@@ -166,6 +166,19 @@ namespace Game.Tests
             Assert.False(slots[2].gameObject.activeSelf);
             Assert.Equal("80000金币或800钻石解锁", panel.UnLockInfoRoot.GetComponentInChildren<UILabel>().text);
 
+            // Any button other than level-up asks the server to make the shown role the player's role.
+            var infoData = typeof(RoleInfoPanel).GetField("_curInfoData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            object shown = infoData.GetValue(panel);
+            RoleInfoPanel.RoleInfoData data = (RoleInfoPanel.RoleInfoData)shown;
+            data.BtnType = RoleInfoPanel.RoleInfoBtnType.CoinBuyType;
+            int sent = GameServer.Instance.Requests.Count;
+            infoData.SetValue(panel, data);
+            UIEventListener.Get(panel.RoleLevelUpBtn.gameObject).onClick(panel.RoleLevelUpBtn.gameObject);
+            CSCltPkg request = GameServer.Instance.Requests[sent];
+            Assert.Equal((ushort)MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ, request.stHead.wMsgID);
+            Assert.Equal(4, request.stPkgData.stRoleSelectReq.bRoleID);
+            infoData.SetValue(panel, shown);
+
             // The level-up button switches to the level-up screen, which shows its level-up part.
             bool guideHeard = false;
             Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.OnRoleLevelUpUIVisibleChange = (visible, id) => guideHeard = visible && id == 4;
@@ -177,22 +190,18 @@ namespace Game.Tests
             Assert.Equal(-9999f, levelUpPanel.UpgradeRoot.transform.localPosition.z);
             Assert.True(guideHeard);
 
-            // Any other button asks the server to make the shown role the player's role.
-            RoleInfoPanel.RoleInfoData data = default(RoleInfoPanel.RoleInfoData);
-            data.BtnType = RoleInfoPanel.RoleInfoBtnType.CoinBuyType;
-            int sent = GameServer.Instance.Requests.Count;
-            typeof(RoleInfoPanel).GetField("_curInfoData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(panel, data);
-            UIEventListener.Get(panel.RoleLevelUpBtn.gameObject).onClick(panel.RoleLevelUpBtn.gameObject);
-            CSCltPkg request = GameServer.Instance.Requests[sent];
-            Assert.Equal((ushort)MGROUP_CS_MSGID.CSMSG_ROLE_SELECT_REQ, request.stHead.wMsgID);
-            Assert.Equal(4, request.stPkgData.stRoleSelectReq.bRoleID);
-
-            // Back on the main view, the guide holds neither the role screen nor its level-up screen open.
-            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
-            Assert.True(guide.IsHallMainUIVisible && !guide.IsRoleUIVisible && !guide.IsRoleLevelUpUIVisible);
-            Object.Destroy(panel.gameObject);
-            Object.Destroy(levelUpPanel.gameObject);
-            GameHost.Frames(2);
+            // The top bar's back returns to the role's info, on a new panel, and the guide no longer holds
+            // the level-up screen open; a second back returns to the main view, and no role panel is left.
+            GameObject back = view.ParentRoot.Find("TopBar/BackButton").gameObject;
+            HallMainTests.Click(back);
+            GameHost.Frames(1);
+            Assert.False(panel || levelUpPanel);
+            Assert.NotNull(GameObject.Find("RoleInfoPanel(Clone)"));
+            Assert.True(guide.IsRoleUIVisible && !guide.IsRoleLevelUpUIVisible);
+            HallMainTests.Click(back);
+            GameHost.Frames(1);
+            Assert.True(guide.IsHallMainUIVisible && !guide.IsRoleUIVisible);
+            Assert.Null(GameObject.Find("RoleInfoPanel(Clone)"));
         }
     }
 }

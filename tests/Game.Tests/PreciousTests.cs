@@ -128,16 +128,13 @@ namespace Game.Tests
             PreciousBagSlot[] listed = System.Array.FindAll(column.GetComponentsInChildren<PreciousBagSlot>(true), slot => slot.gameObject.activeSelf);
             Assert.Equal(manager.HoldPrecious.Select(info => (int)info.ServerID), listed.Select(slot => slot.UserData));
 
-            // Its extract button opens the chests; the silver chest asks the server to open chest 2.
+            // Its extract button opens the chests in the column's place; the silver chest asks the server
+            // to open chest 2.
+            GameObject back = view.ParentRoot.Find("TopBar/BackButton").gameObject;
             HallMainTests.Click(column.Find("ExtractButton").gameObject);
+            GameHost.Frames(1);
             Transform extract = Shown("PreciousExtractPanel");
-            // The top bar's back returns to a new column, whose extract button opens the chests again.
-            Object.DestroyImmediate(column.gameObject);
-            HallMainTests.Click(view.ParentRoot.Find("TopBar/BackButton").gameObject);
-            column = Shown("PreciousColumnPanel");
-            HallMainTests.Click(column.Find("ExtractButton").gameObject);
-            Object.DestroyImmediate(extract.gameObject);
-            extract = Shown("PreciousExtractPanel");
+            Assert.False(column);
             GameServer.Instance.Unanswered.Add((ushort)MGROUP_CS_MSGID.CSMSG_PRECIOUS_CHEST_REQ);
             HallMainTests.Click(extract.Find("Silver").gameObject);
             GameHost.Frames(2);
@@ -169,9 +166,22 @@ namespace Game.Tests
             string icon = manager.Config.InfoConfig.PreciousEntitys[treasure].Icon;
             Assert.Equal(System.IO.Path.GetFileName(icon), movie.Find("EquipOpenMovieIcon").GetComponent<UITexture>().mainTexture.name);
 
-            HallUIScene.Instance.HallStateMachine.ChangeState(HallMainViewState.StateName);
-            foreach (var shown in new[] { column, extract, movie })
-                Object.DestroyImmediate(shown.gameObject);
+            // The top bar's back ends the movie on a new chest screen, then steps back to a new column
+            // and to the main view, leaving no treasure panel.
+            HallMainTests.Click(back);
+            GameHost.Frames(1);
+            Assert.False(movie || extract);
+            extract = Shown("PreciousExtractPanel");
+            Assert.NotNull(extract);
+            HallMainTests.Click(back);
+            GameHost.Frames(1);
+            Assert.False(extract);
+            Assert.NotNull(Shown("PreciousColumnPanel"));
+            HallMainTests.Click(back);
+            GameHost.Frames(1);
+            Assert.True(Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher.IsHallMainUIVisible);
+            foreach (var name in new[] { "PreciousColumnPanel", "PreciousExtractPanel", "PreciousBoxOpenMovie" })
+                Assert.Null(Shown(name));
         }
 
         [Fact]

@@ -18,10 +18,19 @@ namespace Assets.Scripts.Common
 
         public void ChangeState(string name, object data = null)
         {
-            if (_current != null)
-                _current.OnStateLeave();
+            LeaveState();
             _current = _states[name];
             _current.OnStateEnter(data);
+        }
+
+        /// <summary>
+        /// Leaves the current state, so that none is current until the next ChangeState.
+        /// </summary>
+        public void LeaveState()
+        {
+            if (_current != null)
+                _current.OnStateLeave();
+            _current = null;
         }
     }
 }

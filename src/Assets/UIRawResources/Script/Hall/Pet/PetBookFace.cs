@@ -84,6 +84,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void UnInitialize()
         {
+            Object.Destroy(_petBook);
         }
     }
 }

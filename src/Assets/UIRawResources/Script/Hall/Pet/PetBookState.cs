@@ -35,6 +35,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void OnStateLeave()
         {
+            _bookFace.UnInitialize();
             FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 

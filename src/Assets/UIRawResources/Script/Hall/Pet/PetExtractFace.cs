@@ -99,6 +99,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void Uninitialize()
         {
+            Object.Destroy(_extractPanel.gameObject);
         }
 
         private void UnInitGrid()

@@ -83,6 +83,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
         public void OnStateLeave()
         {
             Assets.Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Assets.Scripts.Framework.Event.GameEventID.UI_PETLOTTERYUIINTERFACE_VISIBLECHANGE, false);
+            _extractFace.Uninitialize();
             FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 

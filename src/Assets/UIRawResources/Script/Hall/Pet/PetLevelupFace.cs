@@ -101,6 +101,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void Uninitialize()
         {
+            Object.Destroy(_panel.gameObject);
         }
 
         /// <summary>

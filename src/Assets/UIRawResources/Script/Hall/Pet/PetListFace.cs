@@ -48,6 +48,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void UnInitialize()
         {
+            Object.Destroy(PetOptionPanel.gameObject);
         }
 
         public void ResetDragablePetState()
@@ -370,6 +371,12 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
         public void OnStateLeave()
         {
+            _listFace.UnInitialize();
+            if (_petLevelUpFace != null)
+            {
+                _petLevelUpFace.Uninitialize();
+                _petLevelUpFace = null;
+            }
             FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 

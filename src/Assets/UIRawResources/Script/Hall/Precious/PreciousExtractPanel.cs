@@ -82,6 +82,7 @@ namespace Assets.UIRawResources.Script.Hall.Precious
 
         public void UnInitialize()
         {
+            Object.Destroy(_panelRoot.gameObject);
         }
 
         private void HandleBookButtonClick(GameObject go)

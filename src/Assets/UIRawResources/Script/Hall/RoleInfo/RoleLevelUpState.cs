@@ -50,10 +50,21 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 			LevelUpImpl.LevelUpPanel = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Role/RoleLevelUpPanel"))).GetComponent<RoleLevelUpPanel>();
 			LevelUpImpl.SetRoleData(PlayerConfig.Instance.GetResRole((uint)data.ID), GamePlayer.Instance.GetRole((uint)data.ID));
 			LevelUpImpl.ShowLevelUpPanel();
+			FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleRoleLevelUpToInfo);
 		}
 
+        /// <summary>
+        /// The guide, when it holds the level-up screen open, is told that it closed.
+        /// </summary>
         public void OnStateLeave()
         {
+            Assets.Scripts.Logical.Guide.GuideEventDispatcher guide = Assets.Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher;
+            if (guide.IsRoleLevelUpUIVisible)
+            {
+                guide.OnOnRoleLevelUpUIVisibleChange(false, guide.RoleLevelUpUIRoleID);
+            }
+            Object.Destroy(LevelUpImpl.LevelUpPanel.gameObject);
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
 		public void OnStateOverride()
@@ -68,6 +79,7 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
         private void HandleRoleLevelUpToInfo()
         {
+            RoleState.RoleStateMachine.ChangeState(RoleMainState.StateName);
         }
 
         private void HandleLevelUpRoleSelectRectPress(RoleLevelUpPanelImpl.RoleSelectRectPress funObj)

@@ -40,6 +40,8 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 
         public void OnStateLeave()
         {
+            InfoPanelImpl.Uninitialize();
+            Object.Destroy(InfoPanelImpl.MainPanel.gameObject);
             FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 

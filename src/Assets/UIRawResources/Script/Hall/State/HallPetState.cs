@@ -57,8 +57,8 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateLeave()
         {
+            _petStateMachine.LeaveState();
             Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Scripts.Framework.Event.GameEventID.UI_PETUIINTERFACE_VISIBLECHANGE, false);
-            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         public void OnStateOverride()

@@ -56,7 +56,7 @@ namespace Assets.UIRawResources.Script.Hall.State
             _stateMachine = new StateMachine();
             _stateMachine.RegisterState(PreciousColumnState.StateName, _preciousColumnState = new PreciousColumnState { HallPrecious = this, PreciousStateMachine = _stateMachine });
             _stateMachine.RegisterState(PreciousExtractState.StateName, _preciousExtractState = new PreciousExtractState { HallPrecious = this, PreciousStateMachine = _stateMachine });
-            _stateMachine.RegisterState(PreciousGetMovieState.StateName, _preciousGetMovieState = new PreciousGetMovieState { ExtractState = _preciousExtractState, PreciousStateMachine = _stateMachine });
+            _stateMachine.RegisterState(PreciousGetMovieState.StateName, _preciousGetMovieState = new PreciousGetMovieState { ExtractState = _preciousExtractState, PreciousStateMachine = _stateMachine, MovieFinishCallback = HandleMoviePlayFinish });
         }
 
         public void UninitializeState()
@@ -72,7 +72,7 @@ namespace Assets.UIRawResources.Script.Hall.State
         public void OnStateLeave()
         {
             PreciousModule.Instance.Manager.OnPreciousChest -= HandlePreciousChestResult;
-            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
+            _stateMachine.LeaveState();
         }
 
         #endregion
@@ -103,6 +103,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         private void HandleMoviePlayFinish()
         {
+            _stateMachine.ChangeState(PreciousExtractState.StateName);
         }
 
         private void HandlePreciousGetConfirm()

@@ -39,17 +39,12 @@ namespace Assets.UIRawResources.Script.Hall.State
         }
 
         /// <summary>
-        /// The level-up screen, when it is shown, closes with the role screen.
+        /// The shown info or level-up screen closes with the role screen.
         /// </summary>
         public void OnStateLeave()
         {
-            Scripts.Logical.Guide.GuideEventDispatcher guide = Scripts.Logical.Guide.GuideModule.Instance.EventDispatcher;
-            if (guide.IsRoleLevelUpUIVisible)
-            {
-                guide.OnOnRoleLevelUpUIVisibleChange(false, guide.RoleLevelUpUIRoleID);
-            }
+            RoleStateMachine.LeaveState();
             Scripts.Framework.Event.EventDispatcher.GetInstance().Broadcast(Scripts.Framework.Event.EUIEvent.OnRoleUIVisibleChange, false);
-            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         #endregion

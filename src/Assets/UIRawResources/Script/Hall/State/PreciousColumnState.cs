@@ -60,6 +60,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateLeave()
         {
+            Object.Destroy(ColumnPanel.PanelRoot.gameObject);
             FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 

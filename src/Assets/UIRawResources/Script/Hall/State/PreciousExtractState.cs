@@ -62,6 +62,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateLeave()
         {
+            ExtractPanel.UnInitialize();
             FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 

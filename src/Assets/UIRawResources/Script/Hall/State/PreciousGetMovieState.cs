@@ -72,6 +72,7 @@ namespace Assets.UIRawResources.Script.Hall.State
             _boxOpenMovie = ((GameObject)Object.Instantiate(GameObjectPool.Instance.Require("UI/Precious/PreciousBoxOpenMovie"))).transform;
             _equipOpenMovieIcon = _boxOpenMovie.Find("EquipOpenMovieIcon").GetComponent<UITexture>();
             ShowIcon();
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(HandleBackBtnClick);
         }
 
         private void ShowBoxEffect()
@@ -89,7 +90,8 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         public void OnStateLeave()
         {
-
+            Object.Destroy(_boxOpenMovie.gameObject);
+            FunButtons.TopBarFace.Instance.SetOnTopBackBtnClick(null);
         }
 
         #endregion
@@ -104,6 +106,17 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         private void ShowDialog()
         {
+        }
+
+        /// <summary>
+        /// The top bar's back ends the movie.
+        /// </summary>
+        private void HandleBackBtnClick()
+        {
+            if (MovieFinishCallback != null)
+            {
+                MovieFinishCallback();
+            }
         }
 
     }
