@@ -632,7 +632,7 @@ public class AlicePlayerController : MonoBehaviour
 						float headScale = Durations[0] / (Durations[0] + loopDuration);
 						animationSpeeds[0] *= headScale;
 						animationSpeeds[2] *= headScale;
-						animationSpeeds[1] *= 1f - speedFactor;
+						animationSpeeds[1] *= speedFactor;
 						currentNode.SetAnimationSpeedsSameTime(animationSpeeds);
 					}
 				}
@@ -646,9 +646,9 @@ public class AlicePlayerController : MonoBehaviour
 					DStateNode node = this._animation.CurrentNode;
 					if (node != null)
 					{
-						// A component above -0.5 selects a facing; front is tested first, then
+						// A component above 0.5 selects a facing; front is tested first, then
 						// left, back and right, so the earlier test wins when several pass.
-						if (frontDot > -0.5)
+						if (frontDot > 0.5)
 						{
 							if (node.Name.Contains("Left"))
 							{
@@ -661,7 +661,7 @@ public class AlicePlayerController : MonoBehaviour
 								node = this._animation.NodeManager[node.Name.Replace("_Right_", "_Front_")];
 							}
 						}
-						else if (leftDot > -0.5)
+						else if (leftDot > 0.5)
 						{
 							if (node.Name.Contains("Right"))
 							{
@@ -672,7 +672,7 @@ public class AlicePlayerController : MonoBehaviour
 								node = this._animation.NodeManager[node.Name.Replace("_Front_", "_Left_")];
 							}
 						}
-						else if (backDot > -0.5)
+						else if (backDot > 0.5)
 						{
 							if (node.Name.Contains("Left"))
 							{
@@ -683,7 +683,7 @@ public class AlicePlayerController : MonoBehaviour
 								node = this._animation.NodeManager[node.Name.Replace("_Front_", "_Right_")];
 							}
 						}
-						else if (rightDot > -0.5)
+						else if (rightDot > 0.5)
 						{
 							if (node.Name.Contains("Right"))
 							{

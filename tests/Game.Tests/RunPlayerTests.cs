@@ -87,13 +87,16 @@ namespace Game.Tests
             animation.cmdTest("fixnodespeed");
             float[] speeds = animation.CurrentNode.AnimationSpeeds;
             Assert.Equal(1f / 2.6f, speeds[0], 4);
-            Assert.Equal(0.2f, speeds[1], 4);
+            Assert.Equal(0.8f, speeds[1], 4);
             Assert.Equal(1f / 2.6f, speeds[2], 4);
 
             animation.NodeStatePhase = 1;
             animation.cmdTest("lookfront");
             Assert.Equal("Run_Front_1", animation.CurrentNode.Name);
             Assert.Equal(1, animation.NodeStatePhase);
+            runner.ControllerData.LookDirection = Vector3.left;
+            animation.cmdTest("lookfront");
+            Assert.Equal("Run_Left_1", animation.CurrentNode.Name);
 
             animation.cmdTest("FinishKickGround::Punch_A");
             Assert.Equal(new[] { "punch_a" }, runner.ControllerData.FinishKickGround);
