@@ -17,7 +17,7 @@ namespace Assets.Scripts.Logical.ControlFlow
         public DelegateFinish OnFinishEvent;
 
         /// <summary>
-        /// emptyAsFinish decides whether a container that never had a condition added finishes as
+        /// emptyAsFinish decides whether a container that holds no condition finishes as
         /// soon as listening starts.
         /// </summary>
         public void Initialize(bool emptyAsFinish = true)
@@ -35,9 +35,8 @@ namespace Assets.Scripts.Logical.ControlFlow
 
         public void StartListener()
         {
-            // Only a list that was never created counts as empty: after conditions are added and
-            // later cleared, the list stays allocated, nothing starts and no finish is raised.
-            if (_conditions != null)
+            // A list that was never created or has since been cleared counts as empty.
+            if (_conditions != null && _conditions.Count > 0)
             {
                 for (int i = 0; i < _conditions.Count; ++i)
                 {
