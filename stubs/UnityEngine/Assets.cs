@@ -108,8 +108,7 @@ namespace UnityEngine
         ARGB32,
         RGB24,
         RGBA32,
-        Alpha8,
-        RG16
+        Alpha8
     }
 
     public class Material : Object

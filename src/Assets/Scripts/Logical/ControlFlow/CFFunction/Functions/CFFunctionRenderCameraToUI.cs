@@ -41,7 +41,7 @@ namespace Assets.Scripts.Logical.ControlFlow.CFFunction.Functions
         {
             // The pooled texture is sized from the data's Width and Height and kept in
             // _targetTexture.
-            _targetTexture = RenderTexturePool.RequestTexture(_data.Width, _data.Height, TextureFormat.RG16);
+            _targetTexture = RenderTexturePool.RequestTexture(_data.Width, _data.Height, TextureFormat.RGBA32);
             _data.TargetCamera.targetTexture = _targetTexture;
             _data.TargetCamera.transform.localPosition = Vector3.zero;
             _data.TargetCamera.transform.Rotate(0, 180f, 0);
