@@ -305,6 +305,25 @@ namespace Game.Tests
             Assert.True(unrenderedAtFinish);
             Assert.Null(texture.mainTexture);
             Assert.Equal(new[] { 1, 2, 3 }, stepChanges);
+
+            // A step whose fail condition holds is dropped, and the next step runs.
+            ControlFlowEntity failing = new ControlFlowEntity();
+            failing.Initialize();
+            failing.OnControlFlowFinish = () => finishes++;
+            HeldCondition fail = new HeldCondition();
+            ControlFlowStep first = new ControlFlowStep();
+            first.Initialize();
+            first.AddCondition(new HeldCondition());
+            first.AddFailCondition(fail);
+            failing.AddControlStep(first);
+            ControlFlowStep second = new ControlFlowStep();
+            second.Initialize();
+            second.AddFunction(() => ++delegateRuns);
+            failing.AddControlStep(second);
+            failing.Start();
+            fail.Release();
+            Assert.Equal(2, delegateRuns);
+            Assert.Equal(2, finishes);
         }
 
         [Fact]

@@ -77,6 +77,9 @@ namespace Assets.Scripts.Logical.ControlFlow
         /// </summary>
         private void HandleStepFail(ControlFlowStep step)
         {
+            if (_steps != null && _steps.Count > 0)
+                _steps.Dequeue();
+
             if (_steps == null || _steps.Count <= 0)
             {
                 if (OnControlFlowFail != null)
@@ -87,7 +90,7 @@ namespace Assets.Scripts.Logical.ControlFlow
 
             if (_steps.Count > 0)
             {
-                ControlFlowStep next = _steps.Dequeue();
+                ControlFlowStep next = _steps.Peek();
                 next.RunStep();
             }
         }
