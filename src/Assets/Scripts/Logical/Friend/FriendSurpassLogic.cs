@@ -194,7 +194,7 @@ namespace Assets.Scripts.Logical.Friend
                     }
                     else
                     {
-                        LogicDataCenter.godRushDamageListManager.IsNoDamageListUiTasks = true;
+                        LogicDataCenter.godRushDamageListManager.IsNoDamageListUiTasks = false;
                         // Each pass adds another subscription of the same handler.
                         LogicDataCenter.godRushDamageListManager.WaitUiAnimationPlayEndEvent +=
                             OnWaitIconEffectPlayCompleted;
