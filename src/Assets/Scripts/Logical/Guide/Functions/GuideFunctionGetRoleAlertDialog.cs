@@ -35,7 +35,7 @@ namespace Assets.Scripts.Logical.Guide.Functions
                     UIRoleCulture uiroleCulture = Singleton<UIManager>.GetInstance().GetForm<UIRoleCulture>();
                     Transform item = uiroleCulture.rChild_fm.GetItem((int)roleID);
                     // When the role has no item in the form, no award is requested and the
-                    // callback is never called.
+                    // callback is called at once.
                     if (item != null)
                     {
                         EventDispatcher.GetInstance().Broadcast(EventTopicID.RequestTakeRoleAward_Info, uiroleCulture.transform, roleID);
@@ -45,6 +45,10 @@ namespace Assets.Scripts.Logical.Guide.Functions
                             Singleton<UIManager>.GetInstance().OpenMsgBox(2003841982u, false, 1.5f);
                             callback();
                         }, 0.25f, true, roleID);
+                    }
+                    else
+                    {
+                        callback();
                     }
                 });
             }
