@@ -23,8 +23,8 @@ namespace Assets.Scripts.Logical.Guide
         public const uint NormalGameGuideFlagInEditor = 0xffffffff;
         public const Boolean IsSystemGuideUseLocalData = true;
         /// <summary>
-        /// Lowest guide ID accepted by HandleSystemGuideFinsh; IDs from 255 up to byte.MaxValue
-        /// pass, so only 255 does.
+        /// Highest guide ID accepted by HandleSystemGuideFinsh; every guide ID up to it
+        /// passes.
         /// </summary>
         public const Int32 SystemGuideStartID = 255;
 
@@ -294,7 +294,7 @@ namespace Assets.Scripts.Logical.Guide
         /// </summary>
         private void HandleSystemGuideFinsh(Byte guideid)
         {
-            if ((guideid < SystemGuideStartID) || (guideid > byte.MaxValue))
+            if ((guideid > SystemGuideStartID) || (guideid > byte.MaxValue))
             {
                 Debug.LogError(":invalid systemGuideID:" + guideid + " is too big");
                 return;
