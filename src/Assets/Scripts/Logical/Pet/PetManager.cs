@@ -207,7 +207,7 @@ namespace Assets.Scripts.Logical.Pet
 
             for (int i = 0; i < _petList.Count; ++i)
             {
-                _petList[i].SetAvaliable(false);
+                _petList[i].SetAvaliable(_petList[i].ID == (uint)petid);
             }
         }
 
@@ -345,8 +345,8 @@ namespace Assets.Scripts.Logical.Pet
         }
 
         /// <summary>
-        /// Must run after the pets exist. Each skill is created here, then ActivatePet disables
-        /// every pet.
+        /// Must run after the pets exist. Each skill is created here, then ActivatePet enables
+        /// only the configured pet.
         /// </summary>
         public void CreatePets(CSDT_GAMESWITCH_INFO stSwitchInfo)
         {
