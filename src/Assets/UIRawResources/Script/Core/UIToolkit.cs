@@ -145,11 +145,11 @@ namespace Assets.UIRawResources.Script.Core
             var bgLocalPostionX = bg.cachedTransform.localPosition.x;
             var textWidth = 0f;
 
-            // Exits only when printedSize changes with scale; if it never goes past bgWidth, the
-            // loop never ends.
+            // Exits once the printed width times the current scale passes bgWidth, or when
+            // nothing is printed.
             while (true)
             {
-                if (label.printedSize.x > bgWidth)
+                if (label.printedSize.x <= 0f || label.printedSize.x * label.cachedTransform.localScale.x > bgWidth)
                 {
                     break;
                 }
