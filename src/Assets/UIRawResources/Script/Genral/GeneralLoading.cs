@@ -23,7 +23,7 @@ public class GeneralLoading : Singleton<GeneralLoading> {
     }
     public void PlayLockLoading(string key, bool isPlay)
     {
-        if (_curLockKey == null)
+        if (isPlay && _curLockKey == null)
         {
             UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME+"/LoadingMask").gameObject.SetActive(true);
             _curLockKey = key;
@@ -32,6 +32,11 @@ public class GeneralLoading : Singleton<GeneralLoading> {
             _lockLoadingKeys.Add(key);
         else
             _lockLoadingKeys.Remove(key);
+        if (!isPlay && _curLockKey != null && _lockLoadingKeys.Count == 0)
+        {
+            UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME+"/LoadingMask").gameObject.SetActive(false);
+            _curLockKey = null;
+        }
     }
     public void PlayUnLockLoading(string key, Transform parent, bool isPlay)
     {
