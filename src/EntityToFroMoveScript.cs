@@ -160,9 +160,12 @@ public class EntityToFroMoveScript : MonoBehaviour
 
     private void FlyToStay(object userData)
     {
-        // Needs an EntitySimpleCollider on the same object; Awake only wires it when present, but
-        // this line dereferences it without a check.
-        _entitySimpleCollider.CustomCollider.CCHeight = _entityComponentCpt.CenterOffsetHeight;
+        // Uses an EntitySimpleCollider on the same object; Awake only wires it when present, so
+        // this line skips it when absent.
+        if (_entitySimpleCollider != null)
+        {
+            _entitySimpleCollider.CustomCollider.CCHeight = _entityComponentCpt.CenterOffsetHeight;
+        }
         TweenPosition.Begin(_entityTransform.gameObject, StayTime, _entityTransform.localPosition, 0.49f);
         TweenRotation.Begin(_entityTransform.gameObject, StayTime, _entityTransform.localRotation, Define.LocalRotateZeroQuat);
         // The stay ends with the hover tween.
