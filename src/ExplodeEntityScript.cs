@@ -59,8 +59,8 @@ public class ExplodeEntityScript : MonoBehaviour
             {
                 uint entityId = entitysArray[i][j];
                 int needNum = (int)_toEntitys[entityId];
-                // The byte counter wraps at 255, so a count above 255 never ends the loop.
-                for (byte k = 0; k < needNum; ++k)
+                // The int counter covers any configured count.
+                for (int k = 0; k < needNum; ++k)
                 {
                     // Mathf.Sin and Mathf.Cos take radians, so the sector angle bounds are in
                     // radians. For example, angle 0 with radius 3 puts the end point 3 units along
