@@ -324,7 +324,9 @@ public partial class FreeTypeFont
         }
         // Puts the fresh texture back in use and clears the full flag so glyphs can be added
         // again.
-        _fontAtlas._mainTexture.LoadImage(new byte[2048]);
+        GameObject.DestroyImmediate(_fontAtlas._mainTexture);
+        _fontAtlas = new Atlas(1024, 1024);
+        _fontAtlas.Freeze();
         _fontTexture2D = _fontAtlas._mainTexture;
         CharactersFull = false;
     }
