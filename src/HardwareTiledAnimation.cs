@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -37,12 +38,13 @@ public class HardwareTiledAnimation : MonoBehaviour
 
         Vector4 tileAnimIndex = new Vector4((start), (end), t1);
 
-        // uv3 returns a copy, so the array must be assigned back for the change to take effect.
-        var uvs = _mesh.uv3;
-        for (int i = 0; i < uvs.Length; i++)
+        // GetUVs fills a copy of uv3, so the list must be set back for the change to take effect.
+        var uvs = new List<Vector4>();
+        _mesh.GetUVs(2, uvs);
+        for (int i = 0; i < uvs.Count; i++)
         {
             uvs[i] = tileAnimIndex;
         }
-        _mesh.uv3 = uvs;
+        _mesh.SetUVs(2, uvs);
     }
 }

@@ -149,14 +149,21 @@ namespace UnityEngine
 
     public class Mesh : Object
     {
-        Vector2[] _uv3 = new Vector2[0];
+        readonly Dictionary<int, List<Vector4>> _uvs = new Dictionary<int, List<Vector4>>();
 
         public int vertexCount;
 
-        public Vector2[] uv3
+        public void GetUVs(int channel, List<Vector4> uvs)
         {
-            get { return (Vector2[])_uv3.Clone(); }
-            set { _uv3 = (Vector2[])value.Clone(); }
+            uvs.Clear();
+            List<Vector4> stored;
+            if (_uvs.TryGetValue(channel, out stored))
+                uvs.AddRange(stored);
+        }
+
+        public void SetUVs(int channel, List<Vector4> uvs)
+        {
+            _uvs[channel] = new List<Vector4>(uvs);
         }
     }
 

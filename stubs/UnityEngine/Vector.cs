@@ -198,9 +198,6 @@ namespace UnityEngine
             }
         }
 
-        // Unity's Mesh.uv3 is a Vector2[], which HardwareTiledAnimation fills with a Vector4.
-        public static implicit operator Vector2(Vector4 v) { return new Vector2(v.x, v.y); }
-
         public static bool operator ==(Vector4 a, Vector4 b)
         {
             float dx = a.x - b.x, dy = a.y - b.y, dz = a.z - b.z, dw = a.w - b.w;

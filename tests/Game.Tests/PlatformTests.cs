@@ -186,9 +186,9 @@ namespace Game.Tests
 
         class TiledAnimation : HardwareTiledAnimation
         {
-            public void Show(int start, int end)
+            public void Show(int start, int end, float t1)
             {
-                UpdateTiledTextureIndex(start, end, 0f);
+                UpdateTiledTextureIndex(start, end, t1);
             }
         }
 
@@ -229,11 +229,15 @@ namespace Game.Tests
             Assert.Equal("fx01", sprite.spriteName);
 
             TiledAnimation tiled = Inactive<TiledAnimation>("Tiled");
-            Mesh mesh = new Mesh { vertexCount = 4, uv3 = new Vector2[4] };
+            Mesh mesh = new Mesh { vertexCount = 4 };
+            mesh.SetUVs(2, new List<Vector4>(new Vector4[4]));
             tiled.gameObject.AddComponent<MeshFilter>().mesh = mesh;
             tiled.gameObject.SetActive(true);
-            tiled.Show(3, 7);
-            Assert.All(mesh.uv3, uv => Assert.Equal(new Vector2(3, 7), uv));
+            tiled.Show(3, 7, 0.5f);
+            List<Vector4> uvs = new List<Vector4>();
+            mesh.GetUVs(2, uvs);
+            Assert.Equal(4, uvs.Count);
+            Assert.All(uvs, uv => Assert.Equal(new Vector4(3, 7, 0.5f), uv));
 
             IgnoreTimeAnimation ignoreTime = Inactive<IgnoreTimeAnimation>("IgnoreTime");
             Animation animation = ignoreTime.gameObject.AddComponent<Animation>();
