@@ -18,8 +18,8 @@ public class IgnoreTimeAnimation : MonoBehaviour
     //Use Ignoretimer object to play an animation	
     public void Play(bool useTimeScale)
     {
-        // Starts from the clip's current time, and uses speed 1 when Play returns null.
-        StartCoroutine(TimedAnimation(useTimeScale, _anim, _anim.clip.name, _anim[_anim.clip.name].time,
+        // Plays up to the clip's length, and uses speed 1 when Play returns null.
+        StartCoroutine(TimedAnimation(useTimeScale, _anim, _anim.clip.name, _anim[_anim.clip.name].length,
             _anim.Play(_anim.clip.name) == null ? 1f : _anim[_anim.clip.name].speed));
     }
 
@@ -54,6 +54,7 @@ public class IgnoreTimeAnimation : MonoBehaviour
     //Animation Resume
     public void Resume()
     {
+        _timeAtLastFrame = Time.realtimeSinceStartup;
         _paused = false;
     }
 
