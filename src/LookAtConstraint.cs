@@ -11,8 +11,8 @@ public class LookAtConstraint : LookAtBaseClass {
 	public Transform upTarget;
 	
 	protected override void OnConstraintUpdate(){
-		// Needs both target and upTarget set. upTarget's position is passed as the world-up
-		// vector.
-		xform.LookAt(target.position, upTarget.position);
+		// Needs both target and upTarget set. The direction from this object to upTarget's
+		// position is passed as the world-up vector.
+		xform.LookAt(target.position, upTarget.position - xform.position);
 	}
 }
