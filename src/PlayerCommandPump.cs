@@ -67,7 +67,7 @@ public class PlayerCommandPump
 	/// <summary>
 	/// Placeholder command carrying the NoOp operation.
 	/// </summary>
-	private PlayerCommandPump.PlayerCommand _noOp;
+	private PlayerCommandPump.PlayerCommand _noOp = new PlayerCommandPump.PlayerCommand(PlayerCommandPump.PlayerOperation.NoOp, 0f);
 
 	public event PlayerCommandPump.BeforeOperationApplied BeforeOperationAppliedEvent;
 
