@@ -19,7 +19,7 @@ public class ScreenSnapshot : MonoSingleton<ScreenSnapshot>
     {
         if (_snapshotTexture == null)
         {
-            Rect r = Config.UiCamera.rect;
+            Rect r = Config.UiCamera.pixelRect;
             _snapshotTexture = new RenderTexture((int)r.width, (int)r.height, 0);
         }
         _initCompleted = true;
@@ -93,10 +93,11 @@ public class ScreenSnapshot : MonoSingleton<ScreenSnapshot>
         if (releaseRt)
         {
             rt.antiAliasing = 1;
-            if (_snapshotTexture == null)
-            {
-                RenderTexture.ReleaseTemporary(rt);
-            }
+        }
+        if (_snapshotTexture == null)
+        {
+            rt.Release();
+            Destroy(rt);
         }
 
         if (callback != null)

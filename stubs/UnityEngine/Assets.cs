@@ -98,7 +98,7 @@ namespace UnityEngine
             this.height = height;
         }
 
-        public static void ReleaseTemporary(RenderTexture temp)
+        public void Release()
         {
         }
     }
