@@ -60,7 +60,7 @@ public class UIRoleCameraController : MonoBehaviour
     /// Role index of the last quest-triggered level-up. Used to skip a repeat entry for the same
     /// role.
     /// </summary>
-    private int _questLvlUpRoleIndex;
+    private int _questLvlUpRoleIndex = -1;
     #endregion
     #region Unity事件
 
@@ -138,9 +138,9 @@ public class UIRoleCameraController : MonoBehaviour
                     if (_selectPlayerDriverObject != null)
                     {
                         _selectPlayerDriverObject.enabled = false;
+                        _selectPlayerDriverObject.UnRegisterFingerInputEvents();
                     }
 
-            _selectPlayerDriverObject.UnRegisterFingerInputEvents();
             // Returns once the show_role clip has finished, using the clip length in seconds. With
             // no clip, the return happens on the next Invoke tick.
             Invoke("AutoReturnToHall", roleReturnHallAnimationClip != null ? roleReturnHallAnimationClip.length : 0.0f);
