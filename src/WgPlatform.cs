@@ -438,16 +438,6 @@ public partial class WgPlatform  : MonoBehaviour{
         string[] strArray = msg.Split(new char[] { '~' });
         if (strArray[0] == "0")
         {
-            _lastAuthorDelegate(new AuthorRet
-            {
-                Flag = 0,
-                PlatformId = (int) LastLoginPaPlatform,
-                Pf = strArray[1],
-                PfKey = strArray[2],
-                UserID = strArray[3],
-                OpenID = strArray[4],
-                Tokens = _tokens
-            }, false);
             string str = strArray[5].Replace('|', '~');
             int index = 0;
             string[] strArray2 = str.Split(new char[] { '$' });
@@ -462,6 +452,16 @@ public partial class WgPlatform  : MonoBehaviour{
                 _tokens[index].Type = (int)type;
                 index++;
             }
+            _lastAuthorDelegate(new AuthorRet
+            {
+                Flag = 0,
+                PlatformId = (int) LastLoginPaPlatform,
+                Pf = strArray[1],
+                PfKey = strArray[2],
+                UserID = strArray[3],
+                OpenID = strArray[4],
+                Tokens = _tokens
+            }, false);
         }
         else
         {
@@ -494,6 +494,7 @@ public partial class WgPlatform  : MonoBehaviour{
         }
         AndroidJNI.PopLocalFrame(IntPtr.Zero);
 #elif UNITY_IPHONE
+        _moviePlayCompletedDeleg = deleg;
         string[] split = moviePath.Split(new char[] { '/' });
         string movieName = split[1].Remove(split[1].Length - 4);
         Application.OpenURL(Application.dataPath);
@@ -559,7 +560,7 @@ public partial class WgPlatform  : MonoBehaviour{
 
     private void OnCheckNeedUpdateInfo(string msg)
     {
-        if (this.CheckNeedUpdateInfoEvent != null)
+        if ((this.CheckNeedUpdateInfoEvent != null) && (string.IsNullOrEmpty(msg) || msg.Contains("~")))
         {
             this.CheckNeedUpdateInfoEvent(0L, new string(new char[0]), 0L, -1, string.Empty, 0);
         }
@@ -712,6 +713,11 @@ public partial class WgPlatform  : MonoBehaviour{
 
     public void RefreshWxToken(WgPlatformAuthorDelegate authorDelegate)
     {
+        if (authorDelegate != null)
+        {
+            _lastAuthorDelegate = authorDelegate;
+        }
+        #if UNITY_ANDROID
         AndroidJNI.PushLocalFrame(8);
         IntPtr type = AndroidJNI.FindClass("com/tencent/Alice/GamePluginManager");
         IntPtr methodID = AndroidJNI.GetStaticMethodID(type, "WGRefreshWXToken", "()V");
@@ -720,6 +726,9 @@ public partial class WgPlatform  : MonoBehaviour{
             AndroidJNI.CallStaticObjectMethod(type, methodID);
         }
         AndroidJNI.PopLocalFrame(IntPtr.Zero);
+        #elif UNITY_IPHONE
+        WGRefreshWXTokenPlugin();
+        #endif
     }
 
     public void SendFeedBack(string gameName, string txt)
@@ -848,6 +857,8 @@ public partial class WgPlatform  : MonoBehaviour{
         CurrentShareStatus = false;
         int num = -1;
         #if UNITY_ANDROID
+        num = WGSendToQQGameFriend(act,openid ,title,desc, url, imgUrl, previewText, gameTag,"");
+        #elif UNITY_IPHONE
         num = WGSendToQQGameFriend(act,openid ,title,desc, url, imgUrl, previewText, gameTag,"");
         #endif
     }

@@ -115,7 +115,6 @@ namespace Game.Tests
 
             Assert.Equal(new[]
             {
-                "check 0  0 -1  0",
                 "check 2048 New levels 512 0 http://update.example/game.apk 2",
                 "app 2048/2048",
                 "app state 0 0 done",
