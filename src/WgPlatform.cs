@@ -438,16 +438,16 @@ public partial class WgPlatform  : MonoBehaviour{
         string[] strArray = msg.Split(new char[] { '~' });
         if (strArray[0] == "0")
         {
-            string str = strArray[5].Replace('|', '~');
+            string tokenList = strArray[5].Replace('|', '~');
             int index = 0;
-            string[] strArray2 = str.Split(new char[] { '$' });
-            for (int i = 1; i < strArray2.Length; i++)
+            string[] tokenEntries = tokenList.Split(new char[] { '$' });
+            for (int i = 1; i < tokenEntries.Length; i++)
             {
-                string[] strArray3 = strArray2[i].Split(new char[] { ':' });
-                TokenType type = (TokenType) System.Convert.ToInt32(strArray3[0]);
-                long expiration = System.Convert.ToInt64(strArray3[2]);
-                string str3 = strArray3[1].Replace('~', '|');
-                _tokens[index].Value = str3;
+                string[] tokenFields = tokenEntries[i].Split(new char[] { ':' });
+                TokenType type = (TokenType) System.Convert.ToInt32(tokenFields[0]);
+                long expiration = System.Convert.ToInt64(tokenFields[2]);
+                string tokenValue = tokenFields[1].Replace('~', '|');
+                _tokens[index].Value = tokenValue;
                 _tokens[index].Expiration = expiration;
                 _tokens[index].Type = (int)type;
                 index++;
@@ -465,16 +465,16 @@ public partial class WgPlatform  : MonoBehaviour{
         }
         else
         {
-            AuthorRet ret3 = new AuthorRet();
-            ret3.Flag = -1;
-            _lastAuthorDelegate(ret3, false);
+            AuthorRet failed = new AuthorRet();
+            failed.Flag = -1;
+            _lastAuthorDelegate(failed, false);
             string eventName = "p_net_err";
-            string str6 = string.Empty;
+            string errorDetail = string.Empty;
             for (int j = 0; j < strArray.Length; j++)
             {
-                str6 = str6 + strArray[j] + "_";
+                errorDetail = errorDetail + strArray[j] + "_";
             }
-            ReportCustomEvent(eventName, eventName, str6, false);
+            ReportCustomEvent(eventName, eventName, errorDetail, false);
         }
 #endif
     }
@@ -566,9 +566,9 @@ public partial class WgPlatform  : MonoBehaviour{
         }
         if (((this.CheckNeedUpdateInfoEvent != null) && !string.IsNullOrEmpty(msg)) && !msg.Contains("~"))
         {
-            long singleValue = 0L;
+            long newApkSize = 0L;
             string newFeature = string.Empty;
-            long num2 = 0L;
+            long patchSize = 0L;
             int state = 0;
             int result = 0;
             string updateDownloadUrl = string.Empty;
@@ -576,7 +576,7 @@ public partial class WgPlatform  : MonoBehaviour{
             string[] strArray = msg.Split(new char[] { '|' });
             if (strArray.Length > 0)
             {
-                singleValue = FlyXmlTool.GetSingleValue<long>("-1", strArray[0]);
+                newApkSize = FlyXmlTool.GetSingleValue<long>("-1", strArray[0]);
             }
             if (strArray.Length > 1)
             {
@@ -584,7 +584,7 @@ public partial class WgPlatform  : MonoBehaviour{
             }
             if (strArray.Length > 2)
             {
-                num2 = FlyXmlTool.GetSingleValue<long>("-1", strArray[2]);
+                patchSize = FlyXmlTool.GetSingleValue<long>("-1", strArray[2]);
             }
             if (strArray.Length > 3)
             {
@@ -605,11 +605,11 @@ public partial class WgPlatform  : MonoBehaviour{
             DebugHelper.Assert(result != -1, "MG _WGCheckNeedUpdate Failed(-1): {0}", new object[] { msg });
             if (result != 1)
             {
-                singleValue = 0L;
-                num2 = 0L;
+                newApkSize = 0L;
+                patchSize = 0L;
                 newFeature = string.Empty;
             }
-            this.CheckNeedUpdateInfoEvent(singleValue, newFeature, num2, state, updateDownloadUrl, updateMethod);
+            this.CheckNeedUpdateInfoEvent(newApkSize, newFeature, patchSize, state, updateDownloadUrl, updateMethod);
         }
     }
 
@@ -620,10 +620,10 @@ public partial class WgPlatform  : MonoBehaviour{
             string[] strArray = msg.Split(new char[] { '|' });
             if (strArray.Length > 1)
             {
-                long singleValue = FlyXmlTool.GetSingleValue<long>("-1", strArray[0]);
-                long num2 = FlyXmlTool.GetSingleValue<long>("-1", strArray[1]);
-                DebugHelper.Assert((singleValue >= 0L) && (num2 >= 0L));
-                this.DownloadAppProgressChangedEvent(singleValue, num2);
+                long receiveDataLen = FlyXmlTool.GetSingleValue<long>("-1", strArray[0]);
+                long totalDataLen = FlyXmlTool.GetSingleValue<long>("-1", strArray[1]);
+                DebugHelper.Assert((receiveDataLen >= 0L) && (totalDataLen >= 0L));
+                this.DownloadAppProgressChangedEvent(receiveDataLen, totalDataLen);
             }
         }
     }
@@ -650,11 +650,11 @@ public partial class WgPlatform  : MonoBehaviour{
             string[] strArray = msg.Split(new char[] { '|' });
             if (strArray.Length > 2)
             {
-                string singleValue = FlyXmlTool.GetSingleValue<string>("-1", strArray[0]);
-                long num2 = FlyXmlTool.GetSingleValue<long>("-1", strArray[1]);
-                long num3 = FlyXmlTool.GetSingleValue<long>("-1", strArray[2]);
-                DebugHelper.Assert((num2 >= 0L) && (num3 >= 0L));
-                this.DownloadYYBProgressChangedEvent(singleValue, num2, num3);
+                string url = FlyXmlTool.GetSingleValue<string>("-1", strArray[0]);
+                long receiveDataLen = FlyXmlTool.GetSingleValue<long>("-1", strArray[1]);
+                long totalDataLen = FlyXmlTool.GetSingleValue<long>("-1", strArray[2]);
+                DebugHelper.Assert((receiveDataLen >= 0L) && (totalDataLen >= 0L));
+                this.DownloadYYBProgressChangedEvent(url, receiveDataLen, totalDataLen);
             }
         }
     }
