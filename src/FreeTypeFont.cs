@@ -255,8 +255,7 @@ public partial class FreeTypeFont
         if(FreeTypeFont._fontAtlas!=null)
             GameObject.DestroyImmediate(FreeTypeFont._fontAtlas._mainTexture);
 
-        // The atlas is always 1024 square, the same size as FontTexSize.
-        var atlas = new Atlas(1024, 1024);
+        var atlas = new Atlas(FontTexSize, FontTexSize);
         var vec = new List<CharacterRequest>();
         foreach (var it in _characterInfoCache)
             vec.Add(it.Value.charRequest);
@@ -325,7 +324,7 @@ public partial class FreeTypeFont
         // Puts the fresh texture back in use and clears the full flag so glyphs can be added
         // again.
         GameObject.DestroyImmediate(_fontAtlas._mainTexture);
-        _fontAtlas = new Atlas(1024, 1024);
+        _fontAtlas = new Atlas(FontTexSize, FontTexSize);
         _fontAtlas.Freeze();
         _fontTexture2D = _fontAtlas._mainTexture;
         CharactersFull = false;
