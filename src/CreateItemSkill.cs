@@ -72,12 +72,12 @@ public class CreateItemSkill : PetSkill
             {
                 _toBeReplaceEntity.EntityCpt.DropAllItem();
                 
-                GameObject obj = _toBeReplaceEntity.EntityCpt.gameObject;
+                GameObject replacedObject = _toBeReplaceEntity.EntityCpt.gameObject;
                 LevelEntityAuxData.RemoveRuntimeEntity(_toBeReplaceEntity.row,
                                                        _toBeReplaceEntity.line,
                                                        _toBeReplaceEntity.entityInstanceID,
                                                        LevelEntityAuxData.RemoveEntityType.RET_DISAPPEAR);
-                GameObject.Destroy(obj);
+                GameObject.Destroy(replacedObject);
                 _toBeReplaceEntity = null;
                 _largeEntity = null;
             }
@@ -221,8 +221,8 @@ public class CreateItemSkill : PetSkill
         }
         _toBeList = resIdList.ToArray();
 
-        _sweepAngle = XUtility.GetSkillParamFloat((int)Parameter3, index) * Mathf.Deg2Rad;
+        _sweepAngle = XUtility.GetSkillParamFloat(Parameter3, index) * Mathf.Deg2Rad;
         // Doubles the table radius; for example, 4 becomes 8.
-        _sweepRadius = XUtility.GetSkillParamInt((int)Parameter2, index) * 2;
+        _sweepRadius = XUtility.GetSkillParamInt(Parameter2, index) * 2;
     }
 }

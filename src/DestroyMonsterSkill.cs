@@ -40,16 +40,16 @@ public class DestroyMonsterSkill : PetSkill
     {
         base.SkillUpgraded(level);
 
-        _baseInterval = (int)Parameter2;
+        _baseInterval = Parameter2;
         // For example, a value of 2 gives 2000 milliseconds.
         _interval = _baseInterval * 1000.0f;
 
         // Level 1 maps to table index 0.
         int index = (int)(level - 1);
-        _killRange = XUtility.GetSkillParamInt((int)Parameter1, index);
-        _triggerRange = XUtility.GetSkillParamFloat((int)Parameter3, index);
+        _killRange = XUtility.GetSkillParamInt(Parameter1, index);
+        _triggerRange = XUtility.GetSkillParamFloat(Parameter3, index);
 
-        _skillEffectHandle = XUtility.GetSkillParamUint((int)Parameter4, index);
+        _skillEffectHandle = XUtility.GetSkillParamUint(Parameter4, index);
     }
 
     /// <summary>
@@ -94,10 +94,10 @@ public class DestroyMonsterSkill : PetSkill
         }
 
 
-        GameObject obj = PieceManager.DropPiece(_petObject.transform.position,
+        GameObject bombPiece = PieceManager.DropPiece(_petObject.transform.position,
             GamePlayer.Instance.CurrentRole.ID,
             PieceManager.PieceType.PTBomb, 1);
-        DAnimationController animator = obj.GetComponent<DAnimationController>();
+        DAnimationController animator = bombPiece.GetComponent<DAnimationController>();
         animator.ForceToNode(DCharacterState.AniBomb, 0f);
     }
 

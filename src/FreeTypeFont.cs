@@ -256,13 +256,13 @@ public partial class FreeTypeFont
             GameObject.DestroyImmediate(FreeTypeFont._fontAtlas._mainTexture);
 
         var atlas = new Atlas(FontTexSize, FontTexSize);
-        var vec = new List<CharacterRequest>();
+        var requests = new List<CharacterRequest>();
         foreach (var it in _characterInfoCache)
-            vec.Add(it.Value.charRequest);
+            requests.Add(it.Value.charRequest);
         
         // Every cached glyph is packed again into the new atlas, so glyph positions from before
         // this call are stale.
-        SortAndInsert(atlas, vec);
+        SortAndInsert(atlas, requests);
 
         atlas.Freeze();
 

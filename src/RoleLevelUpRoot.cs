@@ -57,12 +57,12 @@ public class RoleLevelUpRoot : MonoBehaviour {
         _abilityItems = new List<RoleAbilityItem>(3);
         for (int i = 0; i < 3; ++i )
         {
-            GameObject starObject = ResourceManager.Instance.LoadLocal(_roleAbilityItemPerfab, ResourceType.UITexture,
+            GameObject abilityItemObject = ResourceManager.Instance.LoadLocal(_roleAbilityItemPerfab, ResourceType.UITexture,
                                                                     AssetPackageHelper.AllInOnePkgNoTask);
-            starObject.transform.parent = _nextAbilityGrid.transform;
-            starObject.transform.localPosition = Vector3.zero;
-            starObject.transform.localScale = Vector3.one;
-            RoleAbilityItem cpt = starObject.GetComponent<RoleAbilityItem>();
+            abilityItemObject.transform.parent = _nextAbilityGrid.transform;
+            abilityItemObject.transform.localPosition = Vector3.zero;
+            abilityItemObject.transform.localScale = Vector3.one;
+            RoleAbilityItem cpt = abilityItemObject.GetComponent<RoleAbilityItem>();
             _abilityItems.Add(cpt);
         }
 	}

@@ -61,7 +61,7 @@ public class SelectPlayerDriver : MonoBehaviour
 
     private int _nextRoleIndex;//下一个角色的编号
 
-    private int _roleGroups; //角色组群
+    private int _currentGroup; //角色组群
 
     private int _roleIndex; //角色索引
 
@@ -189,13 +189,13 @@ public class SelectPlayerDriver : MonoBehaviour
     {
         // Both the current group and the next group are refreshed before the switch, so the target
         // role's model is ready.
-        ChangeGroupModel(_roleGroups, false);
-        ChangeGroupModel(_roleGroups + 1, false);
+        ChangeGroupModel(_currentGroup, false);
+        ChangeGroupModel(_currentGroup + 1, false);
 
         //异步下载要显示的角色资源
         var nextIndex = (_roleIndex + 1) % ResourceManager.Instance.RoleNodeContainer.Count;
         RoleData tPlayer = ResourceManager.Instance.RoleNodeContainer[_roleIndex];
-        FadeGroupPlayers(true, _roleGroups, 4.0f);
+        FadeGroupPlayers(true, _currentGroup, 4.0f);
         // The outgoing role is shown and then deactivated, so its alpha fade can run from a
         // consistent visible state.
         tPlayer.Show();
@@ -208,8 +208,8 @@ public class SelectPlayerDriver : MonoBehaviour
         _roleIndex = nextIndex;
         // Group follows the new index, for example index 6 gives group 1. The rotation below needs
         // this value to index _groupEluerYTarget.
-        _roleGroups = (_roleIndex / 4);
-        transform.rotation = Quaternion.Euler(new Vector3(5.926007f, _groupEluerYTarget[_roleGroups], 0.0f));
+        _currentGroup = (_roleIndex / RolesPerGroup);
+        transform.rotation = Quaternion.Euler(new Vector3(5.926007f, _groupEluerYTarget[_currentGroup], 0.0f));
         ResourceManager.Instance.SetSelectedIndex(_roleIndex);
 
         // The same notification as the random path, so listeners see both transitions the same
@@ -234,14 +234,14 @@ public class SelectPlayerDriver : MonoBehaviour
 
         // Same sequence as GotoNextRoleInfo, except the target index comes from _nextRoleIndex,
         // which RandomSelectRole sets.
-        ChangeGroupModel(_roleGroups, false);
-        ChangeGroupModel(_roleGroups + 1, false);
+        ChangeGroupModel(_currentGroup, false);
+        ChangeGroupModel(_currentGroup + 1, false);
 
 
         //异步下载要显示的角色资源
         var nextIndex = _nextRoleIndex;
         RoleData tPlayer = ResourceManager.Instance.RoleNodeContainer[_roleIndex];
-        FadeGroupPlayers(true, _roleGroups, 4.0f);
+        FadeGroupPlayers(true, _currentGroup, 4.0f);
         tPlayer.Show();
         tPlayer.GameObj.SetActive(false);
         _roleIndex = nextIndex;
@@ -251,8 +251,8 @@ public class SelectPlayerDriver : MonoBehaviour
 
         _roleIndex = nextIndex;
         // _groupEluerYTarget must have an entry for every group this index can reach.
-        _roleGroups = (_roleIndex / 4);
-        transform.rotation = Quaternion.Euler(new Vector3(5.926007f, _groupEluerYTarget[_roleGroups], 0.0f));
+        _currentGroup = (_roleIndex / RolesPerGroup);
+        transform.rotation = Quaternion.Euler(new Vector3(5.926007f, _groupEluerYTarget[_currentGroup], 0.0f));
         ResourceManager.Instance.SetSelectedIndex(_roleIndex);
         if (RoleInfoShowed != null) RoleInfoShowed();
     }
@@ -291,8 +291,8 @@ public class SelectPlayerDriver : MonoBehaviour
         {
             // A group two ahead with no right slide, or a group behind with no left slide, cannot
             // be reached, so its hall models are released.
-            if (((group - _roleGroups == 2) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Right) == 0)
-            || ((group < _roleGroups) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Left) == 0)
+            if (((group - _currentGroup == 2) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Right) == 0)
+            || ((group < _currentGroup) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Left) == 0)
             )
             {
                 isNeedCreate = true;
@@ -302,13 +302,13 @@ public class SelectPlayerDriver : MonoBehaviour
                 // Both branches apply the same test: a group one ahead when right slide is
                 // allowed, or a group behind when left slide is allowed, gets its hall model data
                 // initialised.
-                if (_roleGroups == 1)
+                if (_currentGroup == 1)
                 {
-                    if ((group - _roleGroups == 1) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Right) > 0)
+                    if ((group - _currentGroup == 1) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Right) > 0)
                     {
                         isNeedInit = true;
                     }
-                    else if ((group < _roleGroups) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Left) >
+                    else if ((group < _currentGroup) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Left) >
                                 0)
                     {
                         isNeedInit = true;
@@ -316,11 +316,11 @@ public class SelectPlayerDriver : MonoBehaviour
                 }
                 else
                 {
-                    if ((group - _roleGroups == 1) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Right) > 0)
+                    if ((group - _currentGroup == 1) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Right) > 0)
                     {
                         isNeedInit = true;
                     }
-                    else if ((group < _roleGroups) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Left) >
+                    else if ((group < _currentGroup) && ((int)SelectRoleAllowSlideType & (int)AllowSlideType.Left) >
                                 0)
                     {
                         isNeedInit = true;
@@ -384,14 +384,14 @@ public class SelectPlayerDriver : MonoBehaviour
             {
                 // Otherwise the current role is kept, and only roles inside the current group's
                 // range are faded.
-                end = (_roleGroups + 1) * RolesPerGroup;
-                start = (_roleGroups - 1) * RolesPerGroup;
+                end = (_currentGroup + 1) * RolesPerGroup;
+                start = (_currentGroup - 1) * RolesPerGroup;
                 if (i == _roleIndex)
                 {
                     continue;
                 }
 
-                start = (_roleGroups) * RolesPerGroup;
+                start = (_currentGroup) * RolesPerGroup;
                 end = start + RolesPerGroup;
                 if (i < start || i >= end)
                 {
@@ -431,8 +431,8 @@ public class SelectPlayerDriver : MonoBehaviour
             }
             else
             {
-                end = (_roleGroups + 1) * RolesPerGroup;
-                start = (_roleGroups - 1) * RolesPerGroup;
+                end = (_currentGroup + 1) * RolesPerGroup;
+                start = (_currentGroup - 1) * RolesPerGroup;
                 if (i == _roleIndex)
                 {
                     continue;
@@ -440,7 +440,7 @@ public class SelectPlayerDriver : MonoBehaviour
                 }
                 else
                 {
-                    start = (_roleGroups) * RolesPerGroup;
+                    start = (_currentGroup) * RolesPerGroup;
                     end = start + RolesPerGroup;
                     if (i < start || i >= end)
                     {

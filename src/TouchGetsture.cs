@@ -55,18 +55,18 @@
         {
             // fingerId + touchIdOffset must stay below 10. Entries with no touch stay 0, so a slot
             // with no finger reads as touch index 0.
-            int[] numArray = new int[10];
-            for (int i = 0; (i < numArray.Length) && (i < Input.touchCount); i++)
+            int[] touchIndexByFinger = new int[10];
+            for (int i = 0; (i < touchIndexByFinger.Length) && (i < Input.touchCount); i++)
             {
                 Touch touch = Input.GetTouch(i);
-                numArray[touch.fingerId + this.touchIdOffset] = i;
+                touchIndexByFinger[touch.fingerId + this.touchIdOffset] = i;
             }
             for (int j = 0; j < base.MaxFingers; j++)
             {
                 // An event fires only on a change, so a slot that keeps its touch raises nothing.
-                if (!numArray[j].Equals(this._finger2TouchMap[j]))
+                if (!touchIndexByFinger[j].Equals(this._finger2TouchMap[j]))
                 {
-                    this._finger2TouchMap[j] = numArray[j];
+                    this._finger2TouchMap[j] = touchIndexByFinger[j];
                     base.InvokeButton(EFingerGestureType.OnSwitchTouchIndex, j);
                 }
             }

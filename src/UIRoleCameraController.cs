@@ -130,8 +130,8 @@ public class UIRoleCameraController : MonoBehaviour
                         tPlayerAnimation.Play(roleReturnHallAnimationClip.name);
                     }
 
-                    int maxIndex = tRoleDatas.Count;
-                    for (int i = 0; i < maxIndex; ++i)
+                    int roleCount = tRoleDatas.Count;
+                    for (int i = 0; i < roleCount; ++i)
                     {
                         tRoleDatas[i].HideByFade();
                     }
@@ -356,15 +356,15 @@ public class UIRoleCameraController : MonoBehaviour
         // Slide is set to None before selecting, so ChangeGroupModel applies its per-group rules
         // during the jump.
         SelectPlayerDriver.SelectRoleAllowSlideType = SelectPlayerDriver.AllowSlideType.None;
-        uint selectPetId = GameLogicUtility.GetRoleId(roleid);
+        uint selectRoleId = GameLogicUtility.GetRoleId(roleid);
         // An id of 0 means no mapped role, and nothing happens.
-        if (selectPetId > 0)
+        if (selectRoleId > 0)
         {
-            _selectPlayerDriverObject.ShowRoleInfo = (uint petId, bool isShow) =>
+            _selectPlayerDriverObject.ShowRoleInfo = (uint shownRoleId, bool isShow) =>
             {
                 if (ShowRoleInfo != null)
                 {
-                    ShowRoleInfo(petId, isShow);
+                    ShowRoleInfo(shownRoleId, isShow);
                     // The extra callback runs only when ShowRoleInfo has subscribers.
                     if (showInfoCallback != null)
                     {
