@@ -55,7 +55,7 @@ public class ActivityCenterSlot : MonoBehaviour
     public void RefreshActivityFinishNum()
     {
         // The finish count is read from HttpManager at call time rather than cached here.
-        SetFinishNum(HttpManager.Instance.GetActivityFinishNum((int)Index));
+        SetFinishNum(HttpManager.Instance.GetActivityFinishNum(Index));
     }
     /// <summary>
     /// 设置完成数量

@@ -503,8 +503,7 @@ public class AlicePlayerController : MonoBehaviour
 			// Enum.Parse throws on any command name that is not a PlayerOperation member.
 			PlayerCommandPump.PlayerOperation op = (PlayerCommandPump.PlayerOperation)Enum.Parse(typeof(PlayerCommandPump.PlayerOperation), command);
 			string key = "Running_" + command;
-			string key2 = command;
-			this.BreakCommandConnection(key, key2, op);
+			this.BreakCommandConnection(key, command, op);
 			GlobalVariables.Instance.OriginalKeyCommands.Remove(command);
 		}
 		// For every recorded branch, breaks its matched in and out transitions for each command

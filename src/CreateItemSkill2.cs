@@ -36,7 +36,6 @@ public class CreateItemSkill2 : CreateItemSkill
 
     private void ReplaceRunningEffectSkill()
     {
-        var id = CBSkillManager.AddRunningEffectSkill(transform, CBSkillTypeEnum.PetItemDrop);
-        _runningEff = id;
+        _runningEff = CBSkillManager.AddRunningEffectSkill(transform, CBSkillTypeEnum.PetItemDrop);
     }
 }

@@ -205,8 +205,7 @@ public partial class FreeTypeFont
             var nameList = _fontName.Split('.');
             // Only the part before the first dot is used, so "Name.ttf" loads Resources path
             // Font/Name.
-            var filePath = "Font/{0}";
-            var finalPath = String.Format(filePath, nameList[0]);
+            var finalPath = String.Format("Font/{0}", nameList[0]);
             var ta = Resources.Load(finalPath, typeof(TextAsset)) as TextAsset;
             if (ta == null)
             {
@@ -220,8 +219,7 @@ public partial class FreeTypeFont
 
             if (dataBytes != null)
             {
-                var newName = ta.name;
-                FreeType.DllFontInitMem(newName, dataBytes, (uint)len);
+                FreeType.DllFontInitMem(ta.name, dataBytes, (uint)len);
                 _fontLibInitialized = true;
             }
             // The TextAsset is unloaded after the copy, which is why the bytes are copied before

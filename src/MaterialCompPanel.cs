@@ -54,10 +54,10 @@ public class MaterialCompPanel : MonoBehaviour
     {
         if ((int)dstmatid == this._selectComposeID)
         {
-            uint mat_num = (uint)GameMain.Instance.Material.GetOwnedMaterial((uint)dstmatid);
+            uint mat_num = GameMain.Instance.Material.GetOwnedMaterial((uint)dstmatid);
             // The target count is shown out of a fixed 5, for example "3/5".
             ComposeNumLabel.text = mat_num.ToString() + "/5";
-            uint src_mat_num = (uint)GameMain.Instance.Material.GetOwnedMaterial((uint)srcmatid);
+            uint src_mat_num = GameMain.Instance.Material.GetOwnedMaterial((uint)srcmatid);
             SrcComposeNumLabel.text = src_mat_num.ToString();
         }
     }

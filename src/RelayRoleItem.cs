@@ -40,8 +40,7 @@ public class RelayRoleItem : MonoBehaviour {
 
     public void InitDataByRole(Role role) {
         _roleId = (uint )role.ID;
-        string picName = role.BodyIcon;
-        UIAtlasMgr.Instance.InjectTexture(RoleTexture, picName);
+        UIAtlasMgr.Instance.InjectTexture(RoleTexture, role.BodyIcon);
 
         RoleNameLabel.text = role.Name;
 
@@ -78,7 +77,7 @@ public class RelayRoleItem : MonoBehaviour {
             RelayFlagIcon.enabled = true;
             // Selecting a card also writes MainData.RelayRoleID, so only the last selected card's
             // id stays there.
-            GamePlayer.Instance.RelayRoleID = (uint)_roleId;
+            GamePlayer.Instance.RelayRoleID = _roleId;
 
             RoleNameLabel.color = Color.white;
             NameTitleSprite.spriteName = "game_Blue";
