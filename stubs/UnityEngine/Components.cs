@@ -207,11 +207,11 @@ namespace UnityEngine
         World
     }
 
-    public enum ParticleSystemEmitterVelocity
+    public enum ParticleSystemEmitterVelocityMode
     {
     }
 
-    public enum ParticleSystemCulling
+    public enum ParticleSystemCullingMode
     {
     }
 }

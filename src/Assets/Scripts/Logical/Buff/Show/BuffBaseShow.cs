@@ -5,8 +5,8 @@ using Component = UnityEngine.Component;
 using GameObject = UnityEngine.GameObject;
 using Application = UnityEngine.Application;
 using Space = UnityEngine.Space;
-using ParticleSystemEmitterVelocity = UnityEngine.ParticleSystemEmitterVelocity;
-using ParticleSystemCulling = UnityEngine.ParticleSystemCulling;
+using ParticleSystemEmitterVelocityMode = UnityEngine.ParticleSystemEmitterVelocityMode;
+using ParticleSystemCullingMode = UnityEngine.ParticleSystemCullingMode;
 using ParticleSystemSimulationSpace = UnityEngine.ParticleSystemSimulationSpace;
 
 namespace Assets.Scripts.Logical.Buff.Show
