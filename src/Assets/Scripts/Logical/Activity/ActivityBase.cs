@@ -220,7 +220,7 @@ namespace Assets.Scripts.Logical.Activity
 			{
 				return;
 			}
-			int questIndex = (int)(sendMsg.stPkgData.stGetQuestActivityAwardReq.bQuestID - 1);
+			int questIndex = sendMsg.stPkgData.stGetQuestActivityAwardReq.bQuestID - 1;
 			GlobalUI.QuestAwardItem questAwardItem = (GlobalUI.QuestAwardItem)Singleton<CSPackageUIDataContainer2<MGROUP_CS_QUEST_TYPE>>.Instance.GetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN);
 			if (questAwardItem.PresentItemIndex != byte.MaxValue)
 			{
@@ -236,7 +236,7 @@ namespace Assets.Scripts.Logical.Activity
 				{
 					PreDefineManager.ReturnValue returnValue = PreDefineManager.Instance.CheckRoleServerPackageCapacityOverLimit(1u);
 					// Stores the award for later only when the capacity check fails with value 16.
-					if (!returnValue.flag && returnValue.value == 16)
+					if (!returnValue.flag && returnValue.value == PreDefineManager.RoleServerPackageCapacity)
 					{
 						CSPackageUIData packageData = new CSPackageUIData(rspData.stAward);
 						Singleton<CSPackageUIDataContainer2<MGROUP_CS_QUEST_TYPE>>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, packageData);
@@ -246,20 +246,20 @@ namespace Assets.Scripts.Logical.Activity
 			}
 			else if (questAwardItem.PresentItem.Length > 0)
 			{
-				CSPackageUIData packageData2 = new CSPackageUIData(rspData.stAward);
+				CSPackageUIData packageData = new CSPackageUIData(rspData.stAward);
 				UIManager.HidePreMsgBox();
 				UIManager.HidePreMsgBox();
 				if (this._quests != null && this._quests.Count > questIndex)
 				{
 					this._quests[questIndex].ApplyStatisticsData();
-					GlobalDelegate.HandleGetPresent(packageData2);
+					GlobalDelegate.HandleGetPresent(packageData);
 					this.UpdataQuestListData();
 				}
 				else
 				{
 					// When the quest index is out of range, the award and item are stored for
 					// later instead of applied now.
-					Singleton<CSPackageUIDataContainer2<MGROUP_CS_QUEST_TYPE>>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, packageData2);
+					Singleton<CSPackageUIDataContainer2<MGROUP_CS_QUEST_TYPE>>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, packageData);
 					Singleton<GlobalUI.QuestAwardItem>.Instance.SetDynData(MGROUP_CS_QUEST_TYPE.MGROUP_QUEST_DANDAN, questAwardItem);
 				}
 			}

@@ -80,8 +80,7 @@ namespace Assets.Scripts.Logical.Award
                     // The NPC name and description and the tip title are passed in as empty
                     // strings.
                     ParamPair<string, string> param = new ParamPair<string, string>(npcDesc, npcName);
-                    GlobalDelegate.MessageReceiver<ParamPair<string, string>> onNoticeConfirm = new GlobalDelegate.MessageReceiver<ParamPair<string, string>>(this.AddUnlockGainTips);
-                    PublicSystem.ShowLockPresentSystem(tipTitle, param, onNoticeConfirm, 1, tipsId, 2u, 2u);
+                    PublicSystem.ShowLockPresentSystem(tipTitle, param, this.AddUnlockGainTips, 1, tipsId, 2u, 2u);
                 }
             }
             PersistenceManager.GetInstance().Save();

@@ -90,8 +90,7 @@ namespace Assets.Scripts.Logical.ControlFlow
 
             if (_steps.Count > 0)
             {
-                ControlFlowStep next = _steps.Peek();
-                next.RunStep();
+                _steps.Peek().RunStep();
             }
         }
 

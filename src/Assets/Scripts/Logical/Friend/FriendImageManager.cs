@@ -58,8 +58,7 @@ namespace Assets.Scripts.Logical.Friend
             Dictionary<string, ImageCache>.Enumerator itr = _friendImageCache.GetEnumerator();
             while (itr.MoveNext())
             {
-                var v = itr.Current.Value;
-                v.image.DestroySafety();
+                itr.Current.Value.image.DestroySafety();
             }
             _friendImageCache.Clear();
 
@@ -74,8 +73,7 @@ namespace Assets.Scripts.Logical.Friend
             Dictionary<string, ImageCache>.Enumerator itr = _friendImageCache.GetEnumerator();
             while (itr.MoveNext())
             {
-                var v = itr.Current.Value;
-                v.image.DestroySafety();
+                itr.Current.Value.image.DestroySafety();
             }
             _friendImageCache.Clear();
         }
@@ -289,10 +287,10 @@ namespace Assets.Scripts.Logical.Friend
                 return;
             }
 
-            string talkFullPath = Path.Combine(PathHelper.FriendInfoFolder, uin);
-            if (!File.Exists(talkFullPath))
+            string imageFilePath = Path.Combine(PathHelper.FriendInfoFolder, uin);
+            if (!File.Exists(imageFilePath))
             {
-                using (FileStream fs = new FileStream(talkFullPath, FileMode.CreateNew))
+                using (FileStream fs = new FileStream(imageFilePath, FileMode.CreateNew))
                 {
                     if (fs == null) return;
                     JPGEncoder encoder = new JPGEncoder(image, 90);

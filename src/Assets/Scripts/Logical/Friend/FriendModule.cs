@@ -64,8 +64,7 @@ namespace Assets.Scripts.Logical.Friend
 
         public void ResetFriendModuleData()
         {
-            var fma = FriendImageManager.Instance;
-            fma.ResetFriendImageCache();
+            FriendImageManager.Instance.ResetFriendImageCache();
         }
 
         /// <summary>
@@ -263,10 +262,10 @@ namespace Assets.Scripts.Logical.Friend
             // Runs only when the newly opened function reports itself enabled.
             if (curFunction.IsFuncEnabled())
             {
-                var mWorkQueue = new FunctionQueue();
+                var workQueue = new FunctionQueue();
 
                 // Check if the friend award totally be get
-                mWorkQueue.PushFunction((completeCallback) =>
+                workQueue.PushFunction((completeCallback) =>
                 {
                     AwardLayout awardLayout = new AwardLayout();
 
@@ -296,7 +295,7 @@ namespace Assets.Scripts.Logical.Friend
                 });
 
                 // Get Ward ID
-                mWorkQueue.PushFunction((completeCallback) =>
+                workQueue.PushFunction((completeCallback) =>
                 {
                     bool findWard = false;
                     int wardID = 0;
@@ -358,7 +357,7 @@ namespace Assets.Scripts.Logical.Friend
                         completeCallback();
                 });
 
-                mWorkQueue.Start(null);
+                workQueue.Start(null);
             }
         }
         #endregion

@@ -21,7 +21,7 @@ namespace Assets.Scripts.Logical.Friend
         private bool _changeFriendIcomProcessing = false;
         private bool _hasSetFriendIcon;
         private UITexture _image = new GameObject("FriendSurpassIcon").AddComponent<UITexture>();
-        private UIPanel uiManager = new GameObject("FriendSurpassPanel").AddComponent<UIPanel>();
+        private UIPanel surpassPanel = new GameObject("FriendSurpassPanel").AddComponent<UIPanel>();
         private UITweener imageAnimation = new GameObject("FriendSurpassIconAnimation").AddComponent<TweenAlpha>();
 
         /// <summary>
@@ -250,13 +250,13 @@ namespace Assets.Scripts.Logical.Friend
         {
             if (bWaitAnimPlaying)
             {
-                uiManager.ThisUIFadeInBySort();
+                surpassPanel.ThisUIFadeInBySort();
                 imageAnimation.enabled = true;
                 imageAnimation.SampleToStart();
 
                 LogicDataCenter.scoreEffectManagerDataMgr.BroadcastScoreEffectManager();
 
-                uiManager.ThisUIFadeOutBySort();
+                surpassPanel.ThisUIFadeOutBySort();
                 imageAnimation.enabled = true;
                 imageAnimation.SampleToStart();
             }

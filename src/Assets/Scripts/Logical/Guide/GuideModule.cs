@@ -35,7 +35,7 @@ namespace Assets.Scripts.Logical.Guide
         /// </summary>
         private Dictionary<Byte, GuideEntity> _guideEntities = null;
          
-        private UInt32 _newbieGuideFlag = (UInt32)Helper.GetBits32((Int32)MGROUP_CS_COMMON_GUIDE_FLAG.CS_MAX_GUIDE_FLAG);
+        private UInt32 _newbieGuideFlag = Helper.GetBits32((Int32)MGROUP_CS_COMMON_GUIDE_FLAG.CS_MAX_GUIDE_FLAG);
         private List<Byte> _systemGuideFlag = null;
         private Boolean _systemGuideStarted = false;
 
@@ -207,7 +207,7 @@ namespace Assets.Scripts.Logical.Guide
         {
             var guideid = guideInfo.GuidID;
             //确认是否已经完成，不需要后下一步操作
-            var isGuideFinish = _systemGuideFlag.Contains((Byte) guideid);
+            var isGuideFinish = _systemGuideFlag.Contains(guideid);
             if (isGuideFinish)
             {                
                 return;
@@ -225,25 +225,25 @@ namespace Assets.Scripts.Logical.Guide
             // Finishing a guide only asks the server; local flags change when the reply succeeds.
             Entity.OnGuideFinishEvent += (checkId) =>
             {
-                WantFinishSystemGuide((Byte)checkId);
+                WantFinishSystemGuide(checkId);
             };
             // Dictionary.Add throws if the same ID is created twice, for example if
             // InitSystemGuide runs again for an unfinished guide.
-            _guideEntities.Add((Byte)guideid, Entity);
+            _guideEntities.Add(guideid, Entity);
 
             var itr =
                 guideInfo.Conditions.GetEnumerator();
             while (itr.MoveNext())
             {
                 // 开始检测前提条件，都满足才开始
-                var tmpConfigItem = itr.Current;
+                var conditionConfig = itr.Current;
                 
-                var currentCondition = new GuideFunctionCondition(tmpConfigItem.Param1);
-                currentCondition.AddCheckFunc(tmpConfigItem.Param2 as Delegate, tmpConfigItem.Param3);
+                var currentCondition = new GuideFunctionCondition(conditionConfig.Param1);
+                currentCondition.AddCheckFunc(conditionConfig.Param2 as Delegate, conditionConfig.Param3);
 
-                var cStartEvent = new StartCondition();
-                cStartEvent.Initialize(currentCondition);
-                cStartEvent.SignUpConditionFinishCheck((checkId, canStart) =>
+                var startCondition = new StartCondition();
+                startCondition.Initialize(currentCondition);
+                startCondition.SignUpConditionFinishCheck((checkId, canStart) =>
                 {
                     if (canStart)
                     {
@@ -259,10 +259,10 @@ namespace Assets.Scripts.Logical.Guide
                             
                             // The indexer throws if checkId was already removed, for example by an
                             // earlier condition of the same guide.
-                            var handler = _guideEntities[(Byte)checkId];
+                            var doneEntity = _guideEntities[(Byte)checkId];
                             _guideEntities.Remove((Byte)checkId);
-                            handler.ShutdownEntity();
-                            handler.Uninitialize();
+                            doneEntity.ShutdownEntity();
+                            doneEntity.Uninitialize();
                         }
                     }
                 });
@@ -303,10 +303,10 @@ namespace Assets.Scripts.Logical.Guide
             if (guideFightInfo != null)
             {
                 var view = FightGuideView.GetView(Guide.GuidePhase.Done);
-                var tweenCondition = new BlockPanelCondition()
+                var blockCondition = new BlockPanelCondition()
                     .SetView(view).SetStatus(BlockPanelCondition.Status.Done);
                 var cfCondition = new Assets.Scripts.Logical.ControlFlow.CFCondition.CFCondition();
-                cfCondition.AddCondition(tweenCondition);
+                cfCondition.AddCondition(blockCondition);
                 cfCondition.AddCheckFunc(() => false, null);
                 var cflow = new Assets.Scripts.Logical.ControlFlow.ControlFlow();
 

@@ -93,9 +93,7 @@ namespace Assets.Scripts.Logical.Guide
                 CallLastReportCallback(null);
                 return;
             }
-            SCPKG_NEWER_GUIDE_RSP netdata = msg.stPkgData.stNewerGuideRsp;
-
-            CallLastReportCallback(netdata);
+            CallLastReportCallback(msg.stPkgData.stNewerGuideRsp);
         }
         #endregion
 

@@ -217,15 +217,15 @@ namespace Assets.Scripts.Logical.Pet
                 }
             }
 
-            int temp = count;
-            while (temp > 0)
+            int remaining = count;
+            while (remaining > 0)
             {
                 var index = XUtility.Random(petList.Count);
-                petIds[count - temp] = petList[index];
+                petIds[count - remaining] = petList[index];
                 // Each chosen ID is removed from the pool so it cannot be picked twice. If fewer
                 // than count pets qualify, XUtility.Random is called on an exhausted list.
                 petList.RemoveAt(index);
-                temp -= 1;
+                remaining -= 1;
             }
         }
 

@@ -265,8 +265,7 @@ namespace Assets.Scripts.Logical.Pet
                     return;
                 }
 
-                bool IsInPetlist = GamePlayer.Instance.ExistPet(petID);
-                if (!IsInPetlist)
+                if (!GamePlayer.Instance.ExistPet(petID))
                 {
                     SelectionMessageBox mb = UIManager.NewMessageBox(MessageBox.BoxType.Selection) as SelectionMessageBox;
                     if (mb == null)

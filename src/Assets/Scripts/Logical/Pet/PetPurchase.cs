@@ -9,7 +9,7 @@ namespace Assets.Scripts.Logical.Pet
         /// </summary>
         public PetPurchase(ResPetPurchase data)
         {
-            ResPetPurchase data2 = Assets.Scripts.Common.XUtility.PetPurchase;
+            ResPetPurchase purchase = Assets.Scripts.Common.XUtility.PetPurchase;
         }
     }
 }

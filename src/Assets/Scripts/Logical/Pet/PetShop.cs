@@ -87,20 +87,20 @@ namespace Assets.Scripts.Logical.Pet
             }
             if (msg.stPkgData.stPetBugRes.wRet != 0)
             {
-                MessageBox value = UIManager.NewMessageBox(MessageBox.BoxType.MessageBox);
+                MessageBox messageBox = UIManager.NewMessageBox(MessageBox.BoxType.MessageBox);
 
-                value.SetTitle(TR.Value("Tip"));
+                messageBox.SetTitle(TR.Value("Tip"));
 
                 switch (msg.stPkgData.stPetBugRes.wRet)
                 {
                     case 1:
-                        value.SetContent(TR.Value("Network_Error"));
+                        messageBox.SetContent(TR.Value("Network_Error"));
                         break;
                     case 3:
-                        value.SetContent(TR.Value("Not_Enough_Currency"));
+                        messageBox.SetContent(TR.Value("Not_Enough_Currency"));
                         break;
                     default:
-                        value.SetContent(TR.Value("Unknown_Result"));
+                        messageBox.SetContent(TR.Value("Unknown_Result"));
                         break;
                 }
 
@@ -113,8 +113,7 @@ namespace Assets.Scripts.Logical.Pet
             GamePlayer.Instance.NotifyCoinDataChange();
             PetManager.Instance.OnAcquirePet(msg.stPkgData.stPetBugRes.stBuyResult.bPetID);
 
-            string title = TR.Value("Pet_Shop_Buy_Success");
-            GeneralPrompt.Instance.ShowPrompt(title);
+            GeneralPrompt.Instance.ShowPrompt(TR.Value("Pet_Shop_Buy_Success"));
 
             if (BuyPetSuccessAddPetEvent != null)
                 BuyPetSuccessAddPetEvent(PetManager.Instance.GetPet(msg.stPkgData.stPetBugRes.stBuyResult.bPetID));

@@ -91,8 +91,8 @@ namespace Assets.Scripts.Logical.Precious
 			// the same cost info, once for each of the award's count (one for a treasure).
 			for (int i = 0; i < AwardProcessor.GetAwardNum(awardData); i++)
 			{
-				uint iAwardValue = AwardProcessor.GetAwardItemID(awardData);
-				this.ApplyPrecious(iAwardValue, AddPreciousType.Chest, costInfo);
+				uint awardItemID = AwardProcessor.GetAwardItemID(awardData);
+				this.ApplyPrecious(awardItemID, AddPreciousType.Chest, costInfo);
 			}
 		}
 
@@ -100,22 +100,22 @@ namespace Assets.Scripts.Logical.Precious
 		{
 			for (int i = 0; i < AwardProcessor.GetAwardNum(awardData); i++)
 			{
-				uint iAwardValue = AwardProcessor.GetAwardItemID(awardData);
+				uint awardItemID = AwardProcessor.GetAwardItemID(awardData);
 				// Only awards already present in the held set get the reward popup, so this must
 				// run after the awards have been applied.
-				if (this._holdPrecious.ContainsKey(iAwardValue))
+				if (this._holdPrecious.ContainsKey(awardItemID))
 				{
 					IList<CSDT_AWARD_INFO> awardAndAlert = new List<CSDT_AWARD_INFO> { awardData };
-					PreciousHoldInfo holdPreciousByServerID = this.GetHoldPreciousByServerID(iAwardValue);
-					if (holdPreciousByServerID != null)
+					PreciousHoldInfo holdInfo = this.GetHoldPreciousByServerID(awardItemID);
+					if (holdInfo != null)
 					{
 						// OnAddPrecious is invoked without a null check; this throws if no handler
 						// is subscribed.
-						this.OnAddPrecious(holdPreciousByServerID, PreciousManager.AddPreciousType.Chest, costInfo);
+						this.OnAddPrecious(holdInfo, PreciousManager.AddPreciousType.Chest, costInfo);
 					}
 					// Opened even when the lookup returned null, so the UI receives a null
 					// treasure in that case.
-					UiJinzhitubiaowancheng.OpenUI(holdPreciousByServerID, awardAndAlert);
+					UiJinzhitubiaowancheng.OpenUI(holdInfo, awardAndAlert);
 				}
 			}
 		}
@@ -439,7 +439,7 @@ namespace Assets.Scripts.Logical.Precious
 			{
 				if (result == DialogItem.DefaultComfirmTxt)
 				{
-					uint num = 0u;
+					uint enlargeResult = 0u;
 					// Re-checked inside the OK callback because the level can change while the
 					// dialog is open. Example: Level 4 with GetCurMaxLevel() 4 gives 5 > 4, so the
 					// max-level tip is shown and nothing is spent.
@@ -450,43 +450,41 @@ namespace Assets.Scripts.Logical.Precious
 					}
 					if (nextLevelData.CastType == MGROUP_CS_COINTYPE.CS_COINTYPE_MONEY)
 					{
-						// Money is cast to int for the comparison, so a balance above int.MaxValue
-						// would wrap negative and be treated as too little.
-						if (nextLevelData.CastPrice > (int)GamePlayer.Instance.Money)
+						if (nextLevelData.CastPrice > GamePlayer.Instance.Money)
 						{
-							UIManager.Instance.CreateNewConfirmationDialog(TR.Value("Not_Enough_Currency"), DialogItem.DefaultComfirmTxt, DialogItem.DefaultCancelTxt, delegate(string key1, string result1)
+							UIManager.Instance.CreateNewConfirmationDialog(TR.Value("Not_Enough_Currency"), DialogItem.DefaultComfirmTxt, DialogItem.DefaultCancelTxt, delegate(string topUpKey, string topUpResult)
 							{
-								if (result1 == DialogItem.DefaultComfirmTxt)
+								if (topUpResult == DialogItem.DefaultComfirmTxt)
 								{
 									XUtility.TopUpCoin(XUtility.GetStringCostCoin(nextLevelData.CastType) + nextLevelData.CastPrice);
 								}
 							}, null);
 							return;
 						}
-						num = this.Config.PackConfig.OnEnlargePack();
+						enlargeResult = this.Config.PackConfig.OnEnlargePack();
 					}
 					else if (nextLevelData.CastType == MGROUP_CS_COINTYPE.CS_COINTYPE_DIAMOND)
 					{
 						if (nextLevelData.CastPrice > GamePlayer.Instance.Diamond)
 						{
-							UIManager.Instance.CreateNewConfirmationDialog(TR.Value("Not_Enough_Currency"), DialogItem.DefaultComfirmTxt, DialogItem.DefaultCancelTxt, delegate(string key1, string result1)
+							UIManager.Instance.CreateNewConfirmationDialog(TR.Value("Not_Enough_Currency"), DialogItem.DefaultComfirmTxt, DialogItem.DefaultCancelTxt, delegate(string topUpKey, string topUpResult)
 							{
-								if (result1 == DialogItem.DefaultComfirmTxt)
+								if (topUpResult == DialogItem.DefaultComfirmTxt)
 								{
 									XUtility.TopUpCoin(XUtility.GetStringCostCoin(nextLevelData.CastType) + nextLevelData.CastPrice);
 								}
 							}, null);
 							return;
 						}
-						num = this.Config.PackConfig.OnEnlargePack();
+						enlargeResult = this.Config.PackConfig.OnEnlargePack();
 					}
-					// num stays 0 when the cost type is neither Coin nor Diamond, so neither tip
+					// enlargeResult stays 0 when the cost type is neither Coin nor Diamond, so neither tip
 					// fires and the confirm does nothing visible.
-					if (num == uint.MaxValue)
+					if (enlargeResult == uint.MaxValue)
 					{
 						GeneralPrompt.Instance.ShowPrompt(TR.Value("JINZHITUBIAO_BAO_KUO_YI_MANJI"));
 					}
-					else if (num == 4294967294u)
+					else if (enlargeResult == 4294967294u)
 					{
 						GeneralPrompt.Instance.ShowPrompt(TR.Value("TONGYONG_FUWUQIBUXIANG"));
 					}

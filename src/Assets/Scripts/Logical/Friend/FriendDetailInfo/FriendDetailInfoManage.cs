@@ -54,8 +54,7 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
         {
             if (errorType == CSMsgResult.RecvPkgTimeout)
             {
-                string strErrorMsg = TR.Value("net_pkg_timeout_with_reconnect");
-                NotifyErrorToRetry(strErrorMsg);
+                NotifyErrorToRetry(TR.Value("net_pkg_timeout_with_reconnect"));
             }
         }
 
@@ -112,23 +111,21 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
         /// </summary>
         public void OnUINotSeePlayerThisWeek(string strAccount, OnDialogClose callback)
         {
-            UIManager dialogMgr = UIManager.Instance;
-
-            dialogMgr.CreateNewConfirmationDialog(TR.Value("dialog_fg_not_see_this_week_ensure"),
+            UIManager.Instance.CreateNewConfirmationDialog(TR.Value("dialog_fg_not_see_this_week_ensure"),
                 TR.Value("dialog_friend_not_see_this_week_remove"), TR.Value("dialog_friend_not_see_this_week_cancel"),
                 (key, btnName) => OnConfirmNotSee(strAccount, btnName), callback);
         }
 
         /// <summary>
-        /// btnName must be numeric, or int.Parse throws FormatException. Index 1 confirms, and key
-        /// is passed on as the account to hide.
+        /// btnName must be numeric, or int.Parse throws FormatException. Index 1 confirms, and account
+        /// is the one to hide.
         /// </summary>
-        private void OnConfirmNotSee(string key, string btnName)
+        private void OnConfirmNotSee(string account, string btnName)
         {
             int index = int.Parse(btnName);
             if (index == 1)
             {
-                RequestIgnoreFriend(key);
+                RequestIgnoreFriend(account);
             }
         }
 
@@ -168,9 +165,9 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
 
             // Only the success code removes the friend data and its cached details; the other
             // codes show a tip only.
-            var bResult = msg.stPkgData.stSelfBlackListOpRsp.wRetCode;
+            var retCode = msg.stPkgData.stSelfBlackListOpRsp.wRetCode;
 
-            if (bResult == (int) ProtoErrCode.pbsysCLI_FRIEND_SUCC)
+            if (retCode == (int) ProtoErrCode.pbsysCLI_FRIEND_SUCC)
             {
                 FriendModule.Instance.TryToRemoveFriendData(_ignoreAccount);
 
@@ -178,7 +175,7 @@ namespace Assets.Scripts.Logical.Friend.FriendDetailInfo
 
                 GeneralPrompt.Instance.ShowPrompt(TR.Value("Fg_Not_See_This_Week_Succ"));
             }
-            else if (bResult == (int) ProtoErrCode.pbsysCLI_FRIEND_ALERADY_IN_BLACKLIST)
+            else if (retCode == (int) ProtoErrCode.pbsysCLI_FRIEND_ALERADY_IN_BLACKLIST)
             {
                 GeneralPrompt.Instance.ShowPrompt(TR.Value("Fg_Already_Not_See_This_Week"));
             }

@@ -29,7 +29,7 @@ namespace Assets.Scripts.Logical.Guide.Functions
             {
                 // The lobby scene is fetched under the login scene type and cast, so a different
                 // scene there throws an invalid cast.
-                Scene_LOBBY instance = (Scene_LOBBY)Singleton<UIManager>.GetInstance().GetScene(SceneType.SceneType_Login);
+                Scene_LOBBY lobbyScene = (Scene_LOBBY)Singleton<UIManager>.GetInstance().GetScene(SceneType.SceneType_Login);
                 // Runs only once the role info view has been shown, so the message box and form
                 // open after the transition.
                 Action callBack = delegate
@@ -49,8 +49,8 @@ namespace Assets.Scripts.Logical.Guide.Functions
                     Singleton<UIManager>.GetInstance().ShowForm<UIRoleSelectSys>(resUIShowConfig);
                 };
                 // Resets the role list position before jumping to the role.
-                instance.roleList.LocateRange(0, 0);
-                instance.GotoRoleInfoShow(roleID, callBack, false);
+                lobbyScene.roleList.LocateRange(0, 0);
+                lobbyScene.GotoRoleInfoShow(roleID, callBack, false);
             }
 		}
 	}

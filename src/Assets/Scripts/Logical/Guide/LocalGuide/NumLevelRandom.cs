@@ -34,8 +34,7 @@ namespace Assets.Scripts.Logical.Guide.LocalGuide
                         GuideLogger.LogError("加载表格失败");
                         continue;
                     }
-                    KeyValuePair<int,int> kvPair=new KeyValuePair<int, int>(int.Parse(valueList[0]),int.Parse(valueList[1]));
-                    _numRandomList.Add(kvPair);
+                    _numRandomList.Add(new KeyValuePair<int, int>(int.Parse(valueList[0]),int.Parse(valueList[1])));
                 }
             }
 

@@ -63,7 +63,7 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
         private CameraActionAxisLockData _data;
         private LevelCameraScene _cameraScene;
 
-        public void Initialize(LevelCameraScene cameraControl)
+        public void Initialize(LevelCameraScene cameraScene)
         {
         }
 

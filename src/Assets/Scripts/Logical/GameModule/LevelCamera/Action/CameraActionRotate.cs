@@ -65,9 +65,9 @@ namespace Assets.Scripts.Logical.GameModule.LevelCamera.Action
 
         private bool _isRunning = false;
         private CameraActionRotateData _data;
-        private LevelCameraScene _control;
+        private LevelCameraScene _cameraScene;
 
-        public void Initialize(LevelCameraScene cameraControl)
+        public void Initialize(LevelCameraScene cameraScene)
         {
         }
 
