@@ -569,7 +569,7 @@ namespace Protocol
             iBargainPet1EndTimeSecs = 0;
             bCurBargainPet2ID = (byte)16;
             dwCurBargainPet2Diamond = 0u;
-            iBargainPet2EndTimeSecs = (int)0;
+            iBargainPet2EndTimeSecs = 0;
             bPetCnt = (byte)0;
             this.astPetData = new CSDT_PETDATA[20];
             for (int astPetData_idx = 0; astPetData_idx < 20; ++astPetData_idx)

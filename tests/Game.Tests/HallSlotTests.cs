@@ -313,7 +313,7 @@ namespace Game.Tests
                 layout.UpArrow = Child(prefab, "Up");
                 layout.DownArrow = Child(prefab, "Down");
             }
-            // Nothing in the first commit enters the friend help state: the test enters it as its opener would.
+            // Nothing in the game enters the friend help state: the test enters it as its opener would.
             HallUIScene.Instance.HallStateMachine.ChangeState(HallFriendHelpState.StateName);
             var panel = Object.FindObjectOfType<FriendHelpPanel>();
             var items = panel.FriendItems.gameObject;

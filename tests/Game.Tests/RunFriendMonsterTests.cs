@@ -75,10 +75,10 @@ namespace Game.Tests
             GameHost.Frames(1);
             Assert.Null(plane.parent);
             Assert.Equal(new Vector3(0, -1000, 0), plane.position);
-            Transform model2 = plane.Find(".Friend_Icon/Model");
-            Assert.NotNull(model2.Find("Head").GetComponent<UITexture>().mainTexture);
-            Assert.Equal(TR.Value("string_godrush_friendtowin", "Bobby"), model2.Find("Name").GetComponent<UILabel>().text);
-            Assert.Equal(TR.Value("godrush_friendweekstagescore", 5000u), model2.Find("WeekStageScore").GetComponent<UILabel>().text);
+            Transform iconModel = plane.Find(".Friend_Icon/Model");
+            Assert.NotNull(iconModel.Find("Head").GetComponent<UITexture>().mainTexture);
+            Assert.Equal(TR.Value("string_godrush_friendtowin", "Bobby"), iconModel.Find("Name").GetComponent<UILabel>().text);
+            Assert.Equal(TR.Value("godrush_friendweekstagescore", 5000u), iconModel.Find("WeekStageScore").GetComponent<UILabel>().text);
 
             Object.Destroy(monster);
             Object.Destroy(globals.gameObject);
