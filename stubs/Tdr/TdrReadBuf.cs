@@ -16,11 +16,6 @@ namespace tsf4g_tdr_csharp
             this.length = length;
         }
 
-        public int getUsedSize()
-        {
-            return this.position;
-        }
-
         public int getLeftSize()
         {
             return this.length - this.position;

@@ -176,14 +176,6 @@ namespace UnityEngine
         public float length;
     }
 
-    public class Font : Object
-    {
-    }
-
-    public class Sprite : Object
-    {
-    }
-
     public enum WrapMode
     {
         Once = 1,

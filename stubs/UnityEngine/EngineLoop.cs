@@ -79,13 +79,6 @@ namespace UnityEngine
             }
         }
 
-        public static void SendToAll(string message, params object[] args)
-        {
-            foreach (MonoBehaviour mb in _behaviours.ToArray())
-                if (mb && mb.gameObject.activeInHierarchy)
-                    Send(mb, message, args);
-        }
-
         static void SendAll(string message)
         {
             foreach (MonoBehaviour mb in _behaviours.ToArray())
@@ -253,11 +246,6 @@ namespace UnityEngine
         internal static void CancelInvoke(MonoBehaviour target, string method)
         {
             _invocations.RemoveAll(i => i.Target == target && (method == null || i.Method == method));
-        }
-
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return _invocations.Exists(i => i.Target == target && i.Method == method);
         }
 
         static void RunInvocations()

@@ -24,18 +24,6 @@ namespace UnityEngine
         public float width { get { return _width; } set { _width = value; } }
         public float height { get { return _height; } set { _height = value; } }
 
-        // Setting one edge keeps the opposite edge where it is.
-        public float xMin { get { return _xMin; } set { float max = xMax; _xMin = value; _width = max - _xMin; } }
-        public float yMin { get { return _yMin; } set { float max = yMax; _yMin = value; _height = max - _yMin; } }
-        public float xMax { get { return _xMin + _width; } set { _width = value - _xMin; } }
-        public float yMax { get { return _yMin + _height; } set { _height = value - _yMin; } }
-
-        // The min edges are inside, the max edges outside.
-        public bool Contains(Vector2 point)
-        {
-            return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
-        }
-
         public static bool operator ==(Rect lhs, Rect rhs) { return lhs.Equals(rhs); }
         public static bool operator !=(Rect lhs, Rect rhs) { return !lhs.Equals(rhs); }
 
@@ -70,9 +58,6 @@ namespace UnityEngine
             _extents = size * 0.5f;
         }
 
-        public Vector3 center { get { return _center; } set { _center = value; } }
-        public Vector3 extents { get { return _extents; } set { _extents = value; } }
-        public Vector3 size { get { return _extents * 2f; } set { _extents = value * 0.5f; } }
         public Vector3 min { get { return _center - _extents; } }
         public Vector3 max { get { return _center + _extents; } }
 
@@ -84,14 +69,6 @@ namespace UnityEngine
             hi = new Vector3(Math.Max(hi.x, point.x), Math.Max(hi.y, point.y), Math.Max(hi.z, point.z));
             _extents = (hi - lo) * 0.5f;
             _center = lo + _extents;
-        }
-
-        // Points on the faces count as inside.
-        public bool Contains(Vector3 point)
-        {
-            Vector3 lo = min, hi = max;
-            return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y
-                && point.z >= lo.z && point.z <= hi.z;
         }
 
         public bool Intersects(Bounds other)
@@ -115,23 +92,5 @@ namespace UnityEngine
 
     public struct Plane
     {
-        private Vector3 _normal;
-        private float _distance;
-
-        // The plane through inPoint facing along inNormal.
-        public Plane(Vector3 inNormal, Vector3 inPoint)
-        {
-            float len = (float)Math.Sqrt(Vector3.Dot(inNormal, inNormal));
-            _normal = len > 1e-6f ? inNormal / len : Vector3.zero;
-            _distance = -Vector3.Dot(_normal, inPoint);
-        }
-
-        public Vector3 normal { get { return _normal; } set { _normal = value; } }
-        public float distance { get { return _distance; } set { _distance = value; } }
-
-        public override string ToString()
-        {
-            return string.Format(CultureInfo.InvariantCulture, "(normal:{0}, distance:{1:F1})", _normal, _distance);
-        }
     }
 }

@@ -1,15 +1,6 @@
 // Stand-in for UnityEngine's input and screen: a test or the host sets the touches and the screen size.
 namespace UnityEngine
 {
-    public enum TouchPhase
-    {
-        Began,
-        Moved,
-        Stationary,
-        Ended,
-        Canceled
-    }
-
     public struct Touch
     {
         public int fingerId;

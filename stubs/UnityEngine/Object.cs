@@ -93,15 +93,6 @@ namespace UnityEngine
             return original.CloneObject();
         }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object clone = original.CloneObject();
-            Transform t = clone is GameObject ? ((GameObject)clone).transform : ((Component)clone).transform;
-            t.position = position;
-            t.rotation = rotation;
-            return clone;
-        }
-
         public static T Instantiate<T>(T original) where T : Object
         {
             return (T)original.CloneObject();
@@ -224,11 +215,6 @@ namespace UnityEngine
                 EngineLoop.ActiveChanged(this, !was);
         }
 
-        public bool CompareTag(string tag)
-        {
-            return this.tag == tag;
-        }
-
         public Component AddComponent(Type type)
         {
             Component c = (Component)Activator.CreateInstance(type, true);
@@ -255,14 +241,6 @@ namespace UnityEngine
         public T GetComponent<T>()
         {
             return (T)(object)GetComponent(typeof(T));
-        }
-
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in _components)
-                if (c.GetType().Name == type && !c._destroyed)
-                    return c;
-            return null;
         }
 
         public T[] GetComponents<T>()
@@ -325,11 +303,6 @@ namespace UnityEngine
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             return _all.FindAll(go => go.tag == tag && go.activeInHierarchy).ToArray();
-        }
-
-        public static GameObject FindWithTag(string tag)
-        {
-            return _all.Find(go => go.tag == tag && go.activeInHierarchy);
         }
 
         internal override void DestroyNow()
@@ -428,22 +401,6 @@ namespace UnityEngine
             set { _gameObject.name = value; }
         }
 
-        public string tag
-        {
-            get { return _gameObject.tag; }
-            set { _gameObject.tag = value; }
-        }
-
-        public bool CompareTag(string tag)
-        {
-            return _gameObject.CompareTag(tag);
-        }
-
-        public Component GetComponent(Type type)
-        {
-            return _gameObject.GetComponent(type);
-        }
-
         public T GetComponent<T>()
         {
             return _gameObject.GetComponent<T>();
@@ -533,11 +490,6 @@ namespace UnityEngine
                 EngineLoop.ActiveChanged(gameObject, !was);
         }
 
-        public Transform root
-        {
-            get { return _parent == null ? this : _parent.root; }
-        }
-
         public int childCount
         {
             get { return _children.Count; }
@@ -607,7 +559,6 @@ namespace UnityEngine
         public Vector3 eulerAngles
         {
             get { return rotation.eulerAngles; }
-            set { rotation = Quaternion.Euler(value); }
         }
 
         public Vector3 localEulerAngles
@@ -619,16 +570,6 @@ namespace UnityEngine
         public Vector3 forward
         {
             get { return rotation * Vector3.forward; }
-        }
-
-        public Vector3 right
-        {
-            get { return rotation * Vector3.right; }
-        }
-
-        public Vector3 up
-        {
-            get { return rotation * Vector3.up; }
         }
 
         public void Rotate(Vector3 eulerAngles, Space relativeTo = Space.Self)
@@ -645,24 +586,9 @@ namespace UnityEngine
             Rotate(new Vector3(x, y, z));
         }
 
-        public void Translate(Vector3 translation, Space relativeTo = Space.Self)
-        {
-            position += relativeTo == Space.Self ? rotation * translation : translation;
-        }
-
-        public void LookAt(Vector3 worldPosition)
-        {
-            rotation = Quaternion.LookRotation(worldPosition - position);
-        }
-
         public void LookAt(Vector3 worldPosition, Vector3 worldUp)
         {
             rotation = Quaternion.LookRotation(worldPosition - position, worldUp);
-        }
-
-        public void LookAt(Transform target)
-        {
-            LookAt(target.position);
         }
 
         internal override Object CloneObject()
@@ -716,16 +642,6 @@ namespace UnityEngine
             EngineLoop.StopCoroutines(this, c => c.MethodName == methodName);
         }
 
-        public void StopCoroutine(IEnumerator routine)
-        {
-            EngineLoop.StopCoroutines(this, c => c.Routine == routine);
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            EngineLoop.StopCoroutines(this, c => c == routine);
-        }
-
         public void StopAllCoroutines()
         {
             EngineLoop.StopCoroutines(this, c => true);
@@ -734,31 +650,6 @@ namespace UnityEngine
         public void Invoke(string methodName, float time)
         {
             EngineLoop.Invoke(this, methodName, time, -1f);
-        }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            EngineLoop.Invoke(this, methodName, time, repeatRate);
-        }
-
-        public void CancelInvoke()
-        {
-            EngineLoop.CancelInvoke(this, null);
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            EngineLoop.CancelInvoke(this, methodName);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return EngineLoop.IsInvoking(this, methodName);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
         }
     }
 }
