@@ -33,7 +33,7 @@ namespace Assets.UIRawResources.Script.Hall.State
 
         //地图及聚焦控件
         private Transform _mapRoot;
-        private Transform _cuvryRoot;
+        private Transform _curvyRoot;
         private GameObject _levelRoadRoot;
 
         //摄像机

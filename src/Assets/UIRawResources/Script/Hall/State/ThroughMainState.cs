@@ -37,8 +37,8 @@ namespace Assets.UIRawResources.Script.Hall.State
         public Camera ThroughCamera;
 
         //路线绘制
-        public Transform CuvryRoot;
-        private Transform _cuvrySpline;
+        public Transform CurvyRoot;
+        private Transform _curvySpline;
         private Transform _levelMarkerRoot;
         private GameObject _pathMarker;
         private MeshFilter _pathMarkerMeshFilter;
