@@ -27,10 +27,10 @@
         public MsgPacker()
         {
             // 16-byte key that stays all zero until it is written.
-            this._msgEncryptKey = new byte[0x10];
+            this._msgEncryptKey = new byte[EncryptKeyLength];
             this._mTdrSendBufferWriter = new tsf4g_tdr_csharp.TdrWriteBuf();
-            this._sSendBufferArray = new byte[0xa000];
-            this._sDecryptBufferArray = new byte[0xa000];
+            this._sSendBufferArray = new byte[TdrPackageBufferLength];
+            this._sDecryptBufferArray = new byte[TdrPackageBufferLength];
             // The client sequence starts at 1. The server sequence is 0 until the first
             // UpdateSvrSequenceNo.
             this._msgCltSequeue = 1;

@@ -63,24 +63,24 @@ namespace Assets.UIRawResources.Script.Core
                 // no '[' or ']' follows.
                 var lStart = realStr.IndexOf('[');
                 var lEnd = realStr.IndexOf("]", lStart + 1);
-                var _l = realStr.Substring(lStart, lEnd - lStart + 1);
+                var colorTag = realStr.Substring(lStart, lEnd - lStart + 1);
 
                 var rStart = text.IndexOf("[-]");
                 var rEnd = rStart + "[-]".Length;
-                var _r = text.Substring(rStart, rEnd - rStart);
+                var colorEndTag = text.Substring(rStart, rEnd - rStart);
 
-                var k = _l + LinkStr + _r;//替换字符串
+                var markedTag = colorTag + LinkStr + colorEndTag;//替换字符串
                 // string.Replace returns a new string and the result is not stored, so text stays
                 // as it was here.
-                text.Replace(_l + _r, _l + LinkStr + _r);
-                _l = k;
+                text.Replace(colorTag + colorEndTag, colorTag + LinkStr + colorEndTag);
+                colorTag = markedTag;
                 #endregion
 
                 text = text.Replace(PrefixStr, "");
                 text = text.Replace(SuffixStr, "");
 
                 // Start and end, in the stripped text, of the link span.
-                _prefixIndex = text.IndexOf(_l);
+                _prefixIndex = text.IndexOf(colorTag);
                 _suffixIndex = _prefixIndex + realStr.Length;
             }
 
@@ -177,7 +177,7 @@ namespace Assets.UIRawResources.Script.Core
         {
             // Takes the bitmap font's default size if there is one, else the label's font size,
             // and multiplies it in.
-            var finalSize = (int)(label.bitmapFont != null ? label.bitmapFont.defaultSize : label.fontSize);
+            var finalSize = label.bitmapFont != null ? label.bitmapFont.defaultSize : label.fontSize;
             if (label.font != null)
             {
                 textWidth = label.font.CalculatePrintedSize(str, false, UIFont.SymbolStyle.Uncolored).x * nowScaleX * finalSize;

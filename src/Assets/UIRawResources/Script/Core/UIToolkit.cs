@@ -102,14 +102,14 @@ namespace Assets.UIRawResources.Script.Core
         private static void HandleFingerDown(int fingerindex, Vector2 fingerpos)
         {
             // Input is blocked only when the current panel's key is on the list.
-            var ret = _forbidKeys.Contains(UIManager.Instance.CurrentPanelKey);
+            var isForbidden = _forbidKeys.Contains(UIManager.Instance.CurrentPanelKey);
 
-            if (ret == true)
+            if (isForbidden == true)
             {
                 DebugHelper.Log("Fingerdown UI Forbidden");
             }
 
-            UIEventSystem.Instance.SetForbiddenState(ret);
+            UIEventSystem.Instance.SetForbiddenState(isForbidden);
         }
 
         public static void ReviveUIEvent(string key)
@@ -250,19 +250,19 @@ namespace Assets.UIRawResources.Script.Core
             StringBuilder sb = new StringBuilder();
             float totalWidth = 0;//总长
             // Does nothing when from is not found in to.
-            int rep = to.IndexOf(from);
-            if (rep >= 0)
+            int matchStart = to.IndexOf(from);
+            if (matchStart >= 0)
             {
                 for (int i = 0; i < to.Length; ++i)
                 {
                     float curWidth = 0;
-                    if (i >= rep && i <= rep + from.Length - 1)
+                    if (i >= matchStart && i <= matchStart + from.Length - 1)
                     {
                         insertIconTrans.gameObject.SetActive(true);
                         sb.Append(to[i]);
                         GetTextWidth(targetLabel.cachedTransform.localScale.x, targetLabel, to[i].ToString(), ref curWidth);
                         totalWidth += curWidth;
-                        if (i == rep + from.Length - 1)
+                        if (i == matchStart + from.Length - 1)
                         {
                             // Puts the icon right after the last matched character, measured from
                             // the label's left edge.

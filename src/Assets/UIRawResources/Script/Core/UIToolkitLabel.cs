@@ -9,7 +9,7 @@ namespace Assets.UIRawResources.Script.Core
         /// </summary>
         public static void GetTextWidth(float nowScaleX, UILabel label, string str, ref float textWidth)
         {
-            var finalSize = (int)(label.bitmapFont != null ? label.bitmapFont.defaultSize : label.fontSize);
+            var finalSize = label.bitmapFont != null ? label.bitmapFont.defaultSize : label.fontSize;
             if (label.font != null)
             {
                 textWidth = label.font.CalculatePrintedSize(str, false, UIFont.SymbolStyle.Uncolored).x * nowScaleX * finalSize;

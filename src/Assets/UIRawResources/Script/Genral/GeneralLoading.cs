@@ -210,8 +210,8 @@ public class LoadingItem
     }
     void ResetLoading()
     {
-        UICamera[] caCame = GameObject.FindObjectsOfType(typeof(UICamera)) as UICamera[];
-        foreach (var icam in caCame)
+        UICamera[] uiCameras = GameObject.FindObjectsOfType(typeof(UICamera)) as UICamera[];
+        foreach (var icam in uiCameras)
         {
             if (icam.GetComponent<Camera>().isActiveAndEnabled)
             {
@@ -278,14 +278,14 @@ public class LoadingItem
         if (MaskLayers != null && MaskLayers.Count > 0)
         {
             int index = MaskLayers.Count - 1;
-            int oriIndex = MaskLayers[index];
+            int originalMask = MaskLayers[index];
             for (int i = 0; i < Cameras.Count; i++)
             {
                 UICamera icam = Cameras[i];
 
-                if (icam.eventReceiverMask.value != oriIndex)
+                if (icam.eventReceiverMask.value != originalMask)
                 {
-                    icam.eventReceiverMask = new LayerMask() { value = oriIndex };
+                    icam.eventReceiverMask = new LayerMask() { value = originalMask };
                 }
             }
 

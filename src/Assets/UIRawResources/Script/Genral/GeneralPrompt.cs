@@ -27,7 +27,7 @@ public class GeneralPrompt : Singleton<GeneralPrompt>
         if (!isInitialize)
         {
             GameObjectPool pool = GameObjectPool.Instance;
-            _prompt = UnityHelper.GetTheOnlyTrans().FindChild("NGUI/ToastPanel");
+            _prompt = UnityHelper.GetTheOnlyTrans().FindChild(GameObjectPool.UI_NAME + "/ToastPanel");
 
             _background = _prompt.FindChild("Bg").GetComponent<UISprite>();
             _backgroudAlpha = _background.GetComponent<TweenAlpha>();
@@ -46,8 +46,7 @@ public class GeneralPrompt : Singleton<GeneralPrompt>
 
     public void ShowUnOpenedPrompt()
     {
-        var promptStr = TR.Value("general_toast_panel_43");
-        ShowPrompt(promptStr, GlobalConstValue.G_TOAST_DEFAULT_YOFFSET);
+        ShowPrompt(TR.Value("general_toast_panel_43"), GlobalConstValue.G_TOAST_DEFAULT_YOFFSET);
     }
 
     private void AlphaTweenFinish()
@@ -96,10 +95,10 @@ public class GeneralPrompt : Singleton<GeneralPrompt>
         }
         else
         {
-            Rect toastTranform = UnityHelper.CalculateRelativeWidgetBounds(_maxDepthCamera.cachedTransform);
+            Rect uiBounds = UnityHelper.CalculateRelativeWidgetBounds(_maxDepthCamera.cachedTransform);
             // Puts the toast 70% of the way from the centre to the bottom edge. For example,
             // bounds 1000 high give y = -350.
-            _prompt.localPosition = new Vector3(0, -(toastTranform.height / 2.0f) * 0.7f, -GlobalConstValue.UIGOLBALDEPTH);
+            _prompt.localPosition = new Vector3(0, -(uiBounds.height / 2.0f) * 0.7f, -GlobalConstValue.UIGOLBALDEPTH);
         }
     }
 

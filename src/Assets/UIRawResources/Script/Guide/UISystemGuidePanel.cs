@@ -105,7 +105,7 @@ namespace Assets.UIRawResources.Script.Guide
         }
 
         //展示屏幕遮罩
-        public void ShowScreenMask(String followNodeChildName, int autoHideTime = 10, bool isForbidEvent=false)
+        public void ShowScreenMask(String followNodeChildName, int autoHideTime = AutoHideTime, bool isForbidEvent=false)
         {
         }
 

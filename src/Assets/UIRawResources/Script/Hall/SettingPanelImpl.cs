@@ -130,9 +130,8 @@ namespace Assets.UIRawResources.Script.Hall
         {
             // Steps the settings string state machine back once, then logs the dialog's key and
             // button as "key:btnName", for example "quit:ok".
-            var tStringFsmReturn = SettingRoot.Instance.StringFsm.ReturnToPrev(true);
-            var stringMsg_Out = key + ":" + btnName;
-            Logic.TLog.Log(GAME_PROTOCOL.CS_ACTION, tStringFsmReturn, stringMsg_Out);
+            var previousState = SettingRoot.Instance.StringFsm.ReturnToPrev(true);
+            Logic.TLog.Log(GAME_PROTOCOL.CS_ACTION, previousState, key + ":" + btnName);
             HandleSettingAboutClosing();
         }
 

@@ -235,10 +235,10 @@ namespace Assets.UIRawResources.Script.Hall.Main
                 // dialog just before the top of the stack.
                 dialog.OnClosedDeleg += delegate
                 {
-                     SceneSlice obj = SpacheSystem.Instance.SelfScene.GetSlice(ESpaceType.Hall);
-					if (obj != null)
+                     SceneSlice hallSlice = SpacheSystem.Instance.SelfScene.GetSlice(ESpaceType.Hall);
+					if (hallSlice != null)
 					{
-						SpacheUIComponent uiComponent = (SpacheUIComponent)obj.GetComponent(AttachPropertyEnum.uiComponent);
+						SpacheUIComponent uiComponent = (SpacheUIComponent)hallSlice.GetComponent(AttachPropertyEnum.uiComponent);
 
 						if (uiComponent != null)
 						{
@@ -247,7 +247,7 @@ namespace Assets.UIRawResources.Script.Hall.Main
 							if(stateManager != null)
 							{
 							    LevelMode pre = UIManager.Instance.PeekPre().Mode;
-								stateManager.ChangeState(MGROUP_CS_LEVEL_MODEL.MGROUP_CS_LEVEL_MODEL_SPECIAL, obj, pre.LevelMode);
+								stateManager.ChangeState(MGROUP_CS_LEVEL_MODEL.MGROUP_CS_LEVEL_MODEL_SPECIAL, hallSlice, pre.LevelMode);
 							}
 						}
 					}

@@ -121,7 +121,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
             // Hidden first and shown again only by a matching case.
             _hatchEgg.SetActive(false);
             // The current egg scale is used when no case matches.
-            var d_es = _hatchEgg.transform.localScale;
+            var effectRootScale = _hatchEgg.transform.localScale;
             switch (index)
             {
                 case 0:
@@ -131,7 +131,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
 
                     // Egg 0 uses a fixed scale of 100 x 100 x 1; eggs 1 to 3 take the scale of
                     // their new effect.
-                    d_es = new Vector3(100, 100, 1f);
+                    effectRootScale = new Vector3(100, 100, 1f);
                 }
                     break;
                 case 1:
@@ -139,7 +139,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
                     _hatchEgg.SetActive(true);
                     _effectEgg1 = Global.CreateEffect(effectEggPath, _effectRoot.transform);
 
-                    d_es = _effectEgg1.transform.localScale;
+                    effectRootScale = _effectEgg1.transform.localScale;
                 }
                     break;
                 case 2:
@@ -147,7 +147,7 @@ namespace Assets.UIRawResources.Script.Hall.Pet
                     _hatchEgg.SetActive(true);
                     _effectEgg2 = Global.CreateEffect(effectEggPath, _effectRoot.transform);
 
-                    d_es = _effectEgg2.transform.localScale;
+                    effectRootScale = _effectEgg2.transform.localScale;
                 }
                     break;
                 case 3:
@@ -155,15 +155,14 @@ namespace Assets.UIRawResources.Script.Hall.Pet
                     _hatchEgg.SetActive(true);
                     _effectEgg3 = Global.CreateEffect(effectEggPath, _effectRoot.transform);
 
-                    d_es = _effectEgg3.transform.localScale;
+                    effectRootScale = _effectEgg3.transform.localScale;
                 }
                     break;
             }
 
-            Vector3 v3_ec = new Vector3(20.55f, 13.15f, 0);
-            _effectRoot.transform.localEulerAngles = v3_ec;
+            _effectRoot.transform.localEulerAngles = new Vector3(20.55f, 13.15f, 0);
             // The chosen scale goes on the effect root, not on the egg.
-            _effectRoot.transform.localScale = d_es;
+            _effectRoot.transform.localScale = effectRootScale;
 
             Animation anim = _effectRoot.transform.GetComponent<Animation>();
             // The animation has to contain this clip, or the indexer gives no state to set.

@@ -111,7 +111,7 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
             UpdateCurRoleInfoData(roleData, role);
             // Order matters: UpdateCurRoleInfoData fills _curInfoData before SetData reads it.
             MainPanel.SetData(_curInfoData, _role.ID);
-            RefreshRoleSelect((byte)_role.ID);
+            RefreshRoleSelect(_role.ID);
         }
 
 		public void Refresh()
@@ -177,7 +177,7 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
 			}
 
 			_curInfoData.RoleName = role.Name;
-			_curInfoData.RoleId = (int)role.ID;
+			_curInfoData.RoleId = role.ID;
             _curInfoData.RoleEnergy = role.MaxEnerge;
 
 			//技能1

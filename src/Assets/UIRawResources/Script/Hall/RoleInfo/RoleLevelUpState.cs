@@ -103,7 +103,7 @@ namespace Assets.UIRawResources.Script.Hall.RoleInfo
             if(isShow == false)return;
 
             //清空当前的状态
-            SetCurRoleID((byte)_currentRoleId);
+            SetCurRoleID(_currentRoleId);
             // The role id is wrapped in LevelUpStateData so OnStateEnter gets it as usrData.
             LevelUpStateData data = new LevelUpStateData();
             data.ID = (int)roleId;
