@@ -205,8 +205,7 @@ public partial class FreeTypeFont
             var nameList = _fontName.Split('.');
             // Only the part before the first dot is used, so "Name.ttf" loads Resources path
             // Font/Name.
-            var filePath = "Font/{0}";
-            var finalPath = String.Format(filePath, nameList[0]);
+            var finalPath = String.Format("Font/{0}", nameList[0]);
             var ta = Resources.Load(finalPath, typeof(TextAsset)) as TextAsset;
             if (ta == null)
             {
@@ -220,8 +219,7 @@ public partial class FreeTypeFont
 
             if (dataBytes != null)
             {
-                var newName = ta.name;
-                FreeType.DllFontInitMem(newName, dataBytes, (uint)len);
+                FreeType.DllFontInitMem(ta.name, dataBytes, (uint)len);
                 _fontLibInitialized = true;
             }
             // The TextAsset is unloaded after the copy, which is why the bytes are copied before
@@ -255,15 +253,14 @@ public partial class FreeTypeFont
         if(FreeTypeFont._fontAtlas!=null)
             GameObject.DestroyImmediate(FreeTypeFont._fontAtlas._mainTexture);
 
-        // The atlas is always 1024 square, the same size as FontTexSize.
-        var atlas = new Atlas(1024, 1024);
-        var vec = new List<CharacterRequest>();
+        var atlas = new Atlas(FontTexSize, FontTexSize);
+        var requests = new List<CharacterRequest>();
         foreach (var it in _characterInfoCache)
-            vec.Add(it.Value.charRequest);
+            requests.Add(it.Value.charRequest);
         
         // Every cached glyph is packed again into the new atlas, so glyph positions from before
         // this call are stale.
-        SortAndInsert(atlas, vec);
+        SortAndInsert(atlas, requests);
 
         atlas.Freeze();
 
@@ -324,7 +321,9 @@ public partial class FreeTypeFont
         }
         // Puts the fresh texture back in use and clears the full flag so glyphs can be added
         // again.
-        _fontAtlas._mainTexture.LoadImage(new byte[2048]);
+        GameObject.DestroyImmediate(_fontAtlas._mainTexture);
+        _fontAtlas = new Atlas(FontTexSize, FontTexSize);
+        _fontAtlas.Freeze();
         _fontTexture2D = _fontAtlas._mainTexture;
         CharactersFull = false;
     }

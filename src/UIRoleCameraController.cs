@@ -60,7 +60,7 @@ public class UIRoleCameraController : MonoBehaviour
     /// Role index of the last quest-triggered level-up. Used to skip a repeat entry for the same
     /// role.
     /// </summary>
-    private int _questLvlUpRoleIndex;
+    private int _questLvlUpRoleIndex = -1;
     #endregion
     #region Unity事件
 
@@ -130,17 +130,17 @@ public class UIRoleCameraController : MonoBehaviour
                         tPlayerAnimation.Play(roleReturnHallAnimationClip.name);
                     }
 
-                    int maxIndex = tRoleDatas.Count;
-                    for (int i = 0; i < maxIndex; ++i)
+                    int roleCount = tRoleDatas.Count;
+                    for (int i = 0; i < roleCount; ++i)
                     {
                         tRoleDatas[i].HideByFade();
                     }
                     if (_selectPlayerDriverObject != null)
                     {
                         _selectPlayerDriverObject.enabled = false;
+                        _selectPlayerDriverObject.UnRegisterFingerInputEvents();
                     }
 
-            _selectPlayerDriverObject.UnRegisterFingerInputEvents();
             // Returns once the show_role clip has finished, using the clip length in seconds. With
             // no clip, the return happens on the next Invoke tick.
             Invoke("AutoReturnToHall", roleReturnHallAnimationClip != null ? roleReturnHallAnimationClip.length : 0.0f);
@@ -356,15 +356,15 @@ public class UIRoleCameraController : MonoBehaviour
         // Slide is set to None before selecting, so ChangeGroupModel applies its per-group rules
         // during the jump.
         SelectPlayerDriver.SelectRoleAllowSlideType = SelectPlayerDriver.AllowSlideType.None;
-        uint selectPetId = GameLogicUtility.GetRoleId(roleid);
+        uint selectRoleId = GameLogicUtility.GetRoleId(roleid);
         // An id of 0 means no mapped role, and nothing happens.
-        if (selectPetId > 0)
+        if (selectRoleId > 0)
         {
-            _selectPlayerDriverObject.ShowRoleInfo = (uint petId, bool isShow) =>
+            _selectPlayerDriverObject.ShowRoleInfo = (uint shownRoleId, bool isShow) =>
             {
                 if (ShowRoleInfo != null)
                 {
-                    ShowRoleInfo(petId, isShow);
+                    ShowRoleInfo(shownRoleId, isShow);
                     // The extra callback runs only when ShowRoleInfo has subscribers.
                     if (showInfoCallback != null)
                     {

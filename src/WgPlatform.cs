@@ -438,6 +438,20 @@ public partial class WgPlatform  : MonoBehaviour{
         string[] strArray = msg.Split(new char[] { '~' });
         if (strArray[0] == "0")
         {
+            string tokenList = strArray[5].Replace('|', '~');
+            int index = 0;
+            string[] tokenEntries = tokenList.Split(new char[] { '$' });
+            for (int i = 1; i < tokenEntries.Length; i++)
+            {
+                string[] tokenFields = tokenEntries[i].Split(new char[] { ':' });
+                TokenType type = (TokenType) System.Convert.ToInt32(tokenFields[0]);
+                long expiration = System.Convert.ToInt64(tokenFields[2]);
+                string tokenValue = tokenFields[1].Replace('~', '|');
+                _tokens[index].Value = tokenValue;
+                _tokens[index].Expiration = expiration;
+                _tokens[index].Type = (int)type;
+                index++;
+            }
             _lastAuthorDelegate(new AuthorRet
             {
                 Flag = 0,
@@ -448,33 +462,19 @@ public partial class WgPlatform  : MonoBehaviour{
                 OpenID = strArray[4],
                 Tokens = _tokens
             }, false);
-            string str = strArray[5].Replace('|', '~');
-            int index = 0;
-            string[] strArray2 = str.Split(new char[] { '$' });
-            for (int i = 1; i < strArray2.Length; i++)
-            {
-                string[] strArray3 = strArray2[i].Split(new char[] { ':' });
-                TokenType type = (TokenType) System.Convert.ToInt32(strArray3[0]);
-                long expiration = System.Convert.ToInt64(strArray3[2]);
-                string str3 = strArray3[1].Replace('~', '|');
-                _tokens[index].Value = str3;
-                _tokens[index].Expiration = expiration;
-                _tokens[index].Type = (int)type;
-                index++;
-            }
         }
         else
         {
-            AuthorRet ret3 = new AuthorRet();
-            ret3.Flag = -1;
-            _lastAuthorDelegate(ret3, false);
+            AuthorRet failed = new AuthorRet();
+            failed.Flag = -1;
+            _lastAuthorDelegate(failed, false);
             string eventName = "p_net_err";
-            string str6 = string.Empty;
+            string errorDetail = string.Empty;
             for (int j = 0; j < strArray.Length; j++)
             {
-                str6 = str6 + strArray[j] + "_";
+                errorDetail = errorDetail + strArray[j] + "_";
             }
-            ReportCustomEvent(eventName, eventName, str6, false);
+            ReportCustomEvent(eventName, eventName, errorDetail, false);
         }
 #endif
     }
@@ -494,6 +494,7 @@ public partial class WgPlatform  : MonoBehaviour{
         }
         AndroidJNI.PopLocalFrame(IntPtr.Zero);
 #elif UNITY_IPHONE
+        _moviePlayCompletedDeleg = deleg;
         string[] split = moviePath.Split(new char[] { '/' });
         string movieName = split[1].Remove(split[1].Length - 4);
         Application.OpenURL(Application.dataPath);
@@ -559,15 +560,15 @@ public partial class WgPlatform  : MonoBehaviour{
 
     private void OnCheckNeedUpdateInfo(string msg)
     {
-        if (this.CheckNeedUpdateInfoEvent != null)
+        if ((this.CheckNeedUpdateInfoEvent != null) && (string.IsNullOrEmpty(msg) || msg.Contains("~")))
         {
             this.CheckNeedUpdateInfoEvent(0L, new string(new char[0]), 0L, -1, string.Empty, 0);
         }
         if (((this.CheckNeedUpdateInfoEvent != null) && !string.IsNullOrEmpty(msg)) && !msg.Contains("~"))
         {
-            long singleValue = 0L;
+            long newApkSize = 0L;
             string newFeature = string.Empty;
-            long num2 = 0L;
+            long patchSize = 0L;
             int state = 0;
             int result = 0;
             string updateDownloadUrl = string.Empty;
@@ -575,7 +576,7 @@ public partial class WgPlatform  : MonoBehaviour{
             string[] strArray = msg.Split(new char[] { '|' });
             if (strArray.Length > 0)
             {
-                singleValue = FlyXmlTool.GetSingleValue<long>("-1", strArray[0]);
+                newApkSize = FlyXmlTool.GetSingleValue<long>("-1", strArray[0]);
             }
             if (strArray.Length > 1)
             {
@@ -583,7 +584,7 @@ public partial class WgPlatform  : MonoBehaviour{
             }
             if (strArray.Length > 2)
             {
-                num2 = FlyXmlTool.GetSingleValue<long>("-1", strArray[2]);
+                patchSize = FlyXmlTool.GetSingleValue<long>("-1", strArray[2]);
             }
             if (strArray.Length > 3)
             {
@@ -604,11 +605,11 @@ public partial class WgPlatform  : MonoBehaviour{
             DebugHelper.Assert(result != -1, "MG _WGCheckNeedUpdate Failed(-1): {0}", new object[] { msg });
             if (result != 1)
             {
-                singleValue = 0L;
-                num2 = 0L;
+                newApkSize = 0L;
+                patchSize = 0L;
                 newFeature = string.Empty;
             }
-            this.CheckNeedUpdateInfoEvent(singleValue, newFeature, num2, state, updateDownloadUrl, updateMethod);
+            this.CheckNeedUpdateInfoEvent(newApkSize, newFeature, patchSize, state, updateDownloadUrl, updateMethod);
         }
     }
 
@@ -619,10 +620,10 @@ public partial class WgPlatform  : MonoBehaviour{
             string[] strArray = msg.Split(new char[] { '|' });
             if (strArray.Length > 1)
             {
-                long singleValue = FlyXmlTool.GetSingleValue<long>("-1", strArray[0]);
-                long num2 = FlyXmlTool.GetSingleValue<long>("-1", strArray[1]);
-                DebugHelper.Assert((singleValue >= 0L) && (num2 >= 0L));
-                this.DownloadAppProgressChangedEvent(singleValue, num2);
+                long receiveDataLen = FlyXmlTool.GetSingleValue<long>("-1", strArray[0]);
+                long totalDataLen = FlyXmlTool.GetSingleValue<long>("-1", strArray[1]);
+                DebugHelper.Assert((receiveDataLen >= 0L) && (totalDataLen >= 0L));
+                this.DownloadAppProgressChangedEvent(receiveDataLen, totalDataLen);
             }
         }
     }
@@ -649,11 +650,11 @@ public partial class WgPlatform  : MonoBehaviour{
             string[] strArray = msg.Split(new char[] { '|' });
             if (strArray.Length > 2)
             {
-                string singleValue = FlyXmlTool.GetSingleValue<string>("-1", strArray[0]);
-                long num2 = FlyXmlTool.GetSingleValue<long>("-1", strArray[1]);
-                long num3 = FlyXmlTool.GetSingleValue<long>("-1", strArray[2]);
-                DebugHelper.Assert((num2 >= 0L) && (num3 >= 0L));
-                this.DownloadYYBProgressChangedEvent(singleValue, num2, num3);
+                string url = FlyXmlTool.GetSingleValue<string>("-1", strArray[0]);
+                long receiveDataLen = FlyXmlTool.GetSingleValue<long>("-1", strArray[1]);
+                long totalDataLen = FlyXmlTool.GetSingleValue<long>("-1", strArray[2]);
+                DebugHelper.Assert((receiveDataLen >= 0L) && (totalDataLen >= 0L));
+                this.DownloadYYBProgressChangedEvent(url, receiveDataLen, totalDataLen);
             }
         }
     }
@@ -712,6 +713,11 @@ public partial class WgPlatform  : MonoBehaviour{
 
     public void RefreshWxToken(WgPlatformAuthorDelegate authorDelegate)
     {
+        if (authorDelegate != null)
+        {
+            _lastAuthorDelegate = authorDelegate;
+        }
+        #if UNITY_ANDROID
         AndroidJNI.PushLocalFrame(8);
         IntPtr type = AndroidJNI.FindClass("com/tencent/Alice/GamePluginManager");
         IntPtr methodID = AndroidJNI.GetStaticMethodID(type, "WGRefreshWXToken", "()V");
@@ -720,6 +726,9 @@ public partial class WgPlatform  : MonoBehaviour{
             AndroidJNI.CallStaticObjectMethod(type, methodID);
         }
         AndroidJNI.PopLocalFrame(IntPtr.Zero);
+        #elif UNITY_IPHONE
+        WGRefreshWXTokenPlugin();
+        #endif
     }
 
     public void SendFeedBack(string gameName, string txt)
@@ -848,6 +857,8 @@ public partial class WgPlatform  : MonoBehaviour{
         CurrentShareStatus = false;
         int num = -1;
         #if UNITY_ANDROID
+        num = WGSendToQQGameFriend(act,openid ,title,desc, url, imgUrl, previewText, gameTag,"");
+        #elif UNITY_IPHONE
         num = WGSendToQQGameFriend(act,openid ,title,desc, url, imgUrl, previewText, gameTag,"");
         #endif
     }

@@ -98,7 +98,7 @@ namespace UnityEngine
             this.height = height;
         }
 
-        public static void ReleaseTemporary(RenderTexture temp)
+        public void Release()
         {
         }
     }
@@ -108,8 +108,7 @@ namespace UnityEngine
         ARGB32,
         RGB24,
         RGBA32,
-        Alpha8,
-        RG16
+        Alpha8
     }
 
     public class Material : Object
@@ -150,14 +149,21 @@ namespace UnityEngine
 
     public class Mesh : Object
     {
-        Vector2[] _uv3 = new Vector2[0];
+        readonly Dictionary<int, List<Vector4>> _uvs = new Dictionary<int, List<Vector4>>();
 
         public int vertexCount;
 
-        public Vector2[] uv3
+        public void GetUVs(int channel, List<Vector4> uvs)
         {
-            get { return (Vector2[])_uv3.Clone(); }
-            set { _uv3 = (Vector2[])value.Clone(); }
+            uvs.Clear();
+            List<Vector4> stored;
+            if (_uvs.TryGetValue(channel, out stored))
+                uvs.AddRange(stored);
+        }
+
+        public void SetUVs(int channel, List<Vector4> uvs)
+        {
+            _uvs[channel] = new List<Vector4>(uvs);
         }
     }
 
@@ -168,14 +174,6 @@ namespace UnityEngine
     public class AnimationClip : Object
     {
         public float length;
-    }
-
-    public class Font : Object
-    {
-    }
-
-    public class Sprite : Object
-    {
     }
 
     public enum WrapMode

@@ -23,7 +23,7 @@ public class GeneralLoading : Singleton<GeneralLoading> {
     }
     public void PlayLockLoading(string key, bool isPlay)
     {
-        if (_curLockKey == null)
+        if (isPlay && _curLockKey == null)
         {
             UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME+"/LoadingMask").gameObject.SetActive(true);
             _curLockKey = key;
@@ -32,6 +32,11 @@ public class GeneralLoading : Singleton<GeneralLoading> {
             _lockLoadingKeys.Add(key);
         else
             _lockLoadingKeys.Remove(key);
+        if (!isPlay && _curLockKey != null && _lockLoadingKeys.Count == 0)
+        {
+            UnityHelper.GetTheOnlyTrans().Find(GameObjectPool.UI_NAME+"/LoadingMask").gameObject.SetActive(false);
+            _curLockKey = null;
+        }
     }
     public void PlayUnLockLoading(string key, Transform parent, bool isPlay)
     {
@@ -205,8 +210,8 @@ public class LoadingItem
     }
     void ResetLoading()
     {
-        UICamera[] caCame = GameObject.FindObjectsOfType(typeof(UICamera)) as UICamera[];
-        foreach (var icam in caCame)
+        UICamera[] uiCameras = GameObject.FindObjectsOfType(typeof(UICamera)) as UICamera[];
+        foreach (var icam in uiCameras)
         {
             if (icam.GetComponent<Camera>().isActiveAndEnabled)
             {
@@ -273,14 +278,14 @@ public class LoadingItem
         if (MaskLayers != null && MaskLayers.Count > 0)
         {
             int index = MaskLayers.Count - 1;
-            int oriIndex = MaskLayers[index];
+            int originalMask = MaskLayers[index];
             for (int i = 0; i < Cameras.Count; i++)
             {
                 UICamera icam = Cameras[i];
 
-                if (icam.eventReceiverMask.value != oriIndex)
+                if (icam.eventReceiverMask.value != originalMask)
                 {
-                    icam.eventReceiverMask = new LayerMask() { value = oriIndex };
+                    icam.eventReceiverMask = new LayerMask() { value = originalMask };
                 }
             }
 
