@@ -4,9 +4,9 @@ using UnityEngine;
 public abstract class QteInputController : MonoBehaviour
 {
     /// <summary>
-    /// Shared key ids. Jumpkey is 0.
+    /// Shared key ids. Jumpkey is 0, PunchKey 1.
     /// </summary>
-    public static int PunchKey;
+    public static int PunchKey = 1;
     public static int Jumpkey = 0;
 
     /// <summary>

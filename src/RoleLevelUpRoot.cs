@@ -18,8 +18,10 @@ public class RoleLevelUpRoot : MonoBehaviour {
     /// <summary>升级星级列表栏位</summary>
     private List<RoleUpgradeStar> _upgradeStars;
     /// <summary>等级栏目预制</summary>
+    [SerializeField]
     private GameObject _roleAbilityItemPerfab;
     /// <summary>升级节点栏位预制</summary>
+    [SerializeField]
     private GameObject _roleStarGridPerfab;
 
     /// <summary>角色等级界面，初始化</summary>

@@ -170,9 +170,8 @@ public partial class ScrollEffect : MonoBehaviour
             {
                 for (var child = 0; child < _childList.Count; ++child)
                 {
-                    // Scales each child by the child count, not by 1, and stacks them all at the
-                    // origin.
-                    _childList[child].gameObject.transform.localScale = Vector3.one * _childList.Count;
+                    // Resets each child to unit scale and stacks them all at the origin.
+                    _childList[child].gameObject.transform.localScale = Vector3.one;
                     _childList[child].gameObject.transform.localPosition = Vector3.zero;
                 }
             }
@@ -204,10 +203,10 @@ public partial class ScrollEffect : MonoBehaviour
         for (var child = 0; child < _childList.Count; ++child)
         {
             var scale = MaxScale;
-            var distence = IndexSubtraction(_selectedIndex, child);
+            var offset = IndexSubtraction(_selectedIndex, child);
             // Negative offsets grow by 1 + distanceFactor/300 before truncation, so the two sides
             // are spaced unevenly.
-            distence = (int)(Mathf.Abs(distence) * ((distence < 0) ? 1 + distanceFactor / 300 : 1));
+            var distence = (int)(Mathf.Abs(offset) * ((offset < 0) ? 1 + distanceFactor / 300 : 1));
 
             // Only the three nearest steps get graded scales; everything further uses NormalScale.
             if (distence < 3)
@@ -257,12 +256,12 @@ public partial class ScrollEffect : MonoBehaviour
             switch (Direction)
             {
                 case ScrollDirection.Horizontal:
-                    // The position uses the bent distance, so children on both sides of the
-                    // selection land on the positive side.
-                    _childList[child].gameObject.transform.localPosition = new Vector3(distence * distanceFactor, 0f, 0f);
+                    // The position uses the bent distance on the side of the selection that the
+                    // child is on.
+                    _childList[child].gameObject.transform.localPosition = new Vector3((offset < 0 ? -distence : distence) * distanceFactor, 0f, 0f);
                     break;
                 case ScrollDirection.Vertical:
-                    _childList[child].gameObject.transform.localPosition = new Vector3(0f, distence * distanceFactor, 0f);
+                    _childList[child].gameObject.transform.localPosition = new Vector3(0f, (offset < 0 ? -distence : distence) * distanceFactor, 0f);
                     break;
             }
         }

@@ -53,6 +53,7 @@ namespace Game.Tests
             FingerGestures.OnDragEnd(new Vector2(50, 0));
             Assert.Same(items[5], selected);
             Assert.Equal(1.2f, items[5].transform.localScale.x, 3);
+            Assert.True(items[4].transform.localPosition.x < 0);
 
             // A drag to the left selects the item after.
             FingerGestures.OnDragBegin(Vector2.zero, Vector2.zero);
@@ -66,6 +67,10 @@ namespace Game.Tests
             GameHost.Frames(30);
             Assert.Same(items[4], selected);
             Assert.Equal(-4 * scroll.ChildWidth, strip.transform.localPosition.x, 1);
+
+            // Turning finger input off puts every child back at unit scale.
+            scroll.EnableFingerInput(false);
+            Assert.Equal(Vector3.one, items[0].transform.localScale);
 
             // A vertical strip selects the tapped item too.
             var column = new GameObject("VerticalCarousel");
@@ -154,6 +159,19 @@ namespace Game.Tests
             // The box spans the link's 12 characters, each a glyph of the font's size 16 measured at 16, plus the label's scale.
             Assert.Equal(12 * 16 * 16 + 1, box.GetComponent<BoxCollider>().size.x);
             link.ClearLink();
+
+            // A plain link in the middle of a label whose text wraps: each of its characters taps it.
+            var wrapped = new GameObject("Wrapped").AddComponent<UILabel>();
+            wrapped.bitmapFont = label.bitmapFont;
+            link.Initailize(wrapped);
+            text = "see [u]abc[/u]";
+            link.PreproccessText(ref text);
+            wrapped.text = text;
+            link.MakeLink();
+            Assert.Equal(3, wrapped.transform.childCount);
+            var last = wrapped.transform.GetChild(2).gameObject;
+            UIEventListener.Get(last).onClick(last);
+            Assert.Equal("abc", tapped);
         }
     }
 }

@@ -43,7 +43,8 @@ namespace Game.Tests
 
             GoldRush nextStage = LogicDataCenter.goldRushDataManager.GetNextStageFriendMonsterAward();
             nextStage.Scores.Clear();
-            nextStage.Scores.Add(new GoldRush.Score { OpenId = "friend-1", NickName = "Bobby", BestStageScore = 5000 });
+            // Three characters of three UTF-8 bytes each: long enough in bytes to split, too short to split after 4.
+            nextStage.Scores.Add(new GoldRush.Score { OpenId = "friend-1", NickName = "王小明", BestStageScore = 5000 });
 
             GameObject monster = new GameObject("FriendMonster");
             Entity entity = monster.AddComponent<Entity>();
@@ -77,7 +78,7 @@ namespace Game.Tests
             Assert.Equal(new Vector3(0, -1000, 0), plane.position);
             Transform iconModel = plane.Find(".Friend_Icon/Model");
             Assert.NotNull(iconModel.Find("Head").GetComponent<UITexture>().mainTexture);
-            Assert.Equal(TR.Value("string_godrush_friendtowin", "Bobby"), iconModel.Find("Name").GetComponent<UILabel>().text);
+            Assert.Equal(TR.Value("string_godrush_friendtowin", "王小明"), iconModel.Find("Name").GetComponent<UILabel>().text);
             Assert.Equal(TR.Value("godrush_friendweekstagescore", 5000u), iconModel.Find("WeekStageScore").GetComponent<UILabel>().text);
 
             Object.Destroy(monster);

@@ -238,10 +238,11 @@ namespace Assets.Scripts.Logical.GameModule
                     // JuggleFriendNameByRemark.
                     string nickName = (ntype == (uint) SiNType.gameFriend) ? clone.NickName : ActionListStore.JuggleFriendNameByRemark(account, clone.NickName,4);
 
-                    // Names with a WindUTF8Length of 9 or more are split after 4 characters onto
-                    // two lines and the label is moved to y 47; the anonymous score text is never
-                    // split. A 10-character name becomes 4 characters, a newline, then 6.
-                    if (WgPlatform.WindUTF8Length(ref nickName) >= 9 && nickName != TR.Value("ui_godrush_myanonymousscore"))
+                    // Names with a WindUTF8Length of 9 or more and more than 4 characters are split
+                    // after 4 characters onto two lines and the label is moved to y 47; the anonymous
+                    // score text is never split. A 10-character name becomes 4 characters, a newline,
+                    // then 6.
+                    if (WgPlatform.WindUTF8Length(ref nickName) >= 9 && nickName.Length > 4 && nickName != TR.Value("ui_godrush_myanonymousscore"))
                     {
                         _friendNameLabel.multiLine = true;
                         _friendNameLabel.transform.localPosition = new Vector3(0, 47, -2);

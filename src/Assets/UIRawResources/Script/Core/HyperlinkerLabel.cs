@@ -51,29 +51,32 @@ namespace Assets.UIRawResources.Script.Core
 
             if (text.IndexOf(PrefixStr) != -1)
             {
-                var prefixIndex = 0;
+                var prefixIndex = text.IndexOf(PrefixStr);
                 var suffixIndex = text.IndexOf(SuffixStr);
-                // Assumes the text starts with [u]; the length subtracts only the prefix, so the
-                // slice runs from after [u] up to [/u].
-                var realStr = text.Substring(prefixIndex + PrefixStr.Length, suffixIndex - PrefixStr.Length);
+                // The slice runs from after [u] up to [/u].
+                var realStr = text.Substring(prefixIndex + PrefixStr.Length, suffixIndex - prefixIndex - PrefixStr.Length);
 
 
                 #region  影响除去：标签头尾颜色格式[u][ 0000FF]xxx[-]
-                // Expects a colour tag inside the link, as in [u][0000FF]xxx[-], and throws when
-                // no '[' or ']' follows.
+                // A colour tag inside the link, as in [u][0000FF]xxx[-], is marked; a link without
+                // one is found by its own text.
+                var colorTag = realStr;
                 var lStart = realStr.IndexOf('[');
-                var lEnd = realStr.IndexOf("]", lStart + 1);
-                var colorTag = realStr.Substring(lStart, lEnd - lStart + 1);
+                if (lStart != -1)
+                {
+                    var lEnd = realStr.IndexOf("]", lStart + 1);
+                    colorTag = realStr.Substring(lStart, lEnd - lStart + 1);
 
-                var rStart = text.IndexOf("[-]");
-                var rEnd = rStart + "[-]".Length;
-                var colorEndTag = text.Substring(rStart, rEnd - rStart);
+                    var rStart = text.IndexOf("[-]");
+                    var rEnd = rStart + "[-]".Length;
+                    var colorEndTag = text.Substring(rStart, rEnd - rStart);
 
-                var markedTag = colorTag + LinkStr + colorEndTag;//替换字符串
-                // string.Replace returns a new string and the result is not stored, so text stays
-                // as it was here.
-                text.Replace(colorTag + colorEndTag, colorTag + LinkStr + colorEndTag);
-                colorTag = markedTag;
+                    var markedTag = colorTag + LinkStr + colorEndTag;//替换字符串
+                    // string.Replace returns a new string and the result is not stored, so text stays
+                    // as it was here.
+                    text.Replace(colorTag + colorEndTag, colorTag + LinkStr + colorEndTag);
+                    colorTag = markedTag;
+                }
                 #endregion
 
                 text = text.Replace(PrefixStr, "");
@@ -94,8 +97,8 @@ namespace Assets.UIRawResources.Script.Core
         /// </summary>
         public void MakeLink()
         {
-            // Wrapped text: one box per character of width textWidth, and the nextLineNum check
-            // stops the loop after the first box.
+            // Wrapped text: one box per character of the link, each textWidth wide, in rows as
+            // wide as the label.
             if (_targetLabel.printedSize.x > _targetLabel.relativeSize.x)
             {
                 var str = _targetLabel.text[_prefixIndex].ToString();
@@ -107,17 +110,17 @@ namespace Assets.UIRawResources.Script.Core
                 if (textWidth == 0)
                     textWidth = _targetLabel.localSize.x;
 
+                var lineChars = Mathf.Max(1, (int)(_targetLabel.relativeSize.x * _targetLabel.cachedTransform.localScale.x / textWidth));
                 var nextLineNum = 0;
-                for (int i = _prefixIndex; i < _targetLabel.text.Length; i++, nextLineNum++)
+                for (int i = _prefixIndex; i < _targetLabel.text.Length; i++)
                 {
-                    if (nextLineNum >= 1)
-                        break;
-
                     if (i == _suffixIndex)
                         break;
 
+                    nextLineNum = i / lineChars;
+
                     var gBox = new GameObject("HyperlinkTextBox");
-                    gBox.transform.localPosition = new Vector3(_targetLabel.cachedTransform.localPosition.x - _targetLabel.relativeSize.x / 2 * _targetLabel.cachedTransform.localScale.x + textWidth * i, _targetLabel.cachedTransform.localPosition.y - textWidth * nextLineNum, _targetLabel.cachedTransform.localPosition.z);
+                    gBox.transform.localPosition = new Vector3(_targetLabel.cachedTransform.localPosition.x - _targetLabel.relativeSize.x / 2 * _targetLabel.cachedTransform.localScale.x + textWidth * (i % lineChars), _targetLabel.cachedTransform.localPosition.y - textWidth * nextLineNum, _targetLabel.cachedTransform.localPosition.z);
                     var box = gBox.AddComponent<BoxCollider>();
 
                     gBox.transform.parent = _targetLabel.transform;
